@@ -1,0 +1,7 @@
+namespace Garrario.HelpDeskBus.InboundMail
+{
+    /// <summary>
+    /// Summary description for HomeWorkType.
+    /// </summary>
+    public enum HomeWorkType{ home, work, none};
+}

@@ -1,0 +1,7 @@
+namespace Garrario.HelpDeskBus.InboundMail
+{
+    /// <summary>
+    /// Summary description for LabelType.
+    /// </summary>
+    public enum LabelType{DOM, INTL, POSTAL, PARCEL};
+}
