@@ -1,10 +1,5 @@
 using System;
-using Garrario.HelpDeskBus.Common;
-using Garrario.Setup.Customers;
 using Garrario.HelpDeskBus.Import;
-using Garrario.DateEngine;
-using Garrario.DateEngine.Source;
-using Garrario.DateEngine.Target;
 
 namespace Garrario.HelpDeskBus.Import
 {
