@@ -1,4 +1,3 @@
-using Garrario.HelpDeskBus.CoreTypes;
 using System;
 using System.Collections.Generic;
 

@@ -17,7 +17,7 @@ namespace Garrario.HelpDeskBus.DataObjects
         /// All queries go through this object. The database type read in the constructor also comes
         /// from it.
         /// </summary>
-        BusCommon objBusCommon;
+        Garrario.HelpDeskBus.BusCommon.BusCommon objBusCommon;
 
         /// <summary>
         /// Converts the numeric timestamps stored in the database into dates for schedules and sync
@@ -41,7 +41,7 @@ namespace Garrario.HelpDeskBus.DataObjects
         /// <summary>
         /// Initializes a new instance of the DataRetriever class
         /// </summary>
-        public DataRetriever(BusCommon Client)
+        public DataRetriever(Garrario.HelpDeskBus.BusCommon.BusCommon Client)
         {
             // Initialize to the client object
             objBusCommon = Client;
