@@ -1,6 +1,5 @@
 using System;
 using Garrario.HelpDeskBus.BusCommon;
-using Garrario.HelpDesk.BusTypes;
 using System.Data;
 namespace Garrario.HelpDeskBus.Security
 {

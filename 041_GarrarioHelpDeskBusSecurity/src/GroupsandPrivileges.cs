@@ -3,7 +3,6 @@ using Garrario.HelpDeskBus.BusCommon;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
 
-using Garrario.HelpDesk.BusTypes;
 using System.Data;
 namespace Garrario.HelpDeskBus.Security
 {
