@@ -136,7 +136,7 @@ namespace Garrario.HelpDeskBus.IssueTables
 					case "Delete":
 						// A department is in use while any issue or customer references it. Delete
 						// is refused with MSG_DEPENDENCY in that case.
-						strSQL = "Select IS_ISSUE_NO from ISSUES where IS_DEPARMTENT_ID = "+drDataRow[0].ToString()+
+						strSQL = "Select IS_ISSUE_NO from ISSUES where IS_DEPARTMENT_ID = "+drDataRow[0].ToString()+
 							" UNION Select CM_CUSTOMER_ID from CUSTOMERS where CM_DEPARTMENT_ID = "+drDataRow[0].ToString();
 						dtTempTable2 = objBusCommon.GetDataTable(strSQL);
 
@@ -211,6 +211,31 @@ namespace Garrario.HelpDeskBus.IssueTables
 			{
 				throw (e);
 			}
+		}
+
+		// Departments of one company, for the company window's grid
+		public IDataReader GetAllCompanyDepartments(long lngCompanyID)
+		{
+			string strSQL = "Select * FROM DEPARTMENTS WHERE DP_COMPANY_ID = " + lngCompanyID + " ORDER BY DP_DEPARTMENT_NAME";
+			return objBusCommon.GetReader(strSQL);
+		}
+
+		// Customers and issues in the department, counted together
+		public long GetDepartmentUseInCustomerIssue(long lngDepartmentID)
+		{
+			long lngCount = objBusCommon.ExecuteScalar("Select COUNT(*) FROM CUSTOMERS WHERE CM_DEPARTMENT_ID = " + lngDepartmentID);
+			lngCount += objBusCommon.ExecuteScalar("Select COUNT(*) FROM ISSUES WHERE IS_DEPARTMENT_ID = " + lngDepartmentID);
+			return lngCount;
+		}
+
+		public void SetDepartmentAsInactive(long lngDepartmentID)
+		{
+			objBusCommon.ExecuteSql("UPDATE DEPARTMENTS SET DP_INACTIVE = 1 WHERE DP_DEPARTMENT_ID = " + lngDepartmentID);
+		}
+
+		public void DeleteCompanyDepartment(long lngCompanyID, long lngDepartmentID)
+		{
+			objBusCommon.ExecuteSql("DELETE FROM DEPARTMENTS WHERE DP_COMPANY_ID = " + lngCompanyID + " AND DP_DEPARTMENT_ID = " + lngDepartmentID);
 		}
 	}
 }

@@ -213,5 +213,42 @@ namespace Garrario.HelpDeskBus.IssueTables
 				throw(ex);
 			}
 		}
+
+		// Locations of one company, for the company window's grid
+		public IDataReader GetAllLocationsForCompany(long lngCompanyID)
+		{
+			string sSQL = "Select * FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID + " ORDER BY LC_LOCATION_NAME";
+			return objBusCommon.GetReader(sSQL);
+		}
+
+		public IDataReader GetSpecificLocationForCompany(long lngCompanyID, long lngLocationID)
+		{
+			string sSQL = "Select * FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID + " AND LC_LOCATION_ID = " + lngLocationID;
+			return objBusCommon.GetReader(sSQL);
+		}
+
+		// Customers, issues and assets at the location, counted together
+		public long GetLocationUseInCustomerIssueAsset(long lngLocationID)
+		{
+			long lngCount = objBusCommon.ExecuteScalar("Select COUNT(*) FROM CUSTOMERS WHERE CM_LOCATION_ID = " + lngLocationID);
+			lngCount += objBusCommon.ExecuteScalar("Select COUNT(*) FROM ISSUES WHERE IS_LOCATION_ID = " + lngLocationID);
+			lngCount += objBusCommon.ExecuteScalar("Select COUNT(*) FROM ASSETS WHERE AT_LOCATION_ID = " + lngLocationID);
+			return lngCount;
+		}
+
+		public void SetLocationAsInactive(long lngLocationID)
+		{
+			objBusCommon.ExecuteSql("UPDATE LOCATIONS SET LC_INACTIVE = 1 WHERE LC_LOCATION_ID = " + lngLocationID);
+		}
+
+		public void DeleteCompanyLocation(long lngCompanyID, long lngLocationID)
+		{
+			objBusCommon.ExecuteSql("DELETE FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID + " AND LC_LOCATION_ID = " + lngLocationID);
+		}
+
+		public void DeleteAllCompanyLocations(long lngCompanyID)
+		{
+			objBusCommon.ExecuteSql("DELETE FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID);
+		}
 	}
 }
