@@ -265,6 +265,37 @@ namespace Garrario.HelpDeskBus.MessageBoard
 			}//end function DeleteMessage()
 
 			/// <summary>
+			/// Saves the display order and headline flag of the BridgeTrak messages
+			/// </summary>
+			/// <param name="Messages">Rows with MB_BT_HEADLINE, MB_BT_MESSAGE_ID and MB_BT_DISPLAY_SEQUENCE</param>
+			public long SetBridgeTrakSequence(DataTable Messages)
+			{
+				return SetSequence(Messages, "MESSAGE_BOARD_BRIDGETRAK", "MB_BT_");
+			}//end function SetBridgeTrakSequence(DataTable)
+
+			/// <summary>
+			/// Saves the display order and headline flag of the BridgeAccess messages
+			/// </summary>
+			/// <param name="Messages">Rows with MB_BA_HEADLINE, MB_BA_MESSAGE_ID and MB_BA_DISPLAY_SEQUENCE</param>
+			public long SetBridgeAccessSequence(DataTable Messages)
+			{
+				return SetSequence(Messages, "MESSAGE_BOARD_BRIDGEACCESS", "MB_BA_");
+			}//end function SetBridgeAccessSequence(DataTable)
+
+			private long SetSequence(DataTable Messages, string TableName, string Prefix)
+			{
+				string[] sqlStrArr = new string[Messages.Rows.Count];
+				for(int i = 0; i < Messages.Rows.Count; i++)
+				{
+					DataRow dr = Messages.Rows[i];
+					sqlStrArr[i] = "UPDATE " + TableName + " SET " + Prefix + "DISPLAY_SEQUENCE=" + Convert.ToInt64(dr[Prefix + "DISPLAY_SEQUENCE"])
+						+ "," + Prefix + "HEADLINE=" + Convert.ToInt64(dr[Prefix + "HEADLINE"])
+						+ " WHERE " + Prefix + "MESSAGE_ID='" + SqlReplace(dr[Prefix + "MESSAGE_ID"].ToString()) + "'";
+				}//end for
+				return objDbClient.ExecuteSqlWithTransaction(sqlStrArr);
+			}//end function SetSequence(DataTable,string,string)
+
+			/// <summary>
 			/// Returns the message from the Message ID
 			/// </summary>
 			/// <param name="MessageId">Message Id of message to return</param>
