@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Garrario.Common;
-using Garrario.Managers;
 
 namespace Garrario.HelpDeskBus.Workstation
 {

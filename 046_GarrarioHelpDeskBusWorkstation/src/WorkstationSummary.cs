@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 
 using Garrario.Common;
 using Garrario.Common.DateEngine;
-using Garrario.Managers;
 
 namespace Garrario.HelpDeskBus.Workstation
 {
