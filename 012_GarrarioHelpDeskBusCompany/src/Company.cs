@@ -203,7 +203,7 @@ namespace Garrario.HelpDeskBus.Company
 
             HelpDeskBus.Contracts.Contract objContract = new HelpDeskBus.Contracts.Contract();
             HelpDeskBus.Products.Product objProduct = new HelpDeskBus.Products.Product();
-            Garrario.HelpDeskBus.Company.Locations objLocations = new Locations();
+            Garrario.HelpDeskBus.IssueTables.Locations objLocations = new Garrario.HelpDeskBus.IssueTables.Locations();
 
             // The company row goes first, and the related records follow in this order: contracts,
             // then products, then locations.
