@@ -399,6 +399,86 @@ namespace Garrario.Common.NativeData
 
 		#endregion		
 
+		#region --Parameterized Function Members
+
+		// The SQL names its values @p0, @p1, ... in the order they are passed; OLE DB binds them
+		// by that order.
+
+		public object ExecuteScalar(string strSql, params object[] arrParameters)
+		{
+			Open();
+			try
+			{
+				return DbCommand(strSql, arrParameters).ExecuteScalar();
+			}
+			finally
+			{
+				if (KSConn.State == ConnectionState.Open) KSConn.Close();
+			}
+		}
+
+		public long ExecuteSql(string strSql, params object[] arrParameters)
+		{
+			Open();
+			try
+			{
+				return DbCommand(strSql, arrParameters).ExecuteNonQuery();
+			}
+			finally
+			{
+				if (KSConn.State == ConnectionState.Open) KSConn.Close();
+			}
+		}
+
+		public IDataReader GetDataReader(string strSql, params object[] arrParameters)
+		{
+			Open();
+			try
+			{
+				return DbCommand(strSql, arrParameters).ExecuteReader(CommandBehavior.CloseConnection);
+			}
+			catch (Exception)
+			{
+				if (KSConn.State == ConnectionState.Open) KSConn.Close();
+				throw;
+			}
+		}
+
+		public DataTable GetDataTable(string strSql, params object[] arrParameters)
+		{
+			DataSet objDataset = new DataSet();
+			Open();
+			try
+			{
+				System.Data.IDbDataAdapter adapter = DbDataAdapter();
+				adapter.SelectCommand = DbCommand(strSql, arrParameters);
+				adapter.Fill(objDataset);
+				return objDataset.Tables[0].Copy();
+			}
+			finally
+			{
+				if (KSConn.State == ConnectionState.Open) KSConn.Close();
+			}
+		}
+
+		private IDbCommand DbCommand(string strSql, object[] arrParameters)
+		{
+			IDbCommand objCommand = DbCommand();
+			objCommand.Connection = KSConn;
+			objCommand.CommandText = strSql;
+			objCommand.CommandType = CommandType.Text;
+			for (int i = 0; i < arrParameters.Length; i++)
+			{
+				IDbDataParameter parameter = objCommand.CreateParameter();
+				parameter.ParameterName = "@p" + i;
+				parameter.Value = arrParameters[i] ?? DBNull.Value;
+				objCommand.Parameters.Add(parameter);
+			}
+			return objCommand;
+		}
+
+		#endregion
+
 
         #region --Private Function Members
 

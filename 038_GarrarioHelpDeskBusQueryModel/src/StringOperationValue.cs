@@ -1,5 +1,4 @@
 using System;
-using Garrario.HelpDeskBus.BasicDataTypes;
 
 namespace Garrario.HelpDeskBus.QueryModel
 {

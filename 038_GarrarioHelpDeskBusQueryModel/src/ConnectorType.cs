@@ -1,0 +1,8 @@
+namespace Garrario.HelpDeskBus.QueryModel
+{
+	public enum ConnectorType
+	{
+		And = 0,
+		Or = 1
+	}
+}
