@@ -3,10 +3,8 @@ namespace Garrario.HelpDeskBus.Issues
 	using System;
 	using System.Data;
     using System.Collections;
-	using Garrario.Common.StringEngine;
 	using Garrario.Common.DateEngine;
 	using Garrario.HelpDeskBus.BusCommon;
-    using Garrario.HelpDeskBus.BusCommon.Utility;
 
 	
 	/// <summary>

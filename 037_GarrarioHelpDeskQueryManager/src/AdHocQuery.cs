@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Garrario.Common.DateEngine;
-using Garrario.NativeData;
 
 namespace Garrario.HelpDesk.QueryManager
 {
