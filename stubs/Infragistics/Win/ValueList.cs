@@ -79,7 +79,7 @@ namespace Infragistics.Win
 		}
 	}
 
-	public class ValueList
+	public class ValueList : IValueList
 	{
 		public ValueList() { ValueListItems = new ValueListItemsCollection(); }
 
@@ -142,5 +142,13 @@ namespace Infragistics.Win
 		}
 
 		public bool Exists(string key) { return this[key] != null; }
+	}
+}
+
+namespace Infragistics.Win
+{
+	// What a grid column or cell can take as its list of values: a ValueList or a drop-down grid.
+	public interface IValueList
+	{
 	}
 }
