@@ -76,6 +76,11 @@ namespace Infragistics.Win.UltraWinSchedule
 		public DateButtonsCollection DateButtons { get { return dateButtons; } }
 		public CalendarInfo CalendarInfo { get { return new CalendarInfo(this); } }
 		public bool AllowDragScroll { get; set; }
+		public bool DateButtonAreaVisible { get; set; }
+		public bool FlatMode { get; set; }
+		public bool UseFlatMode { get; set; }
+		public bool PlaceHoldersVisible { get; set; }
+		public bool UseEditContextMenu { get; set; }
 		public bool AllowMonthSelection { get; set; }
 		public Appearance Appearance { get; set; }
 		public Appearance DropDownAppearance { get; set; }

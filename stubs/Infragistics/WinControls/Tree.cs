@@ -67,6 +67,7 @@ namespace Infragistics.Win.UltraWinTree
 		public Appearance ActiveNodeAppearance { get { return activeNodeAppearance ?? (activeNodeAppearance = new Appearance()); } set { activeNodeAppearance = value; } }
 		internal Appearance NodeAppearanceIfSet { get { return nodeAppearance; } }
 		internal Appearance ExpandedNodeAppearanceIfSet { get { return expandedNodeAppearance; } }
+		public AllowAutoDragExpand AllowAutoDragExpand { get; set; }
 		public DefaultableBoolean AllowCopy { get; set; }
 		public DefaultableBoolean AllowCut { get; set; }
 		public DefaultableBoolean AllowDelete { get; set; }
@@ -400,8 +401,8 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				UltraTree tree = Control;
 				if (tree == null) return;
-				if (value) tree.SelectedNode = treeNode;
-				else if (tree.SelectedNode == treeNode) tree.SelectedNode = null;
+				if (value) tree.Select(this);
+				else if (tree.SelectedNode == treeNode) tree.Select(null);
 			}
 		}
 
@@ -418,6 +419,8 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		public void EndEdit(bool cancel) { treeNode.EndEdit(cancel); }
+
+		public bool IsEditing { get { return treeNode.IsEditing; } }
 
 		public void Remove() { if (parentCollection != null) parentCollection.Remove(this); }
 
@@ -547,7 +550,41 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNode ActiveNode
 		{
 			get { return SelectedNode == null ? null : SelectedNode.Tag as UltraTreeNode; }
-			set { SelectedNode = value == null ? null : value.treeNode; }
+			set { Select(value); }
+		}
+
+		bool applyingSelection;
+
+		// Selects the node (none for null) as a click does. Before the tree has a handle the
+		// TreeView only keeps the node until then; the events are raised here, at once, as the
+		// code expects, and not again when the handle is made.
+		internal void Select(UltraTreeNode node)
+		{
+			if (IsHandleCreated || node == null)
+			{
+				SelectedNode = node == null ? null : node.treeNode;
+				return;
+			}
+			if (!AllowSelect(node)) return;
+			SelectedNode = node.treeNode;
+			if (AfterSelect != null) AfterSelect(this, new SelectEventArgs(new SelectedNodesCollection(node)));
+		}
+
+		protected override void CreateHandle()
+		{
+			applyingSelection = true;
+			try { base.CreateHandle(); }
+			finally { applyingSelection = false; }
+		}
+
+		bool AllowSelect(UltraTreeNode node)
+		{
+			SelectType type = treeOverride == null ? SelectType.Default : treeOverride.SelectionType;
+			if (node == null || !node.Enabled || type == SelectType.None) return false;
+			if (BeforeSelect == null) return true;
+			BeforeSelectEventArgs args = new BeforeSelectEventArgs(new SelectedNodesCollection(node));
+			BeforeSelect(this, args);
+			return !args.Cancel;
 		}
 
 		public SelectedNodesCollection SelectedNodes { get { return new SelectedNodesCollection(ActiveNode); } }
@@ -622,19 +659,13 @@ namespace Infragistics.Win.UltraWinTree
 		protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
 		{
 			base.OnBeforeSelect(e);
-			UltraTreeNode node = NodeOf(e.Node);
-			SelectType type = treeOverride == null ? SelectType.Default : treeOverride.SelectionType;
-			if (node == null || !node.Enabled || type == SelectType.None) { e.Cancel = true; return; }
-			if (BeforeSelect == null) return;
-			BeforeSelectEventArgs args = new BeforeSelectEventArgs(new SelectedNodesCollection(node));
-			BeforeSelect(this, args);
-			e.Cancel = args.Cancel;
+			if (!applyingSelection) e.Cancel = !AllowSelect(NodeOf(e.Node));
 		}
 
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
-			if (AfterSelect != null) AfterSelect(this, new SelectEventArgs(new SelectedNodesCollection(NodeOf(e.Node))));
+			if (AfterSelect != null && !applyingSelection) AfterSelect(this, new SelectEventArgs(new SelectedNodesCollection(NodeOf(e.Node))));
 		}
 
 		protected override void OnAfterExpand(TreeViewEventArgs e)
