@@ -3,6 +3,7 @@ using Infragistics.Win;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace Garrario.HelpDesk.UIControls
 {

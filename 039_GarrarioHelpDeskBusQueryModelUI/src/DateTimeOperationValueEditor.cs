@@ -47,7 +47,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                 base.TextRetriever=value;
                 // Rows created in the constructor may still hold raw enum names, so assigning a
                 // retriever relabels them. Column 0 holds the enum value and column 1 holds the
-                // display text. For example, TODAY is looked up as "KSQUERYMODEL.UI.TODAY".
+                // display text. For example, TodayStart is looked up as "KSQUERYMODEL.UI.TODAYSTART".
                 foreach(Infragistics.Win.UltraWinDataSource.UltraDataRow row in ultraDataSource1.Rows)
                 {
                        
@@ -144,7 +144,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
             }
             else
             {
-                // Shows the hidden enum value, such as TODAY, rather than the translated name.
+                // Shows the hidden enum value, such as TodayStart, rather than the translated name.
                 op = this.cboRelativeDate.Value.ToString();
             }
 
@@ -164,7 +164,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                 if (cboRelativeDate.SelectedRow == null)
                 {
                     // Guarantees that relative mode has a value for CreateOperationValue to unbox.
-                    cboRelativeDate.Value = RelativeDateTimeType.TODAY;
+                    cboRelativeDate.Value = RelativeDateTimeType.TodayStart;
                 }
                 cboRelativeDate.LimitToList = true;
             }

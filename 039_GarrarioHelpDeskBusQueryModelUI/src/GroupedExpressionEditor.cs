@@ -6,7 +6,6 @@ using Garrario.HelpDesk.UIControls;
 using System.Drawing;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Garrario.HelpDesk.BusinessLogic.UIControls;
 
 namespace Garrario.HelpDeskBus.QueryModel.UI
 {

@@ -44,7 +44,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
             this.minimumValueCount = 0;
             // Setting ColumnType builds the editor factory and the initial rows, so a factory
             // exists before anything asks for values.
-            this.ColumnType = QueryModel.UI.ColumnType.Text;
+            this.ColumnType = QueryModel.ColumnType.Text;
             this.Separator = "";
         }
 
@@ -503,7 +503,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                 if (value != this.referenceEditorProvider)
                 {
                     this.referenceEditorProvider = value;
-                    if (this.columnType == ColumnType.Reference)
+                    if (this.columnType == ColumnType.ReferenceID)
                     {
                         foreach (ReferenceOperationValueEditor editor in editors)
                         {
@@ -590,23 +590,23 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
             }
             // Text editors are the fallback for any type that is not matched below.
             this.editorFactory = new OperationValueEditorFactory(this.CreateStringOperationValueEditor);
-            if (ColumnType.Flag == columnType)
+            if (ColumnType.Boolean == columnType)
             {
                 this.editorFactory = new OperationValueEditorFactory(this.CreateBooleanOperationValueEditor);
             }
-            else if (ColumnType.Date == columnType)
+            else if (ColumnType.DateTime == columnType)
             {
                 this.editorFactory = new OperationValueEditorFactory(this.CreateDateTimeOperationValueEditor);
             }
-            else if (ColumnType.Float == columnType)
+            else if (ColumnType.Decimal == columnType)
             {
                 this.editorFactory = new OperationValueEditorFactory(this.CreateDecimalOperationValueEditor);
             }
-            else if (ColumnType.Reference == columnType)
+            else if (ColumnType.ReferenceID == columnType)
             {
                 this.editorFactory = new OperationValueEditorFactory(this.CreateReferenceOperationValueEditor);
             }
-            else if (ColumnType.Number == columnType)
+            else if (ColumnType.WholeNumber == columnType)
             {
                 this.editorFactory = new OperationValueEditorFactory(this.CreateWholeNumberOperationValueEditor);
             }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.UIControls.Controls.Data.Queries;
 
 namespace Garrario.HelpDeskBus.QueryModel.UI
 {

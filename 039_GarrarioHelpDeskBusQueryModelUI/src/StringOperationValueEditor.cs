@@ -1,7 +1,6 @@
 using System;
 using Garrario.HelpDesk.UIControls;
 using System.Drawing;
-using Garrario.HelpDesk.CommonTools.SecurityHandling;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
