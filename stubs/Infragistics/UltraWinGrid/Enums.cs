@@ -33,6 +33,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum ScrollStyle { Deferred, Immediate }
 	public enum SelectType { Default, None, Single, Extended }
 	public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
+	public enum SiblingRow { First, Last, Next, Previous }
 	public enum SortIndicator { None, Ascending, Descending, Disabled }
 	public enum TabNavigation { NextCell, NextControl }
 	public enum TipStyle { Default, Show, Hide }

@@ -64,7 +64,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public TabNavigation TabNavigation { get; set; }
 		public LoadStyle LoadStyle { get; set; }
 		public bool UseFixedHeaders { get; set; }
-		public bool ColumnChooserEnabled { get; set; }
+		public DefaultableBoolean ColumnChooserEnabled { get; set; }
 
 		public RowsCollection Rows { get { return Grid.Rows; } }
 
@@ -181,6 +181,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public FixedRowStyle FixedRowStyle { get; set; }
 		public ColumnSizingArea ColumnSizingArea { get; set; }
 		public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
+		public MergedCellContentArea MergedCellContentArea { get; set; }
+		Appearance mergedCellAppearance;
+		public Appearance MergedCellAppearance { get { return mergedCellAppearance ?? (mergedCellAppearance = new Appearance()); } set { mergedCellAppearance = value; } }
 	}
 
 	// The bands the designer code describes before the grid is bound; their columns' settings are
@@ -403,6 +406,12 @@ namespace Infragistics.Win.UltraWinGrid
 			Header = new ColumnHeader(this);
 		}
 
+		public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool hidden) : this(key)
+		{
+			this.sortIndicator = sortIndicator;
+			this.hidden = hidden;
+		}
+
 		internal void Changed()
 		{
 			if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.ColumnChanged(this);
@@ -466,7 +475,10 @@ namespace Infragistics.Win.UltraWinGrid
 		public object DefaultCellValue { get; set; }
 		public object MaxValue { get; set; }
 		public object MinValue { get; set; }
-		public System.Windows.Forms.Control EditorControl { get; set; }
+		System.Windows.Forms.Control editorControl;
+		EmbeddableEditorBase editor;
+		public System.Windows.Forms.Control EditorControl { get { return editorControl; } set { editorControl = value; Changed(); } }
+		public EmbeddableEditorBase Editor { get { return editor; } set { editor = value; Changed(); } }
 		public MergedCellStyle MergedCellStyle { get; set; }
 		public FilterOperandStyle FilterOperandStyle { get; set; }
 		public FilterOperatorDropDownItems FilterOperatorDropDownItems { get; set; }

@@ -183,6 +183,14 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public bool HasParent() { return ParentRow != null; }
 
+		public bool HasNextSibling() { return index + 1 < ParentCollection.Count; }
+
+		public UltraGridRow GetSibling(SiblingRow sibling)
+		{
+			int i = sibling == SiblingRow.First ? 0 : sibling == SiblingRow.Last ? ParentCollection.Count - 1 : sibling == SiblingRow.Next ? index + 1 : index - 1;
+			return i >= 0 && i < ParentCollection.Count ? ParentCollection[i] : null;
+		}
+
 		public bool HasChild()
 		{
 			foreach (UltraGridChildBand cb in ChildBands)
@@ -388,6 +396,14 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridBand Band { get { return Column.Band; } }
 		public object Tag { get; set; }
 		public bool Hidden { get; set; }
+		public DefaultableBoolean TabStop { get; set; }
+
+		CellDisplayStyle cellDisplayStyle;
+		public CellDisplayStyle CellDisplayStyle
+		{
+			get { return cellDisplayStyle; }
+			set { cellDisplayStyle = value; if (Row.Grid != null) Row.Grid.RowChanged(Row); }
+		}
 
 		public object Value
 		{

@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public string ValueMember { get { return valueMember; } set { valueMember = value ?? string.Empty; RowsChanged(); } }
 		public string DisplayMember { get { return displayMember; } set { displayMember = value ?? string.Empty; RowsChanged(); } }
 		public int DropDownWidth { get; set; }
+		public int MaxDropDownItems { get; set; }
 
 		UltraGridColumn Column(string key)
 		{

@@ -10,6 +10,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
+using Infragistics.Win.FormattedLinkLabel;
+using System.Drawing.Printing;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -49,6 +51,8 @@ namespace Infragistics.Win.UltraWinGrid
 			view.ColumnDisplayIndexChanged += ViewColumnDisplayIndexChanged;
 			view.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
 
+			view.MouseDown += ViewMouseDownForDrag;
+			view.MouseMove += ViewMouseMoveForDrag;
 			view.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
 			view.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
 			view.MouseMove += delegate(object s, MouseEventArgs e) { OnMouseMove(e); };
@@ -308,8 +312,14 @@ namespace Infragistics.Win.UltraWinGrid
 			return Nullable.GetUnderlyingType(t) ?? t;
 		}
 
+		static bool IsLinkColumn(UltraGridColumn c)
+		{
+			return c.Style == ColumnStyle.Link || c.Style == ColumnStyle.URL || c.Editor is FormattedLinkEditor || c.EditorControl is UltraFormattedLinkLabel;
+		}
+
 		static Type ColumnType(UltraGridColumn c)
 		{
+			if (IsLinkColumn(c)) return typeof(DataGridViewLinkColumn);
 			switch (c.Style)
 			{
 				case ColumnStyle.CheckBox: return typeof(DataGridViewCheckBoxColumn);
@@ -417,12 +427,15 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				UltraGridCell cell = r.Cells[c];
 				IValueList cellList = cell.ValueList ?? (r.Band == Band0 ? null : c.ValueList);
-				if (cellList != null && !(vc is DataGridViewComboBoxCell))
+				Type cellType = view.Columns[i].CellTemplate.GetType();
+				if (IsLinkColumn(c0))
 				{
-					DataGridViewComboBoxCell cc = new DataGridViewComboBoxCell();
-					vr.Cells[i] = vc = cc;
+					CellDisplayStyle display = cell.CellDisplayStyle != CellDisplayStyle.Default ? cell.CellDisplayStyle : c.CellDisplayStyle;
+					if (display == CellDisplayStyle.PlainText || display == CellDisplayStyle.FormattedText) cellType = typeof(DataGridViewTextBoxCell);
 				}
-				if (cellList != null) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList);
+				else if (cellList != null) cellType = typeof(DataGridViewComboBoxCell);
+				if (vc.GetType() != cellType) vr.Cells[i] = vc = (DataGridViewCell)Activator.CreateInstance(cellType);
+				if (vc is DataGridViewComboBoxCell) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList ?? c.ValueList);
 				object value = r.GetValue(c);
 				if (vc is DataGridViewComboBoxCell) value = ComboValue(((DataGridViewComboBoxCell)vc).Items, value);
 				else if (vc is DataGridViewCheckBoxCell) value = value is bool ? value : (object)(value != null && !(value is DBNull) && Convert.ToBoolean(value));
@@ -667,10 +680,21 @@ namespace Infragistics.Win.UltraWinGrid
 		void ViewCellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-			if (view.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewButtonCell)
+			DataGridViewCell vc = view.Rows[e.RowIndex].Cells[e.ColumnIndex];
+			UltraGridCell cell = CellOf(e.RowIndex, e.ColumnIndex);
+			if (cell == null) return;
+			if (vc is DataGridViewButtonCell)
 			{
-				UltraGridCell cell = CellOf(e.RowIndex, e.ColumnIndex);
-				if (cell != null && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
+				if (ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
+			}
+			else if (vc is DataGridViewLinkCell)
+			{
+				// A link cell hands the click to the column's link editor, with the cell as context.
+				string text = cell.Text;
+				FormattedLinkEditor editor = cell.Column.Editor as FormattedLinkEditor;
+				UltraFormattedLinkLabel label = cell.Column.EditorControl as UltraFormattedLinkLabel;
+				if (editor != null) editor.OnLinkClicked(this, text, cell);
+				else if (label != null) label.OnLinkClicked(text, cell);
 			}
 		}
 
@@ -788,6 +812,113 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
+		// ---- dragging the selection ----
+
+		public event CancelEventHandler SelectionDrag;
+		Rectangle dragBox = Rectangle.Empty;
+
+		void ViewMouseDownForDrag(object sender, MouseEventArgs e)
+		{
+			DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y);
+			dragBox = Rectangle.Empty;
+			if (e.Button == MouseButtons.Left && hit.RowIndex >= 0 && view.Rows[hit.RowIndex].Selected)
+			{
+				Size size = SystemInformation.DragSize;
+				dragBox = new Rectangle(e.X - size.Width / 2, e.Y - size.Height / 2, size.Width, size.Height);
+			}
+		}
+
+		void ViewMouseMoveForDrag(object sender, MouseEventArgs e)
+		{
+			if (dragBox.IsEmpty || (e.Button & MouseButtons.Left) == 0 || dragBox.Contains(e.X, e.Y)) return;
+			dragBox = Rectangle.Empty;
+			if (SelectionDrag != null) SelectionDrag(this, new CancelEventArgs());
+		}
+
+		// ---- printing: the visible columns and rows as a table, page after page ----
+
+		public void Print(UltraGridLayout layout, PrintDocument document)
+		{
+			document = document ?? new PrintDocument();
+			Printer printer = new Printer(this, document);
+			try { document.Print(); }
+			finally { printer.Detach(); }
+		}
+
+		public void PrintPreview(UltraGridLayout layout, PrintDocument document)
+		{
+			document = document ?? new PrintDocument();
+			Printer printer = new Printer(this, document);
+			try
+			{
+				using (PrintPreviewDialog dialog = new PrintPreviewDialog())
+				{
+					dialog.Document = document;
+					dialog.ShowDialog(FindForm());
+				}
+			}
+			finally { printer.Detach(); }
+		}
+
+		class Printer
+		{
+			readonly UltraGrid grid;
+			readonly PrintDocument document;
+			int next;
+
+			public Printer(UltraGrid grid, PrintDocument document)
+			{
+				this.grid = grid;
+				this.document = document;
+				document.BeginPrint += Begin;
+				document.PrintPage += Page;
+			}
+
+			public void Detach()
+			{
+				document.BeginPrint -= Begin;
+				document.PrintPage -= Page;
+			}
+
+			void Begin(object sender, PrintEventArgs e) { next = 0; }
+
+			void Page(object sender, PrintPageEventArgs e)
+			{
+				List<DataGridViewColumn> cols = new List<DataGridViewColumn>();
+				foreach (DataGridViewColumn c in grid.view.Columns)
+					if (c.Visible && c.Name != ExpanderName) cols.Add(c);
+				cols.Sort(delegate(DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
+				Rectangle m = e.MarginBounds;
+				int total = 0;
+				foreach (DataGridViewColumn c in cols) total += c.Width;
+				float scale = total > m.Width ? (float)m.Width / total : 1f;
+				Font font = grid.view.Font;
+				int h = font.Height + 4, y = m.Top;
+				using (Font bold = new Font(font, FontStyle.Bold))
+					y = Line(e.Graphics, cols, scale, m.Left, y, h, bold, null);
+				while (next < grid.view.Rows.Count && y + h <= m.Bottom)
+				{
+					DataGridViewRow r = grid.view.Rows[next++];
+					if (r.Visible) y = Line(e.Graphics, cols, scale, m.Left, y, h, font, r);
+				}
+				e.HasMorePages = next < grid.view.Rows.Count;
+			}
+
+			static int Line(Graphics g, List<DataGridViewColumn> cols, float scale, int x, int y, int h, Font font, DataGridViewRow row)
+			{
+				float left = x;
+				foreach (DataGridViewColumn c in cols)
+				{
+					object v = row == null ? c.HeaderText : row.Cells[c.Index].FormattedValue;
+					RectangleF rect = new RectangleF(left, y, c.Width * scale, h);
+					g.DrawRectangle(Pens.Gray, rect.X, rect.Y, rect.Width, rect.Height);
+					g.DrawString(v == null ? string.Empty : v.ToString(), font, Brushes.Black, rect, new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center });
+					left += c.Width * scale;
+				}
+				return y + h;
+			}
+		}
+
 		// ---- elements ----
 
 		internal override UIElement MainElement { get { return new GridElement(this); } }
@@ -807,15 +938,15 @@ namespace Infragistics.Win.UltraWinGrid
 					case DataGridViewHitTestType.Cell:
 						UltraGridCell cell = grid.CellOf(hit.RowIndex, hit.ColumnIndex);
 						rect = grid.view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false);
-						if (cell == null) return new UIElement(this, rect, grid.RowOf(hit.RowIndex));
+						if (cell == null) return new GridUIElement(this, rect, grid.RowOf(hit.RowIndex), grid.RowOf(hit.RowIndex));
 						return new CellUIElement(this, rect, cell);
 					case DataGridViewHitTestType.ColumnHeader:
 						UltraGridColumn col = grid.view.Columns[hit.ColumnIndex].Tag as UltraGridColumn;
 						rect = grid.view.GetCellDisplayRectangle(hit.ColumnIndex, -1, false);
-						return col == null ? new UIElement(this, rect) : new UIElement(this, rect, col.Header, col);
+						return col == null ? new UIElement(this, rect) : new GridUIElement(this, rect, col.Header, col.Header, col);
 					case DataGridViewHitTestType.RowHeader:
 						rect = grid.view.GetCellDisplayRectangle(-1, hit.RowIndex, false);
-						return new UIElement(this, rect, grid.RowOf(hit.RowIndex));
+						return new GridUIElement(this, rect, grid.RowOf(hit.RowIndex), grid.RowOf(hit.RowIndex));
 				}
 				return this;
 			}
@@ -837,6 +968,14 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	// An element of the grid that selects an item (a row or a header) when clicked.
+	class GridUIElement : UIElement
+	{
+		readonly object selectable;
+		public GridUIElement(UIElement parent, Rectangle rect, object selectable, params object[] contexts) : base(parent, rect, contexts) { this.selectable = selectable; }
+		public override object SelectableItem { get { return selectable; } }
+	}
+
 	public class RowScrollRegion { }
 	public class ColScrollRegion { }
 
@@ -845,5 +984,15 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		internal CellUIElement(UIElement parent, Rectangle rect, UltraGridCell cell) : base(parent, rect, cell.Column, cell, cell.Row) { Cell = cell; }
 		public UltraGridCell Cell { get; private set; }
+
+		// A click on a cell selects its row where clicks select rows, else the cell.
+		public override object SelectableItem
+		{
+			get
+			{
+				UltraGrid grid = Cell.Row.Grid as UltraGrid;
+				return grid != null && grid.View.SelectionMode == DataGridViewSelectionMode.FullRowSelect ? (object)Cell.Row : Cell;
+			}
+		}
 	}
 }

@@ -298,6 +298,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public void UpdateData() { }
 
+		// Kept for the screens that set them: rows are always shown as the list has them, and the
+		// grid keeps no undo history.
+		public bool SyncWithCurrencyManager { get; set; }
+		public void SuspendRowSynchronization() { }
+		public void ResumeRowSynchronization() { }
+		public void ClearUndoHistory() { }
+
 		protected virtual void OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e) { }
 
 		// What the display does when the layout, a column, a row or the rows change.

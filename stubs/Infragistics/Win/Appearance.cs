@@ -72,7 +72,7 @@ namespace Infragistics.Win
 		}
 	}
 
-	public abstract class AppearanceBase
+	public abstract partial class AppearanceBase
 	{
 		internal AppearanceData data;
 
@@ -185,6 +185,8 @@ namespace Infragistics.Win
 
 		public Appearance(string key) { Key = key; }
 
+		public Appearance(string key, int id) { Key = key; }
+
 		public Appearance(ref AppearanceData data) { this.data = data.Clone(); }
 
 		public string Key { get; set; }
@@ -222,5 +224,16 @@ namespace Infragistics.Win
 			List.Add(a);
 			return a;
 		}
+	}
+}
+
+namespace Infragistics.Win
+{
+	public abstract partial class AppearanceBase
+	{
+		public void ResetBackColor() { BackColor = Color.Empty; }
+		public void ResetBackColor2() { BackColor2 = Color.Empty; }
+		public void ResetBackGradientStyle() { BackGradientStyle = GradientStyle.Default; }
+		public void ResetBackGradientAlignment() { BackGradientAlignment = GradientAlignment.Default; }
 	}
 }

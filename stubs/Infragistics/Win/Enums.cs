@@ -27,7 +27,7 @@ namespace Infragistics.Win
 		Default, Borderless, Borland, Button, Button3D, Button3DOldStyle, ButtonSoft, Flat, FlatBorderless,
 		Office2000Button, Office2003Button, Office2003ButtonBase, Office2003ToolbarButton, Rounded3D,
 		VistaButton, VisualStudio2005Button, WindowsVista, WindowsVistaButton, WindowsVistaToolbarButton,
-		WindowsXP, WindowsXp, WindowsXPButton, WindowsXPCommandButton, WindowsXPToolbar, WindowsXPToolbarButton
+		WindowsXP, WindowsXp, WindowsXPButton, WindowsXPCommandButton, WindowsXPToolbar, WindowsXPToolbarButton, PopupSoftBorderless
 	}
 
 	public enum ButtonDisplayStyle { Default, Always, Never, OnMouseEnter }

@@ -33,6 +33,9 @@ namespace Infragistics.Win
 			return Parent == null ? null : Parent.GetContext(type);
 		}
 
+		// The row, cell or header a click on this element selects; null where nothing is selected.
+		public virtual object SelectableItem { get { return null; } }
+
 		public virtual UIElement ElementFromPoint(Point point) { return Rect.Contains(point) ? this : null; }
 	}
 

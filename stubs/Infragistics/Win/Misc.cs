@@ -1,0 +1,211 @@
+// A replacement written for this project: the Infragistics.Win.Misc controls the screens use, on
+// their Windows Forms counterparts (buttons on Button, UltraLabel on Label, UltraGroupBox on
+// GroupBox). Appearances are applied where the control can show them; hot-track and pressed
+// appearances follow the mouse.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win
+{
+	// What shows a popup by key for a drop-down button (a toolbars manager shows its popup menu tool).
+	public interface IPopupItemProvider
+	{
+		void ShowPopup(string key, Control owner, Point screenLocation);
+	}
+}
+
+namespace Infragistics.Win.Misc
+{
+	public abstract class UltraButtonBase : Button
+	{
+		Appearance appearance, hotTrackAppearance, pressedAppearance;
+		bool hot, pressed;
+
+		protected UltraButtonBase()
+		{
+			Appearances = new AppearancesCollection();
+			ShowOutline = true;
+			ShowFocusRect = true;
+		}
+
+		public new Appearance Appearance
+		{
+			get { return appearance ?? (Appearance = new Appearance()); }
+			set { Watch(ref appearance, value); }
+		}
+
+		public Appearance HotTrackAppearance
+		{
+			get { return hotTrackAppearance ?? (HotTrackAppearance = new Appearance()); }
+			set { Watch(ref hotTrackAppearance, value); }
+		}
+
+		public Appearance PressedAppearance
+		{
+			get { return pressedAppearance ?? (PressedAppearance = new Appearance()); }
+			set { Watch(ref pressedAppearance, value); }
+		}
+
+		void Watch(ref Appearance field, Appearance value)
+		{
+			if (field != null) field.Changed -= AppearanceChanged;
+			field = value;
+			if (field != null) field.Changed += AppearanceChanged;
+			ApplyAppearance();
+		}
+
+		void AppearanceChanged(object sender, EventArgs e) { ApplyAppearance(); }
+
+		public AppearancesCollection Appearances { get; private set; }
+
+		UIElementButtonStyle buttonStyle;
+		public UIElementButtonStyle ButtonStyle
+		{
+			get { return buttonStyle; }
+			set
+			{
+				buttonStyle = value;
+				switch (value)
+				{
+					case UIElementButtonStyle.Flat:
+					case UIElementButtonStyle.FlatBorderless:
+					case UIElementButtonStyle.Borderless:
+						FlatStyle = FlatStyle.Flat;
+						FlatAppearance.BorderSize = value == UIElementButtonStyle.Flat ? 1 : 0;
+						break;
+					default:
+						FlatStyle = FlatStyle.Standard;
+						break;
+				}
+			}
+		}
+
+		public DefaultableBoolean UseHotTracking { get; set; }
+		public DefaultableBoolean UseOsThemes { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
+		public bool ShowOutline { get; set; }
+		public bool ShowFocusRect { get; set; }
+		public Size ImageSize { get; set; }
+
+		public Color BackColorInternal
+		{
+			get { return BackColor; }
+			set
+			{
+				try { BackColor = value; }
+				catch (ArgumentException) { }
+			}
+		}
+
+		Color baseBack = Color.Empty, baseFore = Color.Empty;
+
+		// Shows the appearance of the state the button is in (pressed, hot, or plain).
+		void ApplyAppearance()
+		{
+			if (baseBack.IsEmpty) { baseBack = BackColor; baseFore = ForeColor; }
+			Appearance a = pressed && pressedAppearance != null ? pressedAppearance
+				: hot && hotTrackAppearance != null && UseHotTracking != DefaultableBoolean.False ? hotTrackAppearance : appearance;
+			Color back = a != null && !a.BackColor.IsEmpty ? a.BackColor : appearance != null && !appearance.BackColor.IsEmpty ? appearance.BackColor : baseBack;
+			Color fore = a != null && !a.ForeColor.IsEmpty ? a.ForeColor : appearance != null && !appearance.ForeColor.IsEmpty ? appearance.ForeColor : baseFore;
+			BackColorInternal = back;
+			ForeColor = fore;
+			if (appearance != null)
+			{
+				Image image = appearance.Image as Image;
+				if (image != null) base.Image = image;
+				if (appearance.ImageHAlign != HAlign.Default || appearance.ImageVAlign != VAlign.Default) ImageAlign = appearance.ImageAlign;
+				if (appearance.TextHAlign != HAlign.Default || appearance.TextVAlign != VAlign.Default) TextAlign = appearance.TextAlign;
+				if (appearance.Cursor != null) Cursor = appearance.Cursor;
+				if (appearance.FontData != null)
+				{
+					Font f = appearance.FontData.ToFont(Font);
+					if (f != null) Font = f;
+				}
+			}
+		}
+
+		protected override void OnMouseEnter(EventArgs e) { hot = true; ApplyAppearance(); base.OnMouseEnter(e); }
+		protected override void OnMouseLeave(EventArgs e) { hot = false; ApplyAppearance(); base.OnMouseLeave(e); }
+		protected override void OnMouseDown(MouseEventArgs e) { pressed = true; ApplyAppearance(); base.OnMouseDown(e); }
+		protected override void OnMouseUp(MouseEventArgs e) { pressed = false; ApplyAppearance(); base.OnMouseUp(e); }
+	}
+
+	public class UltraButton : UltraButtonBase
+	{
+	}
+
+	public class UltraDropDownButton : UltraButtonBase
+	{
+		public string PopupItemKey { get; set; }
+
+		// The object showing the popup (a toolbars manager); shown below the button on a click.
+		public object PopupItemProvider { get; set; }
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
+			IPopupItemProvider provider = PopupItemProvider as IPopupItemProvider;
+			if (provider != null && !string.IsNullOrEmpty(PopupItemKey))
+				provider.ShowPopup(PopupItemKey, this, PointToScreen(new Point(0, Height)));
+		}
+	}
+
+	public class UltraLabel : Label
+	{
+		Appearance appearance;
+
+		public new Appearance Appearance
+		{
+			get { return appearance ?? (Appearance = new Appearance()); }
+			set
+			{
+				if (appearance != null) appearance.Changed -= AppearanceChanged;
+				appearance = value;
+				if (appearance != null) appearance.Changed += AppearanceChanged;
+				AppearanceChanged(this, EventArgs.Empty);
+			}
+		}
+
+		void AppearanceChanged(object sender, EventArgs e)
+		{
+			if (appearance == null) return;
+			appearance.ApplyTo(this);
+			if (appearance.TextHAlign != HAlign.Default || appearance.TextVAlign != VAlign.Default) TextAlign = appearance.TextAlign;
+			Image image = appearance.Image as Image;
+			if (image != null) Image = image;
+		}
+
+		UIElementBorderStyle borderStyleOuter;
+		public UIElementBorderStyle BorderStyleOuter
+		{
+			get { return borderStyleOuter; }
+			set
+			{
+				borderStyleOuter = value;
+				BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? BorderStyle.None
+					: value == UIElementBorderStyle.Inset || value == UIElementBorderStyle.Raised ? BorderStyle.Fixed3D : BorderStyle.FixedSingle;
+			}
+		}
+
+		public UIElementBorderStyle BorderStyleInner { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
+
+		public Color BackColorInternal
+		{
+			get { return BackColor; }
+			set { BackColor = value; }
+		}
+	}
+
+	public class UltraGroupBox : GroupBox
+	{
+		Appearance headerAppearance;
+
+		public Appearance HeaderAppearance
+		{
+			get { return headerAppearance ?? (headerAppearance = new Appearance()); }
+			set { headerAppearance = value; }
+		}
+	}
+}
