@@ -112,7 +112,11 @@ namespace Infragistics.UltraChart.Core
 			m.Values = new double[values.Count, series.Count];
 			for (int r = 0; r < values.Count; r++)
 				for (int s = 0; s < series.Count; s++) m.Values[r, s] = values[r][s];
-			if (!Data.SwapRowsAndColumns) return m;
+			return Data.SwapRowsAndColumns ? Transpose(m) : m;
+		}
+
+		static Matrix Transpose(Matrix m)
+		{
 			Matrix t = new Matrix();
 			t.Rows.AddRange(m.Series);
 			t.Series.AddRange(m.Rows);
@@ -130,6 +134,10 @@ namespace Infragistics.UltraChart.Core
 		}
 
 		bool Is(string part) { return ChartType.ToString().Contains(part); }
+
+		bool transposed;
+
+		bool IsLineOrArea { get { return Is("Line") || Is("Spline") || Is("Area"); } }
 
 		bool IsRound { get { return Is("Pie") || Is("Doughnut"); } }
 
@@ -176,6 +184,9 @@ namespace Infragistics.UltraChart.Core
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 			g.FillRectangle(Brushes.White, bounds);
 			Matrix m = Read();
+			// Line and area charts draw a row as a line across the columns.
+			transposed = IsLineOrArea;
+			if (transposed) m = Transpose(m);
 			Rectangle area = Rectangle.Inflate(bounds, -5, -5);
 			area = DrawTitles(g, area);
 			bool byRow = IsRound || IsLayered;
@@ -260,7 +271,7 @@ namespace Infragistics.UltraChart.Core
 		{
 			bool horizontal = Is("Bar");
 			bool stacked = Is("Stack");
-			bool line = Is("Line") || Is("Spline") && !Is("Area");
+			bool line = IsLineOrArea && !Is("Area");
 			bool filledArea = Is("Area");
 			int rows = m.Rows.Count, series = m.Series.Count;
 			double max = 0, min = 0;
@@ -424,7 +435,8 @@ namespace Infragistics.UltraChart.Core
 
 		void AddHit(GraphicsPath path, Matrix m, int r, int s)
 		{
-			Hits.Add(new Hit { Path = path, Args = new ChartDataEventArgs(m.Rows[r], m.Series[s], m.Values[r, s], r, s) });
+			Hits.Add(new Hit { Path = path, Args = transposed ? new ChartDataEventArgs(m.Series[s], m.Rows[r], m.Values[r, s], s, r)
+				: new ChartDataEventArgs(m.Rows[r], m.Series[s], m.Values[r, s], r, s) });
 		}
 
 		// The values of the first series, each row a slice; slices under OthersCategoryPercent are
@@ -461,7 +473,7 @@ namespace Infragistics.UltraChart.Core
 			List<KeyValuePair<int, double>> slices = Slices(m, out total);
 			if (total <= 0) return;
 			bool is3D = Is("3D");
-			int size = Math.Min(area.Width, area.Height) * 2 / 3;
+			int size = Math.Min(area.Width, area.Height) * 11 / 20;
 			RectangleF pie = new RectangleF(area.X + (area.Width - size) / 2f, area.Y + (area.Height - size) / 2f, size, is3D ? size * 0.6f : size);
 			if (is3D) pie.Y += size * 0.2f;
 			float angle = RoundSettings.StartAngle;

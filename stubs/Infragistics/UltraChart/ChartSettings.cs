@@ -211,7 +211,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	public class PieLabelAppearance
 	{
 		Font font;
-		public PieLabelAppearance() { FontColor = Color.Black; LeaderLineColor = Color.Black; }
+		public PieLabelAppearance() { FontColor = Color.Black; LeaderLineColor = Color.Black; Format = PieLabelFormat.CategoryPercent; }
 		public PieLabelFormat Format { get; set; }
 		public string FormatString { get; set; }
 		public Font Font { get { return font ?? (font = new Font("Microsoft Sans Serif", 7.8f)); } set { font = value; } }

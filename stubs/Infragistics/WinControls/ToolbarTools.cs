@@ -498,10 +498,14 @@ namespace Infragistics.Win.UltraWinToolbars
 			OnChanged();
 		}
 
+		// The tools of a toolbar are shown again; those of a menu are read when it opens; a change of
+		// the root tools may change what the shown items stand for.
 		void OnChanged()
 		{
 			UltraToolbarsManager manager = Manager;
-			if (manager != null) manager.ToolsChanged();
+			if (manager == null) return;
+			if (this is ToolsCollection && ((ToolsCollection)this).Owner is UltraToolbar) manager.ToolsChanged();
+			else manager.SyncItems();
 		}
 
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
@@ -513,6 +517,8 @@ namespace Infragistics.Win.UltraWinToolbars
 		readonly object owner;
 
 		internal ToolsCollection(object owner) { this.owner = owner; }
+
+		internal object Owner { get { return owner; } }
 
 		internal override UltraToolbarsManager Manager
 		{

@@ -352,11 +352,12 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (BeforeToolDropdown != null) BeforeToolDropdown(this, e);
 			if (e.Cancel) return false;
 			dropDown.Tag = popup;
-			FillItems(dropDown, popup);
-			return dropDown.Items.Count > 0;
+			return FillItems(dropDown, popup);
 		}
 
-		void FillItems(ToolStripDropDown dropDown, PopupMenuTool popup)
+		// Puts the menu's tools in the drop-down; false when there are none. An empty drop-down keeps
+		// a hidden item, so that its menu item still opens it (and so fills it again).
+		bool FillItems(ToolStripDropDown dropDown, PopupMenuTool popup)
 		{
 			liveStrips.Remove(dropDown);
 			dropDown.Items.Clear();
@@ -373,6 +374,9 @@ namespace Infragistics.Win.UltraWinToolbars
 				Sync(item, false);
 			}
 			liveStrips.Add(dropDown);
+			if (dropDown.Items.Count > 0) return true;
+			dropDown.Items.Add(new ToolStripSeparator { Visible = false });
+			return false;
 		}
 
 		// The MDI children of the container's form, one item each; a click activates the child.

@@ -468,7 +468,7 @@ namespace Infragistics.Win.UltraWinTree
 				Image image = a == null ? null : a.GetImage(tree == null ? null : tree.ImageList);
 				if (image != null) return image;
 			}
-			return null;
+			return tree == null || tree.AppearanceIfSet == null ? null : tree.AppearanceIfSet.GetImage(null);
 		}
 
 		internal void UpdateImage()
@@ -533,10 +533,25 @@ namespace Infragistics.Win.UltraWinTree
 			collection.OverrideChanged(null, EventArgs.Empty);
 			foreach (UltraTreeNode node in collection) Refresh(node.Nodes);
 		}
+		// Its colours and font are the tree's; its image is the picture of nodes that have none.
 		public Appearance Appearance
 		{
-			get { return appearance ?? (appearance = new Appearance()); }
-			set { appearance = value; if (value != null) value.ApplyTo(this); }
+			get { return appearance ?? (Appearance = new Appearance()); }
+			set
+			{
+				if (appearance != null) appearance.Changed -= AppearanceChanged;
+				appearance = value;
+				if (value != null) value.Changed += AppearanceChanged;
+				AppearanceChanged(this, EventArgs.Empty);
+			}
+		}
+
+		internal Appearance AppearanceIfSet { get { return appearance; } }
+
+		void AppearanceChanged(object sender, EventArgs e)
+		{
+			if (appearance != null) appearance.ApplyTo(this);
+			Refresh(nodes);
 		}
 		public new UIElementBorderStyle BorderStyle { get; set; }
 		public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
