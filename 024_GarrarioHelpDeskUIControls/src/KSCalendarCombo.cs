@@ -1,3 +1,4 @@
+using Infragistics.Win;
 using Infragistics.Win.UltraWinSchedule;
 
 namespace Garrario.HelpDesk.UIControls
@@ -10,5 +11,11 @@ namespace Garrario.HelpDesk.UIControls
         public KSCalendarCombo()
         {
         }
+
+        /// <summary>
+        /// The screens set this as a DefaultableBoolean; it stands here until the replacement's
+        /// UltraCalendarCombo.UseFlatMode (a bool there) takes that type.
+        /// </summary>
+        public new DefaultableBoolean UseFlatMode { get; set; }
     }
 }
