@@ -215,11 +215,9 @@ namespace DataDynamics.ActiveReports
 			lock (fonts)
 			{
 				if (measure == null)
-				{
 					measure = Graphics.FromImage(new Bitmap(1, 1));
-					measure.PageUnit = GraphicsUnit.Inch;
-				}
-				return measure.MeasureString(value, font, new SizeF(width, 1000f), format).Height;
+				using (Font scaled = PageItem.ScaledFont(font, 96f))
+					return measure.MeasureString(value, scaled, new SizeF(width * 96f, 100000f), format).Height / 96f;
 			}
 		}
 

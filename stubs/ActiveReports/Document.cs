@@ -58,8 +58,8 @@ namespace DataDynamics.ActiveReports.Document
 			doc.DocumentName = Name;
 			PrintPageEventHandler handler = delegate(object sender, PrintPageEventArgs e)
 			{
-				e.Graphics.PageUnit = GraphicsUnit.Inch;
-				pages[index].DrawItems(e.Graphics);
+				e.Graphics.PageUnit = GraphicsUnit.Pixel;
+				pages[index].DrawItems(e.Graphics, e.Graphics.DpiX, PointF.Empty);
 				index++;
 				e.HasMorePages = index < pages.Count;
 			};
@@ -175,23 +175,18 @@ namespace DataDynamics.ActiveReports.Document
 			}
 		}
 
-		/// <summary>Paints the page scaled into bounds (in the units of g).</summary>
+		/// <summary>Paints the page scaled into bounds (in pixels).</summary>
 		public void Draw(Graphics g, RectangleF bounds)
 		{
-			GraphicsState state = g.Save();
 			g.FillRectangle(Brushes.White, bounds);
-			// bounds are in pixels; the items are in inches.
-			g.PageUnit = GraphicsUnit.Inch;
-			g.TranslateTransform(bounds.X / g.DpiX, bounds.Y / g.DpiY);
-			g.ScaleTransform(bounds.Width / Width / g.DpiX, bounds.Height / Height / g.DpiY);
-			DrawItems(g);
-			g.Restore(state);
+			DrawItems(g, bounds.Width / Width, bounds.Location);
 		}
 
-		internal void DrawItems(Graphics g)
+		/// <summary>Paints the items at scale pixels an inch from origin.</summary>
+		internal void DrawItems(Graphics g, float scale, PointF origin)
 		{
 			foreach (PageItem item in Items)
-				item.Draw(g);
+				item.Draw(g, scale, origin);
 		}
 	}
 
@@ -227,58 +222,67 @@ namespace DataDynamics.ActiveReports.Document
 			P2 = new PointF(P2.X + dx, P2.Y + dy);
 		}
 
-		private Pen MakePen(Color color, DashStyle dash)
+		private Pen MakePen(Color color, DashStyle dash, float scale)
 		{
 			// Weights are in pixels at 96 dots an inch.
-			Pen pen = new Pen(color, Math.Max(LineWeight, 1f) / 96f);
+			Pen pen = new Pen(color, Math.Max(LineWeight, 1f) * scale / 96f);
 			pen.DashStyle = dash;
 			return pen;
 		}
 
-		public void Draw(Graphics g)
+		/// <summary>Draws the item in pixels: scale pixels an inch, from origin. (Text is drawn
+		/// with pixel-sized fonts: Mono's System.Drawing draws no text in inch units.)</summary>
+		public void Draw(Graphics g, float scale, PointF origin)
 		{
+			RectangleF r = new RectangleF(origin.X + Bounds.X * scale, origin.Y + Bounds.Y * scale, Bounds.Width * scale, Bounds.Height * scale);
 			switch (Kind)
 			{
 				case PageItemKind.Line:
-					using (Pen pen = MakePen(LineColor, Dash))
-						g.DrawLine(pen, P1, P2);
+					using (Pen pen = MakePen(LineColor, Dash, scale))
+						g.DrawLine(pen, origin.X + P1.X * scale, origin.Y + P1.Y * scale, origin.X + P2.X * scale, origin.Y + P2.Y * scale);
 					return;
 				case PageItemKind.Rectangle:
 				case PageItemKind.Ellipse:
 					if (!BackColor.IsEmpty && BackColor.A > 0)
 						using (Brush b = new SolidBrush(BackColor))
 						{
-							if (Kind == PageItemKind.Ellipse) g.FillEllipse(b, Bounds);
-							else g.FillRectangle(b, Bounds);
+							if (Kind == PageItemKind.Ellipse) g.FillEllipse(b, r);
+							else g.FillRectangle(b, r);
 						}
 					if (LineColor.A > 0 && Dash != DashStyle.Custom)
-						using (Pen pen = MakePen(LineColor, Dash))
+						using (Pen pen = MakePen(LineColor, Dash, scale))
 						{
-							if (Kind == PageItemKind.Ellipse) g.DrawEllipse(pen, Bounds.X, Bounds.Y, Bounds.Width, Bounds.Height);
-							else g.DrawRectangle(pen, Bounds.X, Bounds.Y, Bounds.Width, Bounds.Height);
+							if (Kind == PageItemKind.Ellipse) g.DrawEllipse(pen, r.X, r.Y, r.Width, r.Height);
+							else g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
 						}
 					return;
 				case PageItemKind.Image:
 					if (Image != null)
-						g.DrawImage(Image, Bounds);
+						g.DrawImage(Image, r);
 					break;
 				case PageItemKind.Text:
 					if (!BackColor.IsEmpty && BackColor.A > 0)
 						using (Brush b = new SolidBrush(BackColor))
-							g.FillRectangle(b, Bounds);
+							g.FillRectangle(b, r);
 					if (!string.IsNullOrEmpty(Text))
+						using (Font font = ScaledFont(Font, scale))
 						using (Brush b = new SolidBrush(ForeColor))
-							g.DrawString(Text, Font, b, Bounds, Format);
+							g.DrawString(Text, font, b, r, Format);
 					break;
 			}
-			DrawBorder(g);
+			DrawBorder(g, r, scale);
 		}
 
-		private void DrawBorder(Graphics g)
+		/// <summary>The font in pixels for scale pixels an inch.</summary>
+		internal static Font ScaledFont(Font font, float scale)
+		{
+			return new Font(font.FontFamily, font.SizeInPoints / 72f * scale, font.Style, GraphicsUnit.Pixel);
+		}
+
+		private void DrawBorder(Graphics g, RectangleF r, float scale)
 		{
 			if (BorderStyles == null)
 				return;
-			RectangleF r = Bounds;
 			PointF[,] sides = {
 				{ new PointF(r.Left, r.Top), new PointF(r.Left, r.Bottom) },
 				{ new PointF(r.Left, r.Top), new PointF(r.Right, r.Top) },
@@ -288,7 +292,7 @@ namespace DataDynamics.ActiveReports.Document
 			{
 				if (BorderStyles[i] == BorderLineStyle.None)
 					continue;
-				using (Pen pen = MakePen(BorderColors[i].IsEmpty ? Color.Black : BorderColors[i], ToDash(BorderStyles[i])))
+				using (Pen pen = MakePen(BorderColors[i].IsEmpty ? Color.Black : BorderColors[i], ToDash(BorderStyles[i]), scale))
 					g.DrawLine(pen, sides[i, 0], sides[i, 1]);
 			}
 		}

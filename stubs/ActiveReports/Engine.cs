@@ -64,6 +64,7 @@ namespace DataDynamics.ActiveReports
 		private Dictionary<GroupHeader, List<PageItem>> openGroups;
 		private float curY, bodyTop, bodyBottom;
 		private bool pendingNewPage;
+		private List<Field> columnFields;
 
 		/// <summary>True while finished pages are printed again (BeforePrint); subreports then
 		/// keep what they printed.</summary>
@@ -229,9 +230,10 @@ namespace DataDynamics.ActiveReports
 			if (source is DataTable)
 				source = ((DataTable)source).DefaultView;
 			DataView view = source as DataView;
+			columnFields = new List<Field>();
 			if (view != null)
 				foreach (DataColumn column in view.Table.Columns)
-					fields.Add(column.ColumnName);
+					columnFields.Add(fields.Add(column.ColumnName));
 			return view;
 		}
 
@@ -243,8 +245,8 @@ namespace DataDynamics.ActiveReports
 				if (index >= view.Count)
 					return true;
 				DataRowView row = view[index++];
-				foreach (DataColumn column in view.Table.Columns)
-					fields[column.ColumnName].Value = row[column.Ordinal];
+				for (int i = 0; i < columnFields.Count; i++)
+					columnFields[i].Value = row[i];
 				if (FetchData != null)
 					FetchData(this, new FetchEventArgs(false));
 				return false;

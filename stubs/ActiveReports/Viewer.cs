@@ -84,8 +84,8 @@ namespace DataDynamics.ActiveReports.Viewer
 			toolbar.Items.Add(">", null, delegate { reportViewer.CurrentPage = reportViewer.CurrentPage + 1; });
 			toolbar.Items.Add(">|", null, delegate { reportViewer.CurrentPage = document.Pages.Count - 1; });
 			toolbar.Items.Add(new ToolStripSeparator());
-			toolbar.Items.Add("-", null, delegate { reportViewer.Zoom = Math.Max(0.25f, reportViewer.Zoom - 0.25f); ShowPage(); });
-			toolbar.Items.Add("+", null, delegate { reportViewer.Zoom = Math.Min(4f, reportViewer.Zoom + 0.25f); ShowPage(); });
+			toolbar.Items.Add("Zoom out", null, delegate { reportViewer.Zoom = Math.Max(0.25f, reportViewer.Zoom - 0.25f); ShowPage(); });
+			toolbar.Items.Add("Zoom in", null, delegate { reportViewer.Zoom = Math.Min(4f, reportViewer.Zoom + 0.25f); ShowPage(); });
 			area = new Panel();
 			area.Dock = DockStyle.Fill;
 			area.AutoScroll = true;
@@ -128,6 +128,13 @@ namespace DataDynamics.ActiveReports.Viewer
 		}
 
 		public int TabTitleLength { get; set; }
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && document != null)
+				document.PagesChanged -= Document_PagesChanged;
+			base.Dispose(disposing);
+		}
 
 		internal Document.Page Page
 		{
