@@ -1,6 +1,7 @@
 // A replacement written for this project: how an ActiveReport3 runs. Run raises ReportStart and
 // DataInitialize, opens the data source (its columns become Fields), then fetches record after
-// record (FetchData; an unbound report says EOF=false while it has records), starting and ending
+// record (FetchData; an unbound report says EOF=false while it has records; the first record is
+// fetched before the first page header and the report header print), starting and ending
 // groups where a GroupHeader's DataField changes, and prints the sections: bound controls take the
 // field values, summaries (SummaryType/SummaryFunc/SummaryRunning/SummaryGroup) their totals,
 // Format is raised and the section is laid out on the page, with page headers and footers around
@@ -136,18 +137,17 @@ namespace DataDynamics.ActiveReports
 				}
 			openGroups = new Dictionary<GroupHeader, List<PageItem>>();
 
+			// The first record is fetched before the first page and the report header print.
+			int index = 0;
+			bool eof = Fetch(view, ref index);
 			if (!embedded)
 				StartPage();
 			Print(reportHeader);
-			int index = 0;
 			object[] keys = new object[levels], lastKeys = null;
 			object[] lastValues = null;
 			bool first = true;
 			while (true)
 			{
-				bool eof = Fetch(view, ref index);
-				if (eof && !first)
-					break;
 				for (int k = 0; k < levels; k++)
 				{
 					Field field = string.IsNullOrEmpty(groupHeaders[k].DataField) ? null : fields[groupHeaders[k].DataField];
@@ -186,6 +186,9 @@ namespace DataDynamics.ActiveReports
 				lastKeys = (object[])keys.Clone();
 				lastValues = SaveFields();
 				first = false;
+				if (eof)
+					break;
+				eof = Fetch(view, ref index);
 				if (eof)
 					break;
 			}
@@ -387,7 +390,7 @@ namespace DataDynamics.ActiveReports
 			float height;
 			List<PageItem> items = Draw(section, out height);
 			if (section is GroupHeader)
-				openGroups[(GroupHeader)section] = items;
+				openGroups[(GroupHeader)section] = Copies(items);
 			if (embedded)
 			{
 				foreach (PageItem item in items)
@@ -439,6 +442,14 @@ namespace DataDynamics.ActiveReports
 				state = null;
 				BreakPage();
 			}
+		}
+
+		private static List<PageItem> Copies(List<PageItem> items)
+		{
+			List<PageItem> copies = new List<PageItem>();
+			foreach (PageItem item in items)
+				copies.Add(item.Copy());
+			return copies;
 		}
 
 		private static float ItemTop(PageItem item)
@@ -514,10 +525,7 @@ namespace DataDynamics.ActiveReports
 				List<PageItem> items;
 				if ((header.RepeatStyle == RepeatStyle.OnPage || header.RepeatStyle == RepeatStyle.All) && openGroups.TryGetValue(header, out items))
 				{
-					List<PageItem> copies = new List<PageItem>();
-					foreach (PageItem item in items)
-						copies.Add(item.Copy());
-					AddPlaced(header, copies, 0, null);
+					AddPlaced(header, Copies(items), 0, null);
 					curY += Math.Max(header.Height, 0f);
 				}
 			}

@@ -41,6 +41,7 @@ namespace HelpDesk.Tests.Reports
 				PageHeader.BeforePrint += delegate { txtPageNo.Text = "Page " + txtPage.Text + " of " + txtPageTot.Text; };
 				GroupHeader1.Name = "GroupHeader1";
 				GroupHeader1.DataField = "CO_NAME";
+				GroupHeader1.RepeatStyle = RepeatStyle.OnPage;
 				GroupHeader1.Height = 0.25f;
 				txtCompany.DataField = "CO_NAME";
 				txtCompany.Size = new SizeF(3f, 0.2f);
@@ -158,7 +159,8 @@ namespace HelpDesk.Tests.Reports
 			int pages = report.Document.Pages.Count;
 			Assert.True(pages > 1);
 			string texts = AllTexts(report.Document);
-			Assert.Contains("Page 2 of " + pages + "|", texts);
+			// The company header repeats at the top of each page its group goes on to.
+			Assert.Contains("Page 2 of " + pages + "|Brill|", texts);
 			Assert.Contains("|0080|", texts);
 			using (Bitmap bitmap = new Bitmap(425, 550))
 			using (Graphics g = Graphics.FromImage(bitmap))
