@@ -20,3 +20,10 @@ int GetSystemMetrics(long index)
 	if (index == SM_CYSCREEN) return XDisplayHeight(display, XDefaultScreen(display));
 	return 0;
 }
+
+/* The icon handles the code frees come from Bitmap.GetHicon, which Mono's System.Drawing owns:
+   nothing to free here. */
+int DestroyIcon(void *icon)
+{
+	return 1;
+}
