@@ -189,6 +189,7 @@ namespace Infragistics.Win.UltraWinGrid
 				cells.ForeColor = SystemColors.ControlText;
 				cells.SelectionBackColor = SystemColors.Highlight;
 				cells.SelectionForeColor = SystemColors.HighlightText;
+				cells.Font = view.Font;
 				Apply(Find("Row"), cells);
 				Apply(Find("Cell"), cells);
 				Appearance selected = Find("SelectedRow");
@@ -206,7 +207,6 @@ namespace Infragistics.Win.UltraWinGrid
 				DataGridViewCellStyle headers = new DataGridViewCellStyle(view.ColumnHeadersDefaultCellStyle);
 				headers.BackColor = SystemColors.Control;
 				headers.ForeColor = SystemColors.ControlText;
-				headers.Font = null;
 				Apply(Find("Header"), headers);
 				view.ColumnHeadersDefaultCellStyle = headers;
 			}
