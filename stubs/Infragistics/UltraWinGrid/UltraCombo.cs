@@ -150,7 +150,7 @@ namespace Infragistics.Win.UltraWinGrid
 			box.Enabled = Enabled;
 		}
 
-		internal override void RowsChanged()
+		internal override void RowsChanged(bool refill)
 		{
 			if (box == null) return;
 			suppress++;

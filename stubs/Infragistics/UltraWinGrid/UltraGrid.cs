@@ -26,6 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGrid()
 		{
 			view = new GridView();
+			view.Owner = this;
 			view.Dock = DockStyle.Fill;
 			view.AllowUserToAddRows = false;
 			view.AllowUserToDeleteRows = false;
@@ -36,6 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
 			view.BackgroundColor = SystemColors.Window;
 			view.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
 			Controls.Add(view);
+			ApplySettings();
 
 			view.SelectionChanged += delegate { if (suppress == 0) OnAfterSelectChange(new AfterSelectChangeEventArgs(typeof(UltraGridRow))); };
 			view.CurrentCellChanged += ViewCurrentCellChanged;
@@ -225,19 +227,9 @@ namespace Infragistics.Win.UltraWinGrid
 			suppress++;
 			try
 			{
-				bool rebuild = false;
+				bool rebuild = NeedsRebuild();
 				List<UltraGridColumn> cols = Band0.Columns.List;
 				int offset = Hierarchical ? 1 : 0;
-				if (view.Columns.Count != cols.Count + offset) rebuild = true;
-				else
-				{
-					if (offset == 1 && view.Columns[0].Name != ExpanderName) rebuild = true;
-					for (int i = 0; i < cols.Count && !rebuild; i++)
-					{
-						DataGridViewColumn vc = view.Columns[i + offset];
-						if (vc.Tag != cols[i] || vc.GetType() != ColumnType(cols[i])) rebuild = true;
-					}
-				}
 				if (rebuild)
 				{
 					view.Rows.Clear();
@@ -306,6 +298,21 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { suppress--; }
 		}
 
+		// Whether the view's columns are no longer those of band 0.
+		bool NeedsRebuild()
+		{
+			List<UltraGridColumn> cols = Band0.Columns.List;
+			int offset = Hierarchical ? 1 : 0;
+			if (view.Columns.Count != cols.Count + offset) return true;
+			if (offset == 1 && view.Columns[0].Name != ExpanderName) return true;
+			for (int i = 0; i < cols.Count; i++)
+			{
+				DataGridViewColumn vc = view.Columns[i + offset];
+				if (vc.Tag != cols[i] || vc.GetType() != ColumnType(cols[i])) return true;
+			}
+			return false;
+		}
+
 		static Type ValueType(UltraGridColumn c)
 		{
 			Type t = c.DataType;
@@ -362,47 +369,88 @@ namespace Infragistics.Win.UltraWinGrid
 			public override string ToString() { return Text; }
 		}
 
-		// Lists the rows in the view: band 0's rows, each expanded row's child rows below it.
-		void FillRows()
+		void FillRows() { SyncRows(true); }
+
+		// Lists the rows in the view: band 0's rows, each expanded row's child rows below it. Rows
+		// still shown keep their view rows (and selection); refill puts their values in again.
+		void SyncRows(bool refill)
 		{
 			suppress++;
 			try
 			{
 				UltraGridRow active = ActiveRow;
 				List<UltraGridRow> selected = SelectedRowList();
-				foreach (DataGridViewRow vr in view.Rows) ((UltraGridRow)vr.Tag).ViewRow = null;
-				view.Rows.Clear();
-				List<DataGridViewRow> list = new List<DataGridViewRow>();
-				AddRows(Rows, 0, list);
-				view.Rows.AddRange(list.ToArray());
-				foreach (DataGridViewRow vr in view.Rows)
+				List<KeyValuePair<UltraGridRow, int>> want = new List<KeyValuePair<UltraGridRow, int>>();
+				Collect(Rows, 0, want);
+				if (view.Rows.Count == 0)
 				{
-					UltraGridRow r = (UltraGridRow)vr.Tag;
-					r.ViewRow = vr;
-					if (r.Hidden) vr.Visible = false;
+					List<DataGridViewRow> list = new List<DataGridViewRow>();
+					foreach (KeyValuePair<UltraGridRow, int> w in want) list.Add(NewViewRow(w.Key, w.Value));
+					view.Rows.AddRange(list.ToArray());
+					for (int k = 0; k < view.Rows.Count; k++) Shown(view.Rows[k]);
+					view.ClearSelection();
 				}
-				view.ClearSelection();
-				UltraGridRow current = active != null && active.ViewRow != null ? active : (Rows.Count > 0 ? Rows[0] : null);
-				SetCurrent(current, null);
-				lastActiveRow = current;
-				foreach (UltraGridRow r in selected)
-					if (r.ViewRow != null) r.ViewRow.Selected = true;
+				else
+				{
+					HashSet<UltraGridRow> wanted = new HashSet<UltraGridRow>();
+					foreach (KeyValuePair<UltraGridRow, int> w in want) wanted.Add(w.Key);
+					int i = 0;
+					foreach (KeyValuePair<UltraGridRow, int> w in want)
+					{
+						while (i < view.Rows.Count && !wanted.Contains((UltraGridRow)view.Rows[i].Tag)) RemoveViewRow(i);
+						if (i < view.Rows.Count && view.Rows[i].Tag == w.Key)
+						{
+							if (refill) Fill(view.Rows[i], w.Key, w.Value);
+						}
+						else
+						{
+							if (w.Key.ViewRow != null && w.Key.ViewRow.DataGridView == view) RemoveViewRow(w.Key.ViewRow.Index);
+							view.Rows.Insert(i, NewViewRow(w.Key, w.Value));
+							Shown(view.Rows[i]);
+						}
+						i++;
+					}
+					while (i < view.Rows.Count) RemoveViewRow(i);
+				}
+				if (active == null || active.ViewRow == null || active.ViewRow.DataGridView != view)
+					active = Rows.Count > 0 ? Rows[0] : null;
+				if (ActiveRow != active) SetCurrent(active, null);
+				Restore(active, selected);
+				lastActiveRow = ActiveRow;
 			}
 			finally { suppress--; }
 		}
 
-		void AddRows(RowsCollection rows, int depth, List<DataGridViewRow> list)
+		void Collect(RowsCollection rows, int depth, List<KeyValuePair<UltraGridRow, int>> want)
 		{
 			foreach (UltraGridRow r in rows)
 			{
-				DataGridViewRow vr = new DataGridViewRow();
-				vr.CreateCells(view);
-				vr.Tag = r;
-				Fill(vr, r, depth);
-				list.Add(vr);
+				want.Add(new KeyValuePair<UltraGridRow, int>(r, depth));
 				if (r.Expanded && r.Band.ChildBandList.Count > 0)
-					foreach (UltraGridChildBand cb in r.ChildBands) AddRows(cb.Rows, depth + 1, list);
+					foreach (UltraGridChildBand cb in r.ChildBands) Collect(cb.Rows, depth + 1, want);
 			}
+		}
+
+		DataGridViewRow NewViewRow(UltraGridRow r, int depth)
+		{
+			DataGridViewRow vr = new DataGridViewRow();
+			vr.CreateCells(view);
+			vr.Tag = r;
+			Fill(vr, r, depth);
+			return vr;
+		}
+
+		void Shown(DataGridViewRow vr)
+		{
+			UltraGridRow r = (UltraGridRow)vr.Tag;
+			r.ViewRow = vr;
+			if (r.Hidden) vr.Visible = false;
+		}
+
+		void RemoveViewRow(int index)
+		{
+			((UltraGridRow)view.Rows[index].Tag).ViewRow = null;
+			view.Rows.RemoveAt(index);
 		}
 
 		// Puts a row's values, appearances and cell settings into its view row.
@@ -476,12 +524,13 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { suppress--; }
 		}
 
-		internal override void RowsChanged()
+		internal override void RowsChanged() { RowsChanged(true); }
+
+		internal override void RowsChanged(bool refill)
 		{
-			if (suppress > 0) return;
-			ApplySettings();
-			ApplyColumns();
-			FillRows();
+			if (suppress > 0 || Loading) return;
+			if (NeedsRebuild()) ApplyColumns();
+			else SyncRows(refill);
 		}
 
 		// ---- selection and activation ----
@@ -962,9 +1011,47 @@ namespace Infragistics.Win.UltraWinGrid
 			return new CellUIElement(MainElement, rect, cell);
 		}
 
-		// The DataGridView of the grid; it hands Delete to the grid (which asks BeforeRowsDeleted).
+		// The DataGridView of the grid. Under Mono it moves its current cell and clears its selection
+		// when its handle is made or its binding context changes; the grid's are kept through that.
 		class GridView : DataGridView
 		{
+			internal UltraGrid Owner;
+
+			protected override void OnHandleCreated(EventArgs e) { Keep(delegate { base.OnHandleCreated(e); }); }
+
+			protected override void OnBindingContextChanged(EventArgs e) { Keep(delegate { base.OnBindingContextChanged(e); }); }
+
+			void Keep(MethodInvoker action)
+			{
+				if (Owner == null) { action(); return; }
+				Owner.suppress++;
+				List<UltraGridRow> selected = Owner.SelectedRowList();
+				UltraGridRow current = Owner.ActiveRow;
+				try { action(); }
+				finally
+				{
+					Owner.suppress--;
+					Owner.Restore(current, selected);
+				}
+			}
+		}
+
+		// Makes current the row that was, and selects the rows that were, where they are still shown.
+		void Restore(UltraGridRow current, List<UltraGridRow> selected)
+		{
+			suppress++;
+			try
+			{
+				if (current != null && current.ViewRow != null && current.ViewRow.DataGridView == view && ActiveRow != current) SetCurrent(current, null);
+				List<UltraGridRow> now = SelectedRowList();
+				bool same = now.Count == selected.Count;
+				for (int i = 0; same && i < now.Count; i++) same = now[i] == selected[i];
+				if (same) return;
+				view.ClearSelection();
+				foreach (UltraGridRow r in selected)
+					if (r.ViewRow != null && r.ViewRow.DataGridView == view) r.ViewRow.Selected = true;
+			}
+			finally { suppress--; }
 		}
 	}
 

@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
 		IBindingList notifyingList;
 		bool initializing, bindPending, bound;
 		internal bool Updating;   // set while this grid writes to its own list or view
+		internal bool Loading;    // set while the rows are read and initialized; they are shown after
 		RowsCollection rows;
 
 		protected UltraGridBase()
@@ -112,7 +113,7 @@ namespace Infragistics.Win.UltraWinGrid
 			BuildBands(list);
 			bound = true;
 			if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
-			LoadRows(list, true);
+			LoadRows(list, true, true);
 		}
 
 		void Hook(IList list)
@@ -124,18 +125,25 @@ namespace Infragistics.Win.UltraWinGrid
 
 		void ReloadRows()
 		{
-			LoadRows(ResolveList(), false);
+			LoadRows(ResolveList(), false, true);
 		}
 
-		void LoadRows(IList list, bool all)
+		// refill: the rows' values may have changed, not only which rows there are.
+		void LoadRows(IList list, bool all, bool refill)
 		{
 			List<UltraGridRow> added = Rows.Load(list);
-			foreach (UltraGridRow r in Rows.List)
+			HashSet<UltraGridRow> isNew = new HashSet<UltraGridRow>(added);
+			Loading = true;
+			try
 			{
-				r.ResetChildBands();
-				InitializeRows(r, all || added.Contains(r));
+				foreach (UltraGridRow r in Rows.List)
+				{
+					if (refill || isNew.Contains(r)) r.ResetChildBands();
+					InitializeRows(r, all || isNew.Contains(r));
+				}
 			}
-			RowsChanged();
+			finally { Loading = false; }
+			RowsChanged(refill);
 		}
 
 		void InitializeRows(UltraGridRow row, bool raise)
@@ -163,7 +171,11 @@ namespace Infragistics.Win.UltraWinGrid
 				case ListChangedType.PropertyDescriptorDeleted:
 				case ListChangedType.PropertyDescriptorChanged:
 					BuildBands(ResolveList());
-					LoadRows(ResolveList(), true);
+					LoadRows(ResolveList(), true, true);
+					break;
+				case ListChangedType.ItemAdded:
+				case ListChangedType.ItemDeleted:
+					LoadRows(ResolveList(), false, false);
 					break;
 				default:
 					ReloadRows();
@@ -311,7 +323,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal virtual void LayoutChanged() { }
 		internal virtual void ColumnChanged(UltraGridColumn column) { LayoutChanged(); }
 		internal virtual void RowChanged(UltraGridRow row) { }
-		internal virtual void RowsChanged() { }
+		internal virtual void RowsChanged() { RowsChanged(true); }
+		internal virtual void RowsChanged(bool refill) { }
 
 		// Selection and activation, as the display keeps them.
 		public abstract UltraGridRow ActiveRow { get; set; }

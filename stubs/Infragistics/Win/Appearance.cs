@@ -218,6 +218,11 @@ namespace Infragistics.Win
 
 		public int Add(Appearance appearance) { return List.Add(appearance); }
 
+		public void AddRange(Appearance[] appearances)
+		{
+			foreach (Appearance a in appearances) List.Add(a);
+		}
+
 		public Appearance Add(string key)
 		{
 			Appearance a = new Appearance(key);
