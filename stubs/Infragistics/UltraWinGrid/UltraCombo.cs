@@ -97,7 +97,6 @@ namespace Infragistics.Win.UltraWinGrid
 			box.Dock = DockStyle.Fill;
 			box.DropDownStyle = ComboBoxStyle.DropDown;
 			Controls.Add(box);
-			Height = box.Height;
 			box.SelectedIndexChanged += BoxSelectedIndexChanged;
 			box.TextChanged += delegate(object s, EventArgs e) { if (suppress == 0) OnTextChanged(e); };
 			box.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
@@ -109,6 +108,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public event EventHandler ValueChanged;
 		public event RowSelectedEventHandler RowSelected;
+
+		protected override Size DefaultSize { get { return new Size(100, 21); } }
 
 		public Appearance Appearance
 		{

@@ -76,6 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
 			view.DragDrop += delegate(object s, DragEventArgs e) { OnDragDrop(e); };
 		}
 
+		protected override Size DefaultSize { get { return new Size(130, 80); } }
+
 		// The DataGridView showing the grid.
 		internal DataGridView View { get { return view; } }
 
@@ -400,7 +402,7 @@ namespace Infragistics.Win.UltraWinGrid
 						while (i < view.Rows.Count && !wanted.Contains((UltraGridRow)view.Rows[i].Tag)) RemoveViewRow(i);
 						if (i < view.Rows.Count && view.Rows[i].Tag == w.Key)
 						{
-							if (refill) Fill(view.Rows[i], w.Key, w.Value);
+							if (refill) Refresh(w.Key, w.Value);
 						}
 						else
 						{
@@ -434,7 +436,7 @@ namespace Infragistics.Win.UltraWinGrid
 		DataGridViewRow NewViewRow(UltraGridRow r, int depth)
 		{
 			DataGridViewRow vr = new DataGridViewRow();
-			vr.CreateCells(view);
+			for (int i = 0; i < view.Columns.Count; i++) vr.Cells.Add((DataGridViewCell)Activator.CreateInstance(CellType(r, i)));
 			vr.Tag = r;
 			Fill(vr, r, depth);
 			return vr;
@@ -474,16 +476,8 @@ namespace Infragistics.Win.UltraWinGrid
 					continue;
 				}
 				UltraGridCell cell = r.Cells[c];
-				IValueList cellList = cell.ValueList ?? (r.Band == Band0 ? null : c.ValueList);
-				Type cellType = view.Columns[i].CellTemplate.GetType();
-				if (IsLinkColumn(c0))
-				{
-					CellDisplayStyle display = cell.CellDisplayStyle != CellDisplayStyle.Default ? cell.CellDisplayStyle : c.CellDisplayStyle;
-					if (display == CellDisplayStyle.PlainText || display == CellDisplayStyle.FormattedText) cellType = typeof(DataGridViewTextBoxCell);
-				}
-				else if (cellList != null) cellType = typeof(DataGridViewComboBoxCell);
-				if (vc.GetType() != cellType) vr.Cells[i] = vc = (DataGridViewCell)Activator.CreateInstance(cellType);
-				if (vc is DataGridViewComboBoxCell) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList ?? c.ValueList);
+				IValueList cellList = cell.ValueList ?? c.ValueList;
+				if (vc is DataGridViewComboBoxCell) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList);
 				object value = r.GetValue(c);
 				if (vc is DataGridViewComboBoxCell) value = ComboValue(((DataGridViewComboBoxCell)vc).Items, value);
 				else if (vc is DataGridViewCheckBoxCell) value = value is bool ? value : (object)(value != null && !(value is DBNull) && Convert.ToBoolean(value));
@@ -503,6 +497,50 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
+		// The kind of view cell a row's cell needs: its column's, a list for a cell with its own value
+		// list, plain text for a link cell not shown as a link.
+		Type CellType(UltraGridRow r, int i)
+		{
+			Type type = view.Columns[i].CellTemplate.GetType();
+			UltraGridColumn c0 = view.Columns[i].Tag as UltraGridColumn;
+			if (c0 == null) return type;
+			UltraGridColumn c = r.Band == Band0 ? c0 : r.Band.Columns.Find(c0.Key);
+			if (c == null) return type;
+			UltraGridCell cell = r.Cells[c];
+			if (IsLinkColumn(c0))
+			{
+				CellDisplayStyle display = cell.CellDisplayStyle != CellDisplayStyle.Default ? cell.CellDisplayStyle : c.CellDisplayStyle;
+				if (display == CellDisplayStyle.PlainText || display == CellDisplayStyle.FormattedText) return typeof(DataGridViewTextBoxCell);
+			}
+			else if (cell.ValueList != null || c.ValueList != null) return typeof(DataGridViewComboBoxCell);
+			return type;
+		}
+
+		bool CellsFit(DataGridViewRow vr, UltraGridRow r)
+		{
+			for (int i = 0; i < vr.Cells.Count; i++)
+				if (vr.Cells[i].GetType() != CellType(r, i)) return false;
+			return true;
+		}
+
+		// Puts the row's values in its view row, or a new view row in its place where its cells
+		// must be of other kinds.
+		void Refresh(UltraGridRow r, int depth)
+		{
+			if (CellsFit(r.ViewRow, r))
+			{
+				Fill(r.ViewRow, r, depth);
+				return;
+			}
+			int index = r.ViewRow.Index;
+			bool selected = r.ViewRow.Selected, current = ActiveRow == r;
+			RemoveViewRow(index);
+			view.Rows.Insert(index, NewViewRow(r, depth));
+			Shown(view.Rows[index]);
+			if (current) SetCurrent(r, null);
+			if (selected) r.ViewRow.Selected = true;
+		}
+
 		static object ComboValue(IList items, object value)
 		{
 			foreach (ComboItem item in items)
@@ -519,7 +557,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				int depth = 0;
 				for (UltraGridRow p = row.ParentRow; p != null; p = p.ParentRow) depth++;
-				Fill(row.ViewRow, row, depth);
+				Refresh(row, depth);
 			}
 			finally { suppress--; }
 		}
