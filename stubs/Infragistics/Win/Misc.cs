@@ -98,18 +98,29 @@ namespace Infragistics.Win.Misc
 			}
 		}
 
-		Color baseBack = Color.Empty, baseFore = Color.Empty;
+		Color savedBack, savedFore;
+		bool backSet, foreSet;
 
-		// Shows the appearance of the state the button is in (pressed, hot, or plain).
+		// Shows the colours of the state the button is in (pressed, hot, or plain), and its own
+		// colours again where no appearance gives one.
 		void ApplyAppearance()
 		{
-			if (baseBack.IsEmpty) { baseBack = BackColor; baseFore = ForeColor; }
-			Appearance a = pressed && pressedAppearance != null ? pressedAppearance
-				: hot && hotTrackAppearance != null && UseHotTracking != DefaultableBoolean.False ? hotTrackAppearance : appearance;
-			Color back = a != null && !a.BackColor.IsEmpty ? a.BackColor : appearance != null && !appearance.BackColor.IsEmpty ? appearance.BackColor : baseBack;
-			Color fore = a != null && !a.ForeColor.IsEmpty ? a.ForeColor : appearance != null && !appearance.ForeColor.IsEmpty ? appearance.ForeColor : baseFore;
-			BackColorInternal = back;
-			ForeColor = fore;
+			Appearance state = pressed && pressedAppearance != null ? pressedAppearance
+				: hot && hotTrackAppearance != null && UseHotTracking != DefaultableBoolean.False ? hotTrackAppearance : null;
+			Color back = state != null && !state.BackColor.IsEmpty ? state.BackColor : appearance != null ? appearance.BackColor : Color.Empty;
+			Color fore = state != null && !state.ForeColor.IsEmpty ? state.ForeColor : appearance != null ? appearance.ForeColor : Color.Empty;
+			if (!back.IsEmpty)
+			{
+				if (!backSet) { savedBack = BackColor; backSet = true; }
+				BackColorInternal = back;
+			}
+			else if (backSet) { BackColorInternal = savedBack; backSet = false; }
+			if (!fore.IsEmpty)
+			{
+				if (!foreSet) { savedFore = ForeColor; foreSet = true; }
+				ForeColor = fore;
+			}
+			else if (foreSet) { ForeColor = savedFore; foreSet = false; }
 			if (appearance != null)
 			{
 				Image image = appearance.Image as Image;
