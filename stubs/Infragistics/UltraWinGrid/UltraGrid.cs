@@ -271,7 +271,7 @@ namespace Infragistics.Win.UltraWinGrid
 					DataGridViewColumn vc = view.Columns[c.Index + offset];
 					vc.HeaderText = c.Header.Caption;
 					vc.Visible = !c.Hidden;
-					vc.ValueType = ValueType(c);
+					vc.ValueType = vc is DataGridViewCheckBoxColumn ? typeof(bool) : vc is DataGridViewComboBoxColumn ? typeof(object) : ValueType(c);
 					if (c.HasWidth) vc.Width = c.Width;
 					vc.ReadOnly = IsReadOnly(c);
 					vc.SortMode = c.SortIndicator == SortIndicator.Disabled ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Programmatic;
@@ -480,7 +480,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (vc is DataGridViewComboBoxCell) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList);
 				object value = r.GetValue(c);
 				if (vc is DataGridViewComboBoxCell) value = ComboValue(((DataGridViewComboBoxCell)vc).Items, value);
-				else if (vc is DataGridViewCheckBoxCell) value = value is bool ? value : (object)(value != null && !(value is DBNull) && Convert.ToBoolean(value));
+				else if (vc is DataGridViewCheckBoxCell) value = IsTrue(value);
 				vc.Value = value is DBNull ? null : value;
 				DataGridViewCellStyle st = new DataGridViewCellStyle();
 				if (r.Band != Band0) st.Format = c.Format;
@@ -539,6 +539,16 @@ namespace Infragistics.Win.UltraWinGrid
 			Shown(view.Rows[index]);
 			if (current) SetCurrent(r, null);
 			if (selected) r.ViewRow.Selected = true;
+		}
+
+		static bool IsTrue(object value)
+		{
+			if (value == null || value is DBNull) return false;
+			if (value is bool) return (bool)value;
+			string text = value.ToString().Trim();
+			double number;
+			if (double.TryParse(text, out number)) return number != 0;
+			return string.Equals(text, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(text, "Y", StringComparison.OrdinalIgnoreCase);
 		}
 
 		static object ComboValue(IList items, object value)

@@ -3,6 +3,7 @@
 // UltraComboEditor on ComboBox (items from a ValueList), UltraCheckEditor on CheckBox,
 // UltraDateTimeEditor on DateTimePicker, UltraPictureBox on PictureBox.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -21,8 +22,11 @@ namespace Infragistics.Win.UltraWinEditors
 		public DefaultEditorOwnerSettings Settings { get; private set; }
 	}
 
-	public class UltraTextEditor : TextBox
+	public class UltraTextEditor : TextBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance appearance;
 
 		public Appearance Appearance
@@ -38,8 +42,11 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	public class UltraNumericEditor : TextBox
+	public class UltraNumericEditor : TextBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		public UltraNumericEditor() { NumericType = NumericType.Integer; }
 
 		public event EventHandler ValueChanged;
@@ -99,8 +106,11 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	public class UltraComboEditor : ComboBox
+	public class UltraComboEditor : ComboBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		ValueList valueList;
 		Appearance appearance;
 
@@ -167,12 +177,18 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	public class UltraCheckEditor : CheckBox
+	public class UltraCheckEditor : CheckBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 	}
 
-	public class UltraDateTimeEditor : DateTimePicker
+	public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance appearance;
 
 		public Appearance Appearance
@@ -181,7 +197,25 @@ namespace Infragistics.Win.UltraWinEditors
 			set { appearance = value; if (value != null) value.ApplyTo(this); }
 		}
 
-		public string MaskInput { get; set; }
+		// A mask of a time ("{LOC}hh:mm tt") makes the picker a time spinner, any other one a short date.
+		public string MaskInput
+		{
+			get { return maskInput; }
+			set
+			{
+				maskInput = value;
+				if (value == null) return;
+				if (value.IndexOf(':') >= 0)
+				{
+					Format = DateTimePickerFormat.Custom;
+					CustomFormat = value.IndexOf("tt") >= 0 ? "hh:mm tt" : "HH:mm";
+					ShowUpDown = true;
+				}
+				else Format = DateTimePickerFormat.Short;
+			}
+		}
+		string maskInput;
+
 		public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
 
 		public new object Value
@@ -195,8 +229,11 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	public class UltraPictureBox : PictureBox
+	public class UltraPictureBox : PictureBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance appearance;
 
 		public UltraPictureBox() { SizeMode = PictureBoxSizeMode.Zoom; }
@@ -264,8 +301,11 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
 	// A text box taking the characters its InputMask allows ('n' a digit, '\' the next one literally),
 	// whose Value is the text (or its number, per EditAs).
-	public class UltraMaskedEdit : TextBox
+	public class UltraMaskedEdit : TextBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		public event EventHandler ValueChanged;
 
 		public EditAsType EditAs { get; set; }
@@ -314,8 +354,11 @@ namespace Infragistics.Win.UltraWinProgressBar
 	public enum ProgressBarStyle { Default, Continuous, Segmented }
 
 	// A progress bar that also shows its Text ("[Formatted]" is replaced by the percentage).
-	public class UltraProgressBar : System.Windows.Forms.ProgressBar
+	public class UltraProgressBar : System.Windows.Forms.ProgressBar, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance appearance, fillAppearance;
 
 		public UltraProgressBar() { SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true); }
@@ -389,8 +432,11 @@ namespace Infragistics.Win.FormattedLinkLabel
 	public delegate void LinkClickedEventHandler(object sender, LinkClickedEventArgs e);
 
 	// A link label showing Value (as text) as one link; a click raises LinkClicked.
-	public class UltraFormattedLinkLabel : LinkLabel
+	public class UltraFormattedLinkLabel : LinkLabel, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance linkAppearance, visitedLinkAppearance;
 
 		public new event LinkClickedEventHandler LinkClicked;
@@ -437,8 +483,11 @@ namespace Infragistics.Win.FormattedLinkLabel
 		}
 	}
 
-	public class UltraFormattedTextEditor : RichTextBox
+	public class UltraFormattedTextEditor : RichTextBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 	}
 
 	// The editor of a grid column showing its cells as links; a click on one raises LinkClicked

@@ -1,6 +1,7 @@
 // A replacement written for this project: UltraExpandableGroupBox, a box with a caption header that
 // a click expands or collapses, holding its content in Panel.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -23,8 +24,11 @@ namespace Infragistics.Win.Misc
 	{
 	}
 
-	public class UltraExpandableGroupBox : Control
+	public class UltraExpandableGroupBox : Control, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		const int HeaderHeight = 20;
 		bool expanded = true;
 		int expandedHeight;

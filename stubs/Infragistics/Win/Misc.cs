@@ -3,6 +3,7 @@
 // GroupBox). Appearances are applied where the control can show them; hot-track and pressed
 // appearances follow the mouse.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -17,8 +18,11 @@ namespace Infragistics.Win
 
 namespace Infragistics.Win.Misc
 {
-	public abstract class UltraButtonBase : Button
+	public abstract class UltraButtonBase : Button, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance appearance, hotTrackAppearance, pressedAppearance;
 		bool hot, pressed;
 
@@ -162,8 +166,11 @@ namespace Infragistics.Win.Misc
 		}
 	}
 
-	public class UltraLabel : Label
+	public class UltraLabel : Label, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance appearance;
 
 		public new Appearance Appearance
@@ -209,8 +216,11 @@ namespace Infragistics.Win.Misc
 		}
 	}
 
-	public class UltraGroupBox : GroupBox
+	public class UltraGroupBox : GroupBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+
 		Appearance headerAppearance;
 
 		public Appearance HeaderAppearance
