@@ -115,16 +115,11 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!view.Focused) view.Focus();
 		}
 
-		public override Font Font
+		protected override void OnFontChanged(EventArgs e)
 		{
-			get { return base.Font; }
-			set { base.Font = value; view.Font = value; }
-		}
-
-		public override Color BackColor
-		{
-			get { return base.BackColor; }
-			set { base.BackColor = value; }
+			base.OnFontChanged(e);
+			view.Font = Font;
+			ApplySettings();
 		}
 
 		// ---- display ----
