@@ -220,6 +220,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal void ResetChildBands() { childBands = null; }
 
+		internal bool ChildBandsLoaded { get { return childBands != null; } }
+
 		public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }
 
 		public bool Expanded

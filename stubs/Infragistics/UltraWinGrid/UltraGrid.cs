@@ -455,7 +455,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			int offset = Hierarchical ? 1 : 0;
 			if (offset == 1)
-				vr.Cells[0].Value = r.Band.ChildBandList.Count > 0 && r.ExpansionIndicator != ShowExpansionIndicator.Never && r.HasChild() ? (r.Expanded ? "-" : "+") : string.Empty;
+				vr.Cells[0].Value = r.Band.ChildBandList.Count > 0 && r.ExpansionIndicator != ShowExpansionIndicator.Never && (!r.ChildBandsLoaded || r.HasChild()) ? (r.Expanded ? "-" : "+") : string.Empty;
 			DataGridViewCellStyle rowStyle = new DataGridViewCellStyle();
 			Apply(r.AppearanceIfSet, rowStyle);
 			vr.DefaultCellStyle = rowStyle;
@@ -755,7 +755,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (e.ColumnIndex >= 0 && view.Columns[e.ColumnIndex].Name == ExpanderName)
 			{
 				UltraGridRow r = RowOf(e.RowIndex);
-				if (r.HasChild()) r.Expanded = !r.Expanded;
+				r.Expanded = !r.Expanded;
 				return;
 			}
 			UltraGridCell cell = CellOf(e.RowIndex, e.ColumnIndex);

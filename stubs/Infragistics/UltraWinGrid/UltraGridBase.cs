@@ -149,7 +149,8 @@ namespace Infragistics.Win.UltraWinGrid
 		void InitializeRows(UltraGridRow row, bool raise)
 		{
 			if (raise && InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs(row, false));
-			if (row.Band.ChildBandList.Count == 0) return;
+			// Child rows are read here only for a handler to see them; else when first shown.
+			if (row.Band.ChildBandList.Count == 0 || InitializeRow == null) return;
 			foreach (UltraGridChildBand cb in row.ChildBands)
 				foreach (UltraGridRow child in cb.Rows) InitializeRows(child, raise);
 		}
@@ -227,7 +228,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (col.Property == null && band.Columns.Find(col.Key) == null) band.Columns.Attach(col);
 			band.SortedColumns.List.RemoveAll(delegate(UltraGridColumn c) { return c.Band != band || !band.Columns.List.Contains(c); });
 
-			if (depth >= 10 || !(list is ITypedList)) return;
+			int maxDepth = DisplayLayout.MaxBandDepth > 0 ? DisplayLayout.MaxBandDepth : 10;
+			if (depth + 1 >= maxDepth || !(list is ITypedList)) return;
 			foreach (PropertyDescriptor rel in relations)
 			{
 				PropertyDescriptor[] childPath = new PropertyDescriptor[path.Length + 1];
