@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using Garrario.HelpDesk.UIControls;
+using Garrario.HelpDeskBus.QueryModel;
+using Garrario.HelpDeskBus.QueryModel.UI;
+using Xunit;
+
+namespace HelpDesk.Tests.UI
+{
+	// The query model UI (039) over a context of the ISSUES table. Needs an X display.
+	public class QueryBuilderTests
+	{
+		static readonly Table Issues = new Table(1, "ISSUES", new Relation[0]);
+		static readonly Column IssueNo = new Column(1, Issues, ColumnType.WholeNumber, "IS_ISSUE_NO", "Issue No");
+		static readonly Column Status = new Column(2, Issues, ColumnType.Text, "IS_STATUS", "Status");
+		static readonly Column Priority = new Column(3, Issues, ColumnType.WholeNumber, "IS_PRIORITY", "Priority");
+
+		[Fact]
+		public void TheFilterEditorRebuildsALoadedConditionWithAnAddedOneAsSql()
+		{
+			Issues.PrimaryColumn = IssueNo;
+			QueryContext context = new QueryContext(1, "Issues", Issues, null,
+				new QueryContextView("(All Columns)", new List<Column> { IssueNo, Status }));
+
+			// Status = 'Open' AND (Priority >= 2 OR Issue No IN (1, 2))
+			CompoundExpression either = new CompoundExpression(
+				new SimpleComparisonOperation(Priority, ComparisonType.GreaterThanOrEqual, new WholeNumberOperationValue(2)),
+				ConnectorType.Or,
+				new InOperation(IssueNo, new WholeNumberOperationValue(1), new WholeNumberOperationValue(2)));
+			either.IsGrouped = true;
+			IExpression saved = new CompoundExpression(
+				new SimpleComparisonOperation(Status, ComparisonType.Equal, new StringOperationValue("Open")), ConnectorType.And, either);
+
+			QueryFilterEditor editor = new QueryFilterEditor();
+			editor.AvailableFields = new Column[] { Status, IssueNo, Priority };
+			editor.LoadQueryCondition(saved);
+			Assert.False(editor.IsDirty);
+
+			// "Add New Condition" appends a condition on the first field.
+			((KSButton)editor.Controls.Find("btnAddNew", true)[0]).PerformClick();
+			Assert.True(editor.IsDirty);
+
+			StringBuilder sql = new StringBuilder();
+			new Query(context.StockView.Columns, context, editor.CreateQueryCondition()).AppendTo(sql);
+			Assert.Equal("SELECT [ISSUES].[IS_ISSUE_NO],[ISSUES].[IS_STATUS] FROM [ISSUES] WHERE ([ISSUES].[IS_STATUS] = 'Open'"
+				+ " AND ([ISSUES].[IS_PRIORITY] >= 2 OR [ISSUES].[IS_ISSUE_NO] IN (1,2)) AND [ISSUES].[IS_STATUS] = '')", sql.ToString());
+		}
+	}
+}
