@@ -253,9 +253,10 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                     while (reader.Read())
                     {
                         UltraDataRow row = udsData.Rows.Add();
-                        // Values are read by position only up to select.Count and stored under the
-                        // reader's column name, which must match a udsData column added above.
-                        for (int i = 0; i < select.Count; i++)
+                        // Values are read by position, the appended primary column included, and
+                        // stored under the reader's column name, which must match a udsData column
+                        // added above.
+                        for (int i = 0; i < selectColumns.Count; i++)
                             row[reader.GetName(i)] = reader.GetValue(i);
                         rowValue += rowFactor;
                         pbQueryProgress.Value = (int)(rowValue);
@@ -297,10 +298,9 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                         gridCol.CellAppearance.ForeColor = Color.Blue;
                         gridCol.CellAppearance.FontData.Underline = Infragistics.Win.DefaultableBoolean.True;
                     }
-
-                    if (hidePrimaryColumn && col.Name == context.From.PrimaryColumn.Name)
-                        gridCol.Hidden = true;
                 }
+                if (hidePrimaryColumn)
+                    grdResults.DisplayLayout.Bands[0].Columns[context.From.PrimaryColumn.Name].Hidden = true;
                 // End UI Refresh Time
                 grdResults.ResumeRowSynchronization();
                 grdResults.ResumeLayout();
