@@ -42,15 +42,16 @@ namespace Garrario.HelpDesk.UIControls
             rdbDaily = AddRadio(this, "rdbDaily", "Daily", 5, 30, modified);
             rdbWeekly = AddRadio(this, "rdbWeekly", "Weekly", 5, 55, modified);
             rdbMonthly = AddRadio(this, "rdbMonthly", "Monthly", 5, 80, modified);
+            rdbHourly.Width = rdbDaily.Width = rdbWeekly.Width = rdbMonthly.Width = 90;
 
             lblStart = AddLabel(this, "lblStart", "Start:", 100, 8);
             dtpStartDate = new DateTimePicker();
             dtpStartDate.Format = DateTimePickerFormat.Short;
-            dtpStartDate.SetBounds(145, 5, 110, 20);
+            dtpStartDate.SetBounds(145, 5, 120, 20);
             dtpStartDate.ValueChanged += modified;
             this.Controls.Add(dtpStartDate);
             txtStartTime = new TextBox();
-            txtStartTime.SetBounds(260, 5, 80, 20);
+            txtStartTime.SetBounds(270, 5, 80, 20);
             txtStartTime.TextChanged += modified;
             this.Controls.Add(txtStartTime);
 
