@@ -157,8 +157,9 @@ sealed class TokenWriter
 		foreach (var c in columns)
 		{
 			w.Write(0); // user type
-			// nullable, updateable (read/write for table columns, unknown otherwise), identity
-			w.Write((ushort)((c.Nullable ? 1 : 0) | (c.Table != null ? 1 << 2 : 2 << 2) | (c.Identity ? 0x10 : 0)));
+			// nullable, updateable (read-only for an identity, else unknown: SqlClient reads both bits only
+			// as "unknown"), identity
+			w.Write((ushort)((c.Nullable ? 1 : 0) | (c.Identity ? 0x10 : 2 << 2)));
 			c.Type.WriteTypeInfo(w, c.Nullable);
 			BVarchar(c.Name);
 		}

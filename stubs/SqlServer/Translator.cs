@@ -184,25 +184,27 @@ sealed class Translator : TSqlFragmentVisitor
 	public override void ExplicitVisit(CastCall node)
 	{
 		base.ExplicitVisit(node);
-		Replace(node, () => Cast(node.DataType, node.Parameter));
+		var from = Expr(node.Parameter, scope);
+		Replace(node, () => Cast(node.DataType, node.Parameter, from));
 	}
 
 	public override void ExplicitVisit(ConvertCall node)
 	{
 		base.ExplicitVisit(node);
-		Replace(node, () => Cast(node.DataType, node.Parameter));
+		var from = Expr(node.Parameter, scope);
+		Replace(node, () => Cast(node.DataType, node.Parameter, from));
 	}
 
 	/// <summary>CAST and CONVERT as SQL Server converts: strings cut to their length, a float
 	/// written the way SQL Server writes it, dates through TSQL_DATETIME.</summary>
-	string Cast(DataTypeReference type, ScalarExpression value)
+	string Cast(DataTypeReference type, ScalarExpression value, SqlType from)
 	{
 		var target = CastType(type);
 		string x = Render(value);
 		if (target == null) return x;
 		if (target.IsString)
 		{
-			string s = Expr(value, scope)?.Name is "float" or "real" ? $"TSQL_FLOATSTR({x})" : $"CAST({x} AS TEXT)";
+			string s = from?.Name is "float" or "real" ? $"TSQL_FLOATSTR({x})" : $"CAST({x} AS TEXT)";
 			return target.Length > 0 && !target.IsLob ? $"SUBSTR({s}, 1, {target.Length})" : s;
 		}
 		return target.Name switch
