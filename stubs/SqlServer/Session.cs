@@ -345,6 +345,7 @@ sealed partial class Session
 			case ExecuteStatement e: Exec(e); break;
 			case PredicateSetStatement p:
 				if (p.Options.HasFlag(SetOptions.NoCount)) noCount = p.IsOn;
+				if (p.Options.HasFlag(SetOptions.FmtOnly)) fmtOnly = p.IsOn;
 				break;
 			case SetIdentityInsertStatement s:
 				if (s.IsOn) IdentityInsert.Add(s.Table.BaseIdentifier.Value);
