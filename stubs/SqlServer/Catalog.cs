@@ -40,8 +40,7 @@ sealed class Database
 	const string Meta = @"
 CREATE TABLE IF NOT EXISTS __objects(id INTEGER PRIMARY KEY, name TEXT COLLATE NOCASE, xtype TEXT, parent INTEGER, colid INTEGER, definition TEXT);
 CREATE TABLE IF NOT EXISTS __columns(tblid INTEGER, colid INTEGER, name TEXT COLLATE NOCASE, type TEXT, length INTEGER, prec INTEGER,
-	scale INTEGER, nullable INTEGER, ident INTEGER, seed INTEGER, incr INTEGER, keyord INTEGER, xtype INTEGER, bytes INTEGER);
-CREATE TABLE IF NOT EXISTS __servers(name TEXT PRIMARY KEY COLLATE NOCASE, product TEXT, provider TEXT, datasrc TEXT, catalog TEXT, rmtuser TEXT);";
+	scale INTEGER, nullable INTEGER, ident INTEGER, seed INTEGER, incr INTEGER, keyord INTEGER, xtype INTEGER, bytes INTEGER);";
 
 	// The system views, per connection; their T-SQL types are declared in SystemTables below.
 	const string Views = @"

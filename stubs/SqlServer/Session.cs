@@ -175,7 +175,7 @@ sealed partial class Session
 			Script(text);
 			tokens.Done(0, 0, 0);
 		}
-		catch (SqlError e)
+		catch (Exception e) when (e is not IOException)
 		{
 			Error(e);
 			tokens.Done(TokenWriter.Error, 0, 0);
@@ -223,7 +223,7 @@ sealed partial class Session
 			tokens.ReturnStatus(Procedure(name, args));
 			tokens.DoneProc(0);
 		}
-		catch (SqlError e)
+		catch (Exception e) when (e is not IOException)
 		{
 			Error(e);
 			tokens.DoneProc(TokenWriter.Error);
@@ -245,20 +245,22 @@ sealed partial class Session
 				case 5: Begin(); break;
 				case 7: Commit(); break;
 				case 8: Rollback(); break;
+				default: throw new SqlError(8509, "The database stand-in has no distributed transactions (MS DTC).");
 			}
 			tokens.Done(0, 0, 0);
 		}
-		catch (SqlError e)
+		catch (Exception e) when (e is not IOException)
 		{
 			Error(e);
 			tokens.Done(TokenWriter.Error, 0, 0);
 		}
 	}
 
-	void Error(SqlError e)
+	void Error(Exception e)
 	{
-		if (Server.Trace) Console.Error.WriteLine($"{Spid} error {e.Number}: {e.Message}");
-		tokens.Message(true, e.Number, e.Class, e.Message, Server.Name);
+		if (e is not SqlError || Server.Trace) Console.Error.WriteLine(e is SqlError x ? $"{Spid} error {x.Number}: {x.Message}" : $"{Spid} error: {e}");
+		var error = e as SqlError ?? new SqlError(50000, "The database stand-in failed: " + e.Message);
+		tokens.Message(true, error.Number, error.Class, error.Message, Server.Name);
 	}
 
 	// ---- transactions ----

@@ -28,6 +28,8 @@ namespace HelpDesk.Tests.Database
 			Assert.Equal(2.0, table.Rows[2]["CT_SCORE"]);
 			Assert.Equal(3, (int)client.ExecuteScalar("SELECT COUNT(*) FROM DBT_CONTACT"));
 			Assert.Equal(4, (int)client.ExecuteScalar("SELECT MAX(CT_ID) + 1 FROM DBT_CONTACT"));
+			Assert.Equal(1, client.ExecuteSql("UPDATE DBT_CONTACT SET CT_NAME = @p0 WHERE CT_ID = @p1", "Cyd", 3));
+			Assert.Equal("Cyd", client.ExecuteScalar("SELECT CT_NAME FROM DBT_CONTACT WHERE CT_SCORE = @p0 AND CT_NAME LIKE @p1", 2.0, "c%"));
 			using (IDataReader reader = client.GetDataReader("SELECT CT_NAME, CT_SCORE FROM DBT_CONTACT WHERE CT_ID = 1"))
 			{
 				Assert.True(reader.Read());
