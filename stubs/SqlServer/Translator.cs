@@ -107,9 +107,12 @@ sealed class Translator : TSqlFragmentVisitor
 			if (q is QueryParenthesisExpression || q is QuerySpecification { TopRowFilter: not null } || q.OrderByClause != null) Wrap(q);
 	}
 
-	/// <summary>SQLite takes no parenthesised, limited or ordered query as a part of a UNION.</summary>
+	/// <summary>SQLite takes no parenthesised, limited or ordered query as a part of a UNION, nor a
+	/// parenthesised query as a statement.</summary>
 	void Wrap(QueryExpression q) =>
-		Replace(q, () => "SELECT * FROM (" + Render(q is QueryParenthesisExpression p ? p.QueryExpression : q) + ")");
+		Replace(q, () => q is QueryParenthesisExpression p
+			? "SELECT * FROM (" + Render(p.QueryExpression) + ")" + (p.OrderByClause == null ? "" : " " + Render(p.OrderByClause))
+			: "SELECT * FROM (" + Render(q) + ")");
 
 	public override void ExplicitVisit(UpdateSpecification node)
 	{
