@@ -40,9 +40,8 @@ namespace HelpDesk.Tests.Database
 			string master = "Data Source=127.0.0.1," + line.Substring(line.LastIndexOf(':') + 1) + ";Initial Catalog=master;User ID=sa;Password=" + Password;
 			Run(master, "CREATE DATABASE [HDAuthority]");
 			ConnectionString = master.Replace("Initial Catalog=master", "Initial Catalog=HDAuthority");
-			string schema = Path.Combine(bin, "hdsql81.sql");
 			// GO lines are taken out as the installer does, and the script runs as one batch.
-			Run(ConnectionString, File.ReadAllText(File.Exists(schema) ? schema : Path.Combine(bin, "Database", "TestSchema.sql"))
+			Run(ConnectionString, File.ReadAllText(Path.Combine(bin, "hdsql81.sql"))
 				.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""));
 
 			// Mono makes ConfigurationSettings.AppSettings anew from the loaded configuration at each
