@@ -302,13 +302,10 @@ namespace Garrario.HelpDesk.QueryManager
 		public static long Save(int userId, string newName)
 		{
 			long retVal = 0;
-			// The name is escaped before CategoryExists, which escapes it again. A name with a
-			// quote is therefore checked in its doubled form, while the insert stores the
-			// single-escaped value.
-			newName = newName.Replace("'", "''");
 
 			// -1 means the name is already taken; otherwise the new category id is returned.
 			if ( CategoryExists(userId,newName) ) return -1;
+			newName = newName.Replace("'", "''");
 
 			retVal = GetNextCategoryId();
 

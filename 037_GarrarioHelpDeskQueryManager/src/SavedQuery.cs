@@ -561,6 +561,58 @@ namespace Garrario.HelpDesk.QueryManager
         }
 
 		/// <summary>
+		/// Saves the criteria rows of an ad-hoc query table (see AdHocQuery) as a query of this
+		/// object's user in the category and returns its id. A new query always gets the next free
+		/// id; otherwise the query keeps QueryId when that id is free (its old rows were deleted
+		/// first).
+		/// </summary>
+		public int SaveQuery(string categoryId, string queryTitle, DataTable dtQuery, bool isNewQuery)
+		{
+			DbClient dbc = GetDbClient();
+			Garrario.Common.DateEngine.DateParser dp = new Garrario.Common.DateEngine.DateParser();
+			long lngNow = dp.GetNumberFromDate(DateTime.Now.ToString());
+
+			if (isNewQuery || 0 >= _queryId || 0 < Convert.ToInt32(dbc.ExecuteScalar("SELECT COUNT(*) FROM SAVED_QUERY WHERE SQ_QUERY_ID = @p0", _queryId)))
+			{
+				object maxId = dbc.ExecuteScalar("SELECT MAX(SQ_QUERY_ID) FROM SAVED_QUERY");
+				_queryId = (null == maxId || DBNull.Value == maxId) ? 1 : Convert.ToInt32(maxId) + 1;
+			}
+			_categoryId = Convert.ToInt32(categoryId);
+			_queryTitle = queryTitle;
+			_createDateTime = lngNow;
+			_updateDateTime = lngNow;
+
+			dbc.ExecuteSql("INSERT INTO SAVED_QUERY (SQ_QUERY_ID,SQ_CAT_ID,SQ_USER_ID,SQ_QUERY_TITLE,SQ_CREATE_DATETIME,SQ_UPDATE_DATETIME) VALUES (@p0,@p1,@p2,@p3,@p4,@p5)",
+				_queryId, _categoryId, _userId, _queryTitle, lngNow, lngNow);
+
+			for (int i = 0; i < dtQuery.Rows.Count; i++)
+			{
+				DataRow dr = dtQuery.Rows[i];
+				dbc.ExecuteSql("INSERT INTO SAVED_QUERY_DETAIL (SQD_QUERY_ID,SQD_QUERY_SEQ,SQD_QUERY_INDEX,SQD_FILTER_TAG,SQD_STRING_VALUE1,SQD_STRING_VALUE2,SQD_NUMERIC_VALUE1,SQD_NUMERIC_VALUE2,SQD_OPERATOR,SQD_DATE1,SQD_DATE2,SQD_LEFT_PAREN,SQD_RIGHT_PAREN,SQD_AND_OR,SQD_NOT)"
+					+ " VALUES (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14)",
+					_queryId, i + 1, Convert.ToInt32(dr["ListIndex"]), dr["FilterTag"], dr["SQD_STRING_VALUE1"], dr["SQD_STRING_VALUE2"],
+					DetailNumber(dr["SQD_NUMERIC_VALUE1"]), DetailNumber(dr["SQD_NUMERIC_VALUE2"]), dr["SQD_OPERATOR"],
+					DetailDate(dp, dr["SQD_DATE1"]), DetailDate(dp, dr["SQD_DATE2"]),
+					dr["SQD_LEFT_PAREN"], dr["SQD_RIGHT_PAREN"], dr["SQD_AND_OR"], dr["SQD_NOT"]);
+			}
+
+			return _queryId;
+		}
+
+		// The criteria table holds numbers and dates as text; empty text is stored as NULL and
+		// dates as the database's date numbers, which LoadAdHocQueryTable turns back into dates.
+		private static object DetailNumber(object value)
+		{
+			return "" == value.ToString() ? (object)DBNull.Value : Convert.ToDouble(value.ToString());
+		}
+
+		private static object DetailDate(Garrario.Common.DateEngine.DateParser dp, object value)
+		{
+			return "" == value.ToString() ? (object)DBNull.Value : dp.GetNumberFromDate(value.ToString());
+		}
+
+
+		/// <summary>
 		/// The caller owns the returned reader and must close it. The inner join with QUERY_FILTER
 		/// drops detail rows whose filter tag has no matching filter. Rows come back in
 		/// SQD_QUERY_SEQ order.

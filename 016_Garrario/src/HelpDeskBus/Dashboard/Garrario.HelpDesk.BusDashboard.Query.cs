@@ -89,7 +89,7 @@ namespace Garrario.HelpDeskBus.Dashboard
             tblQueryData = objAdHoc.LoadAdHocQueryTable(QueryID.ToString());
             objQueryGen = new QueryGenerator();
             dvQueryData = new DataView(tblQueryData);
-            strQuery = objQueryGen.BuildSql(dvQueryData, ref strTables, ref strListTables);
+            strQuery = objQueryGen.BuildSql(dvQueryData, out strTables, out strListTables);
 			return strQuery;
 		}
 
