@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using Garrario.Common.NativeData;
+using Garrario.HelpDeskBus.Reports;
+using HelpDesk.Tests.Issues;
+using Xunit;
+
+namespace HelpDesk.Tests.Queries
+{
+	[Collection("Database")]
+	public class ReportDataTests
+	{
+		static readonly string Today = DateTime.Today.ToString();
+		static DbClient Db = new DbClient();
+
+		[Fact]
+		public void IssueReportsCountAndListTheQueriedIssues()
+		{
+			IssueTests.NewIssue("Rpt mouse", "Open");
+			IssueTests.NewIssue("Rpt keyboard", "Open");
+			int closed = IssueTests.NewIssue("Rpt screen", "Closed");
+			Garrario.HelpDeskBus.Reports.Issues issues = new Garrario.HelpDeskBus.Reports.Issues(Db.ConnectionString, Db.Dbtype);
+			string query = "(ISSUES.IS_SUMMARY LIKE 'Rpt %')";
+
+			DataTable byStatus = issues.GetIssueCountByStatus(query, "IS_RECEIVED_DATETIME", DateTime.Today.AddDays(-3).ToString(), Today, "All");
+			Assert.Equal(2, Convert.ToInt32(byStatus.Select("IS_STATUS = 'Open'")[0]["CountOfIS_ISSUE_NO"]));
+			Assert.Equal(1, Convert.ToInt32(byStatus.Select("IS_STATUS = 'Closed'")[0]["CountOfIS_ISSUE_NO"]));
+
+			DataTable closedOnly = issues.GetIssueSummarySorted(query, "AllDate", Today, Today, "Closed", "ISSUES.IS_ISSUE_NO");
+			Assert.Single(closedOnly.Rows);
+			Assert.Equal(closed, Convert.ToInt32(closedOnly.Rows[0]["IS_ISSUE_NO"]));
+			Assert.Equal("001:02:05", issues.ConvertToDaysFormat(1565));
+		}
+
+		[Fact]
+		public void MasterListsFilterOnTheInactiveFlag()
+		{
+			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (9201, 'Rpt active', 0, 0)");
+			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (9202, 'Rpt retired', 0, 1)");
+			MasterTable master = new MasterTable(Db.ConnectionString, Db.Dbtype);
+
+			Assert.Empty(master.GetDepartments(0).Select("DP_DEPARTMENT_ID = 9202"));
+			Assert.Single(master.GetDepartments(1).Select("DP_DEPARTMENT_ID = 9202"));
+			Assert.Equal(2, master.GetDepartments(2).Select("DP_DEPARTMENT_ID >= 9201 AND DP_DEPARTMENT_ID <= 9202").Length);
+		}
+
+		[Fact]
+		public void ReportCatalogueHoldsCategoriesAndTheirReports()
+		{
+			CategoryDetails categories = new CategoryDetails(Db.ConnectionString, Db.Dbtype);
+			long category = categories.GetCategoryId();
+			categories.AddCategory(category.ToString(), "Rpt's own", 1);
+			ReportDetails reports = new ReportDetails(Db.ConnectionString, Db.Dbtype);
+			Assert.Equal(1, reports.AddReportDescription("Rpt list", category, 1, "RptIssueSummary.rpx"));
+
+			DataTable inCategory = categories.GetReportID(category.ToString());
+			Assert.Single(inCategory.Rows);
+			long report = Convert.ToInt64(inCategory.Rows[0][0]);
+			Assert.Equal("RptIssueSummary.rpx", reports.GetReportClass(report));
+			Assert.Equal(category, reports.GetReportCategory(report));
+			Assert.Equal("", reports.GetReportClass(-5));
+		}
+	}
+}
