@@ -528,9 +528,9 @@ namespace Garrario.HelpDeskBus.Escalation
                 case "IAC_TIME_SPENT":
                     // The same stored time-spent number is split three ways. The result reads, for
                     // example, "1 d, 2 h, 30 m", using the abbreviation labels.
-                    string sDays = objDateEngine.CalculateActionTime(Convert.ToInt64(sWorkValue),DatePart.Days);
-                    string sHours =  objDateEngine.CalculateActionTime(Convert.ToInt64(sWorkValue),DatePart.Hours);
-                    string sMinutes =  objDateEngine.CalculateActionTime(Convert.ToInt64(sWorkValue),DatePart.Minutes);
+                    string sDays = objDateEngine.CalculateActionTime(Convert.ToInt64(sWorkValue),DatePart.Day);
+                    string sHours =  objDateEngine.CalculateActionTime(Convert.ToInt64(sWorkValue),DatePart.Hour);
+                    string sMinutes =  objDateEngine.CalculateActionTime(Convert.ToInt64(sWorkValue),DatePart.Minute);
                     sWorkValue = sDays + " " + GetDBLabelText("TIME_DAYS_ABREV") + ", " + sHours + " " + GetDBLabelText("TIME_HOURS_ABREV") + ", " + sMinutes + " " + GetDBLabelText("TIME_MINUTES_ABREV");
                     break;
                 case "IAC_USER_ID":

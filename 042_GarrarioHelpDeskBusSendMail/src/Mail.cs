@@ -95,9 +95,9 @@ namespace Garrario.HelpDeskBus.SendMail
 			else if ("IAC_TIME_SPENT" == FieldName)
 			{
 				string Day, Hour, Minute;
-				Day = dp.CalculateActionTime(Convert.ToInt64(FieldValue), DatePart.Days);
-				Hour = dp.CalculateActionTime(Convert.ToInt64(FieldValue), DatePart.Hours);
-				Minute = dp.CalculateActionTime(Convert.ToInt64(FieldValue), DatePart.Minutes);
+				Day = dp.CalculateActionTime(Convert.ToInt64(FieldValue), DatePart.Day);
+				Hour = dp.CalculateActionTime(Convert.ToInt64(FieldValue), DatePart.Hour);
+				Minute = dp.CalculateActionTime(Convert.ToInt64(FieldValue), DatePart.Minute);
 
 				FieldValue = Day + " " + GetDBLabelText("TIME_DAYS_ABREV") + ", "
 							 + Hour + " " + GetDBLabelText("TIME_HOURS_ABREV") + ", "
