@@ -647,7 +647,7 @@ using Garrario.Common.NativeData;
                 try
                 {
                     // log file object creation
-                    objLogFile = new DASyncLogFile(DASyncLogFile.SyncType.IntegrationServiceType);
+                    objLogFile = new DASyncLogFile(DASyncLogFile.SyncType.Service);
                     // DA assets sync object creation
                     // Added for custom field sync option.
                     strIsCustomSync=objSysParms.GetSystemParm(SERVICE_SYNC_CUSTOMER);
@@ -709,7 +709,7 @@ using Garrario.Common.NativeData;
             if (intDaysLeft == 0)
             {
                 DASyncLogFile objLogFile;
-                objLogFile = new DASyncLogFile(DASyncLogFile.SyncType.IntegrationServiceType);
+                objLogFile = new DASyncLogFile(DASyncLogFile.SyncType.Service);
                 objLogFile.PurgeLog();
                 intDaysLeft = 30;
             }

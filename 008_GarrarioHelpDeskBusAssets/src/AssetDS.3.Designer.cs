@@ -16,9 +16,6 @@ namespace Garrario.HelpDeskBus.Assets {
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
 	[global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class AssetDS : DataSet {
-		[Serializable()]
-		[XmlSchemaProvider("GetTypedTableSchema")]
-		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
 		public partial class COMPANIESDataTable : DataTable, System.Collections.IEnumerable {
 			[DebuggerNonUserCode()]
 			public void RemoveCOMPANIESRow(COMPANIESRow row) {

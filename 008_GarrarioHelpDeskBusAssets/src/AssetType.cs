@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
+using Tables = Garrario.HelpDesk.BusCommon.TableNames;
 using Garrario.HelpDeskBus.CustomFields;
 
 namespace Garrario.HelpDeskBus.Assets

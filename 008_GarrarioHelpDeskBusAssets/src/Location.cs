@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
+using Tables = Garrario.HelpDesk.BusCommon.TableNames;
 
 namespace Garrario.HelpDeskBus.Assets
 {

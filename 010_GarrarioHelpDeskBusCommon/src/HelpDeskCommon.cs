@@ -23,6 +23,10 @@ namespace Garrario.HelpDesk.BusCommon {
 		public static string KB_CATEGORIES = "KB_CATEGORIES";
 		public static string CUSTOMIZATION="CUSTOMIZATION";
 		public static string WORKSTATIONS="CI_WORKSTATIONS";
+		public static string ASSET_MANUF = "ASSET_MANUF";
+		public static string ASSET_MANUF_MODEL = "ASSET_MANUF_MODEL";
+		public static string ASSET_VENDORS = "ASSET_VENDORS";
+		public static string LOCATIONS = "LOCATIONS";
 	}
 
 	/// <summary>
@@ -72,6 +76,25 @@ namespace Garrario.HelpDesk.BusCommon {
 	/// Common operation methods
 	/// </summary>
 	public class HelpDeskCommon {
+		/// <summary>
+		/// Column names of the ASSET_VENDORS table
+		/// </summary>
+		public struct AssetVendors {
+			public static string AV_VENDOR_ID = "AV_VENDOR_ID";
+			public static string AV_VENDOR_NAME = "AV_VENDOR_NAME";
+			public static string AV_ADDRESS_1 = "AV_ADDRESS_1";
+			public static string AV_ADDRESS_2 = "AV_ADDRESS_2";
+			public static string AV_CITY = "AV_CITY";
+			public static string AV_STATE = "AV_STATE";
+			public static string AV_POSTAL_CODE = "AV_POSTAL_CODE";
+			public static string AV_PHONE_NUMBER = "AV_PHONE_NUMBER";
+			public static string AV_FAX_NUMBER = "AV_FAX_NUMBER";
+			public static string AV_WEB_URL = "AV_WEB_URL";
+			public static string AV_MAIN_EMAIL = "AV_MAIN_EMAIL";
+			public static string AV_COMMENTS = "AV_COMMENTS";
+			public static string AV_INACTIVE = "AV_INACTIVE";
+		}
+
 		public HelpDeskCommon() {
 		}
 		
