@@ -1,8 +1,4 @@
 using Garrario.HelpDeskBus;
-using GarraRio.HelpDeskBus.ActiveDirectory;
-using Garrario.HelpDeskBus.Directory;
-using Garrario.HelpDeskBus.Schema;
-using GarraRio.HelpDeskBus.SetupLibrary.Support;
 
 using System.DirectoryServices;
 

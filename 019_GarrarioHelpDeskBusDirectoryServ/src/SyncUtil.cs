@@ -734,9 +734,9 @@ namespace Garrario.HelpDeskBus.DirectoryServices
             public Dictionary<ADSyncOperation, List<KeyValuePair<SearchResult, IUserPrincipal>>> PrepareOperationSet(SortedList<int, ADSyncOperation> OperationsList)
             {
                 Dictionary<UserLicenseType, int> LicenseTally = new Dictionary<UserLicenseType, int>();
-                LicenseTally.Add(UserLicenseType.Admin, 0);
-                LicenseTally.Add(UserLicenseType.Web, 0);
-                LicenseTally.Add(UserLicenseType.Either, 0);
+                LicenseTally.Add(UserLicenseType.WIN, 0);
+                LicenseTally.Add(UserLicenseType.WEB, 0);
+                LicenseTally.Add(UserLicenseType.USR, 0);
 
                 List<Customer> CurrentCustomers = new List<Customer>(50000);
                 foreach (IDataPrincipal ExistingCustomer in retriever.Retrieve(typeof(Customer)))
@@ -752,15 +752,15 @@ namespace Garrario.HelpDeskBus.DirectoryServices
                     {
                         if (!"".Equals(((SystemUser)ExistingUser).AppAccess))
                         {
-                            LicenseTally[UserLicenseType.Either] += 1;
+                            LicenseTally[UserLicenseType.USR] += 1;
                         }
                         if (((SystemUser)ExistingUser).AppAccess.Contains("WIN"))
                         {
-                            LicenseTally[UserLicenseType.Admin] += 1;
+                            LicenseTally[UserLicenseType.WIN] += 1;
                         }
                         if (((SystemUser)ExistingUser).AppAccess.Contains("WEB"))
                         {
-                            LicenseTally[UserLicenseType.Web] += 1;
+                            LicenseTally[UserLicenseType.WEB] += 1;
                         }
                     }
                 }
@@ -850,34 +850,34 @@ namespace Garrario.HelpDeskBus.DirectoryServices
                                         if ((!ActivatingUser && !"" .Equals(AppAccess) && "".Equals(BTuser.AppAccess)) || (DeactivatingUser && !"" .Equals(AppAccess)))
                                         {
                                             //Either people
-                                            LicenseTally[UserLicenseType.Either] += 1;    
+                                            LicenseTally[UserLicenseType.USR] += 1;    
                                         }
                                         else if ((ActivatingUser && !"" .Equals(BTuser.AppAccess)) || (!DeactivatingUser && !ActivatingUser && "".Equals(AppAccess) && !"" .Equals(BTuser.AppAccess)))
                                         {
                                             //Either people
-                                            LicenseTally[UserLicenseType.Either] -= 1;    
+                                            LicenseTally[UserLicenseType.USR] -= 1;    
                                         }
                                         //2. Now block license(s)
                                         if ((!ActivatingUser && AppAccess.Contains("WIN") && !BTuser.AppAccess.ToUpper().Contains("WIN")) || (DeactivatingUser && AppAccess.Contains("WIN")))
                                         {
                                             //Add a tally
-                                            LicenseTally[UserLicenseType.Admin] += 1;    
+                                            LicenseTally[UserLicenseType.WIN] += 1;    
                                         }
                                         else if ((ActivatingUser && AppAccess.Contains("WIN") && !BTuser.AppAccess.ToUpper().Contains("WIN")) || (!DeactivatingUser && !ActivatingUser && !AppAccess.Contains("WIN") && BTuser.AppAccess.ToUpper().Contains("WIN")))
                                         {
                                             //subtract a tally
-                                            LicenseTally[UserLicenseType.Admin] -= 1;    
+                                            LicenseTally[UserLicenseType.WIN] -= 1;    
                                         }
                                         //3. Now watch license(s)
                                         if ((!ActivatingUser && AppAccess.Contains("WEB") && !BTuser.AppAccess.ToUpper().Contains("WEB")) || (DeactivatingUser && AppAccess.Contains("WEB")))
                                         {
                                             //Add a tally
-                                            LicenseTally[UserLicenseType.Web] += 1;    
+                                            LicenseTally[UserLicenseType.WEB] += 1;    
                                         }
                                         else if ((ActivatingUser && AppAccess.Contains("WEB") && !BTuser.AppAccess.ToUpper().Contains("WEB")) || (!DeactivatingUser && !ActivatingUser && !AppAccess.Contains("WEB") && BTuser.AppAccess.ToUpper().Contains("WEB")))
                                         {
                                             //subtract a tally
-                                            LicenseTally[UserLicenseType.Web] -= 1;    
+                                            LicenseTally[UserLicenseType.WEB] -= 1;    
                                         }
 
                                         BTuser.AppAccess = AppAccess;
@@ -898,15 +898,15 @@ namespace Garrario.HelpDeskBus.DirectoryServices
                                 {
                                     if (!"".Equals(AppAccess))
                                     {
-                                        LicenseTally[UserLicenseType.Either] += 1;    
+                                        LicenseTally[UserLicenseType.USR] += 1;    
                                     }
                                     if (AppAccess.Contains("WIN"))
                                     {
-                                        LicenseTally[UserLicenseType.Admin] += 1;    
+                                        LicenseTally[UserLicenseType.WIN] += 1;    
                                     }
                                     if (AppAccess.Contains("WEB"))
                                     {
-                                        LicenseTally[UserLicenseType.Web] += 1;    
+                                        LicenseTally[UserLicenseType.WEB] += 1;    
                                     }
                                 }
                             }
@@ -1267,22 +1267,22 @@ namespace Garrario.HelpDeskBus.DirectoryServices
                                         try
                                         {
                                             Dictionary<UserLicenseType, int> LicenseTally = new Dictionary<UserLicenseType,int>();
-                                            LicenseTally.Add(UserLicenseType.Admin, inspector.GetLicenseUsage(UserLicenseType.Admin));
-                                            LicenseTally.Add(UserLicenseType.Web, inspector.GetLicenseUsage(UserLicenseType.Web));
-                                            LicenseTally.Add(UserLicenseType.Either, inspector.GetLicenseUsage(UserLicenseType.Either));
+                                            LicenseTally.Add(UserLicenseType.WIN, inspector.GetLicenseUsage(UserLicenseType.WIN));
+                                            LicenseTally.Add(UserLicenseType.WEB, inspector.GetLicenseUsage(UserLicenseType.WEB));
+                                            LicenseTally.Add(UserLicenseType.USR, inspector.GetLicenseUsage(UserLicenseType.USR));
                                             if (1 == ApplicableOperation.Rule.AppAccess || (3 == ApplicableOperation.Rule.AppAccess && (UserRecord.IsNew || !UserRecord.AppAccess.ToUpper().Contains("WIN"))))
                                             {
-                                                LicenseTally[UserLicenseType.Admin] += 1;
+                                                LicenseTally[UserLicenseType.WIN] += 1;
                                             }
                                             if (2 == ApplicableOperation.Rule.AppAccess || (3 == ApplicableOperation.Rule.AppAccess && (UserRecord.IsNew || !UserRecord.AppAccess.ToUpper().Contains("WEB"))))
                                             {
-                                                LicenseTally[UserLicenseType.Web] += 1;
+                                                LicenseTally[UserLicenseType.WEB] += 1;
                                             }
                                             if (0 != ApplicableOperation.Rule.AppAccess)
                                             {
                                                 if (UserRecord.IsNew || !(UserRecord.AppAccess.ToUpper().Contains("WIN") || UserRecord.AppAccess.ToUpper().Contains("WEB")))
                                                 {
-                                                    LicenseTally[UserLicenseType.Either] += 1;
+                                                    LicenseTally[UserLicenseType.USR] += 1;
                                                 }
                                             }
 
@@ -1460,9 +1460,9 @@ namespace Garrario.HelpDeskBus.DirectoryServices
             private Dictionary<UserLicenseType, int> DeactivateActiveOrphans(List<SystemUser> PossibleUserOrphans, List<Customer> PossibleCustomerOrphans)
             {
                 Dictionary<UserLicenseType, int> LicenseTally = new Dictionary<UserLicenseType, int>();
-                LicenseTally.Add(UserLicenseType.Admin, 0);
-                LicenseTally.Add(UserLicenseType.Web, 0);
-                LicenseTally.Add(UserLicenseType.Either, 0);
+                LicenseTally.Add(UserLicenseType.WIN, 0);
+                LicenseTally.Add(UserLicenseType.WEB, 0);
+                LicenseTally.Add(UserLicenseType.USR, 0);
 
                 SortedList<int, ADSyncOperation> LoadedItems = null;
                 try 
@@ -1551,14 +1551,14 @@ namespace Garrario.HelpDeskBus.DirectoryServices
                                 persister.Persist((IDataPrincipal)Orphan);
                                 if (Orphan.AppAccess.ToUpper().Contains("WIN") || Orphan.AppAccess.ToUpper().Contains("WEB"))
                                 {
-                                    LicenseTally[UserLicenseType.Either] += 1;
+                                    LicenseTally[UserLicenseType.USR] += 1;
                                     if (Orphan.AppAccess.ToUpper().Contains("WIN"))
                                     {
-                                        LicenseTally[UserLicenseType.Admin] += 1;
+                                        LicenseTally[UserLicenseType.WIN] += 1;
                                     }
                                     else
                                     {
-                                        LicenseTally[UserLicenseType.Web] += 1;
+                                        LicenseTally[UserLicenseType.WEB] += 1;
                                     }
                                 }
                             }
@@ -1592,20 +1592,20 @@ namespace Garrario.HelpDeskBus.DirectoryServices
             {
                 if (inspector.IsGenericUserLicense)
                 {
-                    if (LicenseTally[UserLicenseType.Either] > inspector.GetLicenseUserCount(UserLicenseType.Either))
+                    if (LicenseTally[UserLicenseType.USR] > inspector.GetLicenseUserCount(UserLicenseType.USR))
                     {
-                        throw new SynchronizationLicensingException(inspector.GetLicenseUserCount(UserLicenseType.Either), LicenseTally[UserLicenseType.Either], "");
+                        throw new SynchronizationLicensingException(inspector.GetLicenseUserCount(UserLicenseType.USR), LicenseTally[UserLicenseType.USR], "");
                     }
                 }
                 else
                 {
-                    if (LicenseTally[UserLicenseType.Admin] > inspector.GetLicenseUserCount(UserLicenseType.Admin))
+                    if (LicenseTally[UserLicenseType.WIN] > inspector.GetLicenseUserCount(UserLicenseType.WIN))
                     {
-                        throw new SynchronizationLicensingException(inspector.GetLicenseUserCount(UserLicenseType.Admin), LicenseTally[UserLicenseType.Admin], "");
+                        throw new SynchronizationLicensingException(inspector.GetLicenseUserCount(UserLicenseType.WIN), LicenseTally[UserLicenseType.WIN], "");
                     }
-                    if (LicenseTally[UserLicenseType.Web] > inspector.GetLicenseUserCount(UserLicenseType.Web))
+                    if (LicenseTally[UserLicenseType.WEB] > inspector.GetLicenseUserCount(UserLicenseType.WEB))
                     {
-                        throw new SynchronizationLicensingException(inspector.GetLicenseUserCount(UserLicenseType.Web), LicenseTally[UserLicenseType.Web], "");
+                        throw new SynchronizationLicensingException(inspector.GetLicenseUserCount(UserLicenseType.WEB), LicenseTally[UserLicenseType.WEB], "");
                     }
                 }
             }

@@ -48,6 +48,17 @@ namespace Garrario.HelpDeskBus.BusCommon
 		}
 
 		/// <summary>
+		/// The database client this instance runs its statements on.
+		/// </summary>
+		public DbClient Client
+		{
+			get
+			{
+				return objDbClient;
+			}
+		}
+
+		/// <summary>
 		/// Converts a value to text suitable for use inside a quoted SQL literal.
 		/// </summary>
 		private static string EscapeSqlString(object value)
