@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
 using System.Text;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
@@ -38,7 +36,7 @@ namespace Garrario.HelpDeskBus.Assets
 				strColumn = "AT_COMPANY_ID";
 			}
 
-			return ExecuteSql("UPDATE ASSETS SET " + strColumn + " = @p0 WHERE AT_ASSET_ID = @p1", lngObjectID, lngAssetID);
+			return objDbClient.ExecuteSql("UPDATE ASSETS SET " + strColumn + " = @p0 WHERE AT_ASSET_ID = @p1", lngObjectID, lngAssetID);
 		}
 
 		/// <summary>
@@ -46,12 +44,12 @@ namespace Garrario.HelpDeskBus.Assets
 		/// </summary>
 		public long DeleteAssetTemplate(long lngAssetTemplateID)
 		{
-			return ExecuteSql("DELETE FROM ASSETS WHERE AT_ASSET_ID = @p0 AND AT_TEMPLATE = 1", lngAssetTemplateID);
+			return objDbClient.ExecuteSql("DELETE FROM ASSETS WHERE AT_ASSET_ID = @p0 AND AT_TEMPLATE = 1", lngAssetTemplateID);
 		}
 
 		public IDataReader GetAllCompanyAssets(long lngCompanyID)
 		{
-			return GetDataReader(
+			return objDbClient.GetDataReader(
 				"SELECT ASSETS.*, ASSET_TYPE.ATTY_ASSET_TYPE_NAME FROM ASSETS " +
 				"LEFT JOIN ASSET_TYPE ON ASSETS.AT_ASSET_TYPE_ID = ASSET_TYPE.ATTY_ASSET_TYPE_ID " +
 				"WHERE ASSETS.AT_COMPANY_ID = @p0 ORDER BY ASSETS.AT_ASSET_DESC", lngCompanyID);
@@ -59,7 +57,7 @@ namespace Garrario.HelpDeskBus.Assets
 
 		public IDataReader GetAllCustomerAssets(long lngCustomerID)
 		{
-			return GetDataReader(
+			return objDbClient.GetDataReader(
 				"SELECT ASSETS.*, ASSET_TYPE.ATTY_ASSET_TYPE_NAME FROM ASSETS " +
 				"LEFT JOIN ASSET_TYPE ON ASSETS.AT_ASSET_TYPE_ID = ASSET_TYPE.ATTY_ASSET_TYPE_ID " +
 				"WHERE ASSETS.AT_CUSTOMER_ID = @p0 ORDER BY ASSETS.AT_ASSET_DESC", lngCustomerID);
@@ -70,7 +68,7 @@ namespace Garrario.HelpDeskBus.Assets
 		/// </summary>
 		public DataRow GetAsset(long lngAssetID)
 		{
-			DataTable dtAsset = GetDataTable("SELECT * FROM ASSETS WHERE AT_ASSET_ID = @p0", lngAssetID);
+			DataTable dtAsset = objDbClient.GetDataTable("SELECT * FROM ASSETS WHERE AT_ASSET_ID = @p0", lngAssetID);
 			if (0 == dtAsset.Rows.Count)
 			{
 				return null;
@@ -80,7 +78,7 @@ namespace Garrario.HelpDeskBus.Assets
 
 		public IDataReader GetAssetTemplates()
 		{
-			return GetDataReader("SELECT AT_ASSET_ID, AT_ASSET_DESC, AT_COMMENTS FROM ASSETS WHERE AT_TEMPLATE = 1 ORDER BY AT_ASSET_DESC");
+			return objDbClient.GetDataReader("SELECT AT_ASSET_ID, AT_ASSET_DESC, AT_COMMENTS FROM ASSETS WHERE AT_TEMPLATE = 1 ORDER BY AT_ASSET_DESC");
 		}
 
 		/// <summary>
@@ -88,7 +86,7 @@ namespace Garrario.HelpDeskBus.Assets
 		/// </summary>
 		public string GetRemoteControlName(long lngAssetID)
 		{
-			object objName = ExecuteScalar("SELECT AT_REMOTE_CONTROL_NAME FROM ASSETS WHERE AT_ASSET_ID = @p0", lngAssetID);
+			object objName = objDbClient.ExecuteScalar("SELECT AT_REMOTE_CONTROL_NAME FROM ASSETS WHERE AT_ASSET_ID = @p0", lngAssetID);
 			if (null == objName || DBNull.Value == objName)
 			{
 				return "";
@@ -120,13 +118,13 @@ namespace Garrario.HelpDeskBus.Assets
 				strValues.Append(0 == i ? "" : ", ").Append("@p" + (i / 2));
 			}
 
-			ExecuteSql("INSERT INTO ASSETS (" + strFields + ") VALUES (" + strValues + ")", ValuesOf(arrValues));
+			objDbClient.ExecuteSql("INSERT INTO ASSETS (" + strFields + ") VALUES (" + strValues + ")", ValuesOf(arrValues));
 			return drAsset.AT_ASSET_ID;
 		}
 
 		public bool IsRemoteControlEnabled(long lngAssetID)
 		{
-			object objEnabled = ExecuteScalar("SELECT AT_REMOTE_CONTROL_ENABLED FROM ASSETS WHERE AT_ASSET_ID = @p0", lngAssetID);
+			object objEnabled = objDbClient.ExecuteScalar("SELECT AT_REMOTE_CONTROL_ENABLED FROM ASSETS WHERE AT_ASSET_ID = @p0", lngAssetID);
 			return (null != objEnabled && DBNull.Value != objEnabled && Convert.ToBoolean(objEnabled));
 		}
 
@@ -153,7 +151,7 @@ namespace Garrario.HelpDeskBus.Assets
 			arrValues.Add("AT_ASSET_ID");
 			arrValues.Add(drAsset.AT_ASSET_ID);
 
-			ExecuteSql("UPDATE ASSETS SET " + strSet + " WHERE AT_ASSET_ID = @p" + (arrValues.Count / 2 - 1), ValuesOf(arrValues));
+			objDbClient.ExecuteSql("UPDATE ASSETS SET " + strSet + " WHERE AT_ASSET_ID = @p" + (arrValues.Count / 2 - 1), ValuesOf(arrValues));
 			return drAsset.AT_ASSET_ID;
 		}
 
@@ -209,88 +207,6 @@ namespace Garrario.HelpDeskBus.Assets
 				arrValues[i] = arrNamesAndValues[2 * i + 1];
 			}
 			return arrValues;
-		}
-
-		/// <summary>
-		/// An open command on a connection of the configured database type, with the values as
-		/// parameters @p0, @p1... in order.
-		/// </summary>
-		private IDbCommand NewCommand(string strSql, object[] arrValues)
-		{
-			IDbConnection objConnection;
-			if ("microsoft sql server" == objDbClient.Dbtype.ToLower().Trim())
-			{
-				objConnection = new SqlConnection(objDbClient.ConnectionString);
-			}
-			else
-			{
-				objConnection = new OleDbConnection(objDbClient.ConnectionString);
-			}
-
-			IDbCommand objCommand = objConnection.CreateCommand();
-			objCommand.CommandText = strSql;
-			for (int i = 0; i < arrValues.Length; i++)
-			{
-				IDbDataParameter objParameter = objCommand.CreateParameter();
-				objParameter.ParameterName = "@p" + i;
-				objParameter.Value = arrValues[i];
-				objCommand.Parameters.Add(objParameter);
-			}
-			objConnection.Open();
-			return objCommand;
-		}
-
-		private long ExecuteSql(string strSql, params object[] arrValues)
-		{
-			IDbCommand objCommand = NewCommand(strSql, arrValues);
-			try
-			{
-				return objCommand.ExecuteNonQuery();
-			}
-			finally
-			{
-				objCommand.Connection.Close();
-			}
-		}
-
-		private object ExecuteScalar(string strSql, params object[] arrValues)
-		{
-			IDbCommand objCommand = NewCommand(strSql, arrValues);
-			try
-			{
-				return objCommand.ExecuteScalar();
-			}
-			finally
-			{
-				objCommand.Connection.Close();
-			}
-		}
-
-		/// <summary>
-		/// The reader closes its connection when it is closed.
-		/// </summary>
-		private IDataReader GetDataReader(string strSql, params object[] arrValues)
-		{
-			IDbCommand objCommand = NewCommand(strSql, arrValues);
-			try
-			{
-				return objCommand.ExecuteReader(CommandBehavior.CloseConnection);
-			}
-			catch
-			{
-				objCommand.Connection.Close();
-				throw;
-			}
-		}
-
-		private DataTable GetDataTable(string strSql, params object[] arrValues)
-		{
-			DataTable dtResult = new DataTable();
-			using (IDataReader drReader = GetDataReader(strSql, arrValues))
-			{
-				dtResult.Load(drReader);
-			}
-			return dtResult;
 		}
 
 		#endregion

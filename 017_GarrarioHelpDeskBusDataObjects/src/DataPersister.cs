@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
 using System.Text;
 using Garrario.Common.DateEngine;
 using Garrario.Common.NativeData;
@@ -89,8 +86,8 @@ namespace Garrario.HelpDeskBus.DataObjects
                 return false;
             }
             DeleteAuditTargets(Item.ID);
-            ExecuteSql("DELETE FROM [SCHEDULES] WHERE [SCH_SCHEDULE_ID] = @p0", ((DataPrincipal)((AuditSchedule)Item).OccurrenceSchedule).ID);
-            ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULES] WHERE [AS_ID] = @p0", Item.ID);
+            objDbClient.ExecuteSql("DELETE FROM [SCHEDULES] WHERE [SCH_SCHEDULE_ID] = @p0", ((DataPrincipal)((AuditSchedule)Item).OccurrenceSchedule).ID);
+            objDbClient.ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULES] WHERE [AS_ID] = @p0", Item.ID);
             return true;
         }
 
@@ -106,10 +103,10 @@ namespace Garrario.HelpDeskBus.DataObjects
                 "US_DISABLE_SIGNON", IntFromBool(User.SingleSignOnDisabled));
 
             // The security groups and the container are stored as they are now
-            ExecuteSql("DELETE FROM [SEC_USER_GROUP] WHERE [SUG_USER_ID] = @p0", User.ID);
+            objDbClient.ExecuteSql("DELETE FROM [SEC_USER_GROUP] WHERE [SUG_USER_ID] = @p0", User.ID);
             foreach(int groupID in User.GetSecurityGroups())
             {
-                ExecuteSql("INSERT INTO [SEC_USER_GROUP] ([SUG_USER_ID], [SUG_GROUP_ID]) VALUES (@p0, @p1)", User.ID, groupID);
+                objDbClient.ExecuteSql("INSERT INTO [SEC_USER_GROUP] ([SUG_USER_ID], [SUG_GROUP_ID]) VALUES (@p0, @p1)", User.ID, groupID);
             }
             SaveContainer(0, User.ID, User.ContainerID);
         }
@@ -149,17 +146,17 @@ namespace Garrario.HelpDeskBus.DataObjects
             {
                 if(target.Value is AuditSchedule.DeviceTarget)
                 {
-                    ExecuteSql("INSERT INTO [CI_AUDIT_SCHEDULE_DEVICES] ([ASD_AUDIT_SCHEDULE_ID], [ASD_ORDER], [ASD_HOSTNAME]) VALUES (@p0, @p1, @p2)",
+                    objDbClient.ExecuteSql("INSERT INTO [CI_AUDIT_SCHEDULE_DEVICES] ([ASD_AUDIT_SCHEDULE_ID], [ASD_ORDER], [ASD_HOSTNAME]) VALUES (@p0, @p1, @p2)",
                         Audit.ID, target.Key, ((AuditSchedule.DeviceTarget)target.Value).HostName);
                 }
                 else if(target.Value is AuditSchedule.DomainScanTarget)
                 {
-                    ExecuteSql("INSERT INTO [CI_AUDIT_SCHEDULE_DOMAIN_SCANS] ([ASDS_AUDIT_SCHEDULE_ID], [ASDS_ORDER], [ASDS_DOMAIN_NAME]) VALUES (@p0, @p1, @p2)",
+                    objDbClient.ExecuteSql("INSERT INTO [CI_AUDIT_SCHEDULE_DOMAIN_SCANS] ([ASDS_AUDIT_SCHEDULE_ID], [ASDS_ORDER], [ASDS_DOMAIN_NAME]) VALUES (@p0, @p1, @p2)",
                         Audit.ID, target.Key, ((AuditSchedule.DomainScanTarget)target.Value).DomainName);
                 }
                 else if(target.Value is AuditSchedule.IPRangeScanTarget)
                 {
-                    ExecuteSql("INSERT INTO [CI_AUDIT_SCHEDULE_IP_SCANS] ([ASIPS_AUDIT_SCHEDULE_ID], [ASIPS_ORDER], [ASIPS_START_IP], [ASIPS_END_IP]) VALUES (@p0, @p1, @p2, @p3)",
+                    objDbClient.ExecuteSql("INSERT INTO [CI_AUDIT_SCHEDULE_IP_SCANS] ([ASIPS_AUDIT_SCHEDULE_ID], [ASIPS_ORDER], [ASIPS_START_IP], [ASIPS_END_IP]) VALUES (@p0, @p1, @p2, @p3)",
                         Audit.ID, target.Key, ((AuditSchedule.IPRangeScanTarget)target.Value).FromIP, ((AuditSchedule.IPRangeScanTarget)target.Value).ToIP);
                 }
             }
@@ -167,9 +164,9 @@ namespace Garrario.HelpDeskBus.DataObjects
 
         private void DeleteAuditTargets(int AuditScheduleID)
         {
-            ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULE_DEVICES] WHERE [ASD_AUDIT_SCHEDULE_ID] = @p0", AuditScheduleID);
-            ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULE_DOMAIN_SCANS] WHERE [ASDS_AUDIT_SCHEDULE_ID] = @p0", AuditScheduleID);
-            ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULE_IP_SCANS] WHERE [ASIPS_AUDIT_SCHEDULE_ID] = @p0", AuditScheduleID);
+            objDbClient.ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULE_DEVICES] WHERE [ASD_AUDIT_SCHEDULE_ID] = @p0", AuditScheduleID);
+            objDbClient.ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULE_DOMAIN_SCANS] WHERE [ASDS_AUDIT_SCHEDULE_ID] = @p0", AuditScheduleID);
+            objDbClient.ExecuteSql("DELETE FROM [CI_AUDIT_SCHEDULE_IP_SCANS] WHERE [ASIPS_AUDIT_SCHEDULE_ID] = @p0", AuditScheduleID);
         }
 
         /// <summary>
@@ -178,10 +175,10 @@ namespace Garrario.HelpDeskBus.DataObjects
         /// </summary>
         private void SaveContainer(int UserType, int UserID, int ContainerID)
         {
-            ExecuteSql("DELETE FROM [AD_USER_CONTAINERS] WHERE [UC_USER_TYPE] = @p0 AND [UC_USER_ID] = @p1", UserType, UserID);
+            objDbClient.ExecuteSql("DELETE FROM [AD_USER_CONTAINERS] WHERE [UC_USER_TYPE] = @p0 AND [UC_USER_ID] = @p1", UserType, UserID);
             if(0 != ContainerID)
             {
-                ExecuteSql("INSERT INTO [AD_USER_CONTAINERS] ([UC_USER_TYPE], [UC_USER_ID], [UC_CONTAINER_ID]) VALUES (@p0, @p1, @p2)", UserType, UserID, ContainerID);
+                objDbClient.ExecuteSql("INSERT INTO [AD_USER_CONTAINERS] ([UC_USER_TYPE], [UC_USER_ID], [UC_CONTAINER_ID]) VALUES (@p0, @p1, @p2)", UserType, UserID, ContainerID);
             }
         }
 
@@ -201,7 +198,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                 sbColumns.Append(separator).Append("[").Append(ColumnsAndValues[2 * i]).Append("]");
                 sbValues.Append(separator).Append("@p").Append(i);
                 sbSet.Append(separator).Append("[").Append(ColumnsAndValues[2 * i]).Append("] = @p").Append(i);
-                values[i] = (null == ColumnsAndValues[2 * i + 1]) ? DBNull.Value : ColumnsAndValues[2 * i + 1];
+                values[i] = ColumnsAndValues[2 * i + 1];
             }
             int last = values.Length - 1;
 
@@ -209,13 +206,13 @@ namespace Garrario.HelpDeskBus.DataObjects
             {
                 int newID = (int)HelpDeskCommon.GetNewID(IDColumn, TableName, objDbClient);
                 values[last] = newID;
-                ExecuteSql("INSERT INTO [" + TableName + "] (" + sbColumns + ", [" + IDColumn + "]) VALUES (" + sbValues + ", @p" + last + ")", values);
+                objDbClient.ExecuteSql("INSERT INTO [" + TableName + "] (" + sbColumns + ", [" + IDColumn + "]) VALUES (" + sbValues + ", @p" + last + ")", values);
                 Item.SetPersisted(newID);
             }
             else
             {
                 values[last] = Item.ID;
-                ExecuteSql("UPDATE [" + TableName + "] SET " + sbSet + " WHERE [" + IDColumn + "] = @p" + last, values);
+                objDbClient.ExecuteSql("UPDATE [" + TableName + "] SET " + sbSet + " WHERE [" + IDColumn + "] = @p" + last, values);
                 Item.SetPersisted(Item.ID);
             }
         }
@@ -223,41 +220,6 @@ namespace Garrario.HelpDeskBus.DataObjects
         private static int IntFromBool(bool Value)
         {
             return Value ? 1 : 0;
-        }
-
-        /// <summary>
-        /// Runs a statement on a connection of the configured database type, with the values as
-        /// parameters @p0, @p1... in order.
-        /// </summary>
-        private long ExecuteSql(string Sql, params object[] Values)
-        {
-            IDbConnection connection;
-            if("microsoft sql server" == objDbClient.Dbtype.ToLower().Trim())
-            {
-                connection = new SqlConnection(objDbClient.ConnectionString);
-            }
-            else
-            {
-                connection = new OleDbConnection(objDbClient.ConnectionString);
-            }
-            try
-            {
-                IDbCommand command = connection.CreateCommand();
-                command.CommandText = Sql;
-                for(int i = 0; i < Values.Length; i++)
-                {
-                    IDbDataParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = "@p" + i;
-                    parameter.Value = Values[i];
-                    command.Parameters.Add(parameter);
-                }
-                connection.Open();
-                return command.ExecuteNonQuery();
-            }
-            finally
-            {
-                connection.Close();
-            }
         }
     }
 }
