@@ -78,9 +78,4 @@ namespace HelpDesk.Tests.Directory
 			System.IO.Directory.Delete(folder, true);
 		}
 	}
-
-	[CollectionDefinition("Directory")]
-	public class DirectoryCollection : ICollectionFixture<DirectoryFixture>
-	{
-	}
 }
