@@ -383,7 +383,7 @@ namespace Garrario.HelpDeskBus.CustomFields
             // CHECK IF THE DATA ALREADY EXISTS
             CustomFieldDS.CUSTOM_FIELDSRow prmCustomFields = (CustomFieldDS.CUSTOM_FIELDSRow)dsCustomField.CUSTOM_FIELDS.Rows[0];
             if (HelpDeskCommon.CheckValueExist("[CUSTOM_FIELDS]", "[CF_COLUMN_NAME]",
-                "[" + SqlName(prmCustomFields.CF_COLUMN_NAME) + "]",
+                prmCustomFields.CF_COLUMN_NAME,
                 " [CF_TABLE_NAME] = '" + SqlText(prmCustomFields.CF_TABLE_NAME) + "'", objDbClient))
             {
                 // -2 tells the caller the column name is already registered for this table;

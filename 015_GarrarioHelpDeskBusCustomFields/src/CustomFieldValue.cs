@@ -19,8 +19,6 @@ namespace Garrario.HelpDeskBus.CustomFields
 
 		public bool CheckDuplicateCustomFieldValue(string strCodeTableName, string strCustomFieldName, string strCustomFieldValue)
 		{
-			//escape any quotation
-			strCustomFieldValue = strCustomFieldValue.Replace("'","''");
 			// The value is compared against the CT_DATA column of the code table.
 			return Garrario.HelpDesk.BusCommon.HelpDeskCommon.CheckValueExist(strCodeTableName, "[CT_DATA]", strCustomFieldValue, this.objDbClient);
 		}
@@ -28,8 +26,6 @@ namespace Garrario.HelpDeskBus.CustomFields
 
 		public bool CheckDuplicateCustomFieldValue(string strCodeTableName, string strCustomFieldName, string strCustomFieldValue, long lngCustomFieldID)
 		{
-			//escape any quotation
-			strCustomFieldValue = strCustomFieldValue.Replace("'","''");
 			// Rows whose CT_CODE equals the given id are left out, so a value being edited is not
 			// reported as a duplicate of itself.
 			return Garrario.HelpDesk.BusCommon.HelpDeskCommon.CheckValueExist(strCodeTableName, "[CT_DATA]", strCustomFieldValue, " [CT_CODE] <> " + lngCustomFieldID, this.objDbClient);

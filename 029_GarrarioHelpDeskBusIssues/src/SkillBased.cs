@@ -49,9 +49,10 @@ namespace Garrario.HelpDeskBus.Issues
 
 		private static string QuoteLiteral(string value)
 		{
-			// A null SkillName becomes an empty literal and matches only empty skill levels. Each
-			// single quote is doubled, so "O'Neil" becomes 'O''Neil' and stays one literal.
-			return (value ?? string.Empty).Replace("'", "''");
+			// A null SkillName becomes an empty literal and matches only empty skill levels. The
+			// skill window joins several skills with "','"; each skill's own single quotes are
+			// doubled, so "O'Neil" becomes 'O''Neil' and stays one literal.
+			return string.Join("','", Array.ConvertAll((value ?? string.Empty).Split(new string[] { "','" }, StringSplitOptions.None), s => s.Replace("'", "''")));
 		}
 	}
 }

@@ -60,11 +60,13 @@ namespace HelpDesk.Tests.Issues
 		[Fact]
 		public void DueRecurrencesMakeTheirIssuesOnceAndPromptFirstWhenAsked()
 		{
-			int automatic = NewTemplate("Daily log review");
-			int prompted = NewTemplate("Daily tape swap");
 			IssueTemplate template = new IssueTemplate();
-			foreach (int id in new[] { automatic, prompted })
+			int automatic = 0, prompted = 0;
+			foreach (string summary in new[] { "Daily log review", "Daily tape swap" })
 			{
+				// A recurrence is added to the template made last.
+				int id = NewTemplate(summary);
+				if (0 == automatic) automatic = id; else prompted = id;
 				Hashtable recurrence = new Hashtable();
 				recurrence["RecurringType"] = "DAILY";
 				recurrence["SubOption"] = 1;
@@ -123,6 +125,10 @@ namespace HelpDesk.Tests.Issues
 				Assert.Equal("Networks", users["ICG_CATEGORY_NAME"]);
 				Assert.False(users.Read());
 			}
+			// The skill window asks for several skills at once, joined by "','".
+			DataTable either = new DataTable();
+			either.Load(new SkillBased().GetUserSkillAssignment(0, 9101, "Expert','Novice"));
+			Assert.Equal(2, either.Rows.Count);
 		}
 	}
 }

@@ -55,7 +55,7 @@ namespace HelpDesk.Tests.Queries
 
 			DataTable inCategory = categories.GetReportID(category.ToString());
 			Assert.Single(inCategory.Rows);
-			long report = Convert.ToInt64(inCategory.Rows[0][0]);
+			long report = Convert.ToInt64(inCategory.Rows[0]["RD_DESCRIPTION_ID"]);
 			Assert.Equal("RptIssueSummary.rpx", reports.GetReportClass(report));
 			Assert.Equal(category, reports.GetReportCategory(report));
 			Assert.Equal("", reports.GetReportClass(-5));
