@@ -48,7 +48,7 @@ namespace HelpDesk.Tests.Search
 
 		public SearchEngineTests()
 		{
-			Directory.CreateDirectory(strIndexLoc);
+			System.IO.Directory.CreateDirectory(strIndexLoc);
 			IndexJob objIndexJob = new IndexJob();
 			objIndexJob.IndexPath = strIndexLoc;
 			objIndexJob.ActionCreate = true;
@@ -65,7 +65,7 @@ namespace HelpDesk.Tests.Search
 
 		public void Dispose()
 		{
-			Directory.Delete(strIndexLoc, true);
+			System.IO.Directory.Delete(strIndexLoc, true);
 		}
 
 		private List<string> Search(string Request, SearchFlags Flags)

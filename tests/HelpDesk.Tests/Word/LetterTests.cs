@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.IO;
+using Garrario.Common.NativeData;
+using Garrario.HelpDeskBus.Issues;
+using HelpDesk.Tests.Issues;
+using Microsoft.Office.Interop.Word;
+using Xunit;
+
+namespace HelpDesk.Tests.Word
+{
+	/// <summary>
+	/// A letter for an issue: the template opened in the Word stand-in as LetterTemplate and Mapping
+	/// open it, the values of its mapped fields read by LetterTemplates (029), its bookmarks filled
+	/// with them and the letter saved.
+	/// </summary>
+	[Collection("Database")]
+	public class LetterTests
+	{
+		[Fact]
+		public void AnIssuesLetterIsFilledFromItsMappedFieldsAndSaved()
+		{
+			int no = IssueTests.NewIssue("Printer jams on tray two", "Open");
+			DbClient client = new DbClient();
+			client.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME) VALUES (@p0, @p1)", 90000 + no, "Ann Smith");
+			client.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = @p0 WHERE IS_ISSUE_NO = @p1", 90000 + no, no);
+			if (Convert.ToInt32(client.ExecuteScalar("SELECT COUNT(*) FROM LETTER_TEMPLATE_FIELDS WHERE TF_ID = 7")) == 0)
+			{
+				client.ExecuteSql("INSERT INTO LETTER_TEMPLATE_FIELDS (TF_ID, TF_TABLE_FIELD, TF_REF_TABLE, TF_TABLE_NAME) VALUES (7, 'IS_CUSTOMER_ID', 'CUSTOMERS', 'ISSUES')");
+			}
+
+			string strDir = Path.Combine(Path.GetTempPath(), "letters" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(strDir);
+			try
+			{
+				string strTemplatePath = Path.Combine(strDir, "Overdue.dot");
+				File.WriteAllText(strTemplatePath, "Dear «CUSTOMER»,\n| Issue | Summary |\n| «ISSUE» | «SUMMARY» |\n");
+				object objtemplatepath = strTemplatePath;
+				object objNothing = System.Reflection.Missing.Value;
+				object Saveoption = false;
+				Application objWord = new Application();
+				Document objDocument = objWord.Documents.Add(ref objtemplatepath, ref objNothing, ref objNothing, ref objNothing);
+				// What LetterTemplate's check of a line-break template reads: the table's last row
+				// holds no text, only bookmarks.
+				Table oWordTable = objDocument.Content.Tables[1];
+				Assert.Equal("", oWordTable.Rows[oWordTable.Rows.Count].Range.Text.Replace("\r\a", "").Trim());
+				Assert.Equal(2, oWordTable.Rows[oWordTable.Rows.Count].Range.Bookmarks.Count);
+
+				// The mapping as Mapping.SaveForm stores it, one row a bookmark.
+				DataTable dtMapping = new DataTable();
+				foreach (string strColumn in new[] { "TemplateField", "Table", "TableField", "RefField", "DefaultValue", "Format" })
+				{
+					dtMapping.Columns.Add(strColumn);
+				}
+				dtMapping.Rows.Add("CUSTOMER", "ISSUES", "IS_CUSTOMER_ID", "CM_FULL_NAME", "0", "");
+				dtMapping.Rows.Add("ISSUE", "ISSUES", "IS_ISSUE_NO", "", "0", "");
+				dtMapping.Rows.Add("SUMMARY", "ISSUES", "IS_SUMMARY", "", "0", "");
+				DataTable dtIssue = new LetterTemplates().GetIssueDetails(0, no, dtMapping);
+				Assert.Equal(1, dtIssue.Rows.Count);
+
+				foreach (DataRow drMapping in dtMapping.Rows)
+				{
+					object objBookmark = drMapping["TemplateField"];
+					string strColumn = drMapping["TableField"] + (drMapping["RefField"].ToString() == "" ? "" : "@" + drMapping["RefField"]);
+					objDocument.Bookmarks.get_Item(ref objBookmark).Range.Text = dtIssue.Rows[0][strColumn].ToString();
+				}
+				object objFile = Path.Combine(strDir, "Overdue_" + no + ".doc");
+				objDocument.SaveAs(ref objFile, ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing,
+					ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing, ref objNothing);
+				objWord.Quit(ref Saveoption, ref objNothing, ref objNothing);
+
+				Assert.Equal("Dear Ann Smith,\n| Issue | Summary |\n| " + no + " | Printer jams on tray two |\n", File.ReadAllText((string)objFile));
+				Assert.Contains("«SUMMARY»", File.ReadAllText(strTemplatePath));
+			}
+			finally
+			{
+				System.IO.Directory.Delete(strDir, true);
+			}
+		}
+	}
+}
