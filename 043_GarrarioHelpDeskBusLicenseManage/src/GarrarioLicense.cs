@@ -174,6 +174,10 @@ namespace Garrario.HelpDeskBus.LicenseManager
 				// Make a key based on the name, company and code passed to the class.
 				// compare this to the license key +
 				//This method returns true if the keys match
+				if ( licenseNormal == null ) // Init refused a license too short to hold a key
+				{
+					return false;
+				}
 				long key = MakeKey();
 				long dwKey = GetDwKey();
             bool isEqual = ( key == dwKey );
