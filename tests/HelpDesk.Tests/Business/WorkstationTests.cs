@@ -76,8 +76,8 @@ namespace HelpDesk.Tests.Business
 		{
 			long lngAssetID = CIData.AddWorkstation("BUS1-SUM", "BUS1");
 			CIData.Install(lngAssetID, CIData.AddHardware("CPU", "Bus1Chips", "Bus1 Quad", "2400 mhz"), "CPU0");
-			BusDb.Exec("INSERT INTO CI_WKS_HDW_USAGE (WHU_WKS_ID, WHU_AUDIT_DATE, WHU_HDW_INSTANCE, WHU_SIZE_MB, WHU_FILES_MB, WHU_OVH_MB, WHU_RECYCLE_MB, WHU_FREE_MB) VALUES ("
-				+ lngAssetID + ", " + CIData.AuditDate + ", 'C:', 1000, 700, 10, 40, 250)");
+			BusDb.Exec("INSERT INTO CI_WKS_HDW_USAGE (WHU_WKS_ID, WHU_HDW_ID, WHU_AUDIT_DATE, WHU_HDW_INSTANCE, WHU_SIZE_MB, WHU_FILES_MB, WHU_OVH_MB, WHU_RECYCLE_MB, WHU_FREE_MB) VALUES ("
+				+ lngAssetID + ", 0, " + CIData.AuditDate + ", 'C:', 1000, 700, 10, 40, 250)");
 			long lngFile = BusDb.NewId("CI_SW_MSTR", "SWM_SW_ID");
 			long lngPath = BusDb.NewId("CI_PATH_MSTR", "PTH_PATH_ID");
 			BusDb.Exec("INSERT INTO CI_SW_MSTR (SWM_SW_ID, SWM_FILE_NAME, SWM_FILE_EXT) VALUES (" + lngFile + ", 'bus1app.exe', 'exe')");
