@@ -105,14 +105,13 @@ FROM
 		#region Workstation
 
 		/// <summary>
-		/// The last audit of the workstation (all workstations for an ID of 0); each non-empty text
-		/// narrows the search by the start of the computer name, domain, operating system or user.
+		/// The last audit of the workstation; each non-empty text narrows the search by the start of
+		/// the computer name, domain, operating system or user.
 		/// </summary>
 		public IDataReader SearchWorkstation(long WorkstationID, string ComputerName, string DomainName, string OperatingSystem, string UserID)
 		{
-			string strSQL = "SELECT [ASSETS].[AT_ASSET_ID], [ASSETS].[AT_LAST_AUDIT], [CI_WKS_AUDIT].*" + LastAudit + "\r\nWHERE\r\n\t1 = 1";
-			if (WorkstationID > 0)
-				strSQL += " AND [ASSETS].[AT_ASSET_ID] = " + WorkstationID;
+			string strSQL = "SELECT [ASSETS].[AT_ASSET_ID], [ASSETS].[AT_LAST_AUDIT], [CI_WKS_AUDIT].*" + LastAudit
+				+ "\r\nWHERE\r\n\t[ASSETS].[AT_ASSET_ID] = " + WorkstationID;
 			strSQL += StartsWith("WAD_COMPUTER_NAME", ComputerName) + StartsWith("WAD_DOMAIN_NAME", DomainName)
 				+ StartsWith("WAD_OS", OperatingSystem) + StartsWith("WAD_USER_ID", UserID);
 			return objDbClient.GetDataReader(strSQL + "\r\nORDER BY\r\n\t[WAD_COMPUTER_NAME]");

@@ -44,8 +44,10 @@ namespace HelpDesk.Tests.Business
 				+ "CC_CONTRACT_ISSUES, CC_IS_WARRANTY, CC_WARNING_PERCENTAGE, CC_COMMENTS, CC_INACTIVE FROM CUSTOMER_CONTRACTS").Table;
 			long lngLastWeek = new DateParser().GetNumberFromDate(DateTime.Now.AddDays(-7).ToString());
 			long lngYesterday = new DateParser().GetNumberFromDate(DateTime.Now.AddDays(-1).ToString());
-			tblContracts.Rows.Add(0, lngContractID, "Bus1-A", lngLastWeek, 0, 100, 0, 10, 0, 50, "", 0);
-			tblContracts.Rows.Add(0, lngContractID, "Bus1-B", lngLastWeek, lngYesterday, 100, 0, 10, 0, 50, "", 0);
+			// New rows get their keys as the contract window gives them.
+			long lngNewID = objContract.GetNewContractID();
+			tblContracts.Rows.Add(lngNewID, lngContractID, "Bus1-A", lngLastWeek, 0, 100, 0, 10, 0, 50, "", 0);
+			tblContracts.Rows.Add(lngNewID + 1, lngContractID, "Bus1-B", lngLastWeek, lngYesterday, 100, 0, 10, 0, 50, "", 0);
 			objContract.InsertEntityContract(tblContracts, lngCompanyID, Modules.COMPANY);
 
 			DataTable dtInstances = new DataTable();

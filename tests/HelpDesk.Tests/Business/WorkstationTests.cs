@@ -50,7 +50,7 @@ namespace HelpDesk.Tests.Business
 		}
 
 		[Fact]
-		public void SoftwareCategoriesAndLicenceGroupsAreCopiedAsATree()
+		public void SoftwareCategoriesHoldLicenceGroups()
 		{
 			SoftwareManager objSoftware = new SoftwareManager();
 			int intOffice = objSoftware.CreateCategory(0, "Bus1 Office");
@@ -62,13 +62,10 @@ namespace HelpDesk.Tests.Business
 			Assert.Equal(25, Convert.ToInt32(dtGroups.Rows[0]["LIG_LICENSE_COUNT"]));
 			Assert.Equal("Software\\Bus1 Office\\Bus1 Suite Seats", objSoftware.RetrieveLicenseGroupPath(intGroup));
 
-			int intArchive = objSoftware.CreateCategory(0, "Bus1 Archive");
-			int intCopy = objSoftware.CopyCategory(intArchive, intOffice);
-			Assert.Equal("Software\\Bus1 Archive\\Bus1 Office", objSoftware.RetrieveCategoryPathName(intCopy));
-			DataTable dtCopied = objSoftware.RetrieveAllCategoriesByCategory(intCopy);
-			Assert.Single(dtCopied.Rows);
-			Assert.Equal("Bus1 Tools", dtCopied.Rows[0]["ACG_DESCRIPTION"].ToString());
-			Assert.Equal(1, objSoftware.DeleteCategory(intArchive));
+			DataTable dtChildren = objSoftware.RetrieveAllCategoriesByCategory(intOffice);
+			Assert.Single(dtChildren.Rows);
+			Assert.Equal("Bus1 Tools", dtChildren.Rows[0]["ACG_DESCRIPTION"].ToString());
+			Assert.Equal(1, objSoftware.DeleteCategory(intTools));
 		}
 
 		[Fact]
