@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Garrario.HelpDesk.BusCommon;
+using Garrario.HelpDeskBus.DataObjects;
 using Garrario.HelpDeskBus.LicenseManager;
 using Garrario.HelpDeskBus.Security;
 using Xunit;
@@ -60,6 +61,10 @@ namespace HelpDesk.Tests.Business
 			long lngHash = StoredHash("bus1tech");
 			Assert.Equal(objHash.GetHashValue("Secret1"), lngHash);
 			Assert.NotEqual(objHash.GetHashValue("Secret2"), lngHash);
+			// The login check (019) reads the user through the DataRetriever and compares hashes.
+			DataRetriever objRetriever = new DataRetriever(new Garrario.HelpDeskBus.BusCommon.BusCommon());
+			Assert.Equal(lngHash, ((SystemUser)objRetriever.Retrieve(typeof(SystemUser), "BUS1TECH")).Password);
+			Assert.Throws<DataObjectNotFoundException>(() => objRetriever.Retrieve(typeof(SystemUser), "bus1nobody"));
 			DataTable dtGroups = new DataTable();
 			dtGroups.Load(objUsers.GetGroupReader(Convert.ToInt32(drUser[0])));
 			Assert.Single(dtGroups.Select("SG_GROUP_NAME = 'Bus1 Technicians'"));
