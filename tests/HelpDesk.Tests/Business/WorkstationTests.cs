@@ -100,7 +100,7 @@ namespace HelpDesk.Tests.Business
 		{
 			DbClient objClient = new DbClient();
 			string strCIPath = Path.Combine(Path.GetTempPath(), "bus1-ci-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(strCIPath);
+			System.IO.Directory.CreateDirectory(strCIPath);
 			File.WriteAllText(Path.Combine(strCIPath, "cidiscovery.exe.config"), "<configuration><appSettings><!-- CI discovery database -->"
 				+ "<add key=\"ConnectionString\" value=\"" + objClient.ConnectionString + "\" />"
 				+ "<add key=\"DBType\" value=\"" + objClient.Dbtype + "\" /><add key=\"EncryptMode\" value=\"false\" /></appSettings></configuration>");
