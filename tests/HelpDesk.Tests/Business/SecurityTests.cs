@@ -102,6 +102,8 @@ namespace HelpDesk.Tests.Business
 			{
 				LicenseInspector objInspector = new LicenseInspector(objParms);
 				Assert.Equal(LicenseReturnCodes.InvalidLicense, objInspector.LicenseState);
+				Assert.False(objInspector.HasOption("WIN"));
+				Assert.Equal(0, objInspector.GetLicenseUserCount(UserLicenseType.WIN));
 				Assert.False(objInspector.IsGenericUserLicense);
 			}
 			finally
