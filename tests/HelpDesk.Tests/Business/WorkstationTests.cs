@@ -121,6 +121,7 @@ namespace HelpDesk.Tests.Business
 			Assert.Equal("BUS1-DESK", dtLinked.Rows[0]["AD_COMPUTER_NAME"].ToString());
 			Assert.Equal(1, objSearch.RemoveAuditedWorstation(lngWksID));
 			Assert.Throws<Exception>(() => objSearch.SearchWorkstation(new[] { "AD_NO_SUCH_COLUMN" }, new[] { "x" }, "AD_COMPUTER_NAME"));
+			System.IO.Directory.Delete(strCIPath, true);
 		}
 	}
 }
