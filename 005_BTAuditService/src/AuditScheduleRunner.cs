@@ -669,6 +669,7 @@ namespace BTAuditService
                 // Clearing the thread after an unexpected failure means a later Stop will not try
                 // to abort it.
                 this.schedulerThread = null;
+                OnUnexpectedStop(EventArgs.Empty);
             }
         }
 
