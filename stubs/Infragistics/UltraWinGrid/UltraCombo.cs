@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public string ValueMember { get { return valueMember; } set { valueMember = value ?? string.Empty; RowsChanged(); } }
 		public string DisplayMember { get { return displayMember; } set { displayMember = value ?? string.Empty; RowsChanged(); } }
 		public int DropDownWidth { get; set; }
+		public int MaxDropDownItems { get; set; }
 
 		UltraGridColumn Column(string key)
 		{
@@ -96,7 +97,6 @@ namespace Infragistics.Win.UltraWinGrid
 			box.Dock = DockStyle.Fill;
 			box.DropDownStyle = ComboBoxStyle.DropDown;
 			Controls.Add(box);
-			Height = box.Height;
 			box.SelectedIndexChanged += BoxSelectedIndexChanged;
 			box.TextChanged += delegate(object s, EventArgs e) { if (suppress == 0) OnTextChanged(e); };
 			box.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
@@ -108,6 +108,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public event EventHandler ValueChanged;
 		public event RowSelectedEventHandler RowSelected;
+
+		protected override Size DefaultSize { get { return new Size(100, 21); } }
 
 		public Appearance Appearance
 		{
@@ -149,7 +151,7 @@ namespace Infragistics.Win.UltraWinGrid
 			box.Enabled = Enabled;
 		}
 
-		internal override void RowsChanged()
+		internal override void RowsChanged(bool refill)
 		{
 			if (box == null) return;
 			suppress++;

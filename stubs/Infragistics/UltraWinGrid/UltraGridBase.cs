@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
 		IBindingList notifyingList;
 		bool initializing, bindPending, bound;
 		internal bool Updating;   // set while this grid writes to its own list or view
+		internal bool Loading;    // set while the rows are read and initialized; they are shown after
 		RowsCollection rows;
 
 		protected UltraGridBase()
@@ -112,7 +113,7 @@ namespace Infragistics.Win.UltraWinGrid
 			BuildBands(list);
 			bound = true;
 			if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
-			LoadRows(list, true);
+			LoadRows(list, true, true);
 		}
 
 		void Hook(IList list)
@@ -124,24 +125,32 @@ namespace Infragistics.Win.UltraWinGrid
 
 		void ReloadRows()
 		{
-			LoadRows(ResolveList(), false);
+			LoadRows(ResolveList(), false, true);
 		}
 
-		void LoadRows(IList list, bool all)
+		// refill: the rows' values may have changed, not only which rows there are.
+		void LoadRows(IList list, bool all, bool refill)
 		{
 			List<UltraGridRow> added = Rows.Load(list);
-			foreach (UltraGridRow r in Rows.List)
+			HashSet<UltraGridRow> isNew = new HashSet<UltraGridRow>(added);
+			Loading = true;
+			try
 			{
-				r.ResetChildBands();
-				InitializeRows(r, all || added.Contains(r));
+				foreach (UltraGridRow r in Rows.List)
+				{
+					if (refill || isNew.Contains(r)) r.ResetChildBands();
+					InitializeRows(r, all || isNew.Contains(r));
+				}
 			}
-			RowsChanged();
+			finally { Loading = false; }
+			RowsChanged(refill);
 		}
 
 		void InitializeRows(UltraGridRow row, bool raise)
 		{
 			if (raise && InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs(row, false));
-			if (row.Band.ChildBandList.Count == 0) return;
+			// Child rows are read here only for a handler to see them; else when first shown.
+			if (row.Band.ChildBandList.Count == 0 || InitializeRow == null) return;
 			foreach (UltraGridChildBand cb in row.ChildBands)
 				foreach (UltraGridRow child in cb.Rows) InitializeRows(child, raise);
 		}
@@ -163,7 +172,11 @@ namespace Infragistics.Win.UltraWinGrid
 				case ListChangedType.PropertyDescriptorDeleted:
 				case ListChangedType.PropertyDescriptorChanged:
 					BuildBands(ResolveList());
-					LoadRows(ResolveList(), true);
+					LoadRows(ResolveList(), true, true);
+					break;
+				case ListChangedType.ItemAdded:
+				case ListChangedType.ItemDeleted:
+					LoadRows(ResolveList(), false, false);
 					break;
 				default:
 					ReloadRows();
@@ -215,7 +228,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (col.Property == null && band.Columns.Find(col.Key) == null) band.Columns.Attach(col);
 			band.SortedColumns.List.RemoveAll(delegate(UltraGridColumn c) { return c.Band != band || !band.Columns.List.Contains(c); });
 
-			if (depth >= 10 || !(list is ITypedList)) return;
+			int maxDepth = DisplayLayout.MaxBandDepth > 0 ? DisplayLayout.MaxBandDepth : 10;
+			if (depth + 1 >= maxDepth || !(list is ITypedList)) return;
 			foreach (PropertyDescriptor rel in relations)
 			{
 				PropertyDescriptor[] childPath = new PropertyDescriptor[path.Length + 1];
@@ -298,13 +312,21 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public void UpdateData() { }
 
+		// Kept for the screens that set them: rows are always shown as the list has them, and the
+		// grid keeps no undo history.
+		public bool SyncWithCurrencyManager { get; set; }
+		public void SuspendRowSynchronization() { }
+		public void ResumeRowSynchronization() { }
+		public void ClearUndoHistory() { }
+
 		protected virtual void OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e) { }
 
 		// What the display does when the layout, a column, a row or the rows change.
 		internal virtual void LayoutChanged() { }
 		internal virtual void ColumnChanged(UltraGridColumn column) { LayoutChanged(); }
 		internal virtual void RowChanged(UltraGridRow row) { }
-		internal virtual void RowsChanged() { }
+		internal virtual void RowsChanged() { RowsChanged(true); }
+		internal virtual void RowsChanged(bool refill) { }
 
 		// Selection and activation, as the display keeps them.
 		public abstract UltraGridRow ActiveRow { get; set; }
