@@ -74,6 +74,23 @@ namespace Garrario.HelpDeskBus.Import
 			return "" == isoDate ? 0 : Packed(DateTime.ParseExact(isoDate, "s", CultureInfo.InvariantCulture));
 		}
 
+		/// <summary>
+		/// The text as the varchar columns of the master tables keep it: accents dropped and other
+		/// characters beyond Latin-1 as '?', so that the rows read back match the next audit's.
+		/// </summary>
+		private static string Stored(string text)
+		{
+			StringBuilder stored = new StringBuilder();
+			foreach (char c in text.Normalize(NormalizationForm.FormD))
+			{
+				if (UnicodeCategory.NonSpacingMark != CharUnicodeInfo.GetUnicodeCategory(c))
+				{
+					stored.Append(c > '\u00FF' ? '?' : c);
+				}
+			}
+			return stored.ToString();
+		}
+
 		private static long Number(string value)
 		{
 			return "" == value ? 0 : long.Parse(value, CultureInfo.InvariantCulture);
@@ -197,8 +214,8 @@ namespace Garrario.HelpDeskBus.Import
 			HashSet<string> seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 			foreach (XmlElement device in devices)
 			{
-				string[] description = { device.GetAttribute("Class"), device.GetAttribute("Manufacturer"), device.GetAttribute("Model"),
-					device.GetAttribute("BaseModel"), device.GetAttribute("Revision"), device.GetAttribute("Capacity") };
+				string[] description = { Stored(device.GetAttribute("Class")), Stored(device.GetAttribute("Manufacturer")), Stored(device.GetAttribute("Model")),
+					Stored(device.GetAttribute("BaseModel")), Stored(device.GetAttribute("Revision")), Stored(device.GetAttribute("Capacity")) };
 				string key = String.Join("\n", description);
 				if (!master.ContainsKey(key))
 				{
@@ -209,7 +226,7 @@ namespace Garrario.HelpDeskBus.Import
 					master[key] = nextID;
 					newMaster.Add(new object[] { nextID++, description[0], description[1], description[2], description[3], description[4], description[5] });
 				}
-				string instance = device.GetAttribute("Instance");
+				string instance = Stored(device.GetAttribute("Instance"));
 				string link = master[key] + "\n" + instance;
 				if (!seen.Add(link))
 				{
@@ -258,7 +275,7 @@ namespace Garrario.HelpDeskBus.Import
 			List<object[]> newLinks = new List<object[]>();
 			foreach (XmlElement application in applications)
 			{
-				string[] description = { application.GetAttribute("Manufacturer"), application.GetAttribute("Name"), application.GetAttribute("Version") };
+				string[] description = { Stored(application.GetAttribute("Manufacturer")), Stored(application.GetAttribute("Name")), Stored(application.GetAttribute("Version")) };
 				string key = String.Join("\n", description);
 				if (!master.ContainsKey(key))
 				{
@@ -305,7 +322,7 @@ namespace Garrario.HelpDeskBus.Import
 			Dictionary<long, object[]> links = new Dictionary<long, object[]>();
 			foreach (XmlElement item in items)
 			{
-				string[] description = { item.GetAttribute("Class"), item.GetAttribute("Key"), item.GetAttribute("Name"), item.GetAttribute("Manufacturer"), item.GetAttribute("Version") };
+				string[] description = { Stored(item.GetAttribute("Class")), Stored(item.GetAttribute("Key")), Stored(item.GetAttribute("Name")), Stored(item.GetAttribute("Manufacturer")), Stored(item.GetAttribute("Version")) };
 				string key = String.Join("\n", description);
 				if (!master.ContainsKey(key))
 				{
