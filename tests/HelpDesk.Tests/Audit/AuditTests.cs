@@ -222,6 +222,22 @@ namespace HelpDesk.Tests.Audit
 		}
 
 		[Fact]
+		public void AuditOfAComputerThatDoesNotAnswerFailsWithItsReason()
+		{
+			AuditManager audit = new AuditManager();
+			audit.MachineName = "no-such-computer.invalid";
+			List<AuditStatus> statuses = new List<AuditStatus>();
+			audit.AuditStatusUpdated += delegate(object sender, AuditStatusEventArgs e) { statuses.Add(e.Status); };
+
+			Assert.False(audit.AuditWorkStation());
+
+			Assert.Equal(new AuditStatus[] { AuditStatus.Working, AuditStatus.InitFailed }, statuses.ToArray());
+			Assert.Equal(AuditErrorCode.CONNECTION_FAILED, audit.LastErrorCode);
+			Assert.Null(audit.XmlFilePath);
+			Assert.NotEqual("", audit.LastAuditStatusData.ToString());
+		}
+
+		[Fact]
 		public void ComputerNotAuditedBeforeIsRefusedWithNoLicenceStored()
 		{
 			string computer = "PC-" + Guid.NewGuid().ToString("N").Substring(0, 8);
