@@ -211,11 +211,11 @@ namespace Garrario.HelpDeskBus.Workstation
 				StringBuilder strFilter	= new StringBuilder();
 				strFilter.Append("1=1");
 
-				// The asset description filters the AT_AT_COMMENTS column, while the workstation
+				// The asset description filters the AT_COMMENTS column, while the workstation
 				// name filters AT_ASSET_DESC further down.
 				if (this.AssetDescription.Trim() != string.Empty)
 				{
-					strFilter.Append(" AND AT_AT_COMMENTS LIKE '%");
+					strFilter.Append(" AND AT_COMMENTS LIKE '%");
 					strFilter.Append(this.AssetDescription.Trim().Replace("'", "''"));
 					strFilter.Append("%'");
 				}
