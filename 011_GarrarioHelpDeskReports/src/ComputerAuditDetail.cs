@@ -1,5 +1,4 @@
 using System;
-using Garrario.HelpDesk.Utils;
 using Garrario.Common.DateEngine;
 namespace Garrario.HelpDesk.Reports
 {

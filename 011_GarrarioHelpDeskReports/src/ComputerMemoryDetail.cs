@@ -1,5 +1,4 @@
 using System;
-using Garrario.HelpDesk.BusinessLogic;
 
 namespace Garrario.HelpDesk.Reports
 {

@@ -7,13 +7,9 @@ using System.Data;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using Garrario.HelpDesk.DAL;
-using Garrario.HelpDesk.BusProcess;
-using Garrario.HelpDesk.BusEntity;
 using Garrario.HelpDeskBus.Reports;
 
 
-using PelneNo.ErrorHandling;
 namespace Garrario.HelpDesk.Reports
 {
 	/// <summary>

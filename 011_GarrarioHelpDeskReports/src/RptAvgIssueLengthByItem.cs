@@ -224,10 +224,10 @@ namespace Garrario.HelpDesk.Reports
 				switch(vGraphType)
 				{
 					case "7":
-						ultraChart1.ChartType = ChartType.DoughnutChart;
+						ultraChart1.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.DoughnutChart;
 						break;
 					case "8":
-						ultraChart1.ChartType = ChartType.DoughnutChart3D;
+						ultraChart1.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.DoughnutChart3D;
 						ultraChart1.Transform3D.XRotation = 144;
 						ultraChart1.Transform3D.YRotation = 70;
 						ultraChart1.Transform3D.ZRotation = 0;

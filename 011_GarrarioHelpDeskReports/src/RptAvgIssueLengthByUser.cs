@@ -7,7 +7,6 @@ using System.Data;
 using Infragistics.WebUI.UltraWebChart;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.Reports;
-using Infragistics.UltraChart.Core.Primitives;
 using System.Configuration;
 using Infragistics.UltraChart.Shared.Styles;
 using System.Drawing;

@@ -6,10 +6,8 @@ using DataDynamics.ActiveReports.Document;
 using System.Data;
 using System.Configuration;
 using Garrario.HelpDeskBus;
-using apprpt= KSReports;
 using Garrario.HelpDeskBus.Reports;
 using Garrario.Common.DateEngine;
-using KSHDErrorHandling;
 
 namespace Garrario.HelpDesk.Reports
 {

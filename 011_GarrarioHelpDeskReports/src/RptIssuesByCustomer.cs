@@ -21,7 +21,6 @@ namespace Garrario.HelpDesk.Reports
     using Garrario.HelpDeskBus.Reports;
     using Infragistics.WebUI.UltraWebChart;
     using Infragistics.UltraChart.Shared.Styles;
-    using DataDynamics.ActiveReports.Data;
     using System.Collections.Generic;
     using Infragistics.UltraChart.Resources.Appearance;
     #endregion

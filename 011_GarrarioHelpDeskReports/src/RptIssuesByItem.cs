@@ -5,9 +5,7 @@ using Garrario.HelpDeskBus.Reports;
 using System.Data;
 using Garrario.Common.DateEngine;
 using Infragistics.UltraChart.Shared.Events;
-using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Core.Layers;
 using System.Drawing;
 using Infragistics.UltraChart.Shared.Styles;
 

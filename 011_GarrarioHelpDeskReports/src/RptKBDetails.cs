@@ -5,9 +5,7 @@ namespace Garrario.HelpDesk.Reports
 	using System.Data;
 	using System.ComponentModel;
 	using DataDynamics.ActiveReports;
-	using DataDynamics.ActiveReports.Data;
 	using DataDynamics.ActiveReports.Document;
-	using DataDynamics.ActiveReports.Toc;
 	using Garrario.HelpDeskBus.Reports;
 	using System.Configuration;
 

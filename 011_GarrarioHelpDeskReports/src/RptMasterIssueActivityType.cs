@@ -5,7 +5,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Configuration;
 using Garrario.HelpDeskBus.Reports;
-using Garrario.HelpDesk.DAL.ClientSideDataAccess;
 
 namespace Garrario.HelpDesk.Reports
 {

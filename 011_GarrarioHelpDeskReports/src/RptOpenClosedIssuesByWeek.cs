@@ -11,9 +11,6 @@ using System.Web.UI.WebControls;
 using Infragistics.UltraChart.Shared.Styles;
 using System.IO;
 using Infragistics.WebUI.UltraWebChart;
-using Infragistics.WebUI.Shared;
-using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Core.Layers;
 using System.Data.Common;
 
 namespace Garrario.HelpDesk.Reports

@@ -4,10 +4,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Configuration;
 using System.Data;
-using Garrario.HelpDesk.Contracts;
 using Garrario.Common.DateEngine;
-using Garrario.HelpDesk.BusLogic.Issues;
-using Garrario.HelpDesk.BusLogic.Common;
 
 
 using Garrario.HelpDeskBus.Reports;

@@ -7,9 +7,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
 using Garrario.HelpDeskBus;
-using Garrario.HelpDeskBus.CommonCode;
 using Garrario.HelpDeskBus.Reports;
-using Garrario.ExceptionHandling;
 
 namespace Garrario.HelpDesk.Reports
 {

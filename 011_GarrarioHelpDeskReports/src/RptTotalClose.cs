@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using Garrario.HelpDesk.DAL.ClientSideDataAccess;
 
 namespace Garrario.HelpDesk.Reports
 {

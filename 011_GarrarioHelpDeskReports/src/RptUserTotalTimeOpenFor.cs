@@ -4,7 +4,6 @@ using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Configuration;
-using Garrario.HelpDesk.Utils;
 using System.Data ;
 using  Garrario.Common.DateEngine ; 
 namespace Garrario.HelpDesk.Reports
