@@ -591,11 +591,19 @@ namespace DataDynamics.ActiveReports
 			PageItem item = Box(PageItemKind.Image);
 			if (Image != null)
 			{
-				// The image keeps its proportions and is centred in the control.
-				float scale = Math.Min(Width / Math.Max(Image.Width, 1), Height / Math.Max(Image.Height, 1));
-				float w = Image.Width * scale, h = Image.Height * scale;
-				item.Bounds = new RectangleF(Left + (Width - w) / 2, Top + (Height - h) / 2, w, h);
+				// As ActiveReports draws a picture by default (SizeMode Clip, PictureAlignment
+				// Center): the image at its own size, centred in the control and clipped to it.
+				float dpiX = Image.HorizontalResolution > 0 ? Image.HorizontalResolution : 96f, dpiY = Image.VerticalResolution > 0 ? Image.VerticalResolution : 96f;
+				RectangleF whole = new RectangleF(Left + (Width - Image.Width / dpiX) / 2, Top + (Height - Image.Height / dpiY) / 2, Image.Width / dpiX, Image.Height / dpiY);
+				item.Bounds = RectangleF.Intersect(whole, new RectangleF(Left, Top, Width, Height));
 				item.Image = Image;
+				if (item.Bounds.Width < whole.Width || item.Bounds.Height < whole.Height)
+				{
+					Bitmap part = new Bitmap(Math.Max((int)(item.Bounds.Width * dpiX), 1), Math.Max((int)(item.Bounds.Height * dpiY), 1));
+					using (Graphics g = Graphics.FromImage(part))
+						g.DrawImage(Image, new Rectangle(0, 0, part.Width, part.Height), (item.Bounds.X - whole.X) * dpiX, (item.Bounds.Y - whole.Y) * dpiY, part.Width, part.Height, GraphicsUnit.Pixel);
+					item.Image = part;
+				}
 			}
 			items.Add(item);
 			if (LineWeight > 0)

@@ -1,0 +1,230 @@
+using System;
+using System.Text;
+using DataDynamics.ActiveReports;
+using DataDynamics.ActiveReports.Document;
+using Garrario.Common.DateEngine;
+using Garrario.Common.NativeData;
+using Garrario.HelpDesk.Reports;
+using HelpDesk.Tests.Issues;
+using Xunit;
+
+namespace HelpDesk.Tests.Reports
+{
+	/// <summary>The reports of 011 and 031 run as the report window runs them: the properties its
+	/// selection windows set, then Run(), over a few issues, customers and assets.</summary>
+	[Collection("Database")]
+	public class ReportTests
+	{
+		static DbClient Db = new DbClient();
+		static int nextId = 7100;
+
+		/// <summary>A customer of a new company (or of the company given); returns the customer's
+		/// id, which is also the new company's.</summary>
+		static int Customer(string name, string company, int companyId = 0)
+		{
+			int id = ++nextId;
+			if (companyId == 0)
+				Db.ExecuteSql("INSERT INTO COMPANIES (CO_COMPANY_ID, CO_COMPANY_NAME) VALUES (" + (companyId = id) + ", '" + company + "')");
+			Db.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME, CM_COMPANY_ID, CM_LOCATION_ID, CM_INACTIVE) VALUES (" + id + ", '" + name + "', " + companyId + ", 0, 0)");
+			return id;
+		}
+
+		/// <summary>An issue of the customer (and of the customer's company), received on the day given.</summary>
+		static int Issue(string summary, string status, int customer, DateTime received)
+		{
+			int no = IssueTests.NewIssue(summary, status);
+			Db.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = " + customer + ", IS_COMPANY_ID = (SELECT CM_COMPANY_ID FROM CUSTOMERS WHERE CM_CUSTOMER_ID = " + customer + "), IS_LOCATION_ID = 0, IS_RECEIVED_DATETIME = "
+				+ new DateParser().GetNumberFromDate(received.ToString()) + " WHERE IS_ISSUE_NO = " + no);
+			return no;
+		}
+
+		static string Texts(Document document)
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (Page page in document.Pages)
+				sb.Append(string.Join("|", page.Texts)).Append("#");
+			return sb.ToString();
+		}
+
+		[Fact]
+		public void IssueSummaryListsTheQueriedIssues()
+		{
+			int customer = Customer("Sum Alice", "Sum Works");
+			int first = Issue("Sum printer jams", "Open", customer, DateTime.Today);
+			Issue("Sum mail bounces", "Closed", customer, DateTime.Today);
+
+			RptIssueSummary report = new RptIssueSummary();
+			report.QueryText = "(ISSUES.IS_SUMMARY LIKE 'Sum %')";
+			report.DateFilter = "AllDate";
+			report.StartDate = DateTime.Today.ToString();
+			report.EndDate = DateTime.Today.ToString();
+			report.MainStatus = "All";
+			report.SortBy = "ISSUES.IS_ISSUE_NO";
+			report.LogoSrc = "";
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("Sum printer jams", texts);
+			Assert.Contains("Sum mail bounces", texts);
+			Assert.Contains("Sum Alice", texts);
+			Assert.Contains("|" + first + "|", texts);
+		}
+
+		[Fact]
+		public void ComputerSummaryRunsItsSubreportsForTheComputer()
+		{
+			int asset = ++nextId;
+			double audit = new DateParser().GetNumberFromDate(DateTime.Today.ToString());
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_ASSET_TYPE_ID, AT_LAST_AUDIT) VALUES (" + asset + ", 'SUM-PC1', -1, " + audit + ")");
+			Db.ExecuteSql("INSERT INTO CI_WKS_AUDIT (WAD_WKS_ID, WAD_AUDIT_DATE, WAD_AUDIT_RUN, WAD_COMPUTER_NAME, WAD_USER_NAME, WAD_USER_DEPT, WAD_RAM, WAD_RAM_FREE) VALUES ("
+				+ asset + ", " + audit + ", 3, 'SUM-PC1', 'Sum Bob', 'Sum Sales', 4096, 1024)");
+			Db.ExecuteSql("INSERT INTO CI_HDW_MSTR (HDW_ID, HDW_CLASS, HDW_MODEL) VALUES (" + asset + ", 'Display', 'Sum Monitor')");
+			Db.ExecuteSql("INSERT INTO CI_WKS_HDW (WHW_WKS_ID, WHW_HDW_ID, WHW_HDW_INSTANCE, WHW_DATE_IN, WHW_DATE_OUT) VALUES (" + asset + ", " + asset + ", '1', " + audit + ", 0)");
+
+			ComputerSummary report = new ComputerSummary();
+			report.ComputerIDList = new System.Collections.Generic.List<int>(new int[] { asset });
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("SUM-PC1", texts);
+			Assert.Contains("|Sum Bob|", texts);
+			Assert.Contains("|Sum Sales|", texts);
+			Assert.Contains("Sum Monitor (1)", texts);
+		}
+
+		[Fact]
+		public void IssueTicketsShowTheIssueItsCustomerAndItsActivities()
+		{
+			int customer = Customer("Tkt Carol", "Tkt Corp");
+			int no = Issue("Tkt server down", "Open", customer, DateTime.Today);
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + customer + ", 'Tkt Tech', 'tkttech')");
+			Db.ExecuteSql("UPDATE ISSUES SET IS_ASSIGNED_USER_ID = " + customer + " WHERE IS_ISSUE_NO = " + no);
+			new Garrario.HelpDeskBus.Issues.Issue().WriteSysActivityRecord(no, "NOTE", "Tkt rebooted the server", customer, 30, 0, false, false);
+
+			RptIssueTicket ticket = new RptIssueTicket();
+			ticket.IssueID = no;
+			ticket.TotalIssueTime = "30";
+			ticket.Age = "0";
+			ticket.LogoSrc = "";
+			ticket.Run();
+			string texts = Texts(ticket.Document);
+			Assert.Contains("Tkt server down", texts);
+			Assert.Contains("|Tkt Carol|", texts);
+			Assert.Contains("|Tkt Corp|", texts);
+			Assert.Contains("|Tkt Tech|", texts);
+			Assert.Contains("Tkt rebooted the server", texts);
+
+			Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket lorvoNix = new Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket();
+			lorvoNix.IssueID = no;
+			lorvoNix.LogoSrc = "";
+			lorvoNix.Run();
+			texts = Texts(lorvoNix.Document);
+			Assert.Contains("|" + no + "|", texts);
+			Assert.Contains("Tkt server down", texts);
+			Assert.Contains("|Tkt Carol|", texts);
+			Assert.Contains("|Tkt Corp|", texts);
+			Assert.Contains("|Tkt Tech|", texts);
+		}
+
+		[Fact]
+		public void GraphReportDrawsItsChartOfTheCustomersIssues()
+		{
+			int dave = Customer("Gph Dave", "Gph Ltd");
+			int erin = Customer("Gph Erin", "", dave);
+			Issue("Gph one", "Open", dave, DateTime.Today);
+			Issue("Gph two", "Open", dave, DateTime.Today);
+			Issue("Gph three", "Open", erin, DateTime.Today);
+
+			RptIssuesByCustomer report = new RptIssuesByCustomer();
+			report.CompanyId = dave;
+			report.Inactive = 0;
+			report.DateFilter = "AllDate";
+			report.StartDate = DateTime.Today.ToString();
+			report.EndDate = DateTime.Today.ToString();
+			report.GraphType = "1";
+			report.GraphView = "2";
+			report.Run();
+
+			Picture chart = null;
+			foreach (Section section in report.Sections)
+				foreach (ARControl control in section.Controls)
+					if (control is Picture && ((Picture)control).Image != null)
+						chart = (Picture)control;
+			Assert.NotNull(chart);
+			int coloured = 0;
+			using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(chart.Image))
+				for (int x = 0; x < image.Width; x += 2)
+					for (int y = 0; y < image.Height; y += 2)
+						if (image.GetPixel(x, y).GetSaturation() > 0.5f)
+							coloured++;
+			Assert.True(coloured > 500);
+			string texts = Texts(report.Document);
+			Assert.Contains("|Gph Dave|", texts);
+			Assert.Contains("|Gph Erin|", texts);
+		}
+
+		[Fact]
+		public void DateFilterLeavesOutIssuesReceivedOutsideTheRange()
+		{
+			int customer = Customer("Dtf Fay", "Dtf Inc");
+			Issue("Dtf recent", "Open", customer, DateTime.Today.AddDays(-1));
+			Issue("Dtf old", "Open", customer, DateTime.Today.AddDays(-10));
+
+			RptIssueSummarybyCompany report = new RptIssueSummarybyCompany();
+			report.CompanyId = customer;
+			report.CustomerId = 0;
+			report.QueryText = "(1=1)";
+			report.DateFilter = "IS_RECEIVED_DATETIME";
+			report.StartDate = DateTime.Today.AddDays(-3).ToString();
+			report.EndDate = DateTime.Today.ToString();
+			report.MainStatus = "All";
+			report.LogoSrc = "";
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("Dtf recent", texts);
+			Assert.DoesNotContain("Dtf old", texts);
+		}
+
+		[Fact]
+		public void NewArticlesReportListsTheArticlesWrittenInTheRange()
+		{
+			int author = ++nextId, article = ++nextId;
+			DateParser dates = new DateParser();
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + author + ", 'Kb Writer', 'kbwriter')");
+			Db.ExecuteSql("INSERT INTO KB_ARTICLES (KBA_RECORD_ID, KBA_ARTICLE_ID, KBA_TITLE, KBA_DESC, KBA_CAUSE, KBA_RESOLUTION, KBA_CREATE_USER_ID, KBA_CREATE_DATETIME) VALUES ("
+				+ article + ", 'KB" + article + "', 'Kb printer offline', 'Kb the printer shows offline', 'Kb cable loose', 'Kb plug the cable in', " + author + ", " + dates.GetNumberFromDate(DateTime.Now.ToString()) + ")");
+			Db.ExecuteSql("INSERT INTO KB_ARTICLES (KBA_RECORD_ID, KBA_ARTICLE_ID, KBA_TITLE, KBA_CREATE_USER_ID, KBA_CREATE_DATETIME) VALUES ("
+				+ (++nextId) + ", 'KB" + nextId + "', 'Kb last year', " + author + ", " + dates.GetNumberFromDate(DateTime.Now.AddYears(-1).ToString()) + ")");
+
+			RptNewKBArticles report = new RptNewKBArticles();
+			report.ActStartDate = DateTime.Today.AddDays(-7).ToString();
+			report.ActEndDate = DateTime.Today.ToString();
+			report.LogoSrc = "";
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("Kb printer offline", texts);
+			Assert.Contains("Kb plug the cable in", texts);
+			Assert.Contains("Kb Writer", texts);
+			Assert.DoesNotContain("Kb last year", texts);
+		}
+
+		[Fact]
+		public void DepartmentListShowsTheActiveDepartmentsUnderTheirLabels()
+		{
+			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (" + (++nextId) + ", 'Dpt Accounts', 0, 0)");
+			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (" + (++nextId) + ", 'Dpt Closed', 0, 1)");
+
+			RptDept report = new RptDept();
+			report.Inactive = 0;
+			report.LogoSrc = "";
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|Department|Status|", texts);
+			Assert.Contains("|Dpt Accounts|", texts);
+			Assert.DoesNotContain("Dpt Closed", texts);
+		}
+	}
+}
