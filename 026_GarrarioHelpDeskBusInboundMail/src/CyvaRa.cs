@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using Garrario.HelpDesk.SystemIssues;
-using Garrario.HelpDesk.Resources;
 using System.Collections;
 using System.Collections.Generic;
 using MailBee.Pop3Mail;

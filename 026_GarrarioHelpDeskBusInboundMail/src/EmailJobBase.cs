@@ -2,8 +2,6 @@ namespace Garrario.HelpDeskBus.InboundMail
 {
 	#region using directives
 	using System;
-	using Garrario.HelpDesk.SystemIssues;
-	using Garrario.HelpDesk.Resources;
 	using System.Windows.Forms;
 	using System.Configuration;
 	#endregion using directives

@@ -7,7 +7,6 @@ using System.IO;
 using MailBee.ImapMail;
 using MailBee.Mime;
 using MailBee;
-using Garrario.EmployeeData.BusinessObjects;
 
 namespace Garrario.HelpDeskBus.InboundMail
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Garrario.EmployeeData.BusinessObjects;
-using Garrario.EmployeeData.ProxyObjects;
 
 namespace Garrario.HelpDeskBus.InboundMail
 {

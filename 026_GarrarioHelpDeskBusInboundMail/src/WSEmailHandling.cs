@@ -1919,7 +1919,7 @@ namespace Garrario.HelpDeskBus.InboundMail
                         {
                             if (HomeWorkType.work == objVCard.Phones[i].homeWorkType) //Work Numbers
                             {
-                                if (PhoneType.normal == objVCard.Phones[i].phoneType)//Primary Phone
+                                if (PhoneType.VOICE == objVCard.Phones[i].phoneType)//Primary Phone
                                 {
                                     PrimaryPhone = objVCard.Phones[i].number;
                                 }
@@ -1928,9 +1928,9 @@ namespace Garrario.HelpDeskBus.InboundMail
                                     FaxNumber = objVCard.Phones[i].number;
                                 }
                             }
-                            else if (HomeWorkType.normal == objVCard.Phones[i].homeWorkType) //Home Numbers
+                            else if (HomeWorkType.home == objVCard.Phones[i].homeWorkType) //Home Numbers
                             {
-                                if (PhoneType.normal == objVCard.Phones[i].phoneType)//Secondary Phone
+                                if (PhoneType.VOICE == objVCard.Phones[i].phoneType)//Secondary Phone
                                 {
                                     SecondaryPhone = objVCard.Phones[i].number;
                                 }
