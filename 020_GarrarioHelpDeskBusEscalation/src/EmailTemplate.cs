@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Garrario.HelpDeskBus.Security;
-using Garrario.HelpDeskBus.NativeData;
 using Garrario.HelpDeskBus.BusCommon;
 
 namespace Garrario.HelpDeskBus.Escalation

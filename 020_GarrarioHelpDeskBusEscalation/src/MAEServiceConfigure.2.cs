@@ -5,10 +5,7 @@ using System.Data;
 using Garrario.HelpDesk.QueryManager;
 using Garrario.Common.DateEngine;
 using Garrario.Common.NativeData;
-using Garrario.Common.NativeData.Tools;
-using Garrario.Common.Issues;
-using Garrario.Common.Issues.Issue;
-using Garrario.Common.SystemActions;
+using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.BusCommon;
 using System.Collections.Generic;
 

@@ -5,13 +5,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.ServiceProcess;
 
-using Garrario.Common.CommonResource;
 using Garrario.Common.DateEngine;
 using Garrario.Common.NativeData;
-using Garrario.HelpDeskBus.AdminTables;
 using Garrario.HelpDeskBus.Security;
-using Garrario.HelpDeskBus.SmtpEngine;
-using Garrario.HelpDeskBus.QueryManager;
 using Garrario.HelpDeskBus.BusCommon;
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.IssueTables;

@@ -10,7 +10,6 @@ namespace Garrario.HelpDeskBus.Escalation
 	using Garrario.HelpDeskBus.Issues;
 	using Garrario.Common.NativeData;
 	using Garrario.Common.DateEngine;
-	using Garrario.Common.SendMail;
 		
 	///<summary>
 	///This class is responsible for Notification escalation
