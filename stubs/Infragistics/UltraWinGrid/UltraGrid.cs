@@ -10,6 +10,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
+using Infragistics.Win.FormattedLinkLabel;
+using System.Drawing.Printing;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -24,6 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGrid()
 		{
 			view = new GridView();
+			view.Owner = this;
 			view.Dock = DockStyle.Fill;
 			view.AllowUserToAddRows = false;
 			view.AllowUserToDeleteRows = false;
@@ -34,6 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
 			view.BackgroundColor = SystemColors.Window;
 			view.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
 			Controls.Add(view);
+			ApplySettings();
 
 			view.SelectionChanged += delegate { if (suppress == 0) OnAfterSelectChange(new AfterSelectChangeEventArgs(typeof(UltraGridRow))); };
 			view.CurrentCellChanged += ViewCurrentCellChanged;
@@ -49,6 +53,8 @@ namespace Infragistics.Win.UltraWinGrid
 			view.ColumnDisplayIndexChanged += ViewColumnDisplayIndexChanged;
 			view.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
 
+			view.MouseDown += ViewMouseDownForDrag;
+			view.MouseMove += ViewMouseMoveForDrag;
 			view.MouseDown += delegate(object s, MouseEventArgs e) { OnMouseDown(e); };
 			view.MouseUp += delegate(object s, MouseEventArgs e) { OnMouseUp(e); };
 			view.MouseMove += delegate(object s, MouseEventArgs e) { OnMouseMove(e); };
@@ -69,6 +75,8 @@ namespace Infragistics.Win.UltraWinGrid
 			view.DragOver += delegate(object s, DragEventArgs e) { OnDragOver(e); };
 			view.DragDrop += delegate(object s, DragEventArgs e) { OnDragDrop(e); };
 		}
+
+		protected override Size DefaultSize { get { return new Size(130, 80); } }
 
 		// The DataGridView showing the grid.
 		internal DataGridView View { get { return view; } }
@@ -107,16 +115,11 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!view.Focused) view.Focus();
 		}
 
-		public override Font Font
+		protected override void OnFontChanged(EventArgs e)
 		{
-			get { return base.Font; }
-			set { base.Font = value; view.Font = value; }
-		}
-
-		public override Color BackColor
-		{
-			get { return base.BackColor; }
-			set { base.BackColor = value; }
+			base.OnFontChanged(e);
+			view.Font = Font;
+			ApplySettings();
 		}
 
 		// ---- display ----
@@ -185,6 +188,7 @@ namespace Infragistics.Win.UltraWinGrid
 				cells.ForeColor = SystemColors.ControlText;
 				cells.SelectionBackColor = SystemColors.Highlight;
 				cells.SelectionForeColor = SystemColors.HighlightText;
+				cells.Font = view.Font;
 				Apply(Find("Row"), cells);
 				Apply(Find("Cell"), cells);
 				Appearance selected = Find("SelectedRow");
@@ -202,7 +206,6 @@ namespace Infragistics.Win.UltraWinGrid
 				DataGridViewCellStyle headers = new DataGridViewCellStyle(view.ColumnHeadersDefaultCellStyle);
 				headers.BackColor = SystemColors.Control;
 				headers.ForeColor = SystemColors.ControlText;
-				headers.Font = null;
 				Apply(Find("Header"), headers);
 				view.ColumnHeadersDefaultCellStyle = headers;
 			}
@@ -221,19 +224,9 @@ namespace Infragistics.Win.UltraWinGrid
 			suppress++;
 			try
 			{
-				bool rebuild = false;
+				bool rebuild = NeedsRebuild();
 				List<UltraGridColumn> cols = Band0.Columns.List;
 				int offset = Hierarchical ? 1 : 0;
-				if (view.Columns.Count != cols.Count + offset) rebuild = true;
-				else
-				{
-					if (offset == 1 && view.Columns[0].Name != ExpanderName) rebuild = true;
-					for (int i = 0; i < cols.Count && !rebuild; i++)
-					{
-						DataGridViewColumn vc = view.Columns[i + offset];
-						if (vc.Tag != cols[i] || vc.GetType() != ColumnType(cols[i])) rebuild = true;
-					}
-				}
 				if (rebuild)
 				{
 					view.Rows.Clear();
@@ -273,7 +266,7 @@ namespace Infragistics.Win.UltraWinGrid
 					DataGridViewColumn vc = view.Columns[c.Index + offset];
 					vc.HeaderText = c.Header.Caption;
 					vc.Visible = !c.Hidden;
-					vc.ValueType = ValueType(c);
+					vc.ValueType = vc is DataGridViewCheckBoxColumn ? typeof(bool) : vc is DataGridViewComboBoxColumn ? typeof(object) : ValueType(c);
 					if (c.HasWidth) vc.Width = c.Width;
 					vc.ReadOnly = IsReadOnly(c);
 					vc.SortMode = c.SortIndicator == SortIndicator.Disabled ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Programmatic;
@@ -302,14 +295,35 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { suppress--; }
 		}
 
+		// Whether the view's columns are no longer those of band 0.
+		bool NeedsRebuild()
+		{
+			List<UltraGridColumn> cols = Band0.Columns.List;
+			int offset = Hierarchical ? 1 : 0;
+			if (view.Columns.Count != cols.Count + offset) return true;
+			if (offset == 1 && view.Columns[0].Name != ExpanderName) return true;
+			for (int i = 0; i < cols.Count; i++)
+			{
+				DataGridViewColumn vc = view.Columns[i + offset];
+				if (vc.Tag != cols[i] || vc.GetType() != ColumnType(cols[i])) return true;
+			}
+			return false;
+		}
+
 		static Type ValueType(UltraGridColumn c)
 		{
 			Type t = c.DataType;
 			return Nullable.GetUnderlyingType(t) ?? t;
 		}
 
+		static bool IsLinkColumn(UltraGridColumn c)
+		{
+			return c.Style == ColumnStyle.Link || c.Style == ColumnStyle.URL || c.Editor is FormattedLinkEditor || c.EditorControl is UltraFormattedLinkLabel;
+		}
+
 		static Type ColumnType(UltraGridColumn c)
 		{
+			if (IsLinkColumn(c)) return typeof(DataGridViewLinkColumn);
 			switch (c.Style)
 			{
 				case ColumnStyle.CheckBox: return typeof(DataGridViewCheckBoxColumn);
@@ -352,47 +366,88 @@ namespace Infragistics.Win.UltraWinGrid
 			public override string ToString() { return Text; }
 		}
 
-		// Lists the rows in the view: band 0's rows, each expanded row's child rows below it.
-		void FillRows()
+		void FillRows() { SyncRows(true); }
+
+		// Lists the rows in the view: band 0's rows, each expanded row's child rows below it. Rows
+		// still shown keep their view rows (and selection); refill puts their values in again.
+		void SyncRows(bool refill)
 		{
 			suppress++;
 			try
 			{
 				UltraGridRow active = ActiveRow;
 				List<UltraGridRow> selected = SelectedRowList();
-				foreach (DataGridViewRow vr in view.Rows) ((UltraGridRow)vr.Tag).ViewRow = null;
-				view.Rows.Clear();
-				List<DataGridViewRow> list = new List<DataGridViewRow>();
-				AddRows(Rows, 0, list);
-				view.Rows.AddRange(list.ToArray());
-				foreach (DataGridViewRow vr in view.Rows)
+				List<KeyValuePair<UltraGridRow, int>> want = new List<KeyValuePair<UltraGridRow, int>>();
+				Collect(Rows, 0, want);
+				if (view.Rows.Count == 0)
 				{
-					UltraGridRow r = (UltraGridRow)vr.Tag;
-					r.ViewRow = vr;
-					if (r.Hidden) vr.Visible = false;
+					List<DataGridViewRow> list = new List<DataGridViewRow>();
+					foreach (KeyValuePair<UltraGridRow, int> w in want) list.Add(NewViewRow(w.Key, w.Value));
+					view.Rows.AddRange(list.ToArray());
+					for (int k = 0; k < view.Rows.Count; k++) Shown(view.Rows[k]);
+					view.ClearSelection();
 				}
-				view.ClearSelection();
-				UltraGridRow current = active != null && active.ViewRow != null ? active : (Rows.Count > 0 ? Rows[0] : null);
-				SetCurrent(current, null);
-				lastActiveRow = current;
-				foreach (UltraGridRow r in selected)
-					if (r.ViewRow != null) r.ViewRow.Selected = true;
+				else
+				{
+					HashSet<UltraGridRow> wanted = new HashSet<UltraGridRow>();
+					foreach (KeyValuePair<UltraGridRow, int> w in want) wanted.Add(w.Key);
+					int i = 0;
+					foreach (KeyValuePair<UltraGridRow, int> w in want)
+					{
+						while (i < view.Rows.Count && !wanted.Contains((UltraGridRow)view.Rows[i].Tag)) RemoveViewRow(i);
+						if (i < view.Rows.Count && view.Rows[i].Tag == w.Key)
+						{
+							if (refill) Refresh(w.Key, w.Value);
+						}
+						else
+						{
+							if (w.Key.ViewRow != null && w.Key.ViewRow.DataGridView == view) RemoveViewRow(w.Key.ViewRow.Index);
+							view.Rows.Insert(i, NewViewRow(w.Key, w.Value));
+							Shown(view.Rows[i]);
+						}
+						i++;
+					}
+					while (i < view.Rows.Count) RemoveViewRow(i);
+				}
+				if (active == null || active.ViewRow == null || active.ViewRow.DataGridView != view)
+					active = Rows.Count > 0 ? Rows[0] : null;
+				if (ActiveRow != active) SetCurrent(active, null);
+				Restore(active, selected);
+				lastActiveRow = ActiveRow;
 			}
 			finally { suppress--; }
 		}
 
-		void AddRows(RowsCollection rows, int depth, List<DataGridViewRow> list)
+		void Collect(RowsCollection rows, int depth, List<KeyValuePair<UltraGridRow, int>> want)
 		{
 			foreach (UltraGridRow r in rows)
 			{
-				DataGridViewRow vr = new DataGridViewRow();
-				vr.CreateCells(view);
-				vr.Tag = r;
-				Fill(vr, r, depth);
-				list.Add(vr);
+				want.Add(new KeyValuePair<UltraGridRow, int>(r, depth));
 				if (r.Expanded && r.Band.ChildBandList.Count > 0)
-					foreach (UltraGridChildBand cb in r.ChildBands) AddRows(cb.Rows, depth + 1, list);
+					foreach (UltraGridChildBand cb in r.ChildBands) Collect(cb.Rows, depth + 1, want);
 			}
+		}
+
+		DataGridViewRow NewViewRow(UltraGridRow r, int depth)
+		{
+			DataGridViewRow vr = new DataGridViewRow();
+			for (int i = 0; i < view.Columns.Count; i++) vr.Cells.Add((DataGridViewCell)Activator.CreateInstance(CellType(r, i)));
+			vr.Tag = r;
+			Fill(vr, r, depth);
+			return vr;
+		}
+
+		void Shown(DataGridViewRow vr)
+		{
+			UltraGridRow r = (UltraGridRow)vr.Tag;
+			r.ViewRow = vr;
+			if (r.Hidden) vr.Visible = false;
+		}
+
+		void RemoveViewRow(int index)
+		{
+			((UltraGridRow)view.Rows[index].Tag).ViewRow = null;
+			view.Rows.RemoveAt(index);
 		}
 
 		// Puts a row's values, appearances and cell settings into its view row.
@@ -400,7 +455,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			int offset = Hierarchical ? 1 : 0;
 			if (offset == 1)
-				vr.Cells[0].Value = r.Band.ChildBandList.Count > 0 && r.ExpansionIndicator != ShowExpansionIndicator.Never && r.HasChild() ? (r.Expanded ? "-" : "+") : string.Empty;
+				vr.Cells[0].Value = r.Band.ChildBandList.Count > 0 && r.ExpansionIndicator != ShowExpansionIndicator.Never && (!r.ChildBandsLoaded || r.HasChild()) ? (r.Expanded ? "-" : "+") : string.Empty;
 			DataGridViewCellStyle rowStyle = new DataGridViewCellStyle();
 			Apply(r.AppearanceIfSet, rowStyle);
 			vr.DefaultCellStyle = rowStyle;
@@ -416,16 +471,11 @@ namespace Infragistics.Win.UltraWinGrid
 					continue;
 				}
 				UltraGridCell cell = r.Cells[c];
-				IValueList cellList = cell.ValueList ?? (r.Band == Band0 ? null : c.ValueList);
-				if (cellList != null && !(vc is DataGridViewComboBoxCell))
-				{
-					DataGridViewComboBoxCell cc = new DataGridViewComboBoxCell();
-					vr.Cells[i] = vc = cc;
-				}
-				if (cellList != null) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList);
+				IValueList cellList = cell.ValueList ?? c.ValueList;
+				if (vc is DataGridViewComboBoxCell) FillCombo(((DataGridViewComboBoxCell)vc).Items, cellList);
 				object value = r.GetValue(c);
 				if (vc is DataGridViewComboBoxCell) value = ComboValue(((DataGridViewComboBoxCell)vc).Items, value);
-				else if (vc is DataGridViewCheckBoxCell) value = value is bool ? value : (object)(value != null && !(value is DBNull) && Convert.ToBoolean(value));
+				else if (vc is DataGridViewCheckBoxCell) value = IsTrue(value);
 				vc.Value = value is DBNull ? null : value;
 				DataGridViewCellStyle st = new DataGridViewCellStyle();
 				if (r.Band != Band0) st.Format = c.Format;
@@ -440,6 +490,60 @@ namespace Infragistics.Win.UltraWinGrid
 				if (cell.HasActivation) vc.ReadOnly = cell.Activation != Activation.AllowEdit;
 				else if (r.Activation != Activation.AllowEdit) vc.ReadOnly = true;
 			}
+		}
+
+		// The kind of view cell a row's cell needs: its column's, a list for a cell with its own value
+		// list, plain text for a link cell not shown as a link.
+		Type CellType(UltraGridRow r, int i)
+		{
+			Type type = view.Columns[i].CellTemplate.GetType();
+			UltraGridColumn c0 = view.Columns[i].Tag as UltraGridColumn;
+			if (c0 == null) return type;
+			UltraGridColumn c = r.Band == Band0 ? c0 : r.Band.Columns.Find(c0.Key);
+			if (c == null) return type;
+			UltraGridCell cell = r.Cells[c];
+			if (IsLinkColumn(c0))
+			{
+				CellDisplayStyle display = cell.CellDisplayStyle != CellDisplayStyle.Default ? cell.CellDisplayStyle : c.CellDisplayStyle;
+				if (display == CellDisplayStyle.PlainText || display == CellDisplayStyle.FormattedText) return typeof(DataGridViewTextBoxCell);
+			}
+			else if (cell.ValueList != null || c.ValueList != null) return typeof(DataGridViewComboBoxCell);
+			return type;
+		}
+
+		bool CellsFit(DataGridViewRow vr, UltraGridRow r)
+		{
+			for (int i = 0; i < vr.Cells.Count; i++)
+				if (vr.Cells[i].GetType() != CellType(r, i)) return false;
+			return true;
+		}
+
+		// Puts the row's values in its view row, or a new view row in its place where its cells
+		// must be of other kinds.
+		void Refresh(UltraGridRow r, int depth)
+		{
+			if (CellsFit(r.ViewRow, r))
+			{
+				Fill(r.ViewRow, r, depth);
+				return;
+			}
+			int index = r.ViewRow.Index;
+			bool selected = r.ViewRow.Selected, current = ActiveRow == r;
+			RemoveViewRow(index);
+			view.Rows.Insert(index, NewViewRow(r, depth));
+			Shown(view.Rows[index]);
+			if (current) SetCurrent(r, null);
+			if (selected) r.ViewRow.Selected = true;
+		}
+
+		static bool IsTrue(object value)
+		{
+			if (value == null || value is DBNull) return false;
+			if (value is bool) return (bool)value;
+			string text = value.ToString().Trim();
+			double number;
+			if (double.TryParse(text, out number)) return number != 0;
+			return string.Equals(text, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(text, "Y", StringComparison.OrdinalIgnoreCase);
 		}
 
 		static object ComboValue(IList items, object value)
@@ -458,17 +562,18 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				int depth = 0;
 				for (UltraGridRow p = row.ParentRow; p != null; p = p.ParentRow) depth++;
-				Fill(row.ViewRow, row, depth);
+				Refresh(row, depth);
 			}
 			finally { suppress--; }
 		}
 
-		internal override void RowsChanged()
+		internal override void RowsChanged() { RowsChanged(true); }
+
+		internal override void RowsChanged(bool refill)
 		{
-			if (suppress > 0) return;
-			ApplySettings();
-			ApplyColumns();
-			FillRows();
+			if (suppress > 0 || Loading) return;
+			if (NeedsRebuild()) ApplyColumns();
+			else SyncRows(refill);
 		}
 
 		// ---- selection and activation ----
@@ -650,7 +755,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (e.ColumnIndex >= 0 && view.Columns[e.ColumnIndex].Name == ExpanderName)
 			{
 				UltraGridRow r = RowOf(e.RowIndex);
-				if (r.HasChild()) r.Expanded = !r.Expanded;
+				r.Expanded = !r.Expanded;
 				return;
 			}
 			UltraGridCell cell = CellOf(e.RowIndex, e.ColumnIndex);
@@ -667,10 +772,21 @@ namespace Infragistics.Win.UltraWinGrid
 		void ViewCellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-			if (view.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewButtonCell)
+			DataGridViewCell vc = view.Rows[e.RowIndex].Cells[e.ColumnIndex];
+			UltraGridCell cell = CellOf(e.RowIndex, e.ColumnIndex);
+			if (cell == null) return;
+			if (vc is DataGridViewButtonCell)
 			{
-				UltraGridCell cell = CellOf(e.RowIndex, e.ColumnIndex);
-				if (cell != null && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
+				if (ClickCellButton != null) ClickCellButton(this, new CellEventArgs(cell));
+			}
+			else if (vc is DataGridViewLinkCell)
+			{
+				// A link cell hands the click to the column's link editor, with the cell as context.
+				string text = cell.Text;
+				FormattedLinkEditor editor = cell.Column.Editor as FormattedLinkEditor;
+				UltraFormattedLinkLabel label = cell.Column.EditorControl as UltraFormattedLinkLabel;
+				if (editor != null) editor.OnLinkClicked(this, text, cell);
+				else if (label != null) label.OnLinkClicked(text, cell);
 			}
 		}
 
@@ -788,6 +904,113 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
+		// ---- dragging the selection ----
+
+		public event CancelEventHandler SelectionDrag;
+		Rectangle dragBox = Rectangle.Empty;
+
+		void ViewMouseDownForDrag(object sender, MouseEventArgs e)
+		{
+			DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y);
+			dragBox = Rectangle.Empty;
+			if (e.Button == MouseButtons.Left && hit.RowIndex >= 0 && view.Rows[hit.RowIndex].Selected)
+			{
+				Size size = SystemInformation.DragSize;
+				dragBox = new Rectangle(e.X - size.Width / 2, e.Y - size.Height / 2, size.Width, size.Height);
+			}
+		}
+
+		void ViewMouseMoveForDrag(object sender, MouseEventArgs e)
+		{
+			if (dragBox.IsEmpty || (e.Button & MouseButtons.Left) == 0 || dragBox.Contains(e.X, e.Y)) return;
+			dragBox = Rectangle.Empty;
+			if (SelectionDrag != null) SelectionDrag(this, new CancelEventArgs());
+		}
+
+		// ---- printing: the visible columns and rows as a table, page after page ----
+
+		public void Print(UltraGridLayout layout, PrintDocument document)
+		{
+			document = document ?? new PrintDocument();
+			Printer printer = new Printer(this, document);
+			try { document.Print(); }
+			finally { printer.Detach(); }
+		}
+
+		public void PrintPreview(UltraGridLayout layout, PrintDocument document)
+		{
+			document = document ?? new PrintDocument();
+			Printer printer = new Printer(this, document);
+			try
+			{
+				using (PrintPreviewDialog dialog = new PrintPreviewDialog())
+				{
+					dialog.Document = document;
+					dialog.ShowDialog(FindForm());
+				}
+			}
+			finally { printer.Detach(); }
+		}
+
+		class Printer
+		{
+			readonly UltraGrid grid;
+			readonly PrintDocument document;
+			int next;
+
+			public Printer(UltraGrid grid, PrintDocument document)
+			{
+				this.grid = grid;
+				this.document = document;
+				document.BeginPrint += Begin;
+				document.PrintPage += Page;
+			}
+
+			public void Detach()
+			{
+				document.BeginPrint -= Begin;
+				document.PrintPage -= Page;
+			}
+
+			void Begin(object sender, PrintEventArgs e) { next = 0; }
+
+			void Page(object sender, PrintPageEventArgs e)
+			{
+				List<DataGridViewColumn> cols = new List<DataGridViewColumn>();
+				foreach (DataGridViewColumn c in grid.view.Columns)
+					if (c.Visible && c.Name != ExpanderName) cols.Add(c);
+				cols.Sort(delegate(DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
+				Rectangle m = e.MarginBounds;
+				int total = 0;
+				foreach (DataGridViewColumn c in cols) total += c.Width;
+				float scale = total > m.Width ? (float)m.Width / total : 1f;
+				Font font = grid.view.Font;
+				int h = font.Height + 4, y = m.Top;
+				using (Font bold = new Font(font, FontStyle.Bold))
+					y = Line(e.Graphics, cols, scale, m.Left, y, h, bold, null);
+				while (next < grid.view.Rows.Count && y + h <= m.Bottom)
+				{
+					DataGridViewRow r = grid.view.Rows[next++];
+					if (r.Visible) y = Line(e.Graphics, cols, scale, m.Left, y, h, font, r);
+				}
+				e.HasMorePages = next < grid.view.Rows.Count;
+			}
+
+			static int Line(Graphics g, List<DataGridViewColumn> cols, float scale, int x, int y, int h, Font font, DataGridViewRow row)
+			{
+				float left = x;
+				foreach (DataGridViewColumn c in cols)
+				{
+					object v = row == null ? c.HeaderText : row.Cells[c.Index].FormattedValue;
+					RectangleF rect = new RectangleF(left, y, c.Width * scale, h);
+					g.DrawRectangle(Pens.Gray, rect.X, rect.Y, rect.Width, rect.Height);
+					g.DrawString(v == null ? string.Empty : v.ToString(), font, Brushes.Black, rect, new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center });
+					left += c.Width * scale;
+				}
+				return y + h;
+			}
+		}
+
 		// ---- elements ----
 
 		internal override UIElement MainElement { get { return new GridElement(this); } }
@@ -807,15 +1030,15 @@ namespace Infragistics.Win.UltraWinGrid
 					case DataGridViewHitTestType.Cell:
 						UltraGridCell cell = grid.CellOf(hit.RowIndex, hit.ColumnIndex);
 						rect = grid.view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false);
-						if (cell == null) return new UIElement(this, rect, grid.RowOf(hit.RowIndex));
+						if (cell == null) return new GridUIElement(this, rect, grid.RowOf(hit.RowIndex), grid.RowOf(hit.RowIndex));
 						return new CellUIElement(this, rect, cell);
 					case DataGridViewHitTestType.ColumnHeader:
 						UltraGridColumn col = grid.view.Columns[hit.ColumnIndex].Tag as UltraGridColumn;
 						rect = grid.view.GetCellDisplayRectangle(hit.ColumnIndex, -1, false);
-						return col == null ? new UIElement(this, rect) : new UIElement(this, rect, col.Header, col);
+						return col == null ? new UIElement(this, rect) : new GridUIElement(this, rect, col.Header, col.Header, col);
 					case DataGridViewHitTestType.RowHeader:
 						rect = grid.view.GetCellDisplayRectangle(-1, hit.RowIndex, false);
-						return new UIElement(this, rect, grid.RowOf(hit.RowIndex));
+						return new GridUIElement(this, rect, grid.RowOf(hit.RowIndex), grid.RowOf(hit.RowIndex));
 				}
 				return this;
 			}
@@ -831,10 +1054,56 @@ namespace Infragistics.Win.UltraWinGrid
 			return new CellUIElement(MainElement, rect, cell);
 		}
 
-		// The DataGridView of the grid; it hands Delete to the grid (which asks BeforeRowsDeleted).
+		// The DataGridView of the grid. Under Mono it moves its current cell and clears its selection
+		// when its handle is made or its binding context changes; the grid's are kept through that.
 		class GridView : DataGridView
 		{
+			internal UltraGrid Owner;
+
+			protected override void OnHandleCreated(EventArgs e) { Keep(delegate { base.OnHandleCreated(e); }); }
+
+			protected override void OnBindingContextChanged(EventArgs e) { Keep(delegate { base.OnBindingContextChanged(e); }); }
+
+			void Keep(MethodInvoker action)
+			{
+				if (Owner == null) { action(); return; }
+				Owner.suppress++;
+				List<UltraGridRow> selected = Owner.SelectedRowList();
+				UltraGridRow current = Owner.ActiveRow;
+				try { action(); }
+				finally
+				{
+					Owner.suppress--;
+					Owner.Restore(current, selected);
+				}
+			}
 		}
+
+		// Makes current the row that was, and selects the rows that were, where they are still shown.
+		void Restore(UltraGridRow current, List<UltraGridRow> selected)
+		{
+			suppress++;
+			try
+			{
+				if (current != null && current.ViewRow != null && current.ViewRow.DataGridView == view && ActiveRow != current) SetCurrent(current, null);
+				List<UltraGridRow> now = SelectedRowList();
+				bool same = now.Count == selected.Count;
+				for (int i = 0; same && i < now.Count; i++) same = now[i] == selected[i];
+				if (same) return;
+				view.ClearSelection();
+				foreach (UltraGridRow r in selected)
+					if (r.ViewRow != null && r.ViewRow.DataGridView == view) r.ViewRow.Selected = true;
+			}
+			finally { suppress--; }
+		}
+	}
+
+	// An element of the grid that selects an item (a row or a header) when clicked.
+	class GridUIElement : UIElement
+	{
+		readonly object selectable;
+		public GridUIElement(UIElement parent, Rectangle rect, object selectable, params object[] contexts) : base(parent, rect, contexts) { this.selectable = selectable; }
+		public override object SelectableItem { get { return selectable; } }
 	}
 
 	public class RowScrollRegion { }
@@ -845,5 +1114,15 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		internal CellUIElement(UIElement parent, Rectangle rect, UltraGridCell cell) : base(parent, rect, cell.Column, cell, cell.Row) { Cell = cell; }
 		public UltraGridCell Cell { get; private set; }
+
+		// A click on a cell selects its row where clicks select rows, else the cell.
+		public override object SelectableItem
+		{
+			get
+			{
+				UltraGrid grid = Cell.Row.Grid as UltraGrid;
+				return grid != null && grid.View.SelectionMode == DataGridViewSelectionMode.FullRowSelect ? (object)Cell.Row : Cell;
+			}
+		}
 	}
 }
