@@ -74,7 +74,7 @@ namespace HelpDesk.Tests.Database
 			SqlConnection.ClearAllPools();
 			if (!server.HasExited) server.Kill();
 			server.WaitForExit(5000);
-			try { Directory.Delete(DataFolder, true); } catch (IOException) { }
+			try { System.IO.Directory.Delete(DataFolder, true); } catch (IOException) { }
 		}
 	}
 
