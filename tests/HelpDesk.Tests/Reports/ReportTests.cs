@@ -226,5 +226,35 @@ namespace HelpDesk.Tests.Reports
 			Assert.Contains("|Dpt Accounts|", texts);
 			Assert.DoesNotContain("Dpt Closed", texts);
 		}
+
+		[Fact]
+		public void ChangeTrackingListsWhatChangedBetweenTheLastTwoAudits()
+		{
+			int asset = ++nextId;
+			double first = 20260101100000, second = 20260201100000;
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_ASSET_TYPE_ID, AT_LAST_AUDIT) VALUES (" + asset + ", 'CHG-PC1', -1, " + second + ")");
+			Db.ExecuteSql("INSERT INTO CI_WKS_AUDIT (WAD_WKS_ID, WAD_AUDIT_DATE, WAD_OS, WAD_RAM, WAD_RAM_FREE, WAD_USER_NAME) VALUES (" + asset + ", " + first + ", 'Chg OS 5', 2048, 100, 'Chg Gil')");
+			Db.ExecuteSql("INSERT INTO CI_WKS_AUDIT (WAD_WKS_ID, WAD_AUDIT_DATE, WAD_OS, WAD_RAM, WAD_RAM_FREE, WAD_USER_NAME) VALUES (" + asset + ", " + second + ", 'Chg OS 6', 2048, 900, 'Chg Gil')");
+			Db.ExecuteSql("INSERT INTO CI_APP_MSTR (APM_APP_ID, APM_PRODUCT_NAME, APM_PRODUCT_VERSION) VALUES (" + asset + ", 'Chg Editor', '2')");
+			Db.ExecuteSql("INSERT INTO CI_APP_MSTR (APM_APP_ID, APM_PRODUCT_NAME, APM_PRODUCT_VERSION) VALUES (" + (asset + 1) + ", 'Chg Game', '1')");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + asset + ", " + asset + ", " + second + ", 0)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + asset + ", " + (asset + 1) + ", " + first + ", " + second + ")");
+			nextId++;
+
+			ChangeTracking report = new ChangeTracking();
+			report.ComputerIDList = new System.Collections.Generic.List<int>(new int[] { asset });
+			report.Status = "1";
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|CHG-PC1|", texts);
+			Assert.Contains("|Software|Items|Added|", texts);
+			Assert.Contains("|Not installed|Installed|Chg Editor 2|Items|Removed|", texts);
+			Assert.Contains("|Installed|Not installed|Chg Game 1|", texts);
+			Assert.Contains("|System Information|Items|Changed|", texts);
+			Assert.Contains("|Chg OS 5|Chg OS 6|Operating System", texts);
+			Assert.DoesNotContain("RAM", texts);
+			Assert.DoesNotContain("Chg Gil", texts);
+		}
 	}
 }
