@@ -17,7 +17,6 @@ using Garrario.Common.Utilities.CryptTools;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusCommon.UIBase;
 using Garrario.HelpDeskBus.ErrorHandling;
 
 using Garrario.HelpDeskBus.InitData;
