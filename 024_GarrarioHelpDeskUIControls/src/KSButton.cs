@@ -1,3 +1,4 @@
+using Infragistics.Win;
 using Infragistics.Win.Misc;
 
 namespace Garrario.HelpDesk.UIControls
@@ -9,6 +10,15 @@ namespace Garrario.HelpDesk.UIControls
     {
         public KSButton()
         {
+        }
+
+        /// <summary>
+        /// Whether the button lights up under the mouse: UseHotTracking as a plain flag.
+        /// </summary>
+        public bool HotTracking
+        {
+            get { return UseHotTracking == DefaultableBoolean.True; }
+            set { UseHotTracking = value ? DefaultableBoolean.True : DefaultableBoolean.False; }
         }
     }
 }
