@@ -164,7 +164,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
 		public UltraExplorerBarGroupsCollection Groups { get { return groups; } }
 		public GroupSettings GroupSettings { get { return groupSettings; } }
-		public DefaultableBoolean ShowDefaultContextMenu { get; set; }
+		public bool ShowDefaultContextMenu { get; set; }
 		public UltraExplorerBarStyle Style { get; set; }
 		public UltraExplorerBarViewStyle ViewStyle { get; set; }
 		public DefaultableBoolean UseFlatMode { get; set; }

@@ -429,7 +429,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public PopupMenuSettings Settings { get { PopupMenuTool root = (PopupMenuTool)Root; return root.settings ?? (root.settings = new PopupMenuSettings()); } }
 
-		public DefaultableBoolean AllowTearaway { get; set; }
+		public bool AllowTearaway { get; set; }
 	}
 
 	public abstract class ToolsCollectionBase : IEnumerable

@@ -232,7 +232,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public DefaultableBoolean ShowMenuShadows { get; set; }
 		public bool ShowQuickCustomizeButton { get; set; }
 		public ToolbarStyle Style { get; set; }
-		public bool UseFlatMode { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
 		public bool UseLargeImagesOnToolbar { get; set; }
 
 		public void BeginInit() { initializing++; }
