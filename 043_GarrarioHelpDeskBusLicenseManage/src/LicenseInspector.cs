@@ -14,6 +14,19 @@ namespace Garrario.HelpDeskBus.LicenseManager
 	}
 
 	/// <summary>
+	/// What GarrarioLicense.GetOption returns in place of an option's value: the license is
+	/// invalid (-3), expired (-2), or valid but without the option (-1).
+	/// </summary>
+	public enum KLicenseStatus : int
+	{
+		KLS_INVALID = -3,
+		KLS_EXPIRED = -2,
+		KLS_VALID = -1,
+		KLS_VERSION_EXPIRED = -2,
+		KLS_VERSION_PRODUCT_INVALID = -1
+	}
+
+	/// <summary>
 	/// UserLicenseType enumerator is used to pass License Type
 	/// </summary>
 	public enum UserLicenseType
