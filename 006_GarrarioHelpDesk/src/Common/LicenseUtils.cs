@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Windows.Forms;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusObjects;
 using Garrario.HelpDeskBus.LicenseManager;
 
 namespace Garrario.HelpDesk.Common
@@ -187,19 +186,19 @@ namespace Garrario.HelpDesk.Common
 
             switch (licInitRetVal)
             {
-                case LicenseReturnCodes.LRC_SYSTEM_DATE_EXPIRED: //system date expired
+                case LicenseReturnCodes.InvalidDateStamp: //system date expired
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_DATE", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
-                case LicenseReturnCodes.LRC_LICENSE_EXPIRATION_INVALID:
+                case LicenseReturnCodes.InvalidDateFormat:
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_DATE", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
-                case LicenseReturnCodes.LRC_LICENSE_KEY_INVALID:
+                case LicenseReturnCodes.InvalidLicense:
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_INVALID", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
-                case LicenseReturnCodes.LRC_LICENSE_EXPIRED:
+                case LicenseReturnCodes.Expired:
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_EXPIRED", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
@@ -334,19 +333,19 @@ namespace Garrario.HelpDesk.Common
 
             switch (licInitRetVal)
             {
-                case LicenseReturnCodes.LRC_SYSTEM_DATE_EXPIRED: //system date expired
+                case LicenseReturnCodes.InvalidDateStamp: //system date expired
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_DATE", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
-                case LicenseReturnCodes.LRC_LICENSE_EXPIRATION_INVALID:
+                case LicenseReturnCodes.InvalidDateFormat:
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_DATE", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
-                case LicenseReturnCodes.LRC_LICENSE_KEY_INVALID:
+                case LicenseReturnCodes.InvalidLicense:
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_INVALID", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
-                case LicenseReturnCodes.LRC_LICENSE_EXPIRED:
+                case LicenseReturnCodes.Expired:
                     cp.KSMessageBox(true, "Common.CommonUtils", "MSG_LICENSE_EXPIRED", cp.GetDBLabelText("INVALID_LICENSE_CAPTION"), MessageBoxButtons.OK);
                     retVal = false;
                     break;
