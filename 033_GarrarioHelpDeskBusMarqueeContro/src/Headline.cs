@@ -31,6 +31,13 @@ namespace Garrario.HelpDeskBus.MarqueeControl
         public bool HasNext = true;
         public bool HasPrevious = true;
         /// <summary>
+        /// An empty ticker, holding no headlines until one is made with the database's details.
+        /// </summary>
+        public Headline()
+        {
+        }
+
+        /// <summary>
         /// Constructor to initialize connection string and database type.
         /// </summary>
         /// <param name="ConnectionString">Connection String to connect to Database.</param>
