@@ -3,49 +3,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using EmailConnector;
 
-using ActiveReports.Wizards;
-using ActiveReports.Wizards.Scripting;
 using Infragistics.Win.UltraWinStatusBar;
 
-using Garrario.HDUIControls; // for DisableButton class
-using Garrario.AppGlobal;
-using Garrario.Datafields;
-using Garrario.DataTools;
-using Garrario.AppLibrary;
-using Garrario.HDCommonTools;
 using Garrario.HelpDesk.Reports;
-using Garrario.HelpDesk.Reports.Wizards;
-using Garrario.AppWizards;
-using Garrario.KBCommon;
-using Garrario.NativeData;
-using Garrario.QueryModelUI;
-using Garrario.SecurityReg;
-using Int = Garrario.AppGlobal.IntegerValue;
 
-using Garrario.HelpDesk.IssueDesigner;
-using Garrario.HelpDesk.CommonTools;
-using Garrario.HelpDesk.HelpDeskTools;
-using Garrario.HelpDesk.HelpDeskCommon;
-using Garrario.HelpDesk.HelpDeskTables;
-using Garrario.HelpDesk.Emailer;
-using Garrario.Asset;
-using Garrario.EmailTemplates;
-using Garrario.HelpDesk.HDImport;
-using Garrario.MessageBoard;
-using Garrario.ThinClient.IssueProcessing;
-using Garrario.BusCommon.AssetModules;
-using Garrario.ImportWidget;
-using Garrario.SendMail;
-using Garrario.BusCommon;
-using Garrario.HelpDesk.Forms;
-using Garrario.HelpDesk.Script;
-using Garrario.HelpDesk.Targets;
 
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.UltraWinDock;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using System.ComponentModel;

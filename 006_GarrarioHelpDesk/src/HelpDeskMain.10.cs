@@ -20,9 +20,7 @@ using System.Resources;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDeskBus.IssueWorkFlow;
 using Garrario.HelpDeskBus.IssueFolders;
-using HDAuthority;
 
 namespace Garrario.HelpDesk
 {

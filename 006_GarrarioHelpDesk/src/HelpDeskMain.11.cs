@@ -6,21 +6,13 @@ using System.Windows.Forms;
 
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Dashboard;
-using Garrario.HelpDesk.ExtApps;
-using Garrario.HelpDesk.HelpDeskPortal;
 using Garrario.HelpDesk.IssueFolders;
 using Garrario.HelpDesk.Issues;
-using Garrario.HelpDesk.Maintenance;
 using Garrario.HelpDesk.Samples;
 using Garrario.HelpDesk.Setup.Options;
-using Garrario.HelpDesk.SoftwareLicensePortal;
-using Garrario.HelpDesk.SoftwarePortal;
-using Garrario.HelpDesk.Workstations;
 
 using Garrario.HelpDeskBus.ErrorHandling;
 
-using HDAuthority.Assets.AssetMenu;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
@@ -230,7 +222,7 @@ namespace Garrario.HelpDesk
                     if (CommonUtils.UserHasPermission("UserOptions.FullAccess"))
                     {
                         // load user options (with permission)
-                        Garrario.HelpDesk.Setup.Options.UserOptions frmUserOptions = new UserOptions();
+                        Garrario.HelpDesk.Setup.Options.UserOptions frmUserOptions = new Garrario.HelpDesk.Setup.Options.UserOptions();
                         using (frmUserOptions)
                         {
                             // add delegate for status bar selections
@@ -778,6 +770,40 @@ namespace Garrario.HelpDesk
             {
                 LorvaTro.LogErrorWithMsgBox(exc.Message, "KelpdeskMain", "toolExternalApps_ToolClick");
             }
+        }
+	
+        /// <summary>
+        /// Fills the Run External Application menu with the active external applications, one
+        /// tool each, keyed by application id and name as toolExternalApps_ToolClick reads them.
+        /// </summary>
+        private void LoadSubMenuforExternalApplication()
+        {
+            PopupMenuTool objRunMenu = (PopupMenuTool)ulttoolmanGarrario.Tools["menuRunExternalApplication"];
+            dtExtApp = new ExternalApplications().GetActiveExternalApplications();
+            objRunMenu.Tools.Clear();
+            foreach (DataRow dr in dtExtApp.Rows)
+            {
+                string strKey = dr["EA_APPLICATION_ID"].ToString() + dr["EA_APPLICATION_NAME"].ToString();
+                if (!ulttoolmanGarrario.Tools.Exists(strKey))
+                {
+                    ButtonTool objTool = new ButtonTool(strKey);
+                    objTool.SharedProps.Caption = dr["EA_APPLICATION_NAME"].ToString();
+                    objTool.ToolClick += new ToolClickEventHandler(toolExternalApps_ToolClick);
+                    ulttoolmanGarrario.Tools.Add(objTool);
+                }
+                objRunMenu.Tools.AddTool(strKey);
+            }
+        }
+
+        /// <summary>
+        /// Starts an external application: its string is a program (type 1) or a URL (type 2),
+        /// both opened through the shell.
+        /// </summary>
+        private void ExecuteApplication(long ApplicationID)
+        {
+            ExternalApplications objExtApp = new ExternalApplications();
+            objExtApp.GetExternalApplicationByApplicationID(ApplicationID);
+            System.Diagnostics.Process.Start(objExtApp.ExtApplicationString);
         }
 	}
 }

@@ -18,15 +18,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinMaskedEdit;
-using KscpLoginDialog;
-using KSBusCommon;
-using KSMenuManagerForStandAloneModules;
-using ksccLicenceManager;
-using ksccProductLicenseMgr;
-using GalbetixSoftware.Licenses;
-using KSDashboard;
-using KSQueryMgmtObjStandAloneModule;
-using KSAdminToolsUI;
 
 namespace Garrario.HelpDesk
 {

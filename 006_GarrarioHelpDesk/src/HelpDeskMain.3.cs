@@ -5,27 +5,6 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
-using ATDNativeAPI;
-using KSDigitalSignatures;
-using KSCOMInterfaces;
-using KSIRAgent;
-using KSNativeData;
-using KSIRClient;
-using KSIRCommon;
-using KSHDCommonTools;
-using KSLicenseInterface;
-using KSEmailInterface;
-using KSUtils;
-using KSJSUtils;
-using KSEmailMessageUtils;
-using KSEmailAccountsUtils;
-using KSSecurityUtils;
-using KSIRSearch;
-using KSEmailContainerUtils;
-using KSAppDefines;
-using KSMessageBoardMessageUtils;
-using KSMessageBoardMessageCategoryUtils;
-using Garrario.HelpDesk.ExternalApplications;
 
 namespace Garrario.HelpDesk
 {

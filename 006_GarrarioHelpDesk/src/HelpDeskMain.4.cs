@@ -55,6 +55,8 @@ namespace Garrario.HelpDesk
 		public HelpDeskMain()
 		{
 			InitializeComponent();
+			// The windows that open MDI children of their own find the main window here.
+			this.DesktopAsMdiParent = this;
 
             this.Load += new EventHandler(HelpDeskMain_Load);
             this.FormClosing += new FormClosingEventHandler(HelpDeskMain_Closing);
@@ -541,11 +543,11 @@ namespace Garrario.HelpDesk
                 grpSelectCustomization.Visible = true;
 
                 // populate the combo box
-                List<Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData> preLoadedLayoutList = Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData.Get(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Lists, true);
+                List<Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData> preLoadedLayoutList = Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData.Get(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Issue, true);
                 
                 // it doesnt included the default layout because there is no reason to show it, but allow the user to choose the default is useful
                 preLoadedLayoutList.Insert(0, new Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData("<Select Layout>", 
-                                                                    Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Lists));
+                                                                    Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Issue));
                 // ValueMember and DisplayMember are set before DataSource so that the first
                 // binding already uses the ID and Name properties.
                 cboSelectLayout.ValueMember = "ID";

@@ -17,26 +17,18 @@ using Infragistics.Win.UltraWinListView;
 
 using Garrario.HelpDesk;
 using Garrario.HelpDesk.Issues;
-using Garrario.HelpDesk.Search;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.Dashboard;
 using Garrario.HelpDesk.QueryManager;
 using Garrario.HelpDesk.IssueFolders;
 
 using Garrario.HelpDeskBus;
-using Garrario.HelpDeskBus.Report;
-using Garrario.HelpDeskBus.Context;
 using Garrario.HelpDeskBus.Assets;
 using Garrario.HelpDeskBus.Software;
 using Garrario.HelpDeskBus.CommonTools;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.MarqueeControl;
-using Garrario.HelpDeskBus.InboundMail.MailQueue;
-using Garrario.HelpDeskBus.InboundMail.Forwarder;
-using Garrario.HelpDeskBus.Admin;
 
 using Security = Garrario.HelpDesk.Security;
-using SysMessagesMap= Garrario.HelpDesk.BusCommon.SysMessagesMap;
 
 
 namespace Garrario.HelpDesk
@@ -466,7 +458,7 @@ namespace Garrario.HelpDesk
 		/// </summary>
 		private void CheckAndUpdateBuildNumber()
 		{
-            Garrario.HelpDesk.BusCommon.About objAbout = new Garrario.HelpDesk.BusCommon.About();
+            Garrario.HelpDesk.About objAbout = new Garrario.HelpDesk.About();
 
             string strDefaultBuildNo = objSysParms.GetSystemParm("BuildNumber_bridgetrak");
             string strNewBuildNo = objAbout.strBuildNumber;

@@ -1,24 +1,7 @@
 using System.Windows.Forms;
 
 #region using properties/resources
-using Garrario.Resources;
-using Garrario.NativeData;
-using Garrario.Controls.GarrarioQMUI;
-using Garrario.SecurityBusObj;
-using Garrario.CommonTools;
-using Garrario.AuditTrail;
-using Garrario.Software;
-using Garrario.Company;
-using Garrario.Assets;
 using Infragistics.Win.UltraWinToolbars;
-using Garrario.BusinessTier.Import;
-using Garrario.BusinessTier.Issues;
-using Garrario.BusinessTier.Tables;
-using Garrario.BusinessTier.Workstations;
-using Garrario.DateEngine;
-using Garrario.DataObjects;
-using Garrario.Dates;
-using Garrario.HelpDesk.Shared;
 #endregion using properties/resources
 
 namespace Garrario.HelpDesk

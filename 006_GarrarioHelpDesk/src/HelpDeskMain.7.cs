@@ -307,9 +307,9 @@ namespace Garrario.HelpDesk
         private void LaunchAboutWindow()
         {
             // If the About Window is already running, bring it to the Foreground
-            if (IsFormInstanceFound("frmAbout"))
+            if (IsFormInstanceFound("About"))
             {
-                SetFocusOnPreExistingWindow("frmAbout");
+                SetFocusOnPreExistingWindow("About");
             }
             else
             {

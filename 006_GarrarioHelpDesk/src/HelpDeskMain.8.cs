@@ -26,17 +26,12 @@ using Range = Microsoft.Office.Interop.Word.Range;
 
 using Garrario.Common.NativeData;
 
-using Garrario.HelpDesk.AddOns;
 using Garrario.HelpDesk.Assets;
 using Garrario.HelpDesk.Companies;
-using Garrario.HelpDesk.IssueStatusControl;
 using Garrario.HelpDesk.Issues;
-using Garrario.HelpDesk.Issues.IssueCustomFieldValues;
 using Garrario.HelpDesk.Customers;
 using Garrario.HelpDesk.Contracts;
-using Garrario.HelpDesk.HDProducts;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDesk.Security.Setup;
 using Garrario.HelpDesk.IssueTables;
 using Garrario.HelpDesk.Reports;
 using Garrario.HelpDesk.Setup;
@@ -44,63 +39,26 @@ using Garrario.HelpDesk.Setup.CustomFields;
 using Garrario.HelpDesk.DashBoard;
 using Garrario.HelpDesk.LetterTemplates;
 using Garrario.HelpDesk.Query;
-using Sn = Garrario.HelpDesk.HelpDeskNavigator;
 
-using Garrario.HelpDesk.JobManager;
-using Garrario.HelpDesk.JobManager.Wizards;
-using Garrario.HelpDesk.JobManager.Forms;
 
-using Garrario.Common.HDCommon.License;
-using Garrario.Common.HDCommon.License.LicenseHostAuthentication;
 
-using Sr = Garrario.HelpDesk.ProcessSchedulingService.IProcessSchedulingService;
-using Garrario.HelpDesk.ProcessScheduling;
 
-using AppConst = Garrario.HelpDesk.Common.ApplicationConstants;
 using AppUtils = Garrario.HelpDesk.Common.ApplicationUtils;
 
-using ResBusCommon = Garrario.HDResourceBundle.HelpDeskBusCommon;
-using ResCore = Garrario.HDResourceBundle.HelpDeskUICore;
 
-using ResBus = Garrario.HDResourceBundle.HelpDeskBusiness;
-using ResUI = Garrario.HDResourceBundle.HelpDeskUI;
 
-using Garrario.HDResourceBundle;
 
-using Garrario.HelpDeskQueryManager.QueryExec;
-using Garrario.HDQueryManager;
 using Garrario.HelpDesk.Tools;
-using Garrario.HelpDesk.Workstations;
-using Garrario.HelpDesk.Import;
-using Garrario.HelpDeskProduct;
-using Garrario.HelpDeskHardware;
-using Garrario.HelpDeskSoftware;
 using Garrario.HelpDesk.CIDiscovery.AdminConsole;
 using Garrario.HelpDesk.CIDiscovery.Software;
-using Garrario.HDDbClassLib;
-using Garrario.HelpDeskBus.BridgeTrak.Common;
-using Garrario.HelpDeskBus.BridgeTrak.HostAccessAdmin;
-using Garrario.HelpDesk.HelpDeskNavigator;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.CustomFields;
 using Garrario.HelpDeskBus.CommonTools;
-using Garrario.HelpDeskBus.ControlParser;
-using HDEmailConfigurator;
-using Garrario.HelpDeskBus.EmailService;
-using Garrario.HelpDeskBus.ExceptionHandling;
-using Garrario.HelpDeskBus.Faults;
 using Garrario.HelpDeskBus.IssueFolders;
-using Garrario.HelpDeskBus.IssueMergeSplit;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.Licensing;
-using Garrario.HelpDeskBus.ManageMessageBoard;
 using Garrario.HelpDeskBus.MarqueeControl;
 using Garrario.HelpDeskBus.MessageBoard;
-using Garrario.HelpDeskBus.MessageManagement;
 using Sc = Microsoft.Win32;
-using Garrario.HelpDeskBus.EmailIntegration;
-using HD = HDAuthority.Data;
 
 namespace Garrario.HelpDesk
 {
@@ -145,7 +103,7 @@ namespace Garrario.HelpDesk
             // "Garrario.HelpDesk.HelpDeskMain" section. "0" means shown and "1" means hidden, the
             // reverse of the checked state.
             IniFile objIni = new IniFile("WinSettings.ini");
-            MessageBoard objMsgBoard;
+            Garrario.HelpDeskBus.IssueFolders.MessageBoard objMsgBoard;
 
             //Navigation Pane
             switch (ModuleKey)
@@ -232,7 +190,7 @@ namespace Garrario.HelpDesk
 
                     // The message board object is created here only to save the on or off setting
                     // as "Y" or "N".
-                    objMsgBoard = new MessageBoard(strConnectionString, strDbType, "");
+                    objMsgBoard = new Garrario.HelpDeskBus.IssueFolders.MessageBoard(strConnectionString, strDbType, "");
 
                     if (stbtntoolMsgBoard.Checked == true)
                     {
@@ -516,7 +474,7 @@ namespace Garrario.HelpDesk
                     System.Diagnostics.Process.Start("http://www.vendor.example/company/contact.asp");
                     break;
 
-                case "menukemmasoftwarewebsite":
+                case "menugarrariosoftwarewebsite":
                     System.Diagnostics.Process.Start("http://www.vendor.example");
                     break;
 
@@ -770,7 +728,7 @@ namespace Garrario.HelpDesk
             // front.
             if (IsFormInstanceFound("QueryManager") == false)
             {
-                QueryManager objIssueQ = new QueryManager();  
+                Garrario.HelpDesk.Query.QueryManager objIssueQ = new Garrario.HelpDesk.Query.QueryManager();  
 
                 // The query window is given the user ID of the current login, so the queries it
                 // shows belong to that user.

@@ -35,7 +35,7 @@ namespace Garrario.HelpDesk
 	/// Summary description for HelpDeskMain.
 	/// </summary>
 
-	public partial class HelpDeskMain : Garrario.HelpDesk.Common.ControlParser
+	public partial class HelpDeskMain : ControlParser
 	{
 
 		/// <summary>

@@ -17,13 +17,7 @@ namespace Garrario.HelpDesk
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinTree;
     using Infragistics.Win.UltraWinToolbars;
-    using PridavexDemo;
     
-    using KS.CustomField;
-    using KS.Issues;
-    using KS.IssueFolders;
-    using KS.Misc;
-    using Garrario.KSSearch;
 
     public partial class HelpDeskMain : ControlParser
     {

@@ -16,7 +16,7 @@ using Infragistics.Win.Misc;
 
 namespace Garrario.HelpDesk
 {
-    public partial class HelpDeskMain : Garrario.HelpDesk.Library.ControlParser
+    public partial class HelpDeskMain : ControlParser
     {
         #region constants
         /// <summary>
@@ -110,7 +110,19 @@ namespace Garrario.HelpDesk
         /// reference to the form.
         /// </summary>
         public static Infragistics.Win.UltraWinToolbars.StateButtonTool stbtntoolMsgBoard;
+
+        /// <summary>
+        /// The sample windows of the "Windows" group, created once and shown again.
+        /// </summary>
+        private ChildPopup objChildPopup;
+        private ChildSpan1 objChildSpan1;
+        private ChildPopup1 objChildPopup1;
         #endregion
+
+        /// <summary>
+        /// CheckAlert, run on a pool thread for the logged-in user.
+        /// </summary>
+        private delegate void AlertDelegate(int UserID);
 
         /// <summary>
         /// Static, so the last selected node key and text are shared by every instance of the main

@@ -4,11 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinListBar;
-using Garrario.KaServer;
-using Garrario.KDAL;
 using Microsoft.Win32;
-using Garrario.License;
-using Garrario.Constants;
 
 namespace Garrario.HelpDesk
 {
@@ -16,7 +12,7 @@ namespace Garrario.HelpDesk
     /// Main MDI window; keeps a table of open child forms keyed by window handle text, shown in the
     /// "Open Windows" group.
     /// </summary>
-    public class MdiParentBase : Garrario.Constants.ControlParser
+    public class MdiParentBase : ControlParser
     {
         #region Local variables
 

@@ -20,12 +20,8 @@ namespace Garrario.HelpDesk.Security
 	using Garrario.HelpDesk.Utilities.ConfigEditor;
 	using Garrario.HelpDeskBus.CommonTools;
 	using Garrario.HelpDeskBus.ErrorHandling;
-	using Garrario.HelpDeskBus.Licensing;
 	using Garrario.HelpDeskBus.DirectoryServices;
 	using Garrario.HelpDeskBus.DataObjects;
-	using PasswordChar = Garrario.HelpDeskBus.Generate.PasswordChar;
-	using KSDateFormat = Garrario.Common.DateEngine.DateFormat;
-	using DateMath = Garrario.Common.DateEngine.DateMath;
 	using DateParser = Garrario.Common.DateEngine.DateParser;
     using System.DirectoryServices.ActiveDirectory;
     using System.Security.Principal;
@@ -250,7 +246,7 @@ namespace Garrario.HelpDesk.Security
 			this.AcceptButton = this.ultbtnLogon;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
-			this.BackgroundImage = global::Garrario.HelpDesk.Images.DefaultImages.Login;
+			this.BackgroundImage = global::Garrario.HelpDesk.DefaultImages.Login;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.CancelButton = this.ultbtnCancel;
 			this.ClientSize = new System.Drawing.Size(458, 297);
