@@ -1,4 +1,3 @@
-using Infragistics.Win;
 using Infragistics.Win.Misc;
 
 namespace Garrario.HelpDesk.UIControls
@@ -12,13 +11,11 @@ namespace Garrario.HelpDesk.UIControls
         {
         }
 
-        /// <summary>
-        /// Whether the button lights up under the mouse: UseHotTracking as a plain flag.
-        /// </summary>
+        /// <summary>Whether the hot-track appearance shows under the mouse (UseHotTracking as a bool).</summary>
         public bool HotTracking
         {
-            get { return UseHotTracking == DefaultableBoolean.True; }
-            set { UseHotTracking = value ? DefaultableBoolean.True : DefaultableBoolean.False; }
+            get { return UseHotTracking != Infragistics.Win.DefaultableBoolean.False; }
+            set { UseHotTracking = value ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False; }
         }
     }
 }
