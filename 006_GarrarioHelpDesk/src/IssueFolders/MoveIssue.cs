@@ -9,7 +9,6 @@ using System.Text;
 
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDeskBus.CommonTools;
-using Garrario.HelpDeskBus.DbTools;
 using Garrario.HelpDeskBus.IssueFolders;
 
 using Infragistics.Win;

@@ -4,16 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Garrario.HelpDeskBus.SecurityPolicy;
-using Garrario.HelpDeskBus.ProductSetup;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.Custom;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.General;
 
 namespace Garrario.HelpDesk.IssueTables
 {
-	public class IssueCategories : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public class IssueCategories : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		private Garrario.HelpDesk.UIControls.KSCheckBox chkInactive;
 		private Garrario.HelpDesk.UIControls.KSTextBox txtIssueCategory;

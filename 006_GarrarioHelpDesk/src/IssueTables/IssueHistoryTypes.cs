@@ -6,17 +6,12 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Text.RegularExpressions;
 
-using Garrario.HelpDesk.BusinessObjects;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.Debugging;
-using Garrario.HelpDesk.Validation;
-using Garrario.HelpDesk.Library;
-using Garrario.HelpDesk.ErrorHandling;
 using Garrario.HelpDeskBus.ErrorHandling;
 
 namespace Garrario.HelpDesk.IssueTables
 {
-	public class IssueHistoryTypes : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public class IssueHistoryTypes : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		#region Global Variable
 		private System.ComponentModel.IContainer components;

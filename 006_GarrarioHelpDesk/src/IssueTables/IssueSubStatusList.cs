@@ -7,7 +7,6 @@ using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDeskBus.IssueTables;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.Common;
 
 
 namespace Garrario.HelpDesk.IssueTables

@@ -1,36 +1,14 @@
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.DataAccess.Interface;
-using Garrario.HelpDesk.DataObjectsCustom.DashboardCustom;
-using Garrario.HelpDesk.DataObjectsCustom.SecurityCustom;
-using Garrario.HelpDesk.Dialog;
-using Garrario.HelpDesk.Dialog.Base;
-using Garrario.HelpDesk.DocumentHandling;
-using Garrario.HelpDesk.Help;
-using Garrario.HelpDesk.IFacadeHelpDeskBus;
-using Garrario.HelpDesk.Main;
-using Garrario.HelpDesk.OutBound;
 using Garrario.HelpDesk.Reports;
-using Garrario.HelpDesk.Schedule;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDesk.SystemSettings;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.WorkStation;
-using Garrario.HelpDeskBus.Asset;
-using Garrario.HelpDeskBus.Common;
 using Garrario.HelpDeskBus.Company;
-using Garrario.HelpDeskBus.Contact;
-using Garrario.HelpDeskBus.Dialog.ModelQueryUI;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.GlobalClasses;
-using Garrario.HelpDeskBus.HelpDesk;
-using Garrario.HelpDeskBus.HelpDeskReports;
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.IssueTables;
 using Garrario.HelpDeskBus.Security;
 using Garrario.HelpDeskBus.Software;
-using Garrario.HelpDeskBus.Users;
-using Garrario.HelpDeskQueryManager.Dashboard;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -41,7 +19,7 @@ using System.Windows.Forms;
 
 namespace Garrario.HelpDesk.Issues
 {
-	public class HistoryNote : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public class HistoryNote : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
         #region Global variables
 

@@ -13,46 +13,18 @@ using Infragistics.Shared;
 
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Connection;
 using Garrario.HelpDesk.IssueFolders;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Companies;
 using Garrario.HelpDesk.Customers;
-using Garrario.HelpDesk.AuditLog;
 using Garrario.HelpDesk.Assets;
-using Garrario.HelpDesk.Issues.Files;
-using Garrario.HelpDesk.Issues.PrintIssue;
 using Garrario.HelpDesk.IssueTables;
-using Garrario.HelpDesk.Config;
-using Garrario.HelpDesk.Search;
-using Garrario.HelpDesk.Users;
-using Garrario.HelpDesk.Reporting;
-using Garrario.HelpDesk.ServiceController;
-using Garrario.HelpDesk.Reporting.HelpDeskReports;
-using Garrario.HelpDesk.Workstation;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.Setup;
-using Garrario.HelpDesk.ScannedDocument;
-using Garrario.HelpDesk.Import;
 using Garrario.HelpDesk.MessageBoard;
 using Garrario.HelpDesk.Contracts;
-using Garrario.HelpDesk.Reporting.Graphs;
 using Garrario.HelpDesk.UserControls;
-using AxSHDocVw;
-using Garrario.HelpDeskBus.Messaging;
-using Garrario.HelpDesk.Licensing;
-using Garrario.HelpDesk.Exports;
-using Garrario.HelpDesk.Report.ScheduledReports;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.Reporting.KSReportPreView;
-using Garrario.HelpDesk.Reporting.KSReportTools;
-using Garrario.HelpDesk.KSMarqueeControl;
-using Garrario.HelpDeskBus.AppSettings;
-using Garrario.HelpDesk.Software;
-using Garrario.HelpDesk.Reporting.KSGraph;
-using Garrario.HelpDesk.Reporting.GraphsAndGidgets;
-using Garrario.HelpDesk.Virus;
-using Garrario.HelpDesk.InboundEmail;
 
 namespace Garrario.HelpDesk.Issues
 {

@@ -16,12 +16,10 @@ using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Issues;
 using Garrario.HelpDesk.Assets;
-using Garrario.HelpDesk.Software;
 using Garrario.HelpDesk.Customers;
 using Garrario.HelpDesk.Contracts;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.Customers.Companies;
 using Infragistics.Win.UltraWinSchedule;
 using Garrario.HelpDeskBus.ErrorHandling;
 

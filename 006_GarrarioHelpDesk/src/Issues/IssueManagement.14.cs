@@ -10,28 +10,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinSchedule;
 
-using Garrario.HelpDesk.ApplicationBlocks;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusCommon.Setup.CustomFields;
-using Garrario.HelpDesk.DateEngine;
-using Garrario.HelpDesk.DateEngine.Grids;
-using Garrario.HelpDesk.HDCommonTools;
-using Garrario.HelpDesk.HDCommonTools.CommonDialogs;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.WinForms.Controls;
 using Garrario.HelpDesk.BusCommon.Layouts;
-using Garrario.HelpDesk.BusCommon.AutoMessaging;
-using Garrario.HelpDesk.BusCommon.Search;
-using Garrario.HelpDesk.HDCommonTools.TabManagement;
-using Garrario.HelpDesk.HDCommonTools.LinkManagement;
-using Garrario.HelpDesk.SharedSetup.FileConversion;
-using Garrario.HelpDesk.SharedSetup.HTML;
-using Garrario.HelpDesk.BusCommon.Permissions;
-using Garrario.HelpDesk.Issues.Issue.CustomFields;
-using Garrario.HelpDesk.Issues.Issue.CopyingAndPasting;
-using Garrario.HelpDesk.Assets.AssetLookup;
-using Garrario.HelpDesk.BusCommon.Messaging;
 
 namespace Garrario.HelpDesk.Issues
 {

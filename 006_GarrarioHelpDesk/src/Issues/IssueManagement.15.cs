@@ -2,18 +2,8 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
-using Garrario.HelpDesk.Misc;
-using Garrario.HelpDesk.Filtering;
-using HDAuthority.KSWrapper;
-using HDAuthority.InterfaceObjects;
-using HDAuthority.InternalObjects;
-using KSNetSecurityWS;
-using KSNetSecurityService;
 using Garrario.HelpDesk.Setup;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.Workstations;
-using Garrario.HelpDesk.Hardware;
-using Garrario.HelpDesk.Pivot;
 
 namespace Garrario.HelpDesk.Issues
 {

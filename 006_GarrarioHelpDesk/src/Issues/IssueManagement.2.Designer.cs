@@ -17,40 +17,12 @@ namespace Garrario.HelpDesk.Issues
     using Infragistics.Win.UltraWinExplorerBar;
     using Infragistics.Win.UltraWinListBar;
 
-    using Garrario.HelpDesk.BusCommon.Assets;
-    using Garrario.HelpDesk.BusCommon.Customers;
-    using Garrario.HelpDesk.BusCommon.Customization;
-    using Garrario.HelpDesk.BusCommon.Hardware;
-    using Garrario.HelpDesk.BusCommon.Issues;
-    using Garrario.HelpDesk.BusCommon.Security;
-    using Garrario.HelpDesk.BusCommon.Software;
-    using Garrario.HelpDesk.hdBusCommon;
-    using Garrario.HelpDesk.hdBusCommon.DataObjects;
-    using Garrario.HelpDesk.hdBusCommon.Organizations;
-    using Garrario.HelpDesk.hdBusCommon.SLA;
-    using Garrario.HelpDesk.hdBusCommon.Tags;
-    using Garrario.HelpDesk.hdBusCommon.Workflow;
-    using Garrario.HelpDesk.Components;
-    using Garrario.HelpDesk.Company;
-    using Garrario.HelpDesk.KSCustomFields;
-    using Garrario.HelpDesk.Issues.Hardware;
-    using Garrario.HelpDesk.Issues.Software;
-    using Garrario.HelpDesk.KSDateTime;
     using Garrario.HelpDesk.MessageBoard;
-    using Garrario.HelpDesk.Popups;
-    using Garrario.HelpDesk.Report;
     using Garrario.HelpDesk.Setup;
     using Garrario.HelpDesk.Setup.Customization;
-    using Garrario.HelpDesk.Union.Warranty;
     using Garrario.HelpDesk.Utilities;
-    using Garrario.HelpDesk.Utils;
-    using Garrario.HelpDesk.Utils.Workstations;
-    using Garrario.HelpDesk.Workstations;
-    using Garrario.HelpDesk.Web;
     
     using TreeNode = Infragistics.Win.UltraWinTree.UltraTreeNode;
-    using Garrario.HelpDesk.Utilities.Processes;
-    using Garrario.HelpDesk.Portal;
     using Images = Garrario.HelpDesk.Components.Images;
     using Label = Garrario.HelpDesk.Components.KSLabel;
     

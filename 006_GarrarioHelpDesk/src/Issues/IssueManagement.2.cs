@@ -8,23 +8,13 @@ using System.Web;
 using System.Data.OleDb;
 
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.RelatedIssues;
-using Garrario.HelpDeskBus.IssueClosure;
 using Garrario.HelpDeskBus.IssueFolders;
-using Garrario.HelpDeskBus.DateTransfer;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.Emails;
-using Garrario.HelpDeskBus.Pawn;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.BusCommon.Layouts;
-using Garrario.HelpDesk.BusCommon.dtSearchAPI;
-using Garrario.HelpDesk.JobRegister;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.UserControls;
-using Garrario.HelpDesk.UserControls.PremierSupport;
-using Garrario.HelpDesk.Search;
-using Garrario.HelpDesk.Exports.MSWord;
 using Garrario.HelpDesk.Setup.Customization;
 
 namespace Garrario.HelpDesk.Issues

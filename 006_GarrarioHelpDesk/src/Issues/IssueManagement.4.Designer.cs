@@ -6,8 +6,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 
 using Garrario.HelpDesk;
-using Garrario.HelpDesk.Forms;
-using Garrario.HelpDesk.Desktop;
 using Garrario.HelpDesk.Setup.Customization;
 
 namespace Garrario.HelpDesk.Issues

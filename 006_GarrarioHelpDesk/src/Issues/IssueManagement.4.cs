@@ -11,22 +11,10 @@ using Infragistics.Win.UltraWinSchedule;
 using InfragisticsWin = Infragistics.Win;
 
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.IssueModeling;
-using Garrario.HelpDesk.DateEngine;
-using Garrario.HelpDesk.Customer;
-using Garrario.HelpDesk.Company;
-using Garrario.HelpDesk.CustomFields;
-using Garrario.HelpDesk.Common.Logging;
-using Garrario.HelpDesk.Mail;
 using System.Data.OleDb;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.CommonUIs;
-using Garrario.Software.BaseForms;
-using Garrario.HelpDesk.Controls.Controls;
-using Garrario.HelpDesk.Time;
 using KS = Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDeskBus.Assets;
-using Garrario.HelpDesk.Infrastructure.Management;
 
 //*************************************************************************
 // Class:			IssueManagement.cs

@@ -6,14 +6,12 @@ using System.Reflection;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UIElements;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTabControl;
 
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.Resources;
-using Garrario.HelpDeskBus.Agents;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.Customers;
 using Garrario.HelpDeskBus.IssueFolders;
@@ -22,20 +20,10 @@ using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.BusCommon.Layouts;
 using Garrario.HelpDesk.Assets;
-using Garrario.HelpDesk.Products;
 using Garrario.HelpDesk.Contracts;
 using Garrario.HelpDesk.Customers;
 using Garrario.HelpDesk.Companies;
-using Garrario.HelpDesk.Secondary;
-using Garrario.HelpDesk.Custom;
-using Garrario.HelpDesk.SelectCompCustContract;
-using Garrario.HelpDesk.Workstation;
-using Garrario.HelpDesk.Workstation.ComponentInfo;
-using Garrario.HelpDesk.SMTPEmail;
-using Garrario.HelpDesk.EmailLogging.EmailOut;
-using Garrario.HelpDesk.EmailLogging.EmailIn;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.WordProcessing;
 using Garrario.HelpDesk.UIControls;
 
 namespace Garrario.HelpDesk.Issues

@@ -2,22 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using AxSHDocVw;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Routines;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.System;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDashboard;
-using Garrario.HelpDashboard.Common;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.Security;
-using Garrario.API.SearchAPIs;
-using Garrario.API.Customization;
 
 namespace Garrario.HelpDesk.Issues
 {

@@ -2,15 +2,10 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Garrario.HelpDeskBus.IRDesigners;
-using Garrario.HelpDeskBus.CustomerServiceDesigners;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDesk.Assets;
 using Garrario.HelpDesk.Contracts;
-using Garrario.HelpDesk.Product;
-using Garrario.HelpDesk.SecurityGroup;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDesk.UI.CustomFields;
 using Garrario.HelpDesk.Utilities;
 
 namespace Garrario.HelpDesk.Issues

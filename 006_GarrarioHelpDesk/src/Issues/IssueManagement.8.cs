@@ -8,26 +8,14 @@ using System.Threading;
 
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.Issues.IssuesReports;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.Setup.Customization.Util;
-using Garrario.HelpDesk.Options;
-using Garrario.HelpDesk.Activities;
-using Garrario.HelpDesk.ContractManagement;
-using Garrario.HelpDesk.Issues.Utility;
-using Garrario.HelpDesk.Company;
 using Garrario.HelpDesk.Customers;
-using Garrario.HelpDesk.Documents;
 
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.SystemParameters;
 using Garrario.HelpDeskBus.Customers;
 using Garrario.HelpDeskBus.Company;
 using Garrario.HelpDeskBus.Contracts;
-using Garrario.HelpDeskBus.Groups;
-using Garrario.HelpDeskBus.Locations;
 
-using Garrario.HelpDesk.Assets.AssetsSearch;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -37,7 +25,6 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinMaskedEdit;
 
-using Garrario.HelpDesk.Setup.Customization.ReportParameters;
 
 using Garrario.HelpDesk.IssueFolders;
 using System.Linq;

@@ -20,12 +20,8 @@ namespace Garrario.HelpDesk.Issues
     using Garrario.HelpDesk.Setup.Customization;
     using Garrario.HelpDesk.Tools.Email;
 
-    using KS.BusCommon.Common;
-    using KS.BusCommon.Setup;
     
     using Garrario.HelpDeskBus.Issues;
-    using Garrario.HelpDeskBus.Companies;
-    using Garrario.HelpDeskBus.CustomersLocations;
     using Garrario.HelpDeskBus.Security;    
     using Garrario.HelpDesk.UserControls;
     using Garrario.HelpDeskBus.ErrorHandling;
@@ -33,7 +29,6 @@ namespace Garrario.HelpDesk.Issues
     using Garrario.HelpDeskBus.Assets;
     using Garrario.HelpDesk.Security;
 	
-	using KS.QueryModelUI.Common;
 
     public partial class IssueManagement : CustomizableLayout
     {

@@ -1,19 +1,10 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Garrario.Licensing;
-using Garrario.Menus;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.BusCommon.Layouts;
-using Garrario.HelpDesk.BusCommon.Static;
-using Garrario.HelpDesk.BusCommon.Settings;
-using Garrario.HelpDesk.Mail;
-using Garrario.HelpDesk.BusCommon.Utility;
 using System.Data.SqlClient;
-using Garrario.HelpDesk.Utility;
-using Garrario.HDCommonTools.Utilities;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.UIControls.CustomFields;
 
 namespace Garrario.HelpDesk.Issues
 {

@@ -3,15 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Garrario.HelpDesk.BusinessRules;
-using Garrario.HelpDesk.Constants;
-using Garrario.HelpDesk.DomainModel;
-using Garrario.HelpDesk.StaticTables;
-using Garrario.HelpDesk.Util;
 using System.Resources;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDesk.Security.Util;
-using Garrario.HelpDesk.Logging;
 
 namespace Garrario.HelpDesk.Issues
 {

@@ -4,12 +4,10 @@ using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using KS.FormManager.ClassFiles;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Garrario.HelpDesk.Common;
 using Infragistics.Win;
-using Garrario.HelpDesk.Misc;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDeskBus.ErrorHandling;
@@ -18,7 +16,7 @@ using IBusIssueTemplate = Garrario.HelpDeskBus.Issues.IssueTemplate;
 
 namespace Garrario.HelpDesk.Issues
 {
-    public partial class IssueTemplate : KS.FormManager.MdiFreeFloatChildTemplate
+    public partial class IssueTemplate : MdiFreeFloatChildTemplate
     {
         #region Initialization
         /// <summary>

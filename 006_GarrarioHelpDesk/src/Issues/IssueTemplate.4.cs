@@ -3,15 +3,9 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using Garrario.HelpDesk.BusinessOM.Software;
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.UserManagement;
-using Garrario.HelpDesk.BusinessOM.Utilities;
-using Garrario.HelpDesk.NativeData;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.BusinessOM;
-using Garrario.HelpDesk.DialogObjects; 
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;

@@ -2,19 +2,12 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Garrario.HelpDesk.DataTable;
 using Garrario.HelpDesk.IssueTables;
 using Garrario.HelpDesk.Companies;
 using Garrario.HelpDesk.Customers;
-using Garrario.HelpDeskBus.Validation;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.NewTimeEntryWindow;
 using System.Security.Principal;
-using Garrario.HelpDesk.TeamManagement;
 using Garrario.HelpDeskBus.Software;
-using Garrario.HelpDesk.Attachments;
-using Garrario.HelpDesk.User;
-using Garrario.HelpDesk.CommonTools;
 namespace Garrario.HelpDesk.Issues
 {
     public partial class IssueTemplate : MdiFreeFloatChildTemplate

@@ -8,7 +8,6 @@ using Infrag = Infragistics.Win.UltraWinTabControl;
 using Garrario.HelpDesk;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDeskBus.Common;
 using Garrario.HelpDeskBus.Issues;
 
 namespace Garrario.HelpDesk.Issues

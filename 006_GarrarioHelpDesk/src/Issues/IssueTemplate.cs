@@ -5,14 +5,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.Customers;
-using Garrario.HelpDeskBus.Setup;
 using Garrario.Common.DateEngine;
-using Garrario.Kore.Organizations;
-using Garrario.HelpDeskBus.Common;
 
 namespace Garrario.HelpDesk.Issues
 {
-	public partial class IssueTemplate : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public partial class IssueTemplate : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		/// <summary>
 		/// These tables, like the ones in the CustomVariables region, are null until assigned.

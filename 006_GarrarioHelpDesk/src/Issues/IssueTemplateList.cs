@@ -6,23 +6,12 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.Attachments;
-using Garrario.HelpDeskBus.Common;
-using Garrario.HelpDeskBus.CrossReferenceReport;
 using Garrario.HelpDeskBus.CustomFields;
-using Garrario.HelpDeskBus.DashboardRegistry;
-using Garrario.HelpDeskBus.IssueFolder;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.Relationships;
-using Garrario.HelpDeskBus.Tasks;
-using Garrario.HelpDeskBus.Tools;
-using Garrario.HelpDeskBus.WorkBench;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Security;
-using nfx.Data;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Billing;
 using Garrario.HelpDesk.UIControls;
 using Infragistics.Win;
 

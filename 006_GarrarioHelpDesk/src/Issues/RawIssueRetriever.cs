@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.DateEngine;
 using Garrario.HelpDesk.Query;
 using Garrario.HelpDesk.QueryManager;
 using Garrario.HelpDesk.Security;

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using PridavexSecurity;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.Applications;
-using Garrario.HelpDesk.Contacts;
 using Garrario.HelpDesk.Common;
 
 namespace Garrario.HelpDesk.Issues

@@ -8,7 +8,6 @@ using Garrario.HelpDesk.UIControls;
 
 using Infragistics.Win.UltraWinGrid;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.GTGlobals;
 using Garrario.HelpDesk.Issues;
 using ResourceManager = System.Resources.ResourceManager;
 

@@ -13,7 +13,7 @@ using Garrario.HelpDeskBus.ErrorHandling;
 
 namespace Garrario.HelpDesk.Issues
 {
-	public class RelatedTemplates : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public class RelatedTemplates : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		#region Local Variable Declaration
 

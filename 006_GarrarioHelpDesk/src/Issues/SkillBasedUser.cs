@@ -5,18 +5,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDeskBus;
-using Garrario.HelpDeskBus.Users;
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.IssueTables;
-using Garrario.HelpDeskBus.Organization;
-using Garrario.HelpDeskBus.Loader;
 using Garrario.HelpDeskBus.ErrorHandling;
 using System.Resources;
 
 
 namespace Garrario.HelpDesk.Issues
 {
-	public class SkillBasedUser : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public class SkillBasedUser : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		private Garrario.HelpDesk.UIControls.KSPanel panButton;
 		private Garrario.HelpDesk.UIControls.KSPanel panGrid;

@@ -9,13 +9,9 @@ namespace Garrario.HelpDesk.Issues
 
 	using Garrario.HelpDesk;
 	using Garrario.HelpDeskBus;
-	using Garrario.HelpDeskBus.Info;
 	using Garrario.HelpDeskBus.Issues;
-	using Garrario.HelpDeskBus.DBAccess;
 	using Garrario.HelpDeskBus.Security;
-	using Garrario.HelpDeskBus.CustInfo;
 	using Garrario.HelpDeskBus.InboundMail;
-	using Garrario.HelpDeskBus.ActiveX.Data;
 	using Garrario.HelpDesk.UserControls;
 	using Garrario.HelpDesk.UIControls;
 	using Garrario.HelpDeskBus.Issues.GenericDataRetrieval;

@@ -13,7 +13,7 @@ namespace Garrario.HelpDesk.NotificationandMonitor
 	/// tabProductContract holds "Schedule". The tab Key strings are the names that match the
 	/// captions.
 	/// </summary>
-	public class DefineRule : Garrario.HelpDesk.ChildForms.MdiFreeFloatChildTemplate
+	public class DefineRule : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		/// <summary>
 		/// The lstPrivileges and btnPriv names sit on the "Issue Report" field picker. Go by their

@@ -7,7 +7,7 @@ namespace Garrario.HelpDesk.Query
 	/// <summary>
 	/// Manages the private and public List Layouts of the user.
 	/// </summary>
-	public class ListManager : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public class ListManager : Garrario.HelpDesk.MdiDialogBoxChildTemplate
 	{
 		private Garrario.HelpDesk.UIControls.KSListBox lstPrivate;
 		private Garrario.HelpDesk.UIControls.KSListBox lstPublic;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using Garrario.HelpDesk.Base;
 using Garrario.HelpDesk.UIControls;
 using Infragistics.Win;
 using Infragistics.Win.Misc;

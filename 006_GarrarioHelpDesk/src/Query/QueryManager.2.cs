@@ -10,8 +10,6 @@ namespace Garrario.HelpDesk.Query
     using Infragistics.Win;
     using Infragistics.Win.UltraWinTree;
     using Infragistics.Win.UltraWinTabControl;
-    using Garrario.HelpDesk.Queries;
-    using Garrario.HelpDesk.Queries.UI;
     using Garrario.HelpDesk.UIControls;
     using Garrario.HelpDesk.UserControls;
 

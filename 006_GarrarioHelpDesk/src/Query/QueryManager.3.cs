@@ -6,23 +6,16 @@ using Infragistics;
 using Infragistics.Win.UltraWinTree;
 
 using Garrario.HelpDesk;
-using Garrario.HelpDesk.Library;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Tools.Library;
-using Garrario.HelpDesk.DSOSA;
-using Garrario.HelpDesk.PreferenceManagement;
-using Garrario.HelpDesk.CodeLibraryManagement;
 using Garrario.HelpDesk.Tools;
 using Garrario.HelpDesk.Issues;
 using Garrario.HelpDesk.Tools.Email;
-using Garrario.HelpDesk.Links;
 
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Garrario.HelpDesk.QueryManager;
 
-using Garrario.HelpDesk.TimeIt;
 
 namespace Garrario.HelpDesk.Query
 {
@@ -33,37 +26,6 @@ namespace Garrario.HelpDesk.Query
     {
         #region Private Member Variables
 
-        private int giUserId = -1;
-        private System.Data.DataTable dtQuery = new System.Data.DataTable("AdHocQuery");
-
-        private int holdQueryOwner = -1;
-        private int holdQueryId = -1;
-        private int holdCategoryId = -1;
-
-        private string publicUserText = "";
-        private string publicUserText2 = "";
-        private string privateUserText2 = "";
-        private string defaultText = "";
-        private string untitledText = "";
-
-        //for the save query
-        private string holdQueryName = "";
-        private string strCategoryName = "";
-        private string strCategoryType = "";
-        
-        private string strAnd = "";
-        private string strLike = "";
-        private string strIsLike = "";
-        private string strIsEqualTo = "";
-        private string strIsLessThan = "";
-        private string strIsGreaterThan = "";
-        private string strBetween = "";
-        private string strSelectedItems = "";
-
-        //for hd on deck
-        private String strExplorerBarQueryKey = "";
-        private String strExplorerBarCatKey = "";
-        private string holdLabel = "";
 		#endregion Private Member Variables
 
         public QueryManager()

@@ -4,8 +4,6 @@ using Microsoft.Win32;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using System.Data;
-using Garrario.HelpDesk.ConfigLoader;
-using Garrario.HelpDesk.Utility;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Issues;

@@ -2,19 +2,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using Garrario.HelpDesk.Messaging;
 using Garrario.HelpDesk.UIControls;
 using Infragistics.Win.UltraWinTree;
 using Garrario.HelpDesk.Query;
-using Garrario.Controls;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinExplorerBar;
-using Garrario.HelpDesk.IssueClasses;
-using Garrario.HelpDesk.StandardizedFields;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Garrario.HelpDesk.Query {
-	public partial class QueryManager : Garrario.Access.MdiDialogBoxChildTemplate
+	public partial class QueryManager : MdiDialogBoxChildTemplate
 	{
 		#region Controls
 		private System.ComponentModel.IContainer components;
@@ -84,7 +80,7 @@ namespace Garrario.HelpDesk.Query {
 		/// Stays 0 until a caller sets it.
 		/// </summary>
 		public int giUserId = 0;
-		public System.Data.DataTable dtQuery;
+		public System.Data.DataTable dtQuery = new System.Data.DataTable("AdHocQuery");
 		/// <summary>
 		/// These four nodes stay null until they are assigned, so any use before then must check
 		/// for null.
@@ -111,9 +107,9 @@ namespace Garrario.HelpDesk.Query {
 		private int posX = 3;
 		private int posY = 17;
 		
-		private int holdQueryOwner;
-		private int holdQueryId;
-		private int holdCategoryId;
+		private int holdQueryOwner = -1;
+		private int holdQueryId = -1;
+		private int holdCategoryId = -1;
 		private int ListIndex;
 		
 		/// <summary>
@@ -129,21 +125,21 @@ namespace Garrario.HelpDesk.Query {
 		/// </summary>
 		private string defaultText = "(untitled)";
 		private string untitledText = "(untitled)";
-		private string holdQueryName;
-		private string strCategoryName;
-		private string strCategoryType;
-		private string strAnd;
-		private string strLike;
-		private string strIsLike;
-		private string strIsEqualTo;
-		private string strIsLessThan;
-		private string strIsGreaterThan;
-		private string strBetween;
-		private string strSelectedItems;
-		private string strExplorerBarQueryKey;
-		private string strExplorerBarCatKey;
+		private string holdQueryName = "";
+		private string strCategoryName = "";
+		private string strCategoryType = "";
+		private string strAnd = "";
+		private string strLike = "";
+		private string strIsLike = "";
+		private string strIsEqualTo = "";
+		private string strIsLessThan = "";
+		private string strIsGreaterThan = "";
+		private string strBetween = "";
+		private string strSelectedItems = "";
+		private string strExplorerBarQueryKey = "";
+		private string strExplorerBarCatKey = "";
 		private string FilterTag;
-		private string holdLabel;
+		private string holdLabel = "";
 
 		/// <summary>
 		/// One date parser is created with each form instance and kept for its whole lifetime.

@@ -11,7 +11,7 @@ namespace Garrario.HelpDesk.Query
 	/// <summary>
 	/// Dialog for entering the search text of a query filter.
 	/// </summary>
-	public class QuerySearch : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public class QuerySearch : Garrario.HelpDesk.MdiDialogBoxChildTemplate
 	{
 		private Garrario.HelpDesk.UIControls.KSRadioButton rbAnyWords;
 		private Garrario.HelpDesk.UIControls.KSRadioButton rbAllWords;

@@ -6,7 +6,7 @@ namespace Garrario.HelpDesk.Query
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	public class QuerySubStatus : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public class QuerySubStatus : Garrario.HelpDesk.MdiDialogBoxChildTemplate
 	{
 		#region Data
 

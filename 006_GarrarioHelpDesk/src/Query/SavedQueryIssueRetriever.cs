@@ -1,10 +1,6 @@
 using System.Data;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusCommon.QueryModel;
-using Garrario.HelpDesk.QueryModel;
-using Garrario.HelpDesk.QueryModel.TSQLGenerator;
 using KmaQryMgr = Garrario.HelpDesk.QueryManager;
-using Garrario.HelpDesk.Hardware;
 
 namespace Garrario.HelpDesk.Query
 {
