@@ -12,6 +12,14 @@ namespace Garrario.HelpDesk.BusCommon.Layouts
         Asset,
         Company,
         Customer,
-        Issue
+        Issue,
+        /// <summary>
+        /// Groups of the issue window's customizable fields (FieldData.Category).
+        /// </summary>
+        Main,
+        Organization,
+        Resolution,
+        Contact,
+        Sql
     }
 }
