@@ -10,5 +10,12 @@ namespace Garrario.HelpDesk.UIControls
         public KSButton()
         {
         }
+
+        /// <summary>Whether the hot-track appearance shows under the mouse (UseHotTracking as a bool).</summary>
+        public bool HotTracking
+        {
+            get { return UseHotTracking != Infragistics.Win.DefaultableBoolean.False; }
+            set { UseHotTracking = value ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False; }
+        }
     }
 }

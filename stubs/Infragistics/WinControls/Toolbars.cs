@@ -219,7 +219,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public Appearance DockAreaAppearance { get; set; }
 		public Control DockWithinContainer { get; set; }
 		public Type DockWithinContainerBaseType { get; set; }
-		public DefaultableBoolean AlwaysShowFullMenus { get; set; }
+		public bool AlwaysShowFullMenus { get; set; }
 		public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
 		public int DesignerFlags { get; set; }
 		public bool FlatMode { get; set; }
