@@ -12,6 +12,7 @@ namespace Garrario.HelpDesk.UIControls
         {
         }
 
+<<<<<<< HEAD
         /// <summary>
         /// Whether the button lights up under the mouse: UseHotTracking as a plain flag.
         /// </summary>
@@ -19,6 +20,13 @@ namespace Garrario.HelpDesk.UIControls
         {
             get { return UseHotTracking == DefaultableBoolean.True; }
             set { UseHotTracking = value ? DefaultableBoolean.True : DefaultableBoolean.False; }
+=======
+        /// <summary>Whether the hot-track appearance shows under the mouse (UseHotTracking as a bool).</summary>
+        public bool HotTracking
+        {
+            get { return UseHotTracking != Infragistics.Win.DefaultableBoolean.False; }
+            set { UseHotTracking = value ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False; }
+>>>>>>> w006e
         }
     }
 }
