@@ -1,0 +1,76 @@
+using System;
+using Garrario.Common.NativeData;
+using Garrario.HelpDesk.BusCommon;
+using Garrario.HelpDeskBus.InboundMail;
+using MimeKit;
+using Xunit;
+
+namespace HelpDesk.Tests.Mail
+{
+	[Collection("Database")]
+	public class InboundMailTests : IClassFixture<MailServerFixture>
+	{
+		readonly MailServerFixture servers;
+
+		public InboundMailTests(MailServerFixture servers)
+		{
+			this.servers = servers;
+		}
+
+		static MimeMessage Message(string subject, string body)
+		{
+			MimeMessage message = new MimeMessage();
+			message.From.Add(new MailboxAddress("Dana Reporter", "dana@example.test"));
+			message.To.Add(new MailboxAddress("Support", "support@example.test"));
+			message.Subject = subject;
+			message.Date = DateTimeOffset.Now;
+			message.Body = new TextPart("plain") { Text = body };
+			return message;
+		}
+
+		static int IssueNumber(string summary)
+		{
+			object no = new DbClient().ExecuteScalar("SELECT MAX(IS_ISSUE_NO) FROM ISSUES WHERE IS_SUMMARY = @p0", summary);
+			return DBNull.Value == no ? 0 : Convert.ToInt32(no);
+		}
+
+		/// <summary>The mail job the service runs for the mailbox's protocol, with the settings the setup screens store.</summary>
+		void RunJob(string protocol, string mailbox)
+		{
+			SysParms parms = new SysParms();
+			parms.SaveSystemParm("SP_Protocol", 1, protocol);
+			parms.SaveSystemParm("SP_HostName", 1, "127.0.0.1");
+			parms.SaveSystemParm("SP_PortNumber", 1, ("IMAP" == protocol ? servers.ImapPort : servers.Pop3Port).ToString());
+			parms.SaveSystemParm("SP_UserName", 1, mailbox);
+			parms.SaveSystemParm("SP_Password", 1, MailServerFixture.Password);
+			parms.SaveSystemParm("SP_IsAutoReceive_Mail", 1, "Y");
+			parms.SaveSystemParm("SP_ReceiveMailOption_Field", 1, "3");
+			parms.SaveSystemParm("SP_SendMail_From", 1, "support@example.test");
+			ServiceInfo settings = new ServiceInfo();
+			IMailJob job = "IMAP" == protocol ? (IMailJob)new KSIMAPMain(settings) : new CyvaRa(settings);
+			job.Execute();
+		}
+
+		[Theory]
+		[InlineData("POP3", "pop3desk")]
+		[InlineData("IMAP", "imapdesk")]
+		public void MailBecomesAnIssueAndTheReplyIsAppendedToIt(string protocol, string mailbox)
+		{
+			string summary = "Scanner jams on every page (" + protocol + ")";
+			servers.Deliver(mailbox, Message(summary, "The scanner in room 4 jams."));
+			RunJob(protocol, mailbox);
+
+			int no = IssueNumber(summary);
+			Assert.NotEqual(0, no);
+			Assert.Equal("email", new DbClient().ExecuteScalar("SELECT IS_ORIGIN FROM ISSUES WHERE IS_ISSUE_NO = " + no));
+
+			servers.Deliver(mailbox, Message("RE: " + summary + " - Issue No " + no, "It jams on the second tray too."));
+			RunJob(protocol, mailbox);
+
+			string text = new DbClient().ExecuteScalar("SELECT ITX_ISSUE_TEXT FROM ISSUE_TEXT WHERE ITX_ISSUE_TEXT_TYPE = 1 AND ITX_ISSUE_NO = " + no).ToString();
+			Assert.Contains("It jams on the second tray too.", text);
+			Assert.Contains("The scanner in room 4 jams.", text);
+			Assert.Equal(0, IssueNumber("RE: " + summary + " - Issue No " + no));
+		}
+	}
+}
