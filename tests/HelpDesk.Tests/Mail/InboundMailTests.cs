@@ -35,7 +35,7 @@ namespace HelpDesk.Tests.Mail
 		}
 
 		/// <summary>The mail job the service runs for the mailbox's protocol, with the settings the setup screens store.</summary>
-		void RunJob(string protocol, string mailbox)
+		void RunJob(string protocol, string mailbox, string leaveCopy = "N")
 		{
 			SysParms parms = new SysParms();
 			parms.SaveSystemParm("SP_Protocol", 1, protocol);
@@ -46,6 +46,7 @@ namespace HelpDesk.Tests.Mail
 			parms.SaveSystemParm("SP_IsAutoReceive_Mail", 1, "Y");
 			parms.SaveSystemParm("SP_ReceiveMailOption_Field", 1, "3");
 			parms.SaveSystemParm("SP_SendMail_From", 1, "support@example.test");
+			parms.SaveSystemParm("SP_LeaveCopy", 1, leaveCopy);
 			ServiceInfo settings = new ServiceInfo();
 			IMailJob job = "IMAP" == protocol ? (IMailJob)new KSIMAPMain(settings) : new CyvaRa(settings);
 			job.Execute();
@@ -71,6 +72,16 @@ namespace HelpDesk.Tests.Mail
 			Assert.Contains("It jams on the second tray too.", text);
 			Assert.Contains("The scanner in room 4 jams.", text);
 			Assert.Equal(0, IssueNumber("RE: " + summary + " - Issue No " + no));
+		}
+
+		[Fact]
+		public void Pop3MailLeftOnTheServerIsNotTakenTwice()
+		{
+			servers.Deliver("pop3desk", Message("Keyboard missing keys", "The E key is gone."));
+			RunJob("POP3", "pop3desk", "Y");
+			RunJob("POP3", "pop3desk", "Y");
+
+			Assert.Equal(1, Convert.ToInt32(new DbClient().ExecuteScalar("SELECT COUNT(*) FROM ISSUES WHERE IS_SUMMARY = 'Keyboard missing keys'")));
 		}
 	}
 }
