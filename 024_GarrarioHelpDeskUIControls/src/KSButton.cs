@@ -12,7 +12,6 @@ namespace Garrario.HelpDesk.UIControls
         {
         }
 
-<<<<<<< HEAD
         /// <summary>
         /// Whether the button lights up under the mouse: UseHotTracking as a plain flag.
         /// </summary>
@@ -20,13 +19,6 @@ namespace Garrario.HelpDesk.UIControls
         {
             get { return UseHotTracking == DefaultableBoolean.True; }
             set { UseHotTracking = value ? DefaultableBoolean.True : DefaultableBoolean.False; }
-=======
-        /// <summary>Whether the hot-track appearance shows under the mouse (UseHotTracking as a bool).</summary>
-        public bool HotTracking
-        {
-            get { return UseHotTracking != Infragistics.Win.DefaultableBoolean.False; }
-            set { UseHotTracking = value ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False; }
->>>>>>> w006e
         }
     }
 }
