@@ -140,6 +140,16 @@ namespace Infragistics.Win.Misc
 			}
 		}
 
+		// Mono's button leaves its text out when the button is not 8 pixels higher than the text
+		// (the screens' 20-pixel buttons); the text is then drawn here, centred.
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (Text.Length > 0 && ClientSize.Height - 8 < TextRenderer.MeasureText(Text, Font).Height)
+				TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+		}
+
 		protected override void OnMouseEnter(EventArgs e) { hot = true; ApplyAppearance(); base.OnMouseEnter(e); }
 		protected override void OnMouseLeave(EventArgs e) { hot = false; ApplyAppearance(); base.OnMouseLeave(e); }
 		protected override void OnMouseDown(MouseEventArgs e) { pressed = true; ApplyAppearance(); base.OnMouseDown(e); }
