@@ -476,7 +476,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			else
 				item = new ToolStripMenuItem();
 			item.Tag = tool;
-			if (!(tool is PopupMenuTool) && !(tool is LabelTool) && !(tool is TextEditorToolBase))
+			if (!(tool is PopupMenuTool) && !(tool is TextEditorToolBase))
 				item.Click += delegate { ItemClicked(tool); };
 			item.MouseEnter += delegate { OnAfterToolActivate(tool); };
 			return item;
