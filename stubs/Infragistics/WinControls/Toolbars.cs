@@ -170,7 +170,8 @@ namespace Infragistics.Win.UltraWinToolbars
 			{
 				strips[i].Dock = DockStyle.Top;
 				Controls.Add(strips[i]);
-				if (strips[i].Visible) height += strips[i].Height;
+				// The toolbar's own Visible: a strip reads as hidden until its form is shown.
+				if (((UltraToolbar)strips[i].Tag).Visible) height += strips[i].Height;
 			}
 			Height = height;
 			ResumeLayout(true);
