@@ -104,7 +104,7 @@ namespace Garrario.HelpDesk
 			ultpbxLogo.Parent = ultpbxTitle;
 			kslnklblMsg.Parent = ultpbxTitle;
 			// Set garrario logo
-			ultpbxLogo.Image = Image.FromFile(Application.StartupPath + "\\imgs\\logo_inWin.png");
+			ultpbxLogo.Image = Image.FromFile(Path.Combine(Application.StartupPath, "imgs", "logo_inWin.png"));
 			//end Garrario Form
 			#endregion
 
@@ -117,11 +117,11 @@ namespace Garrario.HelpDesk
 				// Windows to manipluate form sizes
 				objGroup1 = new UltraExplorerBarGroup();
 				objGroup1.Text = "Windows";
-				objGroup1.Settings.AppearancesSmall.HeaderAppearance.Image = Image.FromFile(Application.StartupPath + "\\imgs\\icon_windows.png");
+				objGroup1.Settings.AppearancesSmall.HeaderAppearance.Image = Image.FromFile(Path.Combine(Application.StartupPath, "imgs", "icon_windows.png"));
 				objExplorerBarContainerControl = new UltraExplorerBarContainerControl();
 				objGroup1.Container = objExplorerBarContainerControl;
 				UltraTree ultTree = new UltraTree();
-				ultTree.Appearance.Image = Image.FromFile(Application.StartupPath + "\\imgs\\bullets.png");
+				ultTree.Appearance.Image = Image.FromFile(Path.Combine(Application.StartupPath, "imgs", "bullets.png"));
 				ultTree.Dock = DockStyle.Fill;
 				ultTree.Indent = 15;
 				ultTree.Name = "ultTreeWindows";
@@ -160,8 +160,8 @@ namespace Garrario.HelpDesk
 					if (System.Convert.ToString(1) == objIniHelpDeskMain.IniReadValue("Garrario.HelpDesk.HelpDeskMain", "TopPane"))
 					{
 						ultpbxTitle.Visible = false;
-						// The message board toggle exists only when the ticker was created.
-						if (null != objMq)
+						// The message board toggle exists only once the View menu has been built.
+						if (null != stbtntoolMsgBoard)
 						{
 							stbtntoolMsgBoard.SharedProps.Enabled = false;
 						}
@@ -169,7 +169,7 @@ namespace Garrario.HelpDesk
 					else
 					{
 						ultpbxTitle.Visible = true;
-						if (null != objMq)
+						if (null != stbtntoolMsgBoard)
 						{
 							stbtntoolMsgBoard.SharedProps.Enabled = true;
 						}
@@ -552,13 +552,13 @@ namespace Garrario.HelpDesk
 		#region Sidemenu List Events
 		private void ultebMenuList_SelectedGroupChanged(object sender, Infragistics.Win.UltraWinExplorerBar.GroupEventArgs e)
 		{
-            e.Group.Settings.AppearancesSmall.HeaderHotTrackAppearance.ImageBackground = Image.FromFile(Application.StartupPath + "\\imgs\\button_sel_leftyellow.jpg");
+            e.Group.Settings.AppearancesSmall.HeaderHotTrackAppearance.ImageBackground = Image.FromFile(Path.Combine(Application.StartupPath, "imgs", "button_sel_leftyellow.jpg"));
 			// Loop to check if click is different then groups
             foreach (UltraExplorerBarGroup gp in ultebMenuList.Groups)
 			{
 				if (gp != e.Group)
 				{
-					gp.Settings.AppearancesSmall.HeaderHotTrackAppearance.ImageBackground = Image.FromFile(Application.StartupPath + "\\imgs\\button_sel_left.jpg");
+					gp.Settings.AppearancesSmall.HeaderHotTrackAppearance.ImageBackground = Image.FromFile(Path.Combine(Application.StartupPath, "imgs", "button_sel_left.jpg"));
 				}//end if
 			}//end foreach
 		}//Menu Group
