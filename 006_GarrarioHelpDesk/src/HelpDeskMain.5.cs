@@ -446,6 +446,10 @@ namespace Garrario.HelpDesk
                 }
 
             }
+            catch (ThreadAbortException)
+            {
+                // Mono aborts this pool thread when the program ends; there is nothing to report.
+            }
             catch (Exception ex)
             {
                 LorvaTro.LogErrorWithMsgBox(ex.ToString(), "BTMain", "CheckAlert");
