@@ -14,16 +14,31 @@ namespace Garrario.HelpDesk
 		private System.Windows.Forms.ProgressBar prgStatus;
 		private System.ComponentModel.Container components = null;
 
+		/// <summary>
+		/// The forms open and enabled when the window was made (Login's). Mono disables the
+		/// forms of every thread while this window is shown modally and, when Login aborts its
+		/// thread, never enables them again; Windows disables only the window's own thread's.
+		/// </summary>
+		private System.Collections.Generic.List<Form> lstEnabledForms = new System.Collections.Generic.List<Form>();
+
 		public StatusWindow()
 		{
 			//
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+
+			foreach (Form frmOpen in Application.OpenForms)
+			{
+				if (frmOpen.Enabled)
+				{
+					lstEnabledForms.Add(frmOpen);
+				}
+			}
 		}
 
 		/// <summary>
-		/// Clean up any resources being used.
+		/// Clean up any resources being used; the other forms are enabled as they were.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -32,6 +47,10 @@ namespace Garrario.HelpDesk
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				foreach (Form frmOpen in lstEnabledForms)
+				{
+					frmOpen.Enabled = true;
 				}
 			}
 			base.Dispose( disposing );
