@@ -695,7 +695,7 @@ namespace Garrario.HelpDesk.Issues
             {
                 //Default values
                 cboHistoryType.SelectedItem = GetDBLabelText("GLOBAL_ACTIVITY_NOTE");
-                cboEnteredBy.SelectedValue = Login.gintUserID;
+                cboEnteredBy.SelectedValue = Garrario.HelpDesk.Security.Login.gintUserID;
 
                 //Automatically display the current date and time
                 calNoteEnteredOn.Value = DateTime.Now;

@@ -514,7 +514,7 @@ namespace Garrario.HelpDesk.Issues
             try
             {
                 //19978 Set the issueNo to 0 on form close.
-                this.lngIssueNo = 0;
+                lngIssueNo = 0;
                 // MdiParent is read without a null check, so this block assumes the form is an MDI
                 // child.
                 if (this.IsDisposed == false)
@@ -607,8 +607,8 @@ namespace Garrario.HelpDesk.Issues
         private void IssueManagement_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // F8 switches focus between the panel and the CELLPHONE custom field, and only when
-            // blnVelvora is set and the CustomFields tab is visible.
-            if (e.KeyData == Keys.F8 && this.blnVelvora && tabctrlIssue.Tabs["CustomFields"].Visible)
+            // blnSonoma is set and the CustomFields tab is visible.
+            if (e.KeyData == Keys.F8 && this.blnSonoma && tabctrlIssue.Tabs["CustomFields"].Visible)
             {
                 //Cycle through all controls and set the Active control
                 for (int i = 0; i < this.pnlIssueCustomer.Controls.Count; i++)
@@ -647,7 +647,7 @@ namespace Garrario.HelpDesk.Issues
                             this.ucCustomFields.Controls[0].Controls[j].Focus();
                             // A LostFocus handler is added on each press that reaches here, so
                             // repeated switches attach more than one handler to the same control.
-                            oVelvoraCellPhone.LostFocus+=new System.EventHandler(oVelvoraCellPhone_LostFocus);
+                            oVelvoraCellPhone.LostFocus+=new System.EventHandler(oSonomaCellPhone_LostFocus);
                             blnCustomFieldsHaveFocus=true;
                             return;
                         }
@@ -702,9 +702,9 @@ namespace Garrario.HelpDesk.Issues
 
         private void lblClearCompany_MouseHover(object sender, System.EventArgs e)
         {
-            // With bGalvolorWireless set, the company field stands for a serial number, so the
+            // With bZipitWireless set, the company field stands for a serial number, so the
             // tooltips are reworded.
-            if (!bGalvolorWireless)
+            if (!bZipitWireless)
             {
                 ttToolTip.SetToolTip(lblClearCompany, "Clear Company");
             }
@@ -721,7 +721,7 @@ namespace Garrario.HelpDesk.Issues
 
         private void lblViewCompany_MouseHover(object sender, System.EventArgs e)
         {
-            if (!bGalvolorWireless)
+            if (!bZipitWireless)
             {
                 ttToolTip.SetToolTip(lblViewCompany, "View Company");
             }

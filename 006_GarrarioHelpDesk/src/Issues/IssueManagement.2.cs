@@ -199,8 +199,8 @@ namespace Garrario.HelpDesk.Issues
 				this.enableLocationsDelegate = new EnableLocationsDelegate(this.EnableLocationCombo);
 				this.updateLocationsTextDelegate = new UpdateLocationsTextDelegate(this.UpdateLocationText);
 
-				this.companySearchHandler = new GenericDataRetrieval.SearchHandler(this.InitiateCompanySearch);
-				this.customerSearchHandler = new GenericDataRetrieval.SearchHandler(this.InitiateCustomerSearch);
+				this.companySearchHandler = new Garrario.HelpDeskBus.Issues.GenericDataRetrieval.SearchHandler(this.InitiateCompanySearch);
+				this.customerSearchHandler = new Garrario.HelpDeskBus.Issues.GenericDataRetrieval.SearchHandler(this.InitiateCustomerSearch);
 
 				// Locations are loaded on a background thread with a 100 KB stack so the form can
 				// open without waiting. The loaded location list is shown through the

@@ -43,7 +43,7 @@ namespace Garrario.HelpDesk.Issues
                 // removing it reportedly leads to an uninitialized error.
                 string strTableName = drIssue.Table.TableName.ToString();    //must be done or it throws uninitialized error
 
-                intAuthorID = Login.gintUserID;
+                intAuthorID = Garrario.HelpDesk.Security.Login.gintUserID;
                 lngDate = objDateEngine.GetNumberFromDate(DateTime.Now.ToString());
 
                 // An IssueID of 0 means the issue has not been saved yet, so it gets create
@@ -239,10 +239,10 @@ namespace Garrario.HelpDesk.Issues
             switch (strTSUserFormat)
             {
                 case "1":      //Logon Name
-                    strNameFormat = Login.strLogonName;
+                    strNameFormat = Garrario.HelpDesk.Security.Login.strLogonName;
                     break;
                 case "2":      //User Full Name
-                    strNameFormat = Login.strUserFullName;
+                    strNameFormat = Garrario.HelpDesk.Security.Login.strUserFullName;
                     break;
                 // For user format "0" or an unknown code, the name part is left empty.
                 default:
@@ -360,7 +360,7 @@ namespace Garrario.HelpDesk.Issues
                             // If the stored updater is the current login, the change came from
                             // another program running under the same user ID, so the message names
                             // those programs instead of a person.
-                            if (intUpdateUserID == Login.gintUserID)
+                            if (intUpdateUserID == Garrario.HelpDesk.Security.Login.gintUserID)
                             {
                                 response = MessageBox.Show("This Issue has been updated in an external Help Desk Authority suite application (HDAccess, HDAutoEscalate or HDMail) at " + strUpdateDate +
                                     ".\r\nIf you save your changes, the changes made by that update will be lost.  Do you wish to save your changes?",
@@ -372,7 +372,7 @@ namespace Garrario.HelpDesk.Issues
                             else
                             {
                                 //get full name of the user that last updated this issue
-                                Users objUsers = new Users();
+                                Garrario.HelpDeskBus.Security.Users objUsers = new Garrario.HelpDeskBus.Security.Users();
                                 DataTable dtUser = objUsers.GetUserDetails(intUpdateUserID);
 
                                 string strUpdateUser = "";
@@ -452,7 +452,7 @@ namespace Garrario.HelpDesk.Issues
                     if (intSelectedIssueLayout > 0)
                         objLayoutData = CustomizedLayoutData.Get(intSelectedIssueLayout);
                     else
-                        objLayoutData = CustomizedLayoutData.GetUserLayout(Login.gintUserID, LayoutCategory.Issue);
+                        objLayoutData = CustomizedLayoutData.GetUserLayout(Garrario.HelpDesk.Security.Login.gintUserID, LayoutCategory.Issue);
                 }
 
                 //load it!

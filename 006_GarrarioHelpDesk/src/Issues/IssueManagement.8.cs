@@ -560,7 +560,7 @@ namespace Garrario.HelpDesk.Issues
 
 
         /// <summary>
-        /// Same as the company check, except that when blnVelvora is set the customer is added
+        /// Same as the company check, except that when blnSonoma is set the customer is added
         /// without asking. The ID is not reset here when the name is cleared.
         /// </summary>
         private void ValidateCustomerExist()
@@ -573,7 +573,7 @@ namespace Garrario.HelpDesk.Issues
                     csbCustomer.SearchText = "";
                     return;
                 }
-                if (blnVelvora)
+                if (blnSonoma)
                 {
                     SaveCustomer();
                 }

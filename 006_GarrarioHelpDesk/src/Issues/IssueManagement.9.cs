@@ -1015,7 +1015,7 @@ namespace Garrario.HelpDesk.Issues
             {
                 // The first time a resolved date is set, the current user becomes the resolver. An
                 // existing resolver is not replaced.
-                this.ResolvedUserID = Login.gintUserID;
+                this.ResolvedUserID = Garrario.HelpDesk.Security.Login.gintUserID;
             }
         }
 

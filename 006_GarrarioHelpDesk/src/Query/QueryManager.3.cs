@@ -264,7 +264,7 @@ namespace Garrario.HelpDesk.Query
             // The label always shows the name wrapped in double quotes; BuildlstQueryAvailable
             // compares against that quoted form.
             this.lblQueryTabQueryName.Text = "\"" + newQueryName + "\"";
-            this.gsQueryTitle = newQueryName;
+            gsQueryTitle = newQueryName;
         }
 
         public void SaveFormDimNow()

@@ -400,7 +400,7 @@ namespace Garrario.HelpDesk.Query
 			// separator shown can differ from a slash.
 			this.lblDateCreated.Text = System.DateTime.Now.ToString("MM/dd/yyyy");
 			this.lblLastUpdated.Text = System.DateTime.Now.ToString("MM/dd/yyyy");
-		    this.gsQueryTitle = "";
+		    gsQueryTitle = "";
 
 		    AdHocQuery qry = new AdHocQuery();
 		    // A new query starts with an empty table created by AdHocQuery, so later Selects on
