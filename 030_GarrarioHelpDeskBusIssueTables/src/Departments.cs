@@ -228,6 +228,12 @@ namespace Garrario.HelpDeskBus.IssueTables
 			return lngCount;
 		}
 
+		// The company a department belongs to (CO_COMPANY_NAME), for the query criteria list
+		public IDataReader GetCompanyNameForDeptID(int intDepartmentID)
+		{
+			return objBusCommon.GetReader("Select CO_COMPANY_NAME FROM COMPANIES, DEPARTMENTS WHERE CO_COMPANY_ID = DP_COMPANY_ID AND DP_DEPARTMENT_ID = " + intDepartmentID);
+		}
+
 		public void SetDepartmentAsInactive(long lngDepartmentID)
 		{
 			objBusCommon.ExecuteSql("UPDATE DEPARTMENTS SET DP_INACTIVE = 1 WHERE DP_DEPARTMENT_ID = " + lngDepartmentID);

@@ -236,6 +236,12 @@ namespace Garrario.HelpDeskBus.IssueTables
 			return lngCount;
 		}
 
+		// The company a location belongs to (CO_COMPANY_NAME), for the query criteria list
+		public IDataReader GetCompanyNameForLocID(int intLocationID)
+		{
+			return objBusCommon.GetReader("Select CO_COMPANY_NAME FROM COMPANIES, LOCATIONS WHERE CO_COMPANY_ID = LC_COMPANY_ID AND LC_LOCATION_ID = " + intLocationID);
+		}
+
 		public void SetLocationAsInactive(long lngLocationID)
 		{
 			objBusCommon.ExecuteSql("UPDATE LOCATIONS SET LC_INACTIVE = 1 WHERE LC_LOCATION_ID = " + lngLocationID);
