@@ -231,7 +231,7 @@ namespace Garrario.HelpDeskBus.IssueTables
 		// The company a department belongs to (CO_COMPANY_NAME), for the query criteria list
 		public IDataReader GetCompanyNameForDeptID(int intDepartmentID)
 		{
-			return objBusCommon.GetReader("Select CO_COMPANY_NAME FROM COMPANIES, DEPARTMENTS WHERE CO_COMPANY_ID = DP_COMPANY_ID AND DP_DEPARTMENT_ID = " + intDepartmentID);
+			return new Garrario.Common.NativeData.DbClient().GetDataReader("Select CO_COMPANY_NAME FROM COMPANIES, DEPARTMENTS WHERE CO_COMPANY_ID = DP_COMPANY_ID AND DP_DEPARTMENT_ID = @p0", intDepartmentID);
 		}
 
 		public void SetDepartmentAsInactive(long lngDepartmentID)

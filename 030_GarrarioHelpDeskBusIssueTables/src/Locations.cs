@@ -239,7 +239,7 @@ namespace Garrario.HelpDeskBus.IssueTables
 		// The company a location belongs to (CO_COMPANY_NAME), for the query criteria list
 		public IDataReader GetCompanyNameForLocID(int intLocationID)
 		{
-			return objBusCommon.GetReader("Select CO_COMPANY_NAME FROM COMPANIES, LOCATIONS WHERE CO_COMPANY_ID = LC_COMPANY_ID AND LC_LOCATION_ID = " + intLocationID);
+			return new Garrario.Common.NativeData.DbClient().GetDataReader("Select CO_COMPANY_NAME FROM COMPANIES, LOCATIONS WHERE CO_COMPANY_ID = LC_COMPANY_ID AND LC_LOCATION_ID = @p0", intLocationID);
 		}
 
 		public void SetLocationAsInactive(long lngLocationID)

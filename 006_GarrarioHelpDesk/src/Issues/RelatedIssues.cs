@@ -1052,7 +1052,7 @@ WHERE
             {
                 if (IssueExists() && 0 < grdRelatedIssues.Selected.Rows.Count)
                 {
-                    System.Windows.Forms.Form frm = Garrario.HelpDesk.Common.ApplicationUtils.CheckIssueWindowOpen((HelpDesk.Main.HelpDeskMain)this.MdiParent, Convert.ToInt32(grdRelatedIssues.Selected.Rows[0].Cells["IS_ISSUE_NO"].Text));
+                    System.Windows.Forms.Form frm = Garrario.HelpDesk.Common.ApplicationUtils.CheckIssueWindowOpen((HelpDeskMain)this.MdiParent, Convert.ToInt32(grdRelatedIssues.Selected.Rows[0].Cells["IS_ISSUE_NO"].Text));
                     if (frm != null)
                     {
                         Garrario.HelpDesk.Common.ApplicationUtils.SetFocusOnPreExistingWindow(frm);

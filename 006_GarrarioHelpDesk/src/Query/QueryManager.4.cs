@@ -359,9 +359,9 @@ namespace Garrario.HelpDesk.Query
 				this.issueListControl1.DeleteIssuesConfirmationText = this.GetDBLabelText("ISSUES_DELETE_CONFIRM");
 				this.issueListControl1.DeleteIssuesErrorText = this.GetDBLabelText("ISSUES_DELETE_ERROR");
 				this.issueListControl1.DeleteIssuesHeaderText = this.GetDBLabelText("ISSUES_DELETE_HEADER");
-				this.issueListControl1.DeleteIssuesConfirmationText = this.GetDBLabelText("ISSUES_RESOLVE_CONFIRM");
-				this.issueListControl1.DeleteIssuesErrorText = this.GetDBLabelText("ISSUES_RESOLVE_ERROR");
-				this.issueListControl1.DeleteIssuesHeaderText = this.GetDBLabelText("ISSUES_RESOLVE_HEADER");
+				this.issueListControl1.ResolveIssuesConfirmationText = this.GetDBLabelText("ISSUES_RESOLVE_CONFIRM");
+				this.issueListControl1.ResolveIssuesErrorText = this.GetDBLabelText("ISSUES_RESOLVE_ERROR");
+				this.issueListControl1.ResolveIssuesHeaderText = this.GetDBLabelText("ISSUES_RESOLVE_HEADER");
 			    // Export type labels are one comma-separated database label. They are added only
 			    // when the list is empty, so calling this again does not duplicate them.
 			    string exportTypes = ",";
