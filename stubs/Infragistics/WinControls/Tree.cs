@@ -554,6 +554,12 @@ namespace Infragistics.Win.UltraWinTree
 			Refresh(nodes);
 		}
 		public new UIElementBorderStyle BorderStyle { get; set; }
+		public int AutoDragExpandDelay { get; set; }
+		public int ImagePadding { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
+		// The overrides of each node level, kept as given (the node pictures come from the Override).
+		public List<Override> NodeLevelOverrides { get { return nodeLevelOverrides; } }
+		readonly List<Override> nodeLevelOverrides = new List<Override>();
 		public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
 		public Color ImageTransparentColor { get; set; }
 		public Color NodeConnectorColor { get; set; }
