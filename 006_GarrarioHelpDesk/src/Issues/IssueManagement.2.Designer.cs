@@ -23,8 +23,6 @@ namespace Garrario.HelpDesk.Issues
     using Garrario.HelpDesk.Utilities;
     
     using TreeNode = Infragistics.Win.UltraWinTree.UltraTreeNode;
-    using Images = Garrario.HelpDesk.Components.Images;
-    using Label = Garrario.HelpDesk.Components.KSLabel;
     
     public partial class IssueManagement : CustomizableLayout
     {

@@ -20,8 +20,6 @@ using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.Reports;
 using Garrario.HelpDeskBus.Issues;
 using HelpDeskBusIssues = Garrario.HelpDeskBus.Issues;
-using HelpDeskBusDataObjects = Garrario.HelpDesk.DataObjects;
-using HelpDeskBusSetupIssues = Garrario.HelpDeskBus.Setup.Issues;
 
 namespace Garrario.HelpDesk.Issues
 {

@@ -525,7 +525,7 @@ namespace Garrario.HelpDesk.Query
                         // reader to fetch the company name, and the reader is closed before the
                         // next row.
                         int val = Convert.ToInt32(ds.Tables[0].Rows[i].ItemArray[1]);
-                        Departments dept = new Departments();
+                        Garrario.HelpDeskBus.IssueTables.Departments dept = new Garrario.HelpDeskBus.IssueTables.Departments();
                         IDataReader dr = dept.GetCompanyNameForDeptID(val);
                         // When no company is found the prefix stays empty and only the plain text
                         // is shown.
@@ -541,7 +541,7 @@ namespace Garrario.HelpDesk.Query
                         //get comp name from the LOC value
                         string companyName = "";
                         int val = Convert.ToInt32(ds.Tables[0].Rows[i].ItemArray[1]);
-                        Locations loc = new Locations();
+                        Garrario.HelpDeskBus.IssueTables.Locations loc = new Garrario.HelpDeskBus.IssueTables.Locations();
                         IDataReader dr2 = loc.GetCompanyNameForLocID(val);
                         if (dr2.Read()) companyName = dr2["CO_COMPANY_NAME"].ToString() + " - ";
                         dr2.Close();

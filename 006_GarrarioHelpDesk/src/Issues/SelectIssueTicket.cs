@@ -1,0 +1,171 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DataDynamics.ActiveReports;
+using Garrario.HelpDesk.UIControls;
+
+namespace Garrario.HelpDesk.Issues
+{
+	/// <summary>
+	/// Prints or previews the ticket of each given issue, in the full layout (the issue with its
+	/// customer and activities) or the short one.
+	/// </summary>
+	public class SelectIssueTicket : MdiDialogBoxChildTemplate
+	{
+		private System.ComponentModel.IContainer components = null;
+		private KSRadioButton rdoFullTicket;
+		private KSRadioButton rdoShortTicket;
+		private KSButton btnPreview;
+		private KSButton btnPrint;
+		private KSButton btnCancel;
+
+		private int[] arrIssueIDs;
+
+		public SelectIssueTicket(int[] IssueIDs)
+		{
+			InitializeComponent();
+			arrIssueIDs = IssueIDs;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.rdoFullTicket = new KSRadioButton();
+			this.rdoShortTicket = new KSRadioButton();
+			this.btnPreview = new KSButton();
+			this.btnPrint = new KSButton();
+			this.btnCancel = new KSButton();
+			this.SuspendLayout();
+			// 
+			// rdoFullTicket
+			// 
+			this.rdoFullTicket.Checked = true;
+			this.rdoFullTicket.Location = new Point(12, 12);
+			this.rdoFullTicket.Name = "rdoFullTicket";
+			this.rdoFullTicket.Size = new Size(260, 18);
+			this.rdoFullTicket.TabIndex = 0;
+			this.rdoFullTicket.Text = "Issue Ticket";
+			// 
+			// rdoShortTicket
+			// 
+			this.rdoShortTicket.Location = new Point(12, 36);
+			this.rdoShortTicket.Name = "rdoShortTicket";
+			this.rdoShortTicket.Size = new Size(260, 18);
+			this.rdoShortTicket.TabIndex = 1;
+			this.rdoShortTicket.Text = "Short Issue Ticket";
+			// 
+			// btnPreview
+			// 
+			this.btnPreview.Location = new Point(24, 64);
+			this.btnPreview.Name = "btnPreview";
+			this.btnPreview.Size = new Size(80, 24);
+			this.btnPreview.TabIndex = 2;
+			this.btnPreview.Text = "Preview";
+			this.btnPreview.Click += new EventHandler(this.btnPreview_Click);
+			// 
+			// btnPrint
+			// 
+			this.btnPrint.Location = new Point(108, 64);
+			this.btnPrint.Name = "btnPrint";
+			this.btnPrint.Size = new Size(80, 24);
+			this.btnPrint.TabIndex = 3;
+			this.btnPrint.Text = "Print";
+			this.btnPrint.Click += new EventHandler(this.btnPrint_Click);
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+			this.btnCancel.Location = new Point(192, 64);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new Size(80, 24);
+			this.btnCancel.TabIndex = 4;
+			this.btnCancel.Text = "Cancel";
+			// 
+			// SelectIssueTicket
+			// 
+			this.AcceptButton = this.btnPreview;
+			this.CancelButton = this.btnCancel;
+			this.ClientSize = new Size(288, 100);
+			this.Controls.Add(this.btnCancel);
+			this.Controls.Add(this.btnPrint);
+			this.Controls.Add(this.btnPreview);
+			this.Controls.Add(this.rdoShortTicket);
+			this.Controls.Add(this.rdoFullTicket);
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "SelectIssueTicket";
+			this.StartPosition = FormStartPosition.CenterParent;
+			this.Load += new EventHandler(this.SelectIssueTicket_Load);
+			this.ResumeLayout(false);
+		}
+
+		private void SelectIssueTicket_Load(object sender, EventArgs e)
+		{
+			this.Text = GetStaticLabelText("Caption");
+			this.rdoFullTicket.Text = GetStaticLabelText("FULL_TICKET");
+			this.rdoShortTicket.Text = GetStaticLabelText("SHORT_TICKET");
+			this.btnPreview.Text = GetDBLabelText("BTN_PREVIEW");
+			this.btnPrint.Text = GetDBLabelText("BTN_PRINT");
+			this.btnCancel.Text = GetDBLabelText("BTN_CANCEL");
+		}
+
+		/// <summary>
+		/// The chosen ticket of one issue, run.
+		/// </summary>
+		private ActiveReport3 RunTicket(int intIssueID)
+		{
+			ActiveReport3 rptTicket;
+			if (rdoShortTicket.Checked)
+			{
+				Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket rptShort = new Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket();
+				rptShort.IssueID = intIssueID;
+				rptShort.LogoSrc = "";
+				rptTicket = rptShort;
+			}
+			else
+			{
+				Garrario.HelpDesk.Reports.RptIssueTicket rptFull = new Garrario.HelpDesk.Reports.RptIssueTicket();
+				rptFull.IssueID = intIssueID;
+				rptFull.LogoSrc = "";
+				rptTicket = rptFull;
+			}
+			rptTicket.Run();
+			return rptTicket;
+		}
+
+		private void btnPreview_Click(object sender, EventArgs e)
+		{
+			foreach (int intIssueID in arrIssueIDs)
+			{
+				Form frmPreview = new Form();
+				DataDynamics.ActiveReports.Viewer.Viewer vwrTicket = new DataDynamics.ActiveReports.Viewer.Viewer();
+				vwrTicket.Dock = DockStyle.Fill;
+				vwrTicket.Document = RunTicket(intIssueID).Document;
+				frmPreview.Controls.Add(vwrTicket);
+				frmPreview.Text = this.Text + " #" + intIssueID;
+				frmPreview.Size = new Size(800, 600);
+				frmPreview.MdiParent = null == this.Owner ? null : this.Owner.MdiParent;
+				frmPreview.Show();
+			}
+			CancelForm();
+		}
+
+		private void btnPrint_Click(object sender, EventArgs e)
+		{
+			foreach (int intIssueID in arrIssueIDs)
+			{
+				RunTicket(intIssueID).Document.Print();
+			}
+			CancelForm();
+		}
+	}
+}
