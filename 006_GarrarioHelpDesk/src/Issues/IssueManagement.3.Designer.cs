@@ -608,7 +608,7 @@ namespace Garrario.HelpDesk.Issues
 			// pbxTimer
 			// 
 			this.pbxTimer.BackColor = System.Drawing.Color.WhiteSmoke;
-			this.pbxTimer.BackgroundImage = Garrario.HelpDesk.Issues.DefaultImages.IssueStartTimer;
+			this.pbxTimer.BackgroundImage = DefaultImages.IssueStartTimer;
 			this.pbxTimer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.pbxTimer.Dock = System.Windows.Forms.DockStyle.Left;
 			this.pbxTimer.Location = new System.Drawing.Point(301, 2);
