@@ -219,7 +219,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public Appearance DockAreaAppearance { get; set; }
 		public Control DockWithinContainer { get; set; }
 		public Type DockWithinContainerBaseType { get; set; }
-		public DefaultableBoolean AlwaysShowFullMenus { get; set; }
+		public bool AlwaysShowFullMenus { get; set; }
 		public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
 		public int DesignerFlags { get; set; }
 		public bool FlatMode { get; set; }
@@ -232,7 +232,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public DefaultableBoolean ShowMenuShadows { get; set; }
 		public bool ShowQuickCustomizeButton { get; set; }
 		public ToolbarStyle Style { get; set; }
-		public bool UseFlatMode { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
 		public bool UseLargeImagesOnToolbar { get; set; }
 
 		public void BeginInit() { initializing++; }
@@ -476,7 +476,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			else
 				item = new ToolStripMenuItem();
 			item.Tag = tool;
-			if (!(tool is PopupMenuTool) && !(tool is LabelTool) && !(tool is TextEditorToolBase))
+			if (!(tool is PopupMenuTool) && !(tool is TextEditorToolBase))
 				item.Click += delegate { ItemClicked(tool); };
 			item.MouseEnter += delegate { OnAfterToolActivate(tool); };
 			return item;
