@@ -20,6 +20,10 @@ namespace Garrario.HelpDesk.BusCommon.Layouts
         Organization,
         Resolution,
         Contact,
-        Sql
+        Sql,
+        /// <summary>
+        /// A field not yet given a category (FieldData's default).
+        /// </summary>
+        Undefined
     }
 }
