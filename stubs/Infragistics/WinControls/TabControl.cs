@@ -76,7 +76,8 @@ namespace Infragistics.Win.UltraWinTabControl
 		internal UltraTabControlBase control;
 		UltraTabPageControl tabPage;
 		bool visible = true;
-		Appearance appearance, activeAppearance, selectedAppearance, clientAreaAppearance;
+		AppearanceBase appearance, activeAppearance;
+		Appearance selectedAppearance, clientAreaAppearance;
 
 		public UltraTab() { page.Tag = this; }
 
@@ -138,8 +139,9 @@ namespace Infragistics.Win.UltraWinTabControl
 			control.MoveTab(this, index);
 		}
 
-		public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
-		public Appearance ActiveAppearance { get { return activeAppearance ?? (activeAppearance = new Appearance()); } set { activeAppearance = value; } }
+		// A tab's own appearances are AppearanceBase, so a shared appearance object can be swapped in.
+		public AppearanceBase Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
+		public AppearanceBase ActiveAppearance { get { return activeAppearance ?? (activeAppearance = new Appearance()); } set { activeAppearance = value; } }
 		public Appearance SelectedAppearance { get { return selectedAppearance ?? (selectedAppearance = new Appearance()); } set { selectedAppearance = value; } }
 
 		public Appearance ClientAreaAppearance

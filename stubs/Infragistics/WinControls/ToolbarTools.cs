@@ -160,6 +160,9 @@ namespace Infragistics.Win.UltraWinToolbars
 	public class InstanceProps : ToolPropsBase
 	{
 		internal InstanceProps(ToolBase owner) : base(owner) { }
+
+		// An instance's visibility is a DefaultableBoolean; only False hides it.
+		public new DefaultableBoolean Visible { get { return base.Visible ? DefaultableBoolean.Default : DefaultableBoolean.False; } set { base.Visible = value != DefaultableBoolean.False; } }
 	}
 
 	public abstract class ToolBase : KeyedSubObjectBase

@@ -528,7 +528,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					item.DisplayStyle = image != null && style != ToolDisplayStyle.TextOnlyAlways ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
 				item.ToolTipText = string.IsNullOrEmpty(shared.ToolTipText) ? caption.Replace("&", "") : shared.ToolTipText;
 				item.Enabled = shared.Enabled && instance.Enabled;
-				item.Visible = shared.Visible && instance.Visible;
+				item.Visible = shared.Visible && ((ToolPropsBase)instance).Visible;
 				if (instance.Width > 0 && !(item is ToolStripMenuItem)) { item.AutoSize = false; item.Width = instance.Width; }
 				if (item is ToolStripMenuItem && shared.Shortcut != Shortcut.None) ((ToolStripMenuItem)item).ShortcutKeys = (Keys)shared.Shortcut;
 				if (tool is StateButtonTool)

@@ -14,6 +14,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win.UltraWinTree
 {
 	public enum AllowAutoDragExpand { Default, OnCollapsedNodes }
+	public enum Scrollbar { Default, Show, ShowIfNeeded, Hide }
 	public enum AllowCellEdit { Default, Disabled, NoEdit, Full }
 	public enum NodeConnectorStyle { Default, None, Solid, Dotted }
 	public enum NodeDoubleClickAction { Default, None, ToggleExpansion }
@@ -129,7 +130,7 @@ namespace Infragistics.Win.UltraWinTree
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 	}
 
-	public class TreeNodesCollection : IEnumerable
+	public class TreeNodesCollection : IEnumerable<UltraTreeNode>
 	{
 		readonly UltraTree tree;
 		readonly UltraTreeNode parent;
@@ -297,7 +298,8 @@ namespace Infragistics.Win.UltraWinTree
 			node.UpdateImageTree();
 		}
 
-		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+		public IEnumerator<UltraTreeNode> GetEnumerator() { return list.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 	}
 
 	public class UltraTreeNode : KeyedSubObjectBase
@@ -501,6 +503,9 @@ namespace Infragistics.Win.UltraWinTree
 			images.ImageSize = new Size(16, 16);
 			HideSelection = false;
 		}
+
+		// Hide turns the tree's own scroll bars off; the other values leave them on.
+		public new Scrollbar Scrollable { get { return base.Scrollable ? Scrollbar.Default : Scrollbar.Hide; } set { base.Scrollable = value != Scrollbar.Hide; } }
 
 		public new event AfterNodeSelectEventHandler AfterSelect;
 		public new event BeforeNodeSelectEventHandler BeforeSelect;
