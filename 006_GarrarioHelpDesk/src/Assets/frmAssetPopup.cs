@@ -304,7 +304,7 @@ namespace Garrario.HelpDesk.Assets
 		/// All other constructors funnel into this one. They pass an empty name and zero IDs, which
 		/// leaves the asset unlinked to any customer or company.
 		/// </summary>
-		public frmAssetPopup(bool customizeLayout, string strPassedName, long lngPassedCustomerID, long lngPassedCompanyID) : base(LayoutCategory.UserLayout, customizeLayout)
+		public frmAssetPopup(bool customizeLayout, string strPassedName, long lngPassedCustomerID, long lngPassedCompanyID) : base(LayoutCategory.Asset, customizeLayout)
 		{
             // The designer controls must exist before the custom-field controls are loaded and
             // before ClientSize is read as the recommended size for the layout.

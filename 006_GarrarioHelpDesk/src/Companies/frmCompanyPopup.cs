@@ -111,7 +111,7 @@ namespace Garrario.HelpDesk.Companies {
         /// <param name="objForm">The form object of the calling form</param>
         /// <param name="customizeLayout">True if form is being used for layout customization, false if used for data entry purposes</param>
         public frmCompanyPopup(System.Windows.Forms.Form objForm, bool customizeLayout)
-            : base(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Organization, customizeLayout)
+            : base(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Company, customizeLayout)
         {
             //
             // Required for Windows Form Designer support

@@ -75,7 +75,7 @@ namespace Garrario.HelpDesk.Customers
 		}
 
 		public frmCustomerPopup(Form objForm, bool customizeLayout)
-			: base(BusCommon.Layouts.LayoutCategory.CustomerDetail, customizeLayout)
+			: base(BusCommon.Layouts.LayoutCategory.Customer, customizeLayout)
 		{
 
 			//This call is required by the Windows Form Designer.

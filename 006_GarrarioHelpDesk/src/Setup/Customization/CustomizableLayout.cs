@@ -545,7 +545,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 
 		#region "CustomizableLayout Constructors"
 
-		public CustomizableLayout() : this(LayoutCategory.IssueDetail, false) {}
+		public CustomizableLayout() : this(LayoutCategory.Issue, false) {}
 		public CustomizableLayout(LayoutCategory defaultLayoutCategory) : this(defaultLayoutCategory, false) {}
 		public CustomizableLayout(LayoutCategory defaultLayoutCategory, bool customizeLayout)
 		{

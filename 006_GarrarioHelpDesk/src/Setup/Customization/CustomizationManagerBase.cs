@@ -9,7 +9,6 @@ using Garrario.HelpDesk.BusCommon.Layouts;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.Misc.Internal;
 
 namespace Garrario.HelpDesk.Setup.Customization
 {
@@ -86,7 +85,7 @@ namespace Garrario.HelpDesk.Setup.Customization
 			this.toolManager.DesignerFlags = 1;
 			this.toolManager.DockAreaAppearance = new Infragistics.Win.LinkedAppearance(468594);
 			this.toolManager.DockWithinContainer = this;
-			this.toolManager.DockWithinContainerBaseType = typeof(Garrario.HelpDesk.Setup.Customization.MdiFreeFloatChildTemplate);
+			this.toolManager.DockWithinContainerBaseType = typeof(Garrario.HelpDesk.MdiFreeFloatChildTemplate);
 			this.toolManager.ShowFullMenusDelay = 500;
 			ultraToolbar1.DockedColumn = 0;
 			ultraToolbar1.DockedRow = 0;
@@ -127,7 +126,7 @@ namespace Garrario.HelpDesk.Setup.Customization
 			// buttonTool11
 			// 
 			buttonTool11.SharedProps.AllowMultipleInstances = false;
-			appearance12.Image = global::Garrario.HelpDesk.Setup.Customization.DefaultImages.FolderOpenFilled16x16;
+			appearance12.Image = global::Garrario.HelpDesk.DefaultImages.FolderOpenFilled16x16;
 			buttonTool11.SharedPropsInternal.AppearancesSmall.Appearance = appearance12;
 			buttonTool11.SharedPropsInternal.Caption = "Open";
 			buttonTool11.SharedProps.ShowInCustomizer = false;
@@ -135,14 +134,14 @@ namespace Garrario.HelpDesk.Setup.Customization
 			// buttonTool12
 			// 
 			buttonTool12.SharedProps.AllowMultipleInstances = false;
-			appearance3.Image = global::Garrario.HelpDesk.Setup.Customization.DefaultImages.Save;
+			appearance3.Image = global::Garrario.HelpDesk.DefaultImages.Save;
 			buttonTool12.SharedPropsInternal.AppearancesSmall.Appearance = appearance3;
 			buttonTool12.SharedPropsInternal.Caption = "Save";
             buttonTool12.SharedProps.Enabled = false;
             // 
             // buttonTool13
             // 
-            appearance13.Image = global::Garrario.HelpDesk.Setup.Customization.DefaultImages.Clear;
+            appearance13.Image = global::Garrario.HelpDesk.DefaultImages.Clear;
 			buttonTool13.SharedPropsInternal.AppearancesSmall.Appearance = appearance13;
 			buttonTool13.SharedPropsInternal.Caption = "Clear Fields From Layout";
             buttonTool13.SharedProps.Enabled = false;
@@ -155,13 +154,13 @@ namespace Garrario.HelpDesk.Setup.Customization
             // 
             // labelTool1
             // 
-            appearance1.Image = global::Garrario.HelpDesk.Setup.Customization.DefaultImages.Warning16x16;
+            appearance1.Image = global::Garrario.HelpDesk.DefaultImages.Warning16x16;
 			labelTool1.SharedPropsInternal.AppearancesSmall.Appearance = appearance1;
 			labelTool1.SharedPropsInternal.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 			// 
 			// buttonTool14
 			// 
-			appearance2.Image = global::Garrario.HelpDesk.Setup.Customization.DefaultImages.Refresh16x16;
+			appearance2.Image = global::Garrario.HelpDesk.DefaultImages.Refresh16x16;
 			buttonTool14.SharedPropsInternal.AppearancesSmall.Appearance = appearance2;
 			buttonTool14.SharedPropsInternal.Caption = "Restore";
 			buttonTool14.SharedProps.Enabled = false;
@@ -548,16 +547,16 @@ namespace Garrario.HelpDesk.Setup.Customization
             try {
                 ICustomizableLayout customisableLayout = null;
 
-                if( e.LayoutCategory == LayoutCategory.Assets ) {
+                if( e.LayoutCategory == LayoutCategory.Asset ) {
                     customisableLayout = new Garrario.HelpDesk.Assets.frmAssetPopup( true );
                 }
                 else if( e.LayoutCategory == LayoutCategory.Company ) {
                     customisableLayout = new Garrario.HelpDesk.Companies.frmCompanyPopup( true );
                 }
-                else if( e.LayoutCategory == LayoutCategory.Customers ) {
+                else if( e.LayoutCategory == LayoutCategory.Customer ) {
                     customisableLayout = new Garrario.HelpDesk.Customers.frmCustomerPopup( true );
                 }
-                else if( e.LayoutCategory == LayoutCategory.Issues ) {
+                else if( e.LayoutCategory == LayoutCategory.Issue ) {
                     customisableLayout = new Garrario.HelpDesk.Issues.IssueManagement( true );
                 }
                 else {

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
 using System.Resources;
-using Garrario.HelpDesk.BusinessLogic;
 
 namespace Garrario.HelpDesk.Setup.Customization
 {
