@@ -31,13 +31,17 @@ namespace Garrario.HelpDesk.BusCommon
         public enum WidgetType
         {
             Graph = 1,
-            Query = 2
+            Query = 2,
+            Gauge = 2
         }
         public enum GaugeType
         {
             Radial = 1,
             Digital = 2,
-            Linear = 3
+            Linear = 3,
+            RadialGauge = 1,
+            DigitalGauge = 2,
+            LinearGauge = 3
         }
         public enum QueryType
         {
