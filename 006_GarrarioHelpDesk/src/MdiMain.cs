@@ -4,29 +4,19 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Garrario.HelpDesk.BusCommon;
 
-using Garrario.HelpDeskBus.Applications;
 using Garrario.HelpDesk.Companies;
 using Garrario.HelpDesk.Customers;
-using Garrario.HelpDesk.Employees;
-using Garrario.HelpDesk.Export;
 using Garrario.HelpDesk.Issues;
-using Garrario.HelpDesk.IssueSchedules;
 using Garrario.HelpDesk.IssueTables;
 using Garrario.HelpDesk.KBase;
-using Garrario.HelpDesk.Knowledgebase;
 using Garrario.HelpDesk.Query;
 using Garrario.HelpDesk.Reports;
 using Garrario.HelpDesk.Samples;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Setup.Options;
-using Garrario.HelpDesk.Setup.Tables;
-using Garrario.HelpDesk.Setup.ToolBars;
-using Garrario.HelpDesk.Setup.CustomFields;
-using Garrario.HelpDesk.Setup.Options.InboundEmailServer;
 
 using Garrario.HelpDesk.Assets;
 using Garrario.HelpDesk.Contracts;
-using Garrario.HelpDesk.Products;
 
 using Garrario.HelpDesk.Tools.Email;
 using Garrario.HelpDeskBus.SendMail;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Resources;
-using Garrario.HelpDesk.MDIForms;
 using Garrario.HelpDesk.UIControls;
 
 namespace Garrario.HelpDesk.BridgeSearch

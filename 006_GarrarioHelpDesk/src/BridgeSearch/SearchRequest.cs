@@ -7,7 +7,6 @@ using dtSearch.Engine;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDeskBus.ErrorHandling;
-using ResourceManager = Garrario.HelpDeskBus.LabelManager.ResourceManager;
 using System.Collections.Specialized;
 using System.Data;
 using Garrario.HelpDeskBus.IndexManager;
@@ -30,7 +29,7 @@ namespace Garrario.HelpDesk.BridgeSearch
     /// MDI child search form that builds a dtSearch job from the typed request and the chosen
     /// options, keeps a local XML history of requests, and opens matches in a SearchResult window.
     /// </summary>
-    public class SearchRequest : BusCommon.MdiFreeFloatChildTemplate
+    public class SearchRequest : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
         #region Internal Variables
 

@@ -17,7 +17,7 @@ namespace Garrario.HelpDesk.DashBoard
     /// <summary>
     /// Defines the dashboard layout and previews how it looks to the users.
     /// </summary>
-    public class DashboardDesigner : Garrario.HelpDesk.UIControls.DashboardBaseForm
+    public class DashboardDesigner : Garrario.HelpDesk.DashBoard.DashboardBaseForm
     {
         #region "Variable Declaration"
 

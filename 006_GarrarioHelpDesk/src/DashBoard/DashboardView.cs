@@ -9,7 +9,6 @@ using Garrario.HelpDeskBus.CommonTools;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDeskBus.Widget;
 using Garrario.HelpDeskBus.Dashboard;
 using Garrario.HelpDesk.DashBoard;
 using Garrario.HelpDesk.UserControls;
@@ -350,7 +349,7 @@ namespace Garrario.HelpDesk.DashBoard
                 tlpWidgetPanel.RowStyles.Clear();
 
                 for (int c = 0; c < tlpWidgetPanel.ColumnCount; c++)
-                    tlpWidgetPanel.ColumnStyles.Add(new ColumnStyle());
+                    tlpWidgetPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 
                 for (int i = 0; i < iRows; i++)
                 {

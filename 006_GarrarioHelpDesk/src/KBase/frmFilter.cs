@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Garrario.KSResourceManager;
 using Garrario.HelpDeskBus.NorriNo;
 
 namespace Garrario.HelpDesk.KBase

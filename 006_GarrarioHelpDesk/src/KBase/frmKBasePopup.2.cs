@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDeskBus.NorriNo;
-using Garrario.HelpDeskBus.KSReports;
-using Garrario.HelpDeskBus.KSSecurity;
-using Garrario.HelpDeskBus.KSDashboard;
-using Garrario.HelpDeskBus.KSCustomFields;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 

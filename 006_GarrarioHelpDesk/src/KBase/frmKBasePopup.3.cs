@@ -6,16 +6,9 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Garrario.HelpDesk.UIControls;
 
-using Garrario.HelpDesk.DAL.Common;
 using Garrario.HelpDesk.UserControls;
-using Garrario.HelpDesk.Generic.UserControls;
-using Garrario.HelpDesk.Constants;
-using Garrario.HelpDesk.Forms;
 using Garrario.HelpDeskBus.NorriNo;
-using Garrario.HelpDeskBus.KSMessageBoard;
-using Garrario.HelpDesk.UI.SpellChek;
 using Garrario.HelpDeskBus;
-using Garrario.HelpDesk.Search.KnowledgeBaseSearch.Indexer;
 
 
 namespace Garrario.HelpDesk.KBase

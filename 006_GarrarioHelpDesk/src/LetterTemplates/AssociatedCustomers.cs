@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Infragistics.Win.UltraWinEditors;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.Library;
 using Garrario.HelpDeskBus.Issues;
 
 using Infragistics.Win.UltraWinGrid;
@@ -13,7 +12,7 @@ using Infragistics.Win;
 
 namespace Garrario.HelpDesk.LetterTemplates
 {
-	public class AssociatedCustomers : Garrario.HelpDesk.Library.MdiFreeFloatChildTemplate
+	public class AssociatedCustomers : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
         private int intNoOfColumns = 0;
         private int intQueryID;
@@ -131,10 +130,10 @@ namespace Garrario.HelpDesk.LetterTemplates
             try
             {
                 //Declare Appearances
-                Appearance appGridHeader = new Infragistics.Win.Appearance();
-                Appearance appSelectedRow = new Infragistics.Win.Appearance();
-                Appearance appRow = new Infragistics.Win.Appearance();
-                Appearance appGridLook = new Infragistics.Win.Appearance();
+                Infragistics.Win.Appearance appGridHeader = new Infragistics.Win.Appearance();
+                Infragistics.Win.Appearance appSelectedRow = new Infragistics.Win.Appearance();
+                Infragistics.Win.Appearance appRow = new Infragistics.Win.Appearance();
+                Infragistics.Win.Appearance appGridLook = new Infragistics.Win.Appearance();
 
                 grdAssociatedCustomers.BeginInit();
                 grdAssociatedCustomers.DisplayLayout.Appearance = appGridLook;

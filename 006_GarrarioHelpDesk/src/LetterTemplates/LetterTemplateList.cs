@@ -351,7 +351,7 @@ namespace Garrario.HelpDesk.LetterTemplates
             grdTemplates.DisplayLayout.Bands[0].Columns["LT_TEMPLATE_ID"].Hidden = true;
             // The URL style makes the "Generate Letter" text look like a link. The click itself is
             // handled in BeforeCellActivate.
-            grdTemplates.DisplayLayout.Bands[0].Columns["GENERATE_LETTER"].Style = ColumnStyle.URL;
+            grdTemplates.DisplayLayout.Bands[0].Columns["GENERATE_LETTER"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
             FormatDataGrid(arrGridColumns, FORM_NAME);
             grdTemplates.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
 

@@ -7,7 +7,6 @@ using System.Xml;
 
 using Garrario.HelpDeskBus.Issues;
 using Garrario.HelpDeskBus.Security;
-using Garrario.HelpDeskBus.CommonTasks.Template;
 using Garrario.HelpDeskBus.ErrorHandling;
 
 using Infragistics.Win;
@@ -140,7 +139,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                         grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                         grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].Value = "";
                         grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].ValueList = LoadTableFields();
-                        grdMapping.DisplayLayout.Bands[0].Columns["Table Fields"].ButtonDisplayStyle = ButtonDisplayStyle.Always;
+                        grdMapping.DisplayLayout.Bands[0].Columns["Table Fields"].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                         grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Value = "";
                         // Changing the table invalidates any related field, so the related value
                         // and its list are both cleared.
@@ -171,7 +170,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                         grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                         grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Value = "";
                         grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].ValueList = LoadReferenceFields();
-                        grdMapping.DisplayLayout.Bands[0].Columns["Related Fields"].ButtonDisplayStyle = ButtonDisplayStyle.Always;
+                        grdMapping.DisplayLayout.Bands[0].Columns["Related Fields"].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                     }
                     else if (valReferenceFields.ValueListItems.Count == 0)
                     {
@@ -386,7 +385,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 grdMapping.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
                 grdMapping.DisplayLayout.Bands[0].Columns["Tables"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                 grdMapping.DisplayLayout.Bands[0].Columns["Tables"].ValueList = LoadTables();
-                grdMapping.DisplayLayout.Bands[0].Columns["Tables"].ButtonDisplayStyle = ButtonDisplayStyle.Always;
+                grdMapping.DisplayLayout.Bands[0].Columns["Tables"].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                 grdMapping.DisplayLayout.Bands[0].Columns["Default Value"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
                 // Locks every Default Value box. LoadMappingDetails below may re-enable some
                 // through the CellListSelect calls it makes.

@@ -13,7 +13,7 @@ namespace Garrario.HelpDesk.MessageBoard
 	/// <summary>
 	/// Form for adding and editing Messages.
 	/// </summary>
-	public class AddEditMessage : Garrario.HelpDesk.Template.MdiFreeFloatChildTemplate
+	public class AddEditMessage : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		#region DECLARATIONS
 		private System.ComponentModel.Container components = null;		// Required designer variable.

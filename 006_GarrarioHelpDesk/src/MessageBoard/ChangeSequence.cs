@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using Garrario.Constants;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.MessageBoard;
 using Garrario.Common.DateEngine;

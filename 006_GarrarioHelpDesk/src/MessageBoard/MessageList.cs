@@ -5,7 +5,6 @@ using Garrario.Common.DateEngine;
 using Garrario.HelpDesk;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.BusinessLogic;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.MessageBoard;
 using System;

@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using Garrario.Common.NativeData;
 using Garrario.Common.DateEngine;
-using Garrario.HelpDesk.Base;
 
 
 

@@ -1,4 +1,3 @@
-using Garrario.Common.UIControls;
 using Garrario.HelpDesk.Common;
 
 namespace Garrario.HelpDesk.Security

@@ -5,13 +5,12 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Garrario.HelpDesk.BusCommon.Layouts;
-using Garrario.Common.UIControls;
 using Garrario.HelpDeskBus.Security;
 using Garrario.HelpDesk.Common;
 
 namespace Garrario.HelpDesk.Security
 {
-    public partial class Groups : HelpDesk.UIControls.MdiFreeFloatChildTemplate
+    public partial class Groups : Garrario.HelpDesk.MdiFreeFloatChildTemplate
     {
         #region vars
         private int intGroupID = 0;

@@ -3,18 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using DateEngine;
 using Infragistics.Win.UltraWinGrid;
-using Garrario.HelpDesk.CommonTools.ComboBoxItems;
-using Garrario.HelpDesk.DefaultFields;
-using Garrario.HelpDesk.GridTools;
-using Garrario.HelpDesk.BusinessObjects;
-using Garrario.HelpDesk.KSConstants;
-using Garrario.HelpDesk.Validation;
-using Garrario.HelpDesk.Privilege;
-using Garrario.HelpDesk.ApplicationMessages;
-using KSNativeData;
-using Garrario.HelpDesk.Security.GuaranteedPrivilege;
 using Garrario.HelpDesk.UIControls;
 
 

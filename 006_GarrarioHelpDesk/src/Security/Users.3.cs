@@ -3,9 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using KSDataObjects;
-using KSDateEngine;
-using LabelUtils = Garrario.HelpDesk.Common.LabelUtils;
 using CommonUtils = Garrario.HelpDesk.Common.CommonUtils;
 using LorvaTro = Garrario.HelpDeskBus.ErrorHandling.LorvaTro;
 using HDSecurity = Garrario.HelpDesk.Security;
@@ -13,7 +10,6 @@ using HDCommon = Garrario.HelpDesk.Common;
 using HDOptions = Garrario.HelpDesk.BusCommon;
 using HDQueryManager = Garrario.HelpDesk.QueryManager;
 using HDBusSecurity = Garrario.HelpDeskBus.Security;
-using Garrario.HelpDesk.DDScreens;
 
 namespace Garrario.HelpDesk.Security
 {

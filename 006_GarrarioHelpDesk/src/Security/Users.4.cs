@@ -5,7 +5,6 @@ using System.Runtime.Remoting;
 using System.Collections;
 using System.Windows.Forms;
 using System.Security.Principal;
-using Garrario.HelpDeskUtility;
 using Garrario.HelpDeskBus;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.Security;

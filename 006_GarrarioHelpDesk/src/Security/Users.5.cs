@@ -7,28 +7,16 @@ namespace Garrario.HelpDesk.Security
 
 	using Garrario.HelpDesk.UIControls;
 	using Garrario.HelpDeskBus;
-	using Garrario.HelpDeskBus.CreateObject;
-	using Garrario.HelpDeskBus.Database;
-	using Garrario.HelpDeskBus.Image;
 	using Garrario.HelpDeskBus.ErrorHandling;
-	using Garrario.HelpDeskBus.Const;
 
-	using Garrario.HelpDeskBus.UserOptionsAndSecurity;
-	using Garrario.HelpDeskBus.Settings;
-	using Garrario.HelpDeskBus.LoginDialog;
-	using Garrario.HelpDeskBus.Forms;
-	using Garrario.HelpDeskBus.Skin;
 
-	using Garrario.CommonUserControls;
 
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win.UltraWinTree;
 	using Infragistics.Win.UltraWinToolbars;
 	using Infragistics.Win.Misc;
-	using Garrario.KBase;
 
 	using Infragistics.Win;
-	using Garrario.HelpDeskBus.Report;
 
 	#endregion
 

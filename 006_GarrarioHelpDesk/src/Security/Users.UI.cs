@@ -6,13 +6,9 @@ using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Garrario.LeadingEdge.CommonTools;
 using Garrario.Common.NativeData;
-using Garrario.HelpDeskBus.UserSecurity;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDesk.Common;
-using KNDC = Garrario.HelpDesk.Common.KNDataConversions;
-using CN = Garrario.HelpDeskBus.Datasets.ConstantNames;
 
 namespace Garrario.HelpDesk.Security
 {

@@ -4,18 +4,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Microsoft.Win32;
-using Garrario.FormFrameWork;
-using Garrario.Common.FormDifinition;
-using Garrario.Utility.IO;
 using Garrario.Common.NativeData;
 using Garrario.Common.DateEngine;
-using Garrario.Common.StringParse;
-using Garrario.HelpDeskBus.Common;
 using Garrario.HelpDeskBus.Security;
 
 namespace Garrario.HelpDesk.Security
 {
-	public partial class Users : Garrario.HelpDesk.UIControls.MdiFreeFloatChildTemplate
+	public partial class Users : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		private Infragistics.Win.UltraWinTabControl.UltraTabControl ultraTabUserControl;
 		private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;

@@ -570,7 +570,7 @@ namespace Garrario.HelpDesk.Tools
 		/// </summary>
 		private void AddContextMenu()
 		{
-			LetterTemplates IassetHelper = new LetterTemplates();
+			Garrario.HelpDeskBus.Issues.LetterTemplates IassetHelper = new Garrario.HelpDeskBus.Issues.LetterTemplates();
 			ContextMenuStrip mnuFieldName = new ContextMenuStrip();
 			// The menu lists the column names of the ISSUES table, one item per row.
 			var issueTemplateWords = IassetHelper.GetTableFields("ISSUES");

@@ -6,13 +6,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.Application;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Infragistics.UltraGauge.Resources;
 using Infragistics.Win.UltraWinGauge;
 using Garrario.HelpDeskBus.Dashboard;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDeskBus.Business;
 
 namespace Garrario.HelpDesk.UserControls
 {

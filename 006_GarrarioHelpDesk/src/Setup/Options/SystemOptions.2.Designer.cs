@@ -1,6 +1,6 @@
 namespace Garrario.HelpDesk.Setup.Options
 {
-	partial class SystemOptions : Garrario.BusWin.MdiDialogBoxChildTemplate
+	partial class SystemOptions : Garrario.HelpDesk.MdiDialogBoxChildTemplate
 	{
 		private void InitializeComponentPart5()
 		{

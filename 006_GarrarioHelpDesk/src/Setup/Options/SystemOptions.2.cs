@@ -10,14 +10,8 @@ using Garrario.HelpDesk.UIControls;
 using CryptTools = Garrario.Common.Utilities.CryptTools;
 using ErrorCodes = Garrario.HelpDeskBus.ErrorHandling.LorvaTro;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDeskBus.Data;
-using Garrario.HelpDesk.BAC;
-using Garrario.HelpDesk.AD;
 using Garrario.HelpDeskBus.SendMail;
 using Garrario.HelpDeskBus.InboundMail;
-using Garrario.HelpDesk.DBUpdate;
-using Garrario.HelpDeskBus.Data.WebServices;
-using Garrario.HelpDesk.CIDiscovery.Setup.Options;
 using Garrario.HelpDeskBus.Audit;
 using Garrario.HelpDeskBus.NorriNo;
 

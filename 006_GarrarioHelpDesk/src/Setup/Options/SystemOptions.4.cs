@@ -9,7 +9,7 @@ using Garrario.HelpDesk.BusCommon;
 
 namespace Garrario.HelpDesk.Setup.Options
 {
-	public partial class SystemOptions : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public partial class SystemOptions : Garrario.HelpDesk.MdiDialogBoxChildTemplate
 	{
 		private void btnRowUp_Click(object sender, System.EventArgs e)
 		{		

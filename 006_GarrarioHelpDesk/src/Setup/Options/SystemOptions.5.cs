@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using Broadsword.Controls;
 
 
-using Garrario.Assets;
-using Garrario.Software;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -20,17 +17,8 @@ using Infragistics.Win.UltraWinTabControl;
 
 using Garrario.HelpDesk;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.Hardware;
 using Garrario.HelpDesk.Issues;
-using Garrario.HelpDesk.Requests;
-using Garrario.HelpDesk.Library;
-using Garrario.HelpDesk.NativeData;
-using Garrario.HelpDesk.Forms;
-using Garrario.HelpDesk.EmailMonitor; 
-using Garrario.HelpDesk.CIDiscovery.Options;
-using Garrario.HelpDesk.CIDiscovery.Setup.Options;
 
-using Garrario.KSQueryModel;
 
 using System.Drawing.Drawing2D;
 

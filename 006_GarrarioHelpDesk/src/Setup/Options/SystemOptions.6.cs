@@ -4,46 +4,19 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
-using KSNativeData.Area;
-using KSDataObjects.Database;
-using HelpDeskData.Area;
 
-using Garrario.HelpDesk.Controls;
-using HelpDeskApplicationServices.Area;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using System.Data.SqlClient;
 
 using System.Windows.Forms;
 
-using KSBusCommon.Common;
-using KSNativeData.Numeric;
-using KSHDCommonTools;
-using KSNativeData.String;
-using KSHDDataManager;
-using Garrario.HelpDesk.Dialog;
-using HelpDeskApplicationServices;
-using KSReports;
-using Garrario.HelpDesk.DataImport;
-using Garrario.HelpDesk.Workstation;
 using Garrario.HelpDesk.Reports;
-using Garrario.HelpDesk.SupportUtilities.Diagnostics;
-using Garrario.HelpDesk.Projects;
-using KSMessageBoard.Components;
-using KSMessageBoard;
-using KSWorkstationMisc;
-using KSQueryModel;
-using KSQueryModel.Query;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinListView;
-using KSQueryModelUI;
-using KSHDDashboard;
-using KSQueryManager;
-using KSCompany;
-using HelpDeskApplicationServices.Components;
 
 namespace Garrario.HelpDesk.Setup.Options
 {

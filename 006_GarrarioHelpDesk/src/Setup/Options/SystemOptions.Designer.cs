@@ -4,16 +4,6 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using Garrario.AppLib.Security;
-using Garrario.AppLib.UI.AltFormatting.UltraWinGrid;
-using Garrario.AppLib.UI.AltFormatting.Utilites;
-using Garrario.AppLib.UI.BaseForms;
-using Garrario.HelpDesk.BusinessLogic;
-using Garrario.HelpDesk.BusinessLogic.Administration;
-using Garrario.HelpDesk.BusinessLogic.Audit;
-using Garrario.HelpDesk.BusinessLogic.Assets.FolderMapping;
-using Garrario.HelpDesk.BusinessLogic.Assets.HardwareObjects;
-using Garrario.HelpDesk.BusinessLogic.Assets.SoftwareObjects;
 
 namespace Garrario.HelpDesk.Setup.Options
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using Garrario.HelpDesk.Controls;
-using Garrario.HelpDesk.Controls.Utilities;
 using Garrario.HelpDesk.QueryManager;
 using Garrario.HelpDesk.Security;
 using ErrorHandling = Garrario.HelpDeskBus.ErrorHandling;

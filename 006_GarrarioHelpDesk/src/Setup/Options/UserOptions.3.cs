@@ -15,7 +15,7 @@ using Garrario.Common.Utilities.CryptTools;
 
 namespace Garrario.HelpDesk.Setup.Options
 {
-    public partial class UserOptions : Garrario.HelpDesk.Common.MdiDialogBoxChildTemplate
+    public partial class UserOptions : Garrario.HelpDesk.MdiDialogBoxChildTemplate
     {
         public delegate void StatusBarCallback();
 

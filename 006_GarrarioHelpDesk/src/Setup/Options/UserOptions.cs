@@ -7,11 +7,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
-using Garrario.HelpDesk.SystemDefinition;
-using Garrario.HelpDesk.StockDashboard;
-using Garrario.HelpDesk.StockIssue;
-using Garrario.HelpDesk.QueryModel.QueryManager;
-using Garrario.HelpDesk.QueryModel.QueryResults;
 
 namespace Garrario.HelpDesk.Setup.Options
 {

@@ -13,7 +13,7 @@ using Infragistics.Win;
 
 namespace Garrario.HelpDesk.Tools.Email
 {
-	public class AddEditTemplate : Garrario.HelpDesk.Tools.MdiFreeFloatChildTemplate
+	public class AddEditTemplate : Garrario.HelpDesk.MdiFreeFloatChildTemplate
 	{
 		const string cnstMODULE_NAME	= "SendMail";
 		private System.ComponentModel.IContainer components;

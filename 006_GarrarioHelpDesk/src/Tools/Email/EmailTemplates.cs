@@ -10,7 +10,7 @@ namespace Garrario.HelpDesk.Tools.Email
 	/// <summary>
 	/// Summary description for EmailTemplates.
 	/// </summary>
-	public class EmailTemplates : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public class EmailTemplates : Garrario.HelpDesk.MdiDialogBoxChildTemplate
 	{
 		private const string cnstMODULE_NAME = "SendMail";
 
