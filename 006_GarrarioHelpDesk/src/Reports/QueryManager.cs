@@ -93,9 +93,9 @@ namespace Garrario.HelpDesk.Reports
             ultTreeQueries.Nodes.Add("PublicRoot", "Public");
             ultTreeQueries.Nodes.Add("PrivateRoot", "Private");
             QueryRetriever retriever = new QueryRetriever(this.objDbClient);
-            List<Query> queries = retriever.RetrieveWorkstationQueries();
+            List<Garrario.HelpDeskBus.QueryModel.Query> queries = retriever.RetrieveWorkstationQueries();
 
-            foreach (Query query in queries)
+            foreach (Garrario.HelpDeskBus.QueryModel.Query query in queries)
             {
                 // An OwnerID of -999 marks a shared query; queries owned by other users are
                 // skipped and never shown.
@@ -246,7 +246,7 @@ namespace Garrario.HelpDesk.Reports
                     {
                         // The AfterSelect handler is only wired for computer queries, and it
                         // guarantees that this node is a QueryNode.
-                        Query q = ((QueryNode)(ultTreeQueries.SelectedNodes[0])).ContainedQuery;
+                        Garrario.HelpDeskBus.QueryModel.Query q = ((QueryNode)(ultTreeQueries.SelectedNodes[0])).ContainedQuery;
                         // The saved column list is replaced with just the primary column, so only
                         // IDs come back; this changes the Query object held by the node.
                         q.Select.Clear();
@@ -305,14 +305,14 @@ namespace Garrario.HelpDesk.Reports
         /// </summary>
         private class QueryNode : UltraTreeNode
         {
-            private Query containedQuery;
+            private Garrario.HelpDeskBus.QueryModel.Query containedQuery;
 
-            public Query ContainedQuery
+            public Garrario.HelpDeskBus.QueryModel.Query ContainedQuery
             {
                 get { return containedQuery; }
             }
 
-            public QueryNode(string key, string text, Query query)
+            public QueryNode(string key, string text, Garrario.HelpDeskBus.QueryModel.Query query)
                 : base(key, text)
             {
                 this.containedQuery = query;

@@ -9,7 +9,6 @@ using Infragistics.Win;
 using DataDynamics.ActiveReports.Viewer;
 using Garrario.HelpDesk;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.EventManager;
 using Garrario.HelpDeskBus.Reports;
 using Garrario.HelpDeskBus.QueryModel;
 using Garrario.HelpDesk.BusCommon;
@@ -390,8 +389,12 @@ namespace Garrario.HelpDesk.Reports
 					components.Dispose();
 				}
 			}
-			((DataDynamics.ActiveReports.ActiveReport3)objRpt).Document.Dispose();
-			((DataDynamics.ActiveReports.ActiveReport3)objRpt).Dispose();
+			// objRpt stays null when no report could be made.
+			if (objRpt != null)
+			{
+				((DataDynamics.ActiveReports.ActiveReport3)objRpt).Document.Dispose();
+				((DataDynamics.ActiveReports.ActiveReport3)objRpt).Dispose();
+			}
 			objRpt = null;
 			rptViewerDept.Document.Dispose();
 			rptViewerDept.Dispose();

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using KSNativeData;
 using System.Data;
 using System.Configuration;
 using Garrario.HelpDeskBus.ErrorHandling;
@@ -51,7 +50,7 @@ namespace Garrario.HelpDesk.Reports
 
 		#region member variables
 		string formTitle;
-		Issues objIssues=null;
+		Garrario.HelpDeskBus.Reports.Issues objIssues=null;
 		#endregion member variables
 
 		/// <summary>
@@ -1109,7 +1108,7 @@ namespace Garrario.HelpDesk.Reports
 				string Dbtype = ConfigurationManager.AppSettings["DbType"];
 				// objIssues is created here, so btnOK_Click depends on Load having run first. If
 				// Load throws before this line, objIssues stays null.
-				objIssues = new Issues(connRead, Dbtype);
+				objIssues = new Garrario.HelpDeskBus.Reports.Issues(connRead, Dbtype);
 				
 				// The stored date range is cleared on each load, so a cancelled dialog does not
 				// leave the previous range in place.

@@ -51,8 +51,8 @@ namespace Garrario.HelpDesk.Reports
 		DataTable dtCompany;
 		DataTable dtCustCompany;
 
-		Assets objAssets;
-		Issues objIssues;
+		Garrario.HelpDeskBus.Reports.Assets objAssets;
+		Garrario.HelpDeskBus.Reports.Issues objIssues;
 		Products objProducts;
 		MasterTable objMasterTable;
 
@@ -435,7 +435,7 @@ namespace Garrario.HelpDesk.Reports
 						GetStaticLabelText("REPORTS"),
 						GetDBLabelText("MSG_REPORT_WARNING_THRESHOLD1") + " " + dtResults.Rows.Count.ToString() + " " +
 						GetDBLabelText("MSG_REPORT_WARNING_THRESHOLD2"),
-						MessageBoxButtons.OKCancel, false) == (int) DialogResult.OK))
+						MessageBoxButtons.OKCancel, false) == DialogResult.OK))
 					{						
 						this.DialogResult = DialogResult.OK;
 					}
@@ -523,8 +523,8 @@ namespace Garrario.HelpDesk.Reports
                 strConnectionString = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
                 strDbType = System.Configuration.ConfigurationManager.AppSettings["DbType"];
 
-                objAssets = new Assets(strConnectionString, strDbType);
-                objIssues = new Issues(strConnectionString, strDbType); 
+                objAssets = new Garrario.HelpDeskBus.Reports.Assets(strConnectionString, strDbType);
+                objIssues = new Garrario.HelpDeskBus.Reports.Issues(strConnectionString, strDbType); 
                 objProducts = new Products(strConnectionString, strDbType);
                 objMasterTable = new MasterTable(strConnectionString, strDbType);
                 

@@ -190,7 +190,7 @@ namespace Garrario.HelpDesk.Reports
             strConnectionString = ConfigurationManager.AppSettings["ConnectionString"];
             strDbType = ConfigurationManager.AppSettings["DbType"];
 
-            objIssues = new Issues(strConnectionString, strDbType);
+            objIssues = new Garrario.HelpDeskBus.Reports.Issues(strConnectionString, strDbType);
 
             // Starts as None so closing the form any way other than an accepted OK is not read as
             // OK.
@@ -341,7 +341,7 @@ namespace Garrario.HelpDesk.Reports
         private string strConnectionString;
         private string strDbType;
 
-        private Issues objIssues;
+        private Garrario.HelpDeskBus.Reports.Issues objIssues;
 
         private KSButton btnCancel;
         private KSButton btnOK;

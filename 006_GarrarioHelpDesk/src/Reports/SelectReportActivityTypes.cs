@@ -11,12 +11,9 @@ namespace Garrario.HelpDesk.Reports {
     using Microsoft.Win32;
     using System.Diagnostics;
     using UIControls = Garrario.HelpDesk.UIControls;
-    using DataSyncUI = Garrario.HelpDesk.DataSync.UI;
     using Infragistics.Win.UltraWinSchedule;
-    using Garrario.HelpDeskBus.Common;
     using Garrario.HelpDeskBus.ErrorHandling;
     using Garrario.HelpDeskBus.Reports;
-    using HDCommonTools = Garrario.HelpDesk.CommonTools;
 
     public class SelectReportActivityTypes : Garrario.HelpDesk.MdiDialogBoxChildTemplate {
         private System.ComponentModel.Container components;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.BusConstants;
 using System.Data;
-using Garrario.HelpDeskBus.DBUtilApp;
 namespace Garrario.HelpDesk.Reports
 {
 	/// <summary>

@@ -50,8 +50,8 @@ namespace Garrario.HelpDesk.Reports
 		private string strDbType;
 		private DataTable dtAssetType;
 		private DateParser objDateParser;
-		private Issues objIssues;
-		private Assets objAssets;
+		private Garrario.HelpDeskBus.Reports.Issues objIssues;
+		private Garrario.HelpDeskBus.Reports.Assets objAssets;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -270,8 +270,8 @@ namespace Garrario.HelpDesk.Reports
 				strDbType = ConfigurationManager.AppSettings["DbType"];
 			
 				///Create an object of DAL class
-				objAssets = new Assets(strConnectionString, strDbType);
-				objIssues = new Issues(strConnectionString, strDbType);
+				objAssets = new Garrario.HelpDeskBus.Reports.Assets(strConnectionString, strDbType);
+				objIssues = new Garrario.HelpDeskBus.Reports.Issues(strConnectionString, strDbType);
 
 				// Status and StatusCount are static and reset on each load, because the status
 				// check boxes append to Status and count up from these starting values.

@@ -7,7 +7,6 @@ using System.Configuration;
 using System.Text.RegularExpressions;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.Connection;
 using Garrario.HelpDeskBus.Reports;
 using Garrario.HelpDeskBus.ErrorHandling;
 
@@ -25,7 +24,7 @@ namespace Garrario.HelpDesk.Reports
 
         int WindowType = 0; //1=Category, 2=User
         string Type = ""; //"Category" or "User"
-        Issues objIssues;
+        Garrario.HelpDeskBus.Reports.Issues objIssues;
 
 	    #endregion
 
@@ -918,7 +917,7 @@ namespace Garrario.HelpDesk.Reports
 
                 string strConn = ConfigurationManager.AppSettings["ConnectionString"];
                 string strDbType = ConfigurationManager.AppSettings["DbType"];
-                objIssues = new Issues(strConn, strDbType);
+                objIssues = new Garrario.HelpDeskBus.Reports.Issues(strConn, strDbType);
 
                 // Binding uses the Key and Value property names of KeyValuePair, which matches the
                 // items added below.

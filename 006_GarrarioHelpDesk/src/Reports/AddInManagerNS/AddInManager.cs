@@ -27,9 +27,9 @@ namespace Garrario.HelpDesk.Reports.AddInManagerNS
 			if ( !Directory.Exists(startupPath + @"\Settings") )
 				Directory.CreateDirectory(startupPath + @"\Settings");
 
-			if ( File.Exists(startupPath + @"\Settings\Addins.xml") )
+			if ( File.Exists(startupPath + @"\Settings\AddIns.xml") )
 			{
-				myData.ReadXml(startupPath + @"\Settings\Addins.xml");
+				myData.ReadXml(startupPath + @"\Settings\AddIns.xml");
 				DataTable addIns = myData.Tables["AddIns"];
 				addIns.Locale = CultureInfo.InvariantCulture;
 				DataView dv = new DataView(myData.Tables["AddIns"]);
