@@ -4,8 +4,6 @@ using Microsoft.Win32;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using System.Data;
-using Garrario.HelpDesk.ConfigLoader;
-using Garrario.HelpDesk.Utility;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Issues;
@@ -402,7 +400,7 @@ namespace Garrario.HelpDesk.Query
 			// separator shown can differ from a slash.
 			this.lblDateCreated.Text = System.DateTime.Now.ToString("MM/dd/yyyy");
 			this.lblLastUpdated.Text = System.DateTime.Now.ToString("MM/dd/yyyy");
-		    this.gsQueryTitle = "";
+		    gsQueryTitle = "";
 
 		    AdHocQuery qry = new AdHocQuery();
 		    // A new query starts with an empty table created by AdHocQuery, so later Selects on
