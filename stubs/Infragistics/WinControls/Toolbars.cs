@@ -304,12 +304,16 @@ namespace Infragistics.Win.UltraWinToolbars
 		public void ShowPopup(string key) { ShowPopup(key, null); }
 
 		// Shows the root menu of this key at the mouse pointer.
-		public void ShowPopup(string key, Control owner)
+		public void ShowPopup(string key, Control owner) { ShowPopup(key, owner, Cursor.Position); }
+
+		public void ShowPopup(string key, Point screenLocation) { ShowPopup(key, null, screenLocation); }
+
+		void ShowPopup(string key, Control owner, Point screenLocation)
 		{
 			ContextMenuStrip menu = new ContextMenuStrip();
 			if (!FillPopup(menu, Tools.Find(key) as PopupMenuTool, owner)) { menu.Dispose(); return; }
 			menu.Closed += delegate { OnCloseup(menu.Tag as ToolBase); };
-			menu.Show(Cursor.Position);
+			menu.Show(screenLocation);
 		}
 
 		internal void OnToolClick(ToolBase tool)

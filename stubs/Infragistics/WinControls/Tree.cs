@@ -559,6 +559,10 @@ namespace Infragistics.Win.UltraWinTree
 		public Color NodeConnectorColor { get; set; }
 		public NodeConnectorStyle NodeConnectorStyle { get { return ShowLines ? NodeConnectorStyle.Default : NodeConnectorStyle.None; } set { ShowLines = value != NodeConnectorStyle.None; } }
 		public ScrollBounds ScrollBounds { get; set; }
+		public Infragistics.Win.UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; }
+		// Dragging over a collapsed node or the tree's edge: the TreeView does neither, so these are only held.
+		public int AutoDragExpandDelay { get; set; }
+		public bool AllowAutoDragScrolling { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
 		public Size LeftImagesSize { get { return images.ImageSize; } set { images.ImageSize = value; } }
 
