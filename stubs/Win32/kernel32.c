@@ -9,10 +9,18 @@
 
 typedef struct { char **lines; int count; } ini_t;
 
+/* The file's path with Windows backslashes as slashes, as Windows takes either. */
+static const char *unix_path(const char *path, char *out, int size)
+{
+	snprintf(out, size, "%s", path);
+	for (char *c = out; *c; c++) if (*c == '\\') *c = '/';
+	return out;
+}
+
 static void ini_read(const char *path, ini_t *ini)
 {
-	char buf[4096];
-	FILE *f = fopen(path, "r");
+	char buf[4096], name[4096];
+	FILE *f = fopen(unix_path(path, name, sizeof name), "r");
 	ini->lines = NULL; ini->count = 0;
 	if (!f) return;
 	while (fgets(buf, sizeof buf, f)) {
@@ -131,7 +139,7 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 	/* a new key goes after the last line of its section that is not blank */
 	insert = end - 1;
 	while (insert > start && ini.lines[insert][0] == 0) insert--;
-	f = fopen(path, "w");
+	f = fopen(unix_path(path, name, sizeof name), "w");
 	if (!f) { ini_free(&ini); return 0; }
 	for (int i = 0; i < ini.count; i++) {
 		if (start >= 0 && !key && i >= start && i < end) continue;
