@@ -252,6 +252,12 @@ namespace Garrario.HelpDeskBus.IssueTables
 			objBusCommon.ExecuteSql("DELETE FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID + " AND LC_LOCATION_ID = " + lngLocationID);
 		}
 
+		// Marks one location as the company's default and clears the mark on its others (0: none)
+		public void SetDefaultLocation(long lngCompanyID, long lngLocationID)
+		{
+			new Garrario.Common.NativeData.DbClient().ExecuteSql("UPDATE LOCATIONS SET LC_DEFAULT_LOCATION = CASE WHEN LC_LOCATION_ID = @p1 THEN 1 ELSE 0 END WHERE LC_COMPANY_ID = @p0", lngCompanyID, lngLocationID);
+		}
+
 		public void DeleteAllCompanyLocations(long lngCompanyID)
 		{
 			objBusCommon.ExecuteSql("DELETE FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID);
