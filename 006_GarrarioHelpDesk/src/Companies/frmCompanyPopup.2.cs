@@ -3,25 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using NativeData;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDeskBus.Company;
-using Garrario.HelpDesk.Controls;
-using Garrario.HelpDeskBus.Common;
 using Garrario.HelpDesk.Security;
-using Garrario.HelpDesk.Configuration;
 using Garrario.HelpDeskBus.Customers;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.Data;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDeskBus.Assets;
 using Garrario.HelpDesk.Issues;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.Templates;
-using Garrario.HelpDesk.Templates;
 
 
 namespace Garrario.HelpDesk.Companies
@@ -77,7 +70,7 @@ namespace Garrario.HelpDesk.Companies
         private Dictionary<int, ButtonTool> CreateTemplateButtons()
         {
             Dictionary<int, ButtonTool> dictButtons = new Dictionary<int, ButtonTool>();
-            IssueTemplate objIssueTemplate = new IssueTemplate();
+            HelpDeskBus.Issues.IssueTemplate objIssueTemplate = new HelpDeskBus.Issues.IssueTemplate();
 
             DataTable dtbTemplate = objIssueTemplate.GetNonRecurringIssueTemplate();
             foreach (DataRow dr in dtbTemplate.Select())
@@ -475,7 +468,7 @@ namespace Garrario.HelpDesk.Companies
 
         private void GetAllDepartments(bool blnIsLoad)
         {
-            Departments objCompany = new Departments();
+            HelpDeskBus.IssueTables.Departments objCompany = new HelpDeskBus.IssueTables.Departments();
             IDataReader sqldrDepartmentReader;
             // A company ID of 0 is queried as -1.
             if (lngCompanyID == 0)
@@ -511,7 +504,7 @@ namespace Garrario.HelpDesk.Companies
 
         private void GetAllLocations(bool bActiveOnly)
         {
-            Locations objCompany = new Locations();
+            HelpDeskBus.IssueTables.Locations objCompany = new HelpDeskBus.IssueTables.Locations();
             IDataReader sqldrLocationReader;
             if (lngCompanyID == 0)
             {

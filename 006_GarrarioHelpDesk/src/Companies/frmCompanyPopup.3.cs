@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Garrario.HelpDesk;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.IssueTables;
-using Garrario.HelpDesk.CustomFields;
 using Garrario.HelpDesk.Customers;
 using Garrario.HelpDeskBus.Assets;
 using Garrario.HelpDeskBus.Company;
@@ -108,7 +107,7 @@ namespace Garrario.HelpDesk.Companies
         /// </summary>
         private void SetSelectedLocationValues(long LocationID)
         {
-            HelpDeskBus.Company.Locations objLocation = new HelpDeskBus.Company.Locations();
+            HelpDeskBus.IssueTables.Locations objLocation = new HelpDeskBus.IssueTables.Locations();
             IDataReader drLocation = objLocation.GetSpecificLocationForCompany(lngCompanyID, LocationID);
 
             while (drLocation.Read())
@@ -545,7 +544,7 @@ namespace Garrario.HelpDesk.Companies
                 string strDepartmentName = "";
                 long lngDepartmentID = 0;
                 bool blnIsActive;
-                HelpDeskBus.Company.Departments objDepartments = new HelpDeskBus.Company.Departments();
+                HelpDeskBus.IssueTables.Departments objDepartments = new HelpDeskBus.IssueTables.Departments();
 
                 if (grdDepartment.Selected.Rows.Count > 0)
                 {
@@ -622,7 +621,7 @@ namespace Garrario.HelpDesk.Companies
                 string strLocationName = "";
                 long lngLocationID = 0;
                 bool blnIsActive;
-                HelpDeskBus.Company.Locations objLocations = new HelpDeskBus.Company.Locations();
+                HelpDeskBus.IssueTables.Locations objLocations = new HelpDeskBus.IssueTables.Locations();
 
                 if (grdLocation.Selected.Rows.Count > 0)
                 {

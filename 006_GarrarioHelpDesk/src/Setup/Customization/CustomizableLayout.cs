@@ -743,6 +743,21 @@ namespace Garrario.HelpDesk.Setup.Customization {
                 LoadLayout(CustomizedLayoutData.Get(id));
             }
 		}
+		/// <summary>
+		/// Loads the logged-on user's layout of this window's category (the user's group layout,
+		/// else the default). A failure is logged and the window opens with its designed layout.
+		/// </summary>
+		protected void LoadUserLayout()
+		{
+			try
+			{
+				LoadLayout(CustomizedLayoutData.GetUserLayout(Garrario.HelpDesk.Security.Login.gintUserID, DefaultCategory));
+			}
+			catch (Exception ex)
+			{
+				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "CustomizableLayout", "LoadUserLayout");
+			}
+		}
 		public void LoadLayout(CustomizedLayoutData layout)
 		{
 			// A null layout, or running in the designer, makes this a no-op.
