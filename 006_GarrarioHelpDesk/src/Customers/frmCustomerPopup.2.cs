@@ -20,18 +20,14 @@ using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.UserControls;
-using Garrario.HelpDesk.Workflows;
 using Garrario.HelpDeskBus;
 using Garrario.HelpDeskBus.Assets;
 using Garrario.HelpDeskBus.Customers;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.Language;
 using Garrario.HelpDeskBus.Security;
-using Garrario.HelpDeskBus.Workflows;
 
 using BusCommon=Garrario.HelpDesk.BusCommon;
-using DatabaseConnection=Garrario.HelpDesk.BusCommon.DatabaseConnection;
 using BusIssues=Garrario.HelpDeskBus.Issues.Issue;
 namespace Garrario.HelpDesk.Customers
 {
@@ -788,7 +784,7 @@ namespace Garrario.HelpDesk.Customers
 						issueID
 						, "New Issue"
 						, "Issue Entered"
-						, Login.gintUserID
+						, Garrario.HelpDesk.Security.Login.gintUserID
 						, 0
 						, 0
 						, false

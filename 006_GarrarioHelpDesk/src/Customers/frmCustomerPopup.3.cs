@@ -10,7 +10,6 @@ using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDeskBus.Assets;
 using Garrario.HelpDeskBus.Customers;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.SysAdmin;
 using TextBox = Garrario.HelpDesk.UIControls.KSTextBox;
 using CheckBox = Garrario.HelpDesk.UIControls.KSCheckBox;
 using Label = Garrario.HelpDesk.UIControls.KSLabel;

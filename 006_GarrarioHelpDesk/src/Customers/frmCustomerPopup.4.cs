@@ -62,9 +62,10 @@ namespace Garrario.HelpDesk.Customers
             {
                 drnew.CM_LOGON_NAME = txtLogonName.Text;
 
-                // A non-blank password box replaces strPassword with the hash of the trimmed text.
-                // A blank box leaves strPassword as it was before this save.
-                if (txtPassword.Text.Trim() != "")
+                // A non-blank password box replaces strPassword with the hash of the trimmed text,
+                // unless a reset password is pending (it is hashed below). A blank box leaves
+                // strPassword as it was before this save.
+                if (txtPassword.Text.Trim() != "" && !blnResetPassword)
                 {
                     strPassword = Convert.ToString(objHashUtil.GetHashValue(txtPassword.Text.Trim()));
 

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using Garrario.HelpDeskBus.EncryptionAndDecryption;
 
-using Garrario.HelpDeskBus.DatabaseLayer;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.LanguageAndCulture;
 using Garrario.HelpDesk.Security;
 
 namespace Garrario.HelpDesk.Customers
@@ -16,7 +13,7 @@ namespace Garrario.HelpDesk.Customers
 	/// Dialog that collects a new password twice and hands it back through NewPassword when the
 	/// user confirms with OK.
 	/// </summary>
-	public class frmResetPassword : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public class frmResetPassword : MdiDialogBoxChildTemplate
 	{
 		#region Private Variables
 
