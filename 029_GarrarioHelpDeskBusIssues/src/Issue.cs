@@ -242,6 +242,11 @@ namespace Garrario.HelpDeskBus.Issues
 			return objDbClient.GetDataTable("SELECT IS_STATUS, COUNT(*) AS STATUSCOUNT FROM ISSUES WHERE IS_CUSTOMER_ID = @p0 GROUP BY IS_STATUS", Convert.ToInt32(CustomerID));
 		}
 
+		public DataTable GetIssueHistoryByAssetStatus(long AssetID)
+		{
+			return objDbClient.GetDataTable("SELECT IS_STATUS, COUNT(*) AS STATUSCOUNT FROM ISSUES WHERE IS_ASSET_ID = @p0 GROUP BY IS_STATUS", Convert.ToInt32(AssetID));
+		}
+
 		public DataTable GetIssueAttachmentsByIssue(int IssueNo)
 		{
 			return objDbClient.GetDataTable("SELECT * FROM FILE_ATTACHMENTS WHERE FA_RECORD_TYPE = '1' AND FA_RECORD_IDENTIFIER_1 = @p0 ORDER BY FA_RECORD_SEQUENCE", IssueNo.ToString());

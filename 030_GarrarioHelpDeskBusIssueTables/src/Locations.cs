@@ -227,6 +227,17 @@ namespace Garrario.HelpDeskBus.IssueTables
 			return objBusCommon.GetReader(sSQL);
 		}
 
+		// The company's default location (LC_DEFAULT_LOCATION set)
+		public IDataReader GetDefaultLocationForCompany(long lngCompanyID)
+		{
+			return new Garrario.Common.NativeData.DbClient().GetDataReader("Select * FROM LOCATIONS WHERE LC_COMPANY_ID = @p0 AND LC_DEFAULT_LOCATION = 1", lngCompanyID);
+		}
+
+		public IDataReader GetLocationByLocationID(long lngLocationID)
+		{
+			return new Garrario.Common.NativeData.DbClient().GetDataReader("Select * FROM LOCATIONS WHERE LC_LOCATION_ID = @p0", lngLocationID);
+		}
+
 		// Customers, issues and assets at the location, counted together
 		public long GetLocationUseInCustomerIssueAsset(long lngLocationID)
 		{
