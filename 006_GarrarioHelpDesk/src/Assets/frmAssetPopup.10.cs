@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using CrystalDecisions.CrystalReports.Engine;
 using Infragistics.Win;
-using Infragistics.Win.Layout;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinEditors;
@@ -12,19 +11,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.HardwareTree;
-using Garrario.HelpDesk.ConfigurationFile;
-using Garrario.HelpDesk.HelpdeskSystemSettings;
-using Garrario.HelpDesk.Hardware;
-using Garrario.HelpDesk.HDReports;
-using Garrario.HelpDesk.DAWorkstation;
-using Garrario.HelpDesk.QueryModel;
-using Garrario.HelpDesk.FormsUtility;
-using Garrario.HDCommonTools;
-using Garrario.HelpDesk.Authority;
-using Garrario.HelpDesk.Authority.ArtificialIntelligence;
-using Garrario.HelpDesk.DataObjects;
-using Garrario.HelpDesk.CustomFields;
 
 namespace Garrario.HelpDesk.Assets
 {

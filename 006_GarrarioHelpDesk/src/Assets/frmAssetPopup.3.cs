@@ -1,6 +1,5 @@
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Common.Forms;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.UIControls;
 using System;
@@ -86,7 +85,7 @@ namespace Garrario.HelpDesk.Assets
 			this.cboDepartment.Text = "";
 			// Add the blank item.
 			this.cboDepartment.Items.Add(new ListItem("0", "", ""));
-			Garrario.HelpDeskBus.Company.Departments objDepts = new Garrario.HelpDeskBus.Company.Departments();
+			Garrario.HelpDeskBus.IssueTables.Departments objDepts = new Garrario.HelpDeskBus.IssueTables.Departments();
 			IDataReader dbSelect = objDepts.GetAllCompanyDepartments(CompanyID);
 			while (dbSelect.Read())
 			{
@@ -94,8 +93,8 @@ namespace Garrario.HelpDesk.Assets
 				// department.
 				if (!Convert.ToBoolean(Convert.ToInt32(dbSelect["DP_INACTIVE"])) || Convert.ToInt32(dbSelect["DP_DEPARTMENT_ID"]) == lngDepartmentID)
 				{
-					new ListItem(dbSelect["DP_DEPARTMENT_ID"].ToString(), dbSelect["DP_DEPARTMENT_NAME"].ToString(),
-						dbSelect["DP_DEPARTMENT_NAME"].ToString());
+					this.cboDepartment.Items.Add(new ListItem(dbSelect["DP_DEPARTMENT_ID"].ToString(), dbSelect["DP_DEPARTMENT_NAME"].ToString(),
+						dbSelect["DP_DEPARTMENT_NAME"].ToString()));
 				}
 			}
 			dbSelect.Close();
@@ -125,7 +124,7 @@ namespace Garrario.HelpDesk.Assets
 			objLoc.Text = "";
 			objLoc.Value = "";
 			this.cboLocation.Items.Add(objLoc);
-			Garrario.HelpDeskBus.Company.Locations objLocs = new Garrario.HelpDeskBus.Company.Locations();
+			Garrario.HelpDeskBus.IssueTables.Locations objLocs = new Garrario.HelpDeskBus.IssueTables.Locations();
 			IDataReader dbSelect = objLocs.GetAllLocationsForCompany(CompanyID);
 			while (dbSelect.Read())
 			{

@@ -686,7 +686,7 @@ namespace Garrario.HelpDesk.Assets
             // if a location is associated with this customer then intialize the location combo box
             if (0 != lngLocationIDTemp)
             {
-                Garrario.HelpDeskBus.Company.Locations objLocations = new Garrario.HelpDeskBus.Company.Locations();
+                Garrario.HelpDeskBus.IssueTables.Locations objLocations = new Garrario.HelpDeskBus.IssueTables.Locations();
                 IDataReader dr3 = objLocations.GetLocationByLocationID(lngLocationIDTemp);
 
                 // Load the location record
@@ -773,12 +773,12 @@ namespace Garrario.HelpDesk.Assets
         }
         private void btnFileSearch_Click(object sender, EventArgs e)
         {
-            txtFileName.Text = "";
-            LoadFileDetailList(lngAssetID);
+            LoadFileDetailList(lngAssetID, txtFileName.Text);
         }
         private void btnFileSearchReset_Click(object sender, EventArgs e)
         {
-            LoadFileDetailList(lngAssetID, txtFileName.Text);
+            txtFileName.Text = "";
+            LoadFileDetailList(lngAssetID);
         }
         private void btnGo_Click(object sender, EventArgs e)
         {

@@ -19,13 +19,10 @@ namespace Garrario.HelpDesk.Assets
 	using Garrario.HelpDesk.Companies;
 	using Garrario.HelpDesk.CIDiscovery.ChangeTracking;
 	using Garrario.HelpDesk.Customers;
-	using Garrario.HelpDesk.DomainObjects;
-	using Garrario.HelpDesk.Forms.Reports;
 	using Garrario.HelpDesk.Reports;
 	using Garrario.HelpDesk.Setup.Customization;
 	using Garrario.HelpDesk.UIControls;
 	using Garrario.HelpDeskBus.Assets;
-	using Garrario.HelpDesk.UIControls.Custom_Fields;
 
 	#endregion
 

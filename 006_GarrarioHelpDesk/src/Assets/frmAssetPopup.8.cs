@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.IO;
 
 #region Media Libraries
-using ActiveReports;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinToolbars;
@@ -15,21 +14,6 @@ using Infragistics.Win.UltraWinTree;
 #endregion
 
 #region Garrario Libraries
-using Garrario.KSNativeData;
-using Garrario.KSSystemTools;
-using Garrario.KSQueryModel;
-using Garrario.LorvaTroHandlers;
-using Garrario.KSCompany;
-using Garrario.KSDataObjects;
-using Garrario.MiroRix;
-using Garrario.KSWorkstation;
-using Garrario.KSSecurity;
-using Garrario.KSSoftware;
-using Garrario.KSHardware;
-using Garrario.LorvoNixTables;
-using Garrario.KSWorkstationMisc;
-using Garrario.KSReports;
-using Garrario.KSHDCommonTools;
 using Garrario.HelpDesk.Setup.Customization;
 #endregion
 

@@ -17,15 +17,12 @@ namespace Garrario.HelpDesk.Assets
 	using Infragistics.Win.UltraWinExplorerBar;
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win.UltraWinEditors;
-	using Infragistics.Win.Printing;
 	using Infragistics.Win.UltraWinDataSource;
 	using Infragistics.Win.UltraWinListBar;
 	using Infragistics.Win.UltraWinListView;
 	using Infragistics.Win.UltraWinSchedule.CalendarCombo;
 
-	using Garrario.HelpDesk.BusinessLogic;
 	using Garrario.HelpDesk.Setup.Customization;
-	using Garrario.HelpDesk.Passwd;
 
 	#endregion
 

@@ -410,7 +410,7 @@ namespace Garrario.HelpDesk.Assets
             this.lblViewCustomer.Enabled = false;
             this.lblViewCustomer.Font = new Font("Arial", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblViewCustomer.ForeColor = Color.FromArgb(82, 107, 165);
-            this.lblViewCustomer.Image = global::Garrario.HelpDesk.Assets.DefaultImages.Edit;
+            this.lblViewCustomer.Image = global::Garrario.HelpDesk.DefaultImages.Edit;
             this.lblViewCustomer.Location = new Point(624, 45);
             this.lblViewCustomer.Margin = new Padding(4);
             this.lblViewCustomer.Name = "lblViewCustomer";
@@ -426,7 +426,7 @@ namespace Garrario.HelpDesk.Assets
             this.lblClearCustomer.Enabled = false;
             this.lblClearCustomer.Font = new Font("Arial", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblClearCustomer.ForeColor = Color.FromArgb(82, 107, 165);
-            this.lblClearCustomer.Image = global::Garrario.HelpDesk.Assets.DefaultImages.Clear;
+            this.lblClearCustomer.Image = global::Garrario.HelpDesk.DefaultImages.Clear;
             this.lblClearCustomer.Location = new Point(647, 45);
             this.lblClearCustomer.Name = "lblClearCustomer";
             this.SetPropertyConstraints(this.lblClearCustomer, PropertyConstraints.BackColor | PropertyConstraints.Border | PropertyConstraints.Font | PropertyConstraints.ForeColor | PropertyConstraints.Height | PropertyConstraints.HorizontalTextAlignment | PropertyConstraints.ReadOnly | PropertyConstraints.Required | PropertyConstraints.VerticalTextAlignment | PropertyConstraints.Width);
@@ -471,7 +471,7 @@ namespace Garrario.HelpDesk.Assets
             this.lblViewCompany.Enabled = false;
             this.lblViewCompany.Font = new Font("Arial", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblViewCompany.ForeColor = Color.FromArgb(82, 107, 165);
-            this.lblViewCompany.Image = global::Garrario.HelpDesk.Assets.DefaultImages.Edit;
+            this.lblViewCompany.Image = global::Garrario.HelpDesk.DefaultImages.Edit;
             this.lblViewCompany.Location = new Point(624, 73);
             this.lblViewCompany.Margin = new Padding(4);
             this.lblViewCompany.Name = "lblViewCompany";
@@ -487,7 +487,7 @@ namespace Garrario.HelpDesk.Assets
             this.lblClearCompany.Enabled = false;
             this.lblClearCompany.Font = new Font("Arial", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblClearCompany.ForeColor = Color.FromArgb(82, 107, 165);
-            this.lblClearCompany.Image = global::Garrario.HelpDesk.Assets.DefaultImages.Clear;
+            this.lblClearCompany.Image = global::Garrario.HelpDesk.DefaultImages.Clear;
             this.lblClearCompany.Location = new Point(647, 73);
             this.lblClearCompany.Name = "lblClearCompany";
             this.SetPropertyConstraints(this.lblClearCompany, PropertyConstraints.BackColor | PropertyConstraints.Border | PropertyConstraints.Font | PropertyConstraints.ForeColor | PropertyConstraints.Height | PropertyConstraints.HorizontalTextAlignment | PropertyConstraints.ReadOnly | PropertyConstraints.Required | PropertyConstraints.VerticalTextAlignment | PropertyConstraints.Width);

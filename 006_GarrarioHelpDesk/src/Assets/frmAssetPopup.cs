@@ -9,28 +9,12 @@ using Infragistics.Win.UltraWinListView;
 
 using Garrario.Common.DateEngine;
 
-using Garrario.HelpDesk.BusApp;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusCommon.ColumnNames;
-using Garrario.HelpDesk.BusCommon.Events;
-using Garrario.HelpDesk.BusCommon.Issues;
 using Garrario.HelpDesk.BusCommon.Layouts;
-using Garrario.HelpDesk.BusCommon.ListItems;
-using Garrario.HelpDesk.BusCommon.Names;
-using Garrario.HelpDesk.BusCommon.Security;
-using Garrario.HelpDesk.BusCommon.TableNames;
 using Garrario.HelpDesk.Customers;
 using Garrario.HelpDesk.Companies;
-using Garrario.HelpDesk.DataObjects.DataSets;
-using Garrario.HelpDesk.DataObjects.Interfaces;
-using Garrario.HelpDesk.DataObjects.TableAdapters;
-using Garrario.HelpDesk.Lists;
-using Garrario.HelpDesk.Publish;
-using Garrario.HelpDesk.Setup.Applications.Directory_Assistance.Directory_Assistance_Search;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDesk.Workstation;
-using Garrario.HelpDesk.BusCommon.Employee;
 using Garrario.HelpDeskBus.Workstation;
 
 namespace Garrario.HelpDesk.Assets

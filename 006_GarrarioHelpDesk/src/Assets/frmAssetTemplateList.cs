@@ -20,7 +20,7 @@ namespace Garrario.HelpDesk.Assets
 	/// Summary description for AssetTemplateList.
 	/// </summary>
 	
-	public class frmAssetTemplateList : Garrario.HelpDesk.Common.MdiFreeFloatChildTemplate
+	public class frmAssetTemplateList : MdiFreeFloatChildTemplate
 	{
 		#region Instance variables
 

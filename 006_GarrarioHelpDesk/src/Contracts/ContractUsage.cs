@@ -13,7 +13,7 @@ namespace Garrario.HelpDesk.Contracts
 	/// Test screen that looks up one contract instance and shows its usage percentages, warning
 	/// state, active flag and remaining issues, days or minutes.
 	/// </summary>
-	public class ContractUsage : View.MdiChildTemplate
+	public class ContractUsage : MdiChildTemplate
 	{
 		#region Controls Properties
 		#region panContractDetails
