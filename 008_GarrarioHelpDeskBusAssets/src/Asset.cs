@@ -47,6 +47,32 @@ namespace Garrario.HelpDeskBus.Assets
 			return objDbClient.ExecuteSql("DELETE FROM ASSETS WHERE AT_ASSET_ID = @p0 AND AT_TEMPLATE = 1", lngAssetTemplateID);
 		}
 
+		/// <summary>
+		/// Removes an asset no issue names; an asset an issue names is made inactive instead.
+		/// </summary>
+		public long DeleteAsset(long lngAssetID)
+		{
+			if (Convert.ToInt64(objDbClient.ExecuteScalar("SELECT COUNT(*) FROM ISSUES WHERE IS_ASSET_ID = @p0", lngAssetID)) > 0)
+			{
+				return objDbClient.ExecuteSql("UPDATE ASSETS SET AT_INACTIVE = 1 WHERE AT_ASSET_ID = @p0", lngAssetID);
+			}
+			return objDbClient.ExecuteSql("DELETE FROM ASSETS WHERE AT_ASSET_ID = @p0 AND (AT_TEMPLATE = 0 OR AT_TEMPLATE IS NULL)", lngAssetID);
+		}
+
+		/// <summary>
+		/// The assets (not templates) with their type, customer and company names.
+		/// </summary>
+		public DataTable GetAllAssets()
+		{
+			return objDbClient.GetDataTable(
+				"SELECT ASSETS.AT_ASSET_ID, ASSETS.AT_ASSET_DESC, ASSET_TYPE.ATTY_ASSET_TYPE_NAME, ASSETS.AT_ASSET_TAG, ASSETS.AT_SERIAL_NUMBER, " +
+				"CUSTOMERS.CM_FULL_NAME, COMPANIES.CO_COMPANY_NAME, ASSETS.AT_INACTIVE FROM ASSETS " +
+				"LEFT JOIN ASSET_TYPE ON ASSETS.AT_ASSET_TYPE_ID = ASSET_TYPE.ATTY_ASSET_TYPE_ID " +
+				"LEFT JOIN CUSTOMERS ON ASSETS.AT_CUSTOMER_ID = CUSTOMERS.CM_CUSTOMER_ID " +
+				"LEFT JOIN COMPANIES ON ASSETS.AT_COMPANY_ID = COMPANIES.CO_COMPANY_ID " +
+				"WHERE (ASSETS.AT_TEMPLATE = 0 OR ASSETS.AT_TEMPLATE IS NULL) ORDER BY ASSETS.AT_ASSET_DESC");
+		}
+
 		public IDataReader GetAllCompanyAssets(long lngCompanyID)
 		{
 			return objDbClient.GetDataReader(
