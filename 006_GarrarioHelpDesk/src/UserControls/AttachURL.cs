@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Garrario.HelpDesk.UIControls;
 
-namespace Garrario.HelpDesk.Attachments
+namespace Garrario.HelpDesk.UserControls
 {
 	/// <summary>
 	/// Asks for a web address and its description, which the attachments control stores as an

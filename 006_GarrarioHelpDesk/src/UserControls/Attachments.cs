@@ -17,7 +17,6 @@ using Infragistics.Win;
 
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Attachments;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.Setup.Options;

@@ -1487,7 +1487,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
                         // and only when the container already has a parent.
                         if (control.GetType() == typeCustomFields)
                         {
-                            CustomFields cfcParent = (CustomFields)control;
+                            Garrario.HelpDesk.UserControls.CustomFields cfcParent = (Garrario.HelpDesk.UserControls.CustomFields)control;
                             cfcParent.BeforeLoadCustomFields += new EventHandler(BeforeLoadCustomFields);
                             cfcParent.AfterLoadCustomFields += new EventHandler(AfterLoadCustomFields);
                         }
@@ -1535,7 +1535,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 		}
 		private void AfterLoadCustomFields(object sender, EventArgs e)
 		{
-			LoadCustomFields((CustomFields)sender);
+			LoadCustomFields((Garrario.HelpDesk.UserControls.CustomFields)sender);
 		}
 		private void AttachCustomizableControl(Control control, FieldData field)
 		{
@@ -1700,7 +1700,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 		}
 		private void BeforeLoadCustomFields(object sender, EventArgs e)
 		{
-			UnloadCustomFields((CustomFields)sender);
+			UnloadCustomFields((Garrario.HelpDesk.UserControls.CustomFields)sender);
 		}
 		private void BeforeTabContextDropDown(object sender, BeforeToolDropdownEventArgs e)
 		{
@@ -2175,7 +2175,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 		{
 			return (type == typeUDropDown || type.IsSubclassOf(typeUDropDown));
 		}
-		private void LoadCustomFields(CustomFields customFieldContainer)
+		private void LoadCustomFields(Garrario.HelpDesk.UserControls.CustomFields customFieldContainer)
 		{
 			foreach(FieldData fdCurrent in customFieldContainer.Fields)
 				AddCustomizableField(fdCurrent);
@@ -2224,9 +2224,9 @@ namespace Garrario.HelpDesk.Setup.Customization {
 
                 dictCustomizableContainers.Remove(control);
 
-                if (control.GetType() == typeof(CustomFields))
+                if (control.GetType() == typeof(Garrario.HelpDesk.UserControls.CustomFields))
                 {
-                    CustomFields cfcParent = (CustomFields)control;
+                    Garrario.HelpDesk.UserControls.CustomFields cfcParent = (Garrario.HelpDesk.UserControls.CustomFields)control;
                     // A new delegate for the same method and target compares equal, so this
                     // removes the handlers added at registration.
                     cfcParent.BeforeLoadCustomFields -= new EventHandler(BeforeLoadCustomFields);
@@ -2355,7 +2355,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 				}
 			}
 		}
-		private void UnloadCustomFields(CustomFields customFieldContainer)
+		private void UnloadCustomFields(Garrario.HelpDesk.UserControls.CustomFields customFieldContainer)
 		{
 			foreach(FieldData fdCurrent in customFieldContainer.Fields)
 				RemoveCustomizableField(fdCurrent);
@@ -2567,7 +2567,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 		private static Type typeCheckBox = typeof(System.Windows.Forms.CheckBox);
 		private static Type typeComboBox = typeof(System.Windows.Forms.ComboBox);
 		private static Type typeComboSearchBox = typeof(ComboSearchBox);
-		private static Type typeCustomFields = typeof(CustomFields);
+		private static Type typeCustomFields = typeof(Garrario.HelpDesk.UserControls.CustomFields);
 		private static Type typeIButton = typeof(System.Windows.Forms.IButtonControl);
 		private static Type typeLabel = typeof(System.Windows.Forms.Label);
 		private static Type typeLinkLabel = typeof(System.Windows.Forms.LinkLabel);

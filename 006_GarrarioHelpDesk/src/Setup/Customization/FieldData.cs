@@ -27,7 +27,7 @@ namespace Garrario.HelpDesk.Setup.Customization
         static private Type typeCheckBox = typeof(CheckBox);
         static private Type typeComboBox = typeof(ComboBox);
         static private Type typeComboSearchBox = typeof(ComboSearchBox);
-        static private Type typeCustomFields = typeof(CustomFields);
+        static private Type typeCustomFields = typeof(Garrario.HelpDesk.UserControls.CustomFields);
         static private Type typeIButton = typeof(IButtonControl);
         static private Type typeLabel = typeof(Label);
         static private Type typeLinkLabel = typeof(LinkLabel);
