@@ -88,8 +88,18 @@ namespace Garrario.HelpDesk
 
 		public void AddText(string strColumn, int intMaxLength)
 		{
+			AddText(strColumn, intMaxLength, 1);
+		}
+
+		/// <summary>
+		/// A text box of several lines when intLines is more than one.
+		/// </summary>
+		public void AddText(string strColumn, int intMaxLength, int intLines)
+		{
 			KSTextBox txtValue = new KSTextBox();
 			txtValue.MaxLength = intMaxLength;
+			txtValue.Multiline = intLines > 1;
+			txtValue.Height = intLines * 16 + 4;
 			txtValue.Text = drRecord[strColumn] == DBNull.Value ? "" : drRecord[strColumn].ToString();
 			AddField(strColumn, txtValue);
 		}
@@ -129,12 +139,12 @@ namespace Garrario.HelpDesk
 			lblField.Text = GetDBLabelText(strColumn);
 			ctrlValue.Location = new Point(152, intNextTop);
 			ctrlValue.Name = "ctl" + strColumn;
-			ctrlValue.Size = new Size(240, 20);
+			ctrlValue.Size = new Size(240, Math.Max(20, ctrlValue.Height));
 			ctrlValue.TabIndex = dictControls.Count;
 			pnlFields.Controls.Add(lblField);
 			pnlFields.Controls.Add(ctrlValue);
 			dictControls.Add(strColumn, ctrlValue);
-			intNextTop += 28;
+			intNextTop += ctrlValue.Height + 8;
 			pnlFields.Height = intNextTop + 4;
 			this.ClientSize = new Size(400, pnlFields.Height + 44);
 		}
