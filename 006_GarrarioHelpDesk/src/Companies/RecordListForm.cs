@@ -34,6 +34,7 @@ namespace Garrario.HelpDesk
 		private readonly bool blnPicker;
 		private long lngSelectedID = 0;
 		private string strSelectedName = "";
+		private DataRow drSelected = null;
 
 		protected RecordListForm() : this(null)
 		{
@@ -196,6 +197,12 @@ namespace Garrario.HelpDesk
 		public string SelectedName
 		{
 			get { return strSelectedName; }
+		}
+
+		/// <summary>The listed row of the record picked (null when none was).</summary>
+		protected DataRow SelectedRow
+		{
+			get { return drSelected; }
 		}
 
 		/// <summary>The grid's ID column (hidden).</summary>
@@ -408,6 +415,7 @@ namespace Garrario.HelpDesk
 				return;
 			lngSelectedID = ActiveID;
 			strSelectedName = ActiveName;
+			drSelected = ((DataTable)grdList.DataSource).Select(IDColumn + " = " + lngSelectedID)[0];
 			this.DialogResult = DialogResult.OK;
 			CancelForm();
 		}

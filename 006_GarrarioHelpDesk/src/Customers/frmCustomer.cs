@@ -42,6 +42,12 @@ namespace Garrario.HelpDesk.Customers
 			get { return SelectedName; }
 		}
 
+		/// <summary>The e-mail address of the customer picked ("" when none).</summary>
+		public string CustomerEmail
+		{
+			get { return SelectedRow == null ? "" : SelectedRow["CM_EMAIL"].ToString(); }
+		}
+
 		protected override string IDColumn
 		{
 			get { return "CM_CUSTOMER_ID"; }
