@@ -571,6 +571,7 @@ namespace Infragistics.Win.UltraWinTree
 		public ScrollBounds ScrollBounds { get; set; }
 		public Infragistics.Win.UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; }
 		// Dragging over a collapsed node or the tree's edge: the TreeView does neither, so these are only held.
+		public int AutoDragExpandDelay { get; set; }
 		public bool AllowAutoDragScrolling { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
 		public Size LeftImagesSize { get { return images.ImageSize; } set { images.ImageSize = value; } }
