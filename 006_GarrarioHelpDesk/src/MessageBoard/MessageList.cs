@@ -102,7 +102,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			((Control)btnCancel).Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			appearance.BackColor = Color.FromArgb(246, 246, 243);
 			appearance.ForeColor = Color.Black;
-			((ControlBase)btnCancel).Appearance = appearance;
+			((KSButton)btnCancel).Appearance = appearance;
 			((Control)btnCancel).BackColor = Color.FromArgb(243, 245, 247);
 			((UltraButtonBase)btnCancel).ButtonStyle = UIElementButtonStyle.Button3D;
 			((UltraButtonBase)btnCancel).DialogResult = DialogResult.Cancel;
@@ -112,8 +112,8 @@ namespace Garrario.HelpDesk.MessageBoard
 			appearance2.BackColor2 = Color.FromArgb(255, 255, 192);
 			appearance2.BackGradientAlignment = GradientAlignment.Element;
 			appearance2.BackGradientStyle = GradientStyle.Vertical;
-			((ControlBase)btnCancel).HotTrackAppearance = appearance2;
-			((ControlBase)btnCancel).HotTracking = true;
+			((KSButton)btnCancel).HotTrackAppearance = appearance2;
+			((KSButton)btnCancel).HotTracking = true;
 			((Control)btnCancel).Location = new Point(590, 176);
 			((Control)btnCancel).Name = "btnCancel";
 			mouseDownAppearance.BackColor = Color.WhiteSmoke;
@@ -128,7 +128,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			((Control)btnDefSeq).Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			appearance3.BackColor = Color.FromArgb(246, 246, 243);
 			appearance3.ForeColor = Color.Black;
-			((ControlBase)btnDefSeq).Appearance = appearance3;
+			((KSButton)btnDefSeq).Appearance = appearance3;
 			((Control)btnDefSeq).BackColor = Color.FromArgb(243, 245, 247);
 			((UltraButtonBase)btnDefSeq).ButtonStyle = UIElementButtonStyle.Button3D;
 			((Control)btnDefSeq).Enabled = false;
@@ -138,8 +138,8 @@ namespace Garrario.HelpDesk.MessageBoard
 			appearance4.BackColor2 = Color.FromArgb(255, 255, 192);
 			appearance4.BackGradientAlignment = GradientAlignment.Element;
 			appearance4.BackGradientStyle = GradientStyle.Vertical;
-			((ControlBase)btnDefSeq).HotTrackAppearance = appearance4;
-			((ControlBase)btnDefSeq).HotTracking = true;
+			((KSButton)btnDefSeq).HotTrackAppearance = appearance4;
+			((KSButton)btnDefSeq).HotTracking = true;
 			((Control)btnDefSeq).Location = new Point(590, 136);
 			((Control)btnDefSeq).Name = "btnDefSeq";
 			mouseDownAppearance2.BackColor = Color.WhiteSmoke;
@@ -154,7 +154,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			((Control)btnDelete).Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			appearance5.BackColor = Color.FromArgb(246, 246, 243);
 			appearance5.ForeColor = Color.Black;
-			((ControlBase)btnDelete).Appearance = appearance5;
+			((KSButton)btnDelete).Appearance = appearance5;
 			((Control)btnDelete).BackColor = Color.FromArgb(243, 245, 247);
 			((UltraButtonBase)btnDelete).ButtonStyle = UIElementButtonStyle.Button3D;
 			((Control)btnDelete).Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -163,8 +163,8 @@ namespace Garrario.HelpDesk.MessageBoard
 			appearance6.BackColor2 = Color.FromArgb(255, 255, 192);
 			appearance6.BackGradientAlignment = GradientAlignment.Element;
 			appearance6.BackGradientStyle = GradientStyle.Vertical;
-			((ControlBase)btnDelete).HotTrackAppearance = appearance6;
-			((ControlBase)btnDelete).HotTracking = true;
+			((KSButton)btnDelete).HotTrackAppearance = appearance6;
+			((KSButton)btnDelete).HotTracking = true;
 			((Control)btnDelete).Location = new Point(590, 96);
 			((Control)btnDelete).Name = "btnDelete";
 			mouseDownAppearance3.BackColor = Color.WhiteSmoke;
@@ -179,7 +179,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			((Control)btnModify).Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			appearance7.BackColor = Color.FromArgb(246, 246, 243);
 			appearance7.ForeColor = Color.Black;
-			((ControlBase)btnModify).Appearance = appearance7;
+			((KSButton)btnModify).Appearance = appearance7;
 			((Control)btnModify).BackColor = Color.FromArgb(243, 245, 247);
 			((UltraButtonBase)btnModify).ButtonStyle = UIElementButtonStyle.Button3D;
 			((Control)btnModify).Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -188,8 +188,8 @@ namespace Garrario.HelpDesk.MessageBoard
 			appearance8.BackColor2 = Color.FromArgb(255, 255, 192);
 			appearance8.BackGradientAlignment = GradientAlignment.Element;
 			appearance8.BackGradientStyle = GradientStyle.Vertical;
-			((ControlBase)btnModify).HotTrackAppearance = appearance8;
-			((ControlBase)btnModify).HotTracking = true;
+			((KSButton)btnModify).HotTrackAppearance = appearance8;
+			((KSButton)btnModify).HotTracking = true;
 			((Control)btnModify).Location = new Point(590, 56);
 			((Control)btnModify).Name = "btnModify";
 			mouseDownAppearance4.BackColor = Color.WhiteSmoke;
@@ -204,7 +204,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			((Control)btnAdd).Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 			appearance9.BackColor = Color.FromArgb(246, 246, 243);
 			appearance9.ForeColor = Color.Black;
-			((ControlBase)btnAdd).Appearance = appearance9;
+			((KSButton)btnAdd).Appearance = appearance9;
 			((Control)btnAdd).BackColor = Color.FromArgb(243, 245, 247);
 			((UltraButtonBase)btnAdd).ButtonStyle = UIElementButtonStyle.Button3D;
 			((Control)btnAdd).Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -213,8 +213,8 @@ namespace Garrario.HelpDesk.MessageBoard
 			appearance10.BackColor2 = Color.FromArgb(255, 255, 192);
 			appearance10.BackGradientAlignment = GradientAlignment.Element;
 			appearance10.BackGradientStyle = GradientStyle.Vertical;
-			((ControlBase)btnAdd).HotTrackAppearance = appearance10;
-			((ControlBase)btnAdd).HotTracking = true;
+			((KSButton)btnAdd).HotTrackAppearance = appearance10;
+			((KSButton)btnAdd).HotTracking = true;
 			((Control)btnAdd).Location = new Point(590, 16);
 			((Control)btnAdd).Name = "btnAdd";
 			mouseDownAppearance5.BackColor = Color.WhiteSmoke;

@@ -219,29 +219,29 @@ namespace Garrario.HelpDesk.Security
 
             Dictionary<LayoutCategory, CustomizedLayoutData> dictGroupLayouts = CustomizedLayoutData.GetGroupLayouts(intGroupID, true);
 
-            cboAssetLayout.DataSource = dictCategorizedLayouts[LayoutCategory.ac_AssetInformation];
+            cboAssetLayout.DataSource = dictCategorizedLayouts[LayoutCategory.Asset];
             cboAssetLayout.ValueMember = "ID";
             cboAssetLayout.DisplayMember = "Name";
-            if (dictGroupLayouts.ContainsKey(LayoutCategory.ac_AssetInformation))
-                cboAssetLayout.SelectedValue = dictGroupLayouts[LayoutCategory.ac_AssetInformation].ID;
+            if (dictGroupLayouts.ContainsKey(LayoutCategory.Asset))
+                cboAssetLayout.SelectedValue = dictGroupLayouts[LayoutCategory.Asset].ID;
 
-            cboCompanyLayout.DataSource = dictCategorizedLayouts[LayoutCategory.ac_CompanyInformation];
+            cboCompanyLayout.DataSource = dictCategorizedLayouts[LayoutCategory.Company];
             cboCompanyLayout.ValueMember = "ID";
             cboCompanyLayout.DisplayMember = "Name";
-            if (dictGroupLayouts.ContainsKey(LayoutCategory.ac_CompanyInformation))
-                cboCompanyLayout.SelectedValue = dictGroupLayouts[LayoutCategory.ac_CompanyInformation].ID;
+            if (dictGroupLayouts.ContainsKey(LayoutCategory.Company))
+                cboCompanyLayout.SelectedValue = dictGroupLayouts[LayoutCategory.Company].ID;
 
-            cboCustomerLayout.DataSource = dictCategorizedLayouts[LayoutCategory.ac_ContactInformation];
+            cboCustomerLayout.DataSource = dictCategorizedLayouts[LayoutCategory.Customer];
             cboCustomerLayout.ValueMember = "ID";
             cboCustomerLayout.DisplayMember = "Name";
-            if (dictGroupLayouts.ContainsKey(LayoutCategory.ac_ContactInformation))
-                cboCustomerLayout.SelectedValue = dictGroupLayouts[LayoutCategory.ac_ContactInformation].ID;
+            if (dictGroupLayouts.ContainsKey(LayoutCategory.Customer))
+                cboCustomerLayout.SelectedValue = dictGroupLayouts[LayoutCategory.Customer].ID;
 
-            cboIssueLayout.DataSource = dictCategorizedLayouts[LayoutCategory.ac_IssueInformation];
+            cboIssueLayout.DataSource = dictCategorizedLayouts[LayoutCategory.Issue];
             cboIssueLayout.ValueMember = "ID";
             cboIssueLayout.DisplayMember = "Name";
-            if (dictGroupLayouts.ContainsKey(LayoutCategory.ac_IssueInformation))
-                cboIssueLayout.SelectedValue = dictGroupLayouts[LayoutCategory.ac_IssueInformation].ID;
+            if (dictGroupLayouts.ContainsKey(LayoutCategory.Issue))
+                cboIssueLayout.SelectedValue = dictGroupLayouts[LayoutCategory.Issue].ID;
 
             #endregion
         }
