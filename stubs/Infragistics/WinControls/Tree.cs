@@ -486,6 +486,24 @@ namespace Infragistics.Win.UltraWinTree
 		}
 	}
 
+	// The overrides of each node level; reading a level not set yet gives a new Override for it.
+	public class NodeLevelOverridesCollection : List<Override>
+	{
+		public new Override this[int index]
+		{
+			get
+			{
+				while (Count <= index) Add(new Override());
+				return base[index];
+			}
+			set
+			{
+				while (Count <= index) Add(new Override());
+				base[index] = value;
+			}
+		}
+	}
+
 	public class UltraTree : TreeView, ISupportInitialize
 	{
 		readonly TreeNodesCollection nodes;
@@ -562,8 +580,12 @@ namespace Infragistics.Win.UltraWinTree
 		public int ImagePadding { get; set; }
 		public DefaultableBoolean UseFlatMode { get; set; }
 		// The overrides of each node level, kept as given (the node pictures come from the Override).
-		public List<Override> NodeLevelOverrides { get { return nodeLevelOverrides; } }
-		readonly List<Override> nodeLevelOverrides = new List<Override>();
+		public NodeLevelOverridesCollection NodeLevelOverrides { get { return nodeLevelOverrides; } }
+		readonly NodeLevelOverridesCollection nodeLevelOverrides = new NodeLevelOverridesCollection();
+
+		// Named appearances the code picks by key for its nodes.
+		public AppearancesCollection Appearances { get { return appearances; } }
+		readonly AppearancesCollection appearances = new AppearancesCollection();
 		public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
 		public Color ImageTransparentColor { get; set; }
 		public Color NodeConnectorColor { get; set; }
