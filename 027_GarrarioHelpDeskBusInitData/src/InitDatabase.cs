@@ -160,7 +160,7 @@ namespace Garrario.HelpDeskBus.InitData
 			Insert_REPORT_DESCRIPTION_Row(408, 999, "'Screen Savers'", -999, "'CI Reports\\ScreenSavers.rpx'", 1, 0);
 			Insert_REPORT_DESCRIPTION_Row(409, 999, "'Graph - Computers by Assignment'", -999, "'CI Reports\\ComputerDistribution.rpx'", 0, 0);
 			Insert_REPORT_DESCRIPTION_Row(411, 999, "'Application License Usage'", -999, "'CI Reports\\ApplicationLicensing.rpx'", 0, 0);
-			Insert_REPORT_DESCRIPTION_Row(412, 999, "'Application Installation Checklist'", -999, "'CI Reports\\ComputerFullApplicationCategoryInstalls.rpx'", 1, 0);
+			Insert_REPORT_DESCRIPTION_Row(412, 999, "'Application Installation Checklist'", -999, "'CI Reports\\ApplicationCategoryFullInstallations.rpx'", 1, 0);
 		}
 
 		private void ClearTables()
