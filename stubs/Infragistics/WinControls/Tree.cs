@@ -14,6 +14,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win.UltraWinTree
 {
 	public enum AllowAutoDragExpand { Default, OnCollapsedNodes }
+	public enum Scrollbar { Default, Show, ShowIfNeeded, Hide }
 	public enum AllowCellEdit { Default, Disabled, NoEdit, Full }
 	public enum NodeConnectorStyle { Default, None, Solid, Dotted }
 	public enum NodeDoubleClickAction { Default, None, ToggleExpansion }
@@ -129,7 +130,7 @@ namespace Infragistics.Win.UltraWinTree
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 	}
 
-	public class TreeNodesCollection : IEnumerable
+	public class TreeNodesCollection : IEnumerable<UltraTreeNode>
 	{
 		readonly UltraTree tree;
 		readonly UltraTreeNode parent;
@@ -297,7 +298,8 @@ namespace Infragistics.Win.UltraWinTree
 			node.UpdateImageTree();
 		}
 
-		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+		public IEnumerator<UltraTreeNode> GetEnumerator() { return list.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 	}
 
 	public class UltraTreeNode : KeyedSubObjectBase
@@ -502,6 +504,9 @@ namespace Infragistics.Win.UltraWinTree
 			HideSelection = false;
 		}
 
+		// Hide turns the tree's own scroll bars off; the other values leave them on.
+		public new Scrollbar Scrollable { get { return base.Scrollable ? Scrollbar.Default : Scrollbar.Hide; } set { base.Scrollable = value != Scrollbar.Hide; } }
+
 		public new event AfterNodeSelectEventHandler AfterSelect;
 		public new event BeforeNodeSelectEventHandler BeforeSelect;
 		public new event AfterNodeChangedEventHandler AfterExpand;
@@ -554,11 +559,20 @@ namespace Infragistics.Win.UltraWinTree
 			Refresh(nodes);
 		}
 		public new UIElementBorderStyle BorderStyle { get; set; }
+		public int ImagePadding { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
+		// The overrides of each node level, kept as given (the node pictures come from the Override).
+		public List<Override> NodeLevelOverrides { get { return nodeLevelOverrides; } }
+		readonly List<Override> nodeLevelOverrides = new List<Override>();
 		public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
 		public Color ImageTransparentColor { get; set; }
 		public Color NodeConnectorColor { get; set; }
 		public NodeConnectorStyle NodeConnectorStyle { get { return ShowLines ? NodeConnectorStyle.Default : NodeConnectorStyle.None; } set { ShowLines = value != NodeConnectorStyle.None; } }
 		public ScrollBounds ScrollBounds { get; set; }
+		public Infragistics.Win.UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; }
+		// Dragging over a collapsed node or the tree's edge: the TreeView does neither, so these are only held.
+		public int AutoDragExpandDelay { get; set; }
+		public bool AllowAutoDragScrolling { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
 		public Size LeftImagesSize { get { return images.ImageSize; } set { images.ImageSize = value; } }
 
