@@ -58,7 +58,7 @@ namespace RemoteWorkstation
 			return result;
 		}
 
-		static bool IsThisMachine(string machineName)
+		internal static bool IsThisMachine(string machineName)
 		{
 			if (string.Equals(machineName, Dns.GetHostName(), StringComparison.OrdinalIgnoreCase)
 				|| string.Equals(machineName, "localhost", StringComparison.OrdinalIgnoreCase))

@@ -164,11 +164,11 @@ namespace Garrario.HelpDesk.UserControls
 
                         this.scSchedule.SelectedMonths = months;
 
-                        // For monthly schedules, Specifier Day means Occurrence is a day of the
+                        // For monthly schedules, Specifier NotSpecified means Occurrence is a day of the
                         // month. Any other specifier means Occurrence is a week ordinal from 1 to
                         // 5 and Specifier is the weekday. For example, the third Tuesday is stored
-                        // as Occurrence 3 with Specifier Tue.
-                        if (loadedAuditSchedule.OccurrenceSchedule.Specifier == Schedule.SpecifierValue.Day)
+                        // as Occurrence 3 with Specifier Tuesday.
+                        if (loadedAuditSchedule.OccurrenceSchedule.Specifier == Schedule.SpecifierValue.NotSpecified)
                         {
                             this.scSchedule.SelectedMonthlyScheduleType = Garrario.HelpDesk.UIControls.KSScheduleControl.MonthlyScheduleType.EveryMonth;
                             this.scSchedule.MonthlyDayNumber = loadedAuditSchedule.OccurrenceSchedule.Occurrence;
@@ -190,19 +190,19 @@ namespace Garrario.HelpDesk.UserControls
                             if (5 == loadedAuditSchedule.OccurrenceSchedule.Occurrence)
                                 this.scSchedule.SelectedWeekOrdinal = Garrario.HelpDesk.UIControls.KSScheduleControl.MonthlyWeekdayOrdinal.Fifth;
 
-                            if (Schedule.SpecifierValue.Sun == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            if (Schedule.SpecifierValue.Sunday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Sunday;
-                            else if (Schedule.SpecifierValue.Mon == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            else if (Schedule.SpecifierValue.Monday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Monday;
-                            else if (Schedule.SpecifierValue.Tue == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            else if (Schedule.SpecifierValue.Tuesday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Tuesday;
-                            else if (Schedule.SpecifierValue.Wed == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            else if (Schedule.SpecifierValue.Wednesday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Wednesday;
-                            else if (Schedule.SpecifierValue.Thu == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            else if (Schedule.SpecifierValue.Thursday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Thursday;
-                            else if (Schedule.SpecifierValue.Fri == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            else if (Schedule.SpecifierValue.Friday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Friday;
-                            else if (Schedule.SpecifierValue.Sat == loadedAuditSchedule.OccurrenceSchedule.Specifier)
+                            else if (Schedule.SpecifierValue.Saturday == loadedAuditSchedule.OccurrenceSchedule.Specifier)
                                 this.scSchedule.MonthlyWeekday = System.Windows.Forms.Day.Saturday;
                         }
                     }
@@ -387,7 +387,7 @@ namespace Garrario.HelpDesk.UserControls
                 if (Garrario.HelpDesk.UIControls.KSScheduleControl.MonthlyScheduleType.EveryMonth == scSchedule.SelectedMonthlyScheduleType)
                 {
                     loadedAuditSchedule.OccurrenceSchedule.Occurrence = scSchedule.MonthlyDayNumber;
-                    loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Day;
+                    loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.NotSpecified;
                 }
                 else
                 {
@@ -405,19 +405,19 @@ namespace Garrario.HelpDesk.UserControls
                         loadedAuditSchedule.OccurrenceSchedule.Occurrence = 5;
 
                     if (System.Windows.Forms.Day.Sunday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Sun;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Sunday;
                     else if (System.Windows.Forms.Day.Monday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Mon;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Monday;
                     else if (System.Windows.Forms.Day.Tuesday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Tue;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Tuesday;
                     else if (System.Windows.Forms.Day.Wednesday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Wed;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Wednesday;
                     else if (System.Windows.Forms.Day.Thursday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Thu;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Thursday;
                     else if (System.Windows.Forms.Day.Friday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Fri;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Friday;
                     else if (System.Windows.Forms.Day.Saturday == scSchedule.MonthlyWeekday)
-                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Sat;
+                        loadedAuditSchedule.OccurrenceSchedule.Specifier = Schedule.SpecifierValue.Saturday;
                 }
             }
             // The notification is raised only after every field has been written.

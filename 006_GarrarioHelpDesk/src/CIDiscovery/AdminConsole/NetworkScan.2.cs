@@ -444,9 +444,9 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
                 {
                     auditSchedule = new AuditSchedule("New Schedule", false,
                         new Schedule("New Schedule", Schedule.ScheduleType.Daily, 1, new int[] {
-                            (int)Schedule.DayOfWeek.Sunday, (int)Schedule.DayOfWeek.Monday, (int)Schedule.DayOfWeek.Tuesday,
-                            (int)Schedule.DayOfWeek.Wednesday, (int)Schedule.DayOfWeek.Thursday, (int)Schedule.DayOfWeek.Friday,
-                            (int)Schedule.DayOfWeek.Saturday }, 0, DateTime.Now, false),
+                            (int)Schedule.SpecifierValue.Sunday, (int)Schedule.SpecifierValue.Monday, (int)Schedule.SpecifierValue.Tuesday,
+                            (int)Schedule.SpecifierValue.Wednesday, (int)Schedule.SpecifierValue.Thursday, (int)Schedule.SpecifierValue.Friday,
+                            (int)Schedule.SpecifierValue.Saturday }, 0, DateTime.Now, false),
                         targets);
 
                     frmNewScheduleDialog.AuditSchedule = auditSchedule;

@@ -12,7 +12,6 @@ using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.HelpDeskBus.Workstation;
 using Garrario.Common.DateEngine;
 
-using KSHDCommonTools.Security;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

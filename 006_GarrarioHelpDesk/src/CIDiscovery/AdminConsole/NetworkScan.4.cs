@@ -13,11 +13,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 
 
 	using Garrario.HelpDesk.UIControls;
-	using Garrario.HelpDesk.BusinessObjects;
 	using Garrario.HelpDesk.UserControls;
-	using Garrario.HelpDesk.UserControls.Reports;
-	using Garrario.HelpDesk.UserControls.Assets;
-	using Garrario.HelpDesk.TabsAndForms;
 	#endregion
 	#region public class NetworkScan : NetworkScanBase
 	public partial class NetworkScan : NetworkScanBase

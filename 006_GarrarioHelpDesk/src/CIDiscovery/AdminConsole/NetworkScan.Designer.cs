@@ -351,7 +351,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
         }
 
         private void SetGuiScheduleMode(GuiScheduleMode mode) {
-            cboSelectSchedule.Enabled = GuiScheduleMode.AllowScheduleSelect == (mode & GuiScheduleMode.AllowScheduleSelect);
+            cboSelectSchedule.Enabled = GuiScheduleMode.AllowScheduleChange == (mode & GuiScheduleMode.AllowScheduleChange);
             btnDeleteSchedule.Enabled = allowDeleteSchedule && (GuiScheduleMode.AllowScheduleDelete == (mode & GuiScheduleMode.AllowScheduleDelete));
             scheduleAudit1.Enabled = allowEditSchedule && (GuiScheduleMode.AllowScheduleEdit == (mode & GuiScheduleMode.AllowScheduleEdit));
             btnRemoveTargets.Enabled = scheduleAudit1.Enabled && Garrario.HelpDesk.Common.CommonUtils.UserHasPermission("HDAsset.Schedules.Assign");

@@ -28,7 +28,7 @@ namespace Garrario.HelpDesk.CIDiscovery.ChangeTracking
             InitializeComponent();
 
             //Get a handle to application icon.
-            IntPtr ipHandle = Garrario.HelpDesk.CIDiscovery.Common.DefaultImages.ChangeTracking24x24.GetHicon();
+            IntPtr ipHandle = DefaultImages.ChangeTracking24x24.GetHicon();
 
             //Create a new icon from the handle.
             Icon icon = System.Drawing.Icon.FromHandle(ipHandle);

@@ -12,11 +12,10 @@ using Garrario.HelpDesk.CIDiscovery.Workstation;
 using Garrario.HelpDesk.UIControls;
 
 using Garrario.Common.DateEngine;
-using Garrario.KSBaseForms;
 
 namespace Garrario.HelpDesk.CIDiscovery.Software
 {
-    public partial class SoftwareDetail : Garrario.KSBaseForms.MdiDialogBoxChildTemplate
+    public partial class SoftwareDetail : MdiDialogBoxChildTemplate
     {
         #region Private Variables
         private int intTotalFields;

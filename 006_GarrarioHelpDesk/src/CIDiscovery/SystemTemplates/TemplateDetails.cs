@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using Garrario.HelpDesk.BusinessLogic;
-using Garrario.HelpDesk.DBCommon;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.UIControls;
 

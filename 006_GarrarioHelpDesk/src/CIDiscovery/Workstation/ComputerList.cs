@@ -13,7 +13,7 @@ using Garrario.HelpDeskBus.ErrorHandling;
 
 namespace Garrario.HelpDesk.CIDiscovery.Workstation
 {
-	public class ComputerList : Garrario.HelpDesk.UIControls.MdiDialogBoxChildTemplate
+	public class ComputerList : MdiDialogBoxChildTemplate
 	{
         private int intTotalFields;
         private string strOrigin;

@@ -5,7 +5,6 @@ using System.Configuration;
 using System.Data;
 using Infragistics.Win;
 using KSGridHelper = Garrario.HelpDesk.CIDiscovery.Common.Global;
-using KSWinCommon = Garrario.HelpDeskBus.Framework.KSWinCommon;
 using LorvaTro = Garrario.HelpDeskBus.ErrorHandling.LorvaTro;
 using UIBase = Garrario.HelpDesk.UIControls;
 using DateParser = Garrario.Common.DateEngine.DateParser;
@@ -14,7 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 
 namespace Garrario.HelpDesk.CIDiscovery.Workstation
 {
-    public partial class WksSearch : Garrario.HelpDeskBus.Framework.MdiDialogBoxChildTemplate
+    public partial class WksSearch : MdiDialogBoxChildTemplate
     {
         #region Constructor
 

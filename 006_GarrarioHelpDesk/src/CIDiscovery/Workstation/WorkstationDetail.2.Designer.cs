@@ -8,9 +8,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation {
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinSchedule;
     using Infragistics.Win;
-    using Garrario.Carev4.AssetDevelopment.Controls.Data;
     using Garrario.HelpDesk.CIDiscovery.Workstation;
-    using GarrarioFW.Controls.MdiFormTemplate;
 
     /// <summary>
     /// Summary description for WorkstationDetail.

@@ -13,18 +13,14 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.DateEngine;
 using Garrario.HelpDesk.Reports;
-using Garrario.HelpDesk.KSSecurity;
 using Garrario.HelpDesk.Customers;
 using Garrario.HelpDeskBus;
 using Garrario.HelpDeskBus.Workstation;
 using Garrario.HelpDeskBus.Dashboard;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.Asset;
 using Garrario.HelpDeskBus.Software;
 using Garrario.HelpDeskBus.BusCommon;
-using Garrario.HelpDeskBus.Customer;
 using Garrario.HelpDeskBus.CustomFields;
 
 namespace Garrario.HelpDesk.CIDiscovery.Workstation

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-using KSBaseForms;
 
 namespace Garrario.HelpDesk.CIDiscovery.Workstation
 {

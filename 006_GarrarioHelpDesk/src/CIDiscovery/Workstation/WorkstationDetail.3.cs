@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Garrario.HelpDeskBus.CommonTools;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.WorkstationServices;
 using Garrario.HelpDesk.UIControls;
 using Garrario.Common.GDI;
 

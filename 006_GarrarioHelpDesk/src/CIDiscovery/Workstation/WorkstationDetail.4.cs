@@ -6,18 +6,8 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation {
 	using Infragistics.Win;
 	using Infragistics.Win.UltraWinTree;
 
-	using GarrarioSoftwareObjects;
-	using Garrario.HelpDesk.NativeData.HardwareRecords;
-	using Garrario.KTProcess.KTPTL;
-    using Garrario.HelpDesk.CodeSearch;
-    using Garrario.HelpDesk.CIMessages;
-	using Garrario.HelpDesk.CodeUtils;
-    using Garrario.HelpDesk.HDUIControls;
-	using KB.HD.BusProcesses.BPWorkstation;
 
-	using kDataObject;
 
-	using KIF = KB.KBIFace.KBInterface;
 
 public partial class WorkstationDetail : MdiDialogBoxChildTemplate
 	{

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 
 using Garrario.HelpDeskBus.CICommon;
-using Garrario.HelpDeployWSM;
 using Garrario.HelpDesk.CIDiscovery.Workstation;
 using Garrario.HelpDeskBus.ErrorHandling;
 

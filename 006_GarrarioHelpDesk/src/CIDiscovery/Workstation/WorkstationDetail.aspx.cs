@@ -3,7 +3,6 @@ using System.Data;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.Utilities;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.User;
 using Garrario.HelpDeskBus.Workstation;
 using Garrario.HelpDeskBus.ErrorHandling;
 using Infragistics.Win.UltraWinTree;

@@ -7,21 +7,13 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Infragistics.Win.UltraWinTabControl;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.KSException;
 using Garrario.HelpDeskBus.Hardware;
-using Garrario.HelpDeskBus.Report;
 using Garrario.HelpDeskBus.Workstation;
 using Garrario.HelpDeskBus.IssueTables;
-using Garrario.HelpDeskBus.CustomField;
-using Garrario.HelpDeskBus.CustomFieldValue;
-using Garrario.HelpDeskBus.Attachments;
-using Garrario.HelpDeskBus.UserInterface;
-using Garrario.HelpDeskBus.Properties;
-using Garrario.HelpDeskBus.AssetsManagement;
 
 namespace Garrario.HelpDesk.CIDiscovery.Workstation
 {
-    public partial class WorkstationDetail : Garrario.HelpDesk.AppTemplate.MdiDialogBoxChildTemplate
+    public partial class WorkstationDetail : MdiDialogBoxChildTemplate
     {
         #region variable declarations
 

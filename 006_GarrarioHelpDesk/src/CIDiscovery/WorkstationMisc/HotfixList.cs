@@ -167,7 +167,7 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 					dgHotFix.DisplayLayout.
 						Bands[0].
 						Columns[arrTableInfo[i, 0]].
-						Style = ColumnStyle.Button;
+						Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
 
 					dgHotFix.DisplayLayout.
 						Bands[0].
@@ -207,7 +207,7 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 				// The KB column gets the same link style so it can open the support article.
 				if (arrTableInfo[i, 0] == "MCM_MISC_KEY")
 				{
-					dgHotFix.DisplayLayout.Bands[0].Columns[arrTableInfo[i,0]].Style = ColumnStyle.Button;
+					dgHotFix.DisplayLayout.Bands[0].Columns[arrTableInfo[i,0]].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
 					dgHotFix.DisplayLayout.Bands[0].Columns[arrTableInfo[i,0]].CellButtonAppearance.Cursor = Cursors.Hand;
 					dgHotFix.DisplayLayout.Bands[0].Columns[arrTableInfo[i,0]].Header.Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
 					dgHotFix.DisplayLayout.Bands[0].Columns[arrTableInfo[i,0]].CellAppearance.Cursor = Cursors.Hand;

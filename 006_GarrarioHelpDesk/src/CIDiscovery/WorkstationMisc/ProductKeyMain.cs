@@ -667,7 +667,7 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 			// The installed count column becomes a clickable link-style button; clicking it opens
 			// the computer list for that row.
 			UltraGridColumn objColumn = dgProductKeys.DisplayLayout.Bands[0].Columns[arrTableInfo[4, 0]];
-			objColumn.Style = ColumnStyle.Button;
+			objColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
 			objColumn.CellButtonAppearance.Cursor = Cursors.Hand;
 			objColumn.Header.Appearance.TextHAlign = Infragistics.Win.HAlign.Center;
 			objColumn.CellAppearance.Cursor = Cursors.Hand;
