@@ -8,23 +8,13 @@ using System.Web;
 using System.Data.OleDb;
 
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskBus.RelatedIssues;
-using Garrario.HelpDeskBus.IssueClosure;
 using Garrario.HelpDeskBus.IssueFolders;
-using Garrario.HelpDeskBus.DateTransfer;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.Emails;
-using Garrario.HelpDeskBus.Pawn;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.BusCommon.Layouts;
-using Garrario.HelpDesk.BusCommon.dtSearchAPI;
-using Garrario.HelpDesk.JobRegister;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.UserControls;
-using Garrario.HelpDesk.UserControls.PremierSupport;
-using Garrario.HelpDesk.Search;
-using Garrario.HelpDesk.Exports.MSWord;
 using Garrario.HelpDesk.Setup.Customization;
 
 namespace Garrario.HelpDesk.Issues
@@ -209,8 +199,8 @@ namespace Garrario.HelpDesk.Issues
 				this.enableLocationsDelegate = new EnableLocationsDelegate(this.EnableLocationCombo);
 				this.updateLocationsTextDelegate = new UpdateLocationsTextDelegate(this.UpdateLocationText);
 
-				this.companySearchHandler = new GenericDataRetrieval.SearchHandler(this.InitiateCompanySearch);
-				this.customerSearchHandler = new GenericDataRetrieval.SearchHandler(this.InitiateCustomerSearch);
+				this.companySearchHandler = new Garrario.HelpDeskBus.Issues.GenericDataRetrieval.SearchHandler(this.InitiateCompanySearch);
+				this.customerSearchHandler = new Garrario.HelpDeskBus.Issues.GenericDataRetrieval.SearchHandler(this.InitiateCustomerSearch);
 
 				// Locations are loaded on a background thread with a 100 KB stack so the form can
 				// open without waiting. The loaded location list is shown through the

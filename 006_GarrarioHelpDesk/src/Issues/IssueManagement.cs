@@ -15,26 +15,11 @@ using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.UserControls;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.Assets;
-using Garrario.HelpDesk.CommonTools;
-using Garrario.HelpDesk.Setup.Issues;
-using Garrario.HelpDesk.Dashboards;
 using Garrario.HelpDesk.Tools.Email;
-using Garrario.HelpDesk.Setup.Work;
 using Garrario.HelpDesk.Setup.Customization;
-using Garrario.HelpDesk.Setup.Organization;
-using Garrario.HelpDesk.Setup.Software;
-using Garrario.HelpDesk.Setup.Hardware;
-using Garrario.HelpDesk.KnowledgeBase;
-using Garrario.HelpDesk.Issues.ComposeTransferIssue;
-using Garrario.HelpDesk.Organization;
 using Garrario.HelpDesk.Reports;
-using Garrario.HelpDesk.SearchProvider;
 using Garrario.HelpDeskBus.Issues;
-using Garrario.HelpDeskUI.CommonTools;
-using Garrario.HelpDeskUI.Controls;
 using HelpDeskBusIssues = Garrario.HelpDeskBus.Issues;
-using HelpDeskBusDataObjects = Garrario.HelpDesk.DataObjects;
-using HelpDeskBusSetupIssues = Garrario.HelpDeskBus.Setup.Issues;
 
 namespace Garrario.HelpDesk.Issues
 {

@@ -8,7 +8,6 @@ using Garrario.HelpDesk.UIControls;
 
 using Infragistics.Win.UltraWinGrid;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.GTGlobals;
 using Garrario.HelpDesk.Issues;
 using ResourceManager = System.Resources.ResourceManager;
 
@@ -1053,7 +1052,7 @@ WHERE
             {
                 if (IssueExists() && 0 < grdRelatedIssues.Selected.Rows.Count)
                 {
-                    System.Windows.Forms.Form frm = Garrario.HelpDesk.Common.ApplicationUtils.CheckIssueWindowOpen((HelpDesk.Main.HelpDeskMain)this.MdiParent, Convert.ToInt32(grdRelatedIssues.Selected.Rows[0].Cells["IS_ISSUE_NO"].Text));
+                    System.Windows.Forms.Form frm = Garrario.HelpDesk.Common.ApplicationUtils.CheckIssueWindowOpen((HelpDeskMain)this.MdiParent, Convert.ToInt32(grdRelatedIssues.Selected.Rows[0].Cells["IS_ISSUE_NO"].Text));
                     if (frm != null)
                     {
                         Garrario.HelpDesk.Common.ApplicationUtils.SetFocusOnPreExistingWindow(frm);

@@ -12,6 +12,18 @@ namespace Garrario.HelpDesk.BusCommon.Layouts
         Asset,
         Company,
         Customer,
-        Issue
+        Issue,
+        /// <summary>
+        /// Groups of the issue window's customizable fields (FieldData.Category).
+        /// </summary>
+        Main,
+        Organization,
+        Resolution,
+        Contact,
+        Sql,
+        /// <summary>
+        /// A field not yet given a category (FieldData's default).
+        /// </summary>
+        Undefined
     }
 }

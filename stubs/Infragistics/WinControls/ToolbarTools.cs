@@ -160,6 +160,9 @@ namespace Infragistics.Win.UltraWinToolbars
 	public class InstanceProps : ToolPropsBase
 	{
 		internal InstanceProps(ToolBase owner) : base(owner) { }
+
+		// An instance's visibility is a DefaultableBoolean; only False hides it.
+		public new DefaultableBoolean Visible { get { return base.Visible ? DefaultableBoolean.Default : DefaultableBoolean.False; } set { base.Visible = value != DefaultableBoolean.False; } }
 	}
 
 	public abstract class ToolBase : KeyedSubObjectBase
@@ -429,7 +432,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public PopupMenuSettings Settings { get { PopupMenuTool root = (PopupMenuTool)Root; return root.settings ?? (root.settings = new PopupMenuSettings()); } }
 
-		public DefaultableBoolean AllowTearaway { get; set; }
+		public bool AllowTearaway { get; set; }
 	}
 
 	public abstract class ToolsCollectionBase : IEnumerable
