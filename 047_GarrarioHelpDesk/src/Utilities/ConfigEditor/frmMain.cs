@@ -1008,7 +1008,17 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 		private void LocateReachableSQLServers(object sender, DoWorkEventArgs doWorkArgs)
 		{
 			SqlDataSourceEnumerator instance = SqlDataSourceEnumerator.Instance;
-			dtReachableSQLServers = instance.GetDataSources();
+			try
+			{
+				dtReachableSQLServers = instance.GetDataSources();
+			}
+			catch (NotImplementedException)
+			{
+				// Mono has no server enumeration: no server is found and the name is typed.
+				dtReachableSQLServers = new DataTable();
+				dtReachableSQLServers.Columns.Add("ServerName");
+				dtReachableSQLServers.Columns.Add("InstanceName");
+			}
 			// Sorting affects only DefaultView. PopulateDefaultSQLInfo reads the view, so servers
 			// are listed in ascending name order.
 			dtReachableSQLServers.DefaultView.Sort = dtReachableSQLServers.Columns["ServerName"].ColumnName + " asc";
