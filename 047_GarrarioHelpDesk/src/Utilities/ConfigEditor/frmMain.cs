@@ -1745,6 +1745,9 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 						}
 
 					}
+					// The product configs get the new name; UpdateProfileList deletes the old section.
+					gstrOldProfileName = gstrProfileName;
+					gstrProfileName = txtProfile.Text;
 				}
 			}
 
@@ -2407,7 +2410,6 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			if (this.panelEdit.Visible)
 			{
                 // When editing, the old profile section is removed before the new one is written
-		     	gstrOldProfileName = gstrProfileName;
 				gstrNewProfileName = this.txtProfile.Text;
 
 				if (this.txtProfile.Tag.ToString() != "ADD")
