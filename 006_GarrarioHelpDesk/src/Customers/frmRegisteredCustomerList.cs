@@ -119,43 +119,4 @@ namespace Garrario.HelpDesk.Customers
 			}
 		}
 	}
-
-	/// <summary>
-	/// The subject and text of the mail that tells a web-registered customer of the approval.
-	/// </summary>
-	public class frmEmailConfiguration : RecordEditor
-	{
-		public frmEmailConfiguration() : base("", MessageRow())
-		{
-			this.Name = "frmEmailConfiguration";
-			AddText("BAC_APPROVAL_SUBJECT", 255);
-			AddText("BAC_APPROVAL_MESSAGE", 0, 6);
-			Save = delegate(DataRow drSave)
-			{
-				new Customer().UpdateCustomerApprovalEmailMessage(drSave["BAC_APPROVAL_SUBJECT"].ToString(), drSave["BAC_APPROVAL_MESSAGE"].ToString());
-				return null;
-			};
-			Load += delegate { this.Text = GetStaticLabelText("FORM_CAPTION"); };
-		}
-
-		private static DataRow MessageRow()
-		{
-			DataTable dtMessage = new DataTable();
-			dtMessage.Columns.Add("BAC_APPROVAL_SUBJECT", typeof(string));
-			dtMessage.Columns.Add("BAC_APPROVAL_MESSAGE", typeof(string));
-			DataRow drMessage = dtMessage.Rows.Add("", "");
-			DataTable dtStored = new Customer().GetCustomerApprovalEmailMessage();
-			if (dtStored != null)
-			{
-				foreach (DataRow drParm in dtStored.Rows)
-				{
-					if (drParm["PARM_ID"].ToString() == "bac_customer_approval_subject")
-						drMessage["BAC_APPROVAL_SUBJECT"] = drParm["PARM_VALUE"].ToString();
-					else
-						drMessage["BAC_APPROVAL_MESSAGE"] = drParm["PARM_VALUE_LONG"].ToString();
-				}
-			}
-			return drMessage;
-		}
-	}
 }
