@@ -541,6 +541,9 @@ namespace Garrario.HelpDesk.Assets
                     return;
                 }
 
+                // The custom fields are written to the row their ID names.
+                ucAssetCustomFields.ID = lngAssetID;
+                ucAssetTypeCustomFields.ID = lngAssetID;
                 ucAssetCustomFields.SaveCustomFields();
                 ucAssetTypeCustomFields.SaveCustomFields();
 

@@ -305,7 +305,11 @@ namespace Garrario.HelpDesk.Companies {
                         ucCompanyContract.ID = lngTempCompanyID;
                         ucCompanyProduct.ID = lngTempCompanyID;
                         lngCompanyID = lngTempCompanyID;
+                        // The custom fields are written to the row their ID names.
+                        ucCustomFields.ID = lngTempCompanyID;
                         ucCustomFields.SaveCustomFields();
+                        // The products added on the Products tab are written with the company.
+                        ucCompanyProduct.SaveProducts();
                         ucCompanyProduct.WriteInactiveValue();
                         ucCompanyContract.SaveCustomerContracts();
                         strCompanyName = txtCompanyName.Text;

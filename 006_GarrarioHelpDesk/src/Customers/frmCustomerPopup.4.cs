@@ -139,6 +139,8 @@ namespace Garrario.HelpDesk.Customers
 
         private void SaveCustomFields()
         {
+            // The custom fields are written to the row their ID names.
+            ucCustomFields.ID = lngCustomerID;
             ucCustomFields.SaveCustomFields();
         }
 
