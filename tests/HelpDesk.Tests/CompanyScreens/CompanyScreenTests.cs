@@ -188,5 +188,120 @@ namespace HelpDesk.Tests.CompanyScreens
 			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Lighthouse Ltd'")));
 			Ui.Click(popup, "btnCancel");
 		}
+
+		/// <summary>Adds a record through a list window's Add and its field dialog.</summary>
+		void AddRecord(Form list, params string[] columnsAndValues)
+		{
+			Ui.When<RecordEditor>(delegate(RecordEditor f)
+			{
+				for (int i = 0; i < columnsAndValues.Length; i += 2)
+				{
+					Control field = f.FieldControl(columnsAndValues[i]);
+					if (field is ComboBox)
+						((ComboBox)field).SelectedValue = columnsAndValues[i + 1];
+					else
+						field.Text = columnsAndValues[i + 1];
+				}
+				Ui.Click(f, "btnOK");
+			});
+			Ui.Click(list, "btnAdd");
+		}
+
+		static void Choose(ComboBox combo, string text)
+		{
+			Ui.Show(combo);
+			for (int i = 0; i < combo.Items.Count; i++)
+				if (combo.GetItemText(combo.Items[i]) == text)
+				{
+					combo.SelectedIndex = i;
+					Ui.Pump();
+					return;
+				}
+			throw new InvalidOperationException(text + " is not in " + combo.Name);
+		}
+
+		[Fact]
+		public void AProductAndAContractGivenToACustomerAndTheContractsUsageShown()
+		{
+			AddRecord(Open<Garrario.HelpDesk.Products.frmProduct>("menusetupproducts"), "PM_PRODUCT_NAME", "Cst Tide Tables", "PM_PRODUCT_MANUFACTURER", "Cst Almanac Co");
+			long product = Convert.ToInt64(Scalar("SELECT PM_PRODUCT_ID FROM PRODUCT_MASTER WHERE PM_PRODUCT_NAME = 'Cst Tide Tables'"));
+			AddRecord(Open<Garrario.HelpDesk.Contracts.frmContract>("menusetupcontracts"), "CTR_CONTRACT_DESC", "Cst Gold Support", "CTR_CONTRACT_TYPE", "1",
+				"CTR_CONTRACT_ISSUES", "10", "CTR_WARNING_PERCENTAGE", "80");
+			long contract = Convert.ToInt64(Scalar("SELECT CTR_CONTRACT_ID FROM CONTRACT_MASTER WHERE CTR_CONTRACT_DESC = 'Cst Gold Support'"));
+			Assert.NotEqual(0L, product);
+			Assert.NotEqual(0L, contract);
+
+			Garrario.HelpDesk.Customers.frmCustomer customers = Open<Garrario.HelpDesk.Customers.frmCustomer>("menusetupcustomers");
+			Ui.Click(customers, "btnAdd");
+			Garrario.HelpDesk.Customers.frmCustomerPopup popup = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			Ui.Type(popup, "txtFullName", "Cst Mo Tern");
+			Ui.Click(popup, "btnOk");
+			long customer = Convert.ToInt64(Scalar("SELECT CM_CUSTOMER_ID FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Mo Tern'"));
+
+			Pick(customers, "CM_FULL_NAME", "Cst Mo Tern");
+			Ui.Click(customers, "btnModify");
+			popup = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			// The product, on the Products tab.
+			UserControl products = Ui.Field<UserControl>(popup, "ucCustomerProduct");
+			Choose(Ui.Field<ComboBox>(products, "cboProduct"), "Cst Tide Tables");
+			Ui.Type(products, "txtRefNo", "TT-0001");
+			Ui.Click(products, "btnAdd");
+			// The contract, on the Contracts tab: Assign opens the contract window, where Assign
+			// Contract to Customer starts a new one: the contract picked, its reference, Save.
+			Ui.When<Garrario.HelpDesk.Issues.IssueCustContracts>(delegate(Garrario.HelpDesk.Issues.IssueCustContracts f)
+			{
+				Ui.Click(Ui.Field<UserControl>(f, "customerContract1"), "btnAssign");
+				Choose(Ui.Field<ComboBox>(f, "cboContractList"), "Cst Gold Support");
+				Ui.Type(f, "txtReferenceNo", "GS-0001");
+				Ui.Click(f, "btnAddContract");
+			});
+			Ui.Click(Ui.Field<UserControl>(popup, "ucCustomerContract"), "btnAssign");
+			Ui.Click(popup, "btnOk");
+
+			Assert.Equal(product.ToString(), Scalar("SELECT CP_PRODUCT_ID FROM CUSTOMER_PRODUCTS WHERE CP_CUSTOMER_ID = " + customer).ToString());
+			Assert.Equal("TT-0001", Scalar("SELECT CP_REF_NO FROM CUSTOMER_PRODUCTS WHERE CP_CUSTOMER_ID = " + customer));
+			Assert.Equal(contract.ToString(), Scalar("SELECT CC_CONTRACT_ID FROM CUSTOMER_CONTRACTS WHERE CC_CUSTOMER_ID = " + customer).ToString());
+			long instance = Convert.ToInt64(Scalar("SELECT CC_CONTRACT_INSTANCE_ID FROM CUSTOMER_CONTRACTS WHERE CC_CUSTOMER_ID = " + customer));
+
+			// The contract's usage, in the window the About box's link opens.
+			Garrario.HelpDesk.Contracts.ContractUsage usage = new Garrario.HelpDesk.Contracts.ContractUsage();
+			usage.Show();
+			Ui.Pump();
+			Ui.Type(usage, "txtUserID", instance.ToString());
+			Ui.Click(usage, "btnGetContractUsageDetails");
+			Assert.Equal("10", Ui.Field<Control>(usage, "txtRemainingIssues").Text);
+			Assert.Equal("100", Ui.Field<Control>(usage, "txtAvailablePercentage").Text);
+			Assert.Equal("0", Ui.Field<Control>(usage, "txtConsumedPercentage").Text);
+			Assert.Equal("Yes", Ui.Field<Control>(usage, "txtIsActive").Text);
+			usage.Close();
+		}
+
+		[Fact]
+		public void ACustomFieldDefinedAndFilledOnACompany()
+		{
+			Garrario.HelpDesk.Setup.CustomFields.frmCustomField fields = Open<Garrario.HelpDesk.Setup.CustomFields.frmCustomField>("menusetupcustomfields");
+			AddRecord(fields, "CF_TABLE_NAME", "COMPANIES", "CF_COLUMN_LABEL", "Cst Berth Number", "CF_COLUMN_LENGTH", "20");
+			Assert.Equal("CF_CSTBERTHNUMBER", Scalar("SELECT CF_COLUMN_NAME FROM CUSTOM_FIELDS WHERE CF_COLUMN_LABEL = 'Cst Berth Number'"));
+			fields.Close();
+
+			frmCompany companies = Open<frmCompany>("menusetupcompanies");
+			Ui.Click(companies, "btnAdd");
+			frmCompanyPopup popup = Child<frmCompanyPopup>();
+			Ui.Type(popup, "txtCompanyName", "Cst Quayside Stores");
+			UserControl custom = Ui.Field<UserControl>(popup, "ucCustomFields");
+			Control berth = custom.Controls.Find("CF_CSTBERTHNUMBER", true)[0];
+			Ui.Show(berth);
+			berth.Text = "B-17";
+			Ui.Click(popup, "btnOK");
+			Assert.True(popup.IsDisposed);
+			Assert.Equal("B-17", Scalar("SELECT CF_CSTBERTHNUMBER FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Quayside Stores'"));
+
+			// Opened again, the company shows the value.
+			Pick(companies, "CO_COMPANY_NAME", "Cst Quayside Stores");
+			Ui.Click(companies, "btnModify");
+			popup = Child<frmCompanyPopup>();
+			Assert.Equal("B-17", Ui.Field<UserControl>(popup, "ucCustomFields").Controls.Find("CF_CSTBERTHNUMBER", true)[0].Text);
+			Ui.Click(popup, "btnCancel");
+		}
 	}
 }
