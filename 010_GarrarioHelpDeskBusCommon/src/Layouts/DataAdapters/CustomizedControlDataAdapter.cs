@@ -27,10 +27,27 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             {
                 // Skips the "Default" property because it returns the same Cursor object as
                 // another property, and adding it would throw a duplicate-key error. Saving the
-                // default cursor therefore stores that other name.
+                // default cursor therefore stores that other name. Where Default is a cursor of its
+                // own (Mono), it is kept under its own name, so a control's default cursor saves.
+                Cursor cursor = (Cursor)pi.GetValue(null, null);
                 if (pi.Name.ToLower() != "default")
-                    dictCursorNameReverseLookup.Add((Cursor)pi.GetValue(null, null), pi.Name);
+                    dictCursorNameReverseLookup.Add(cursor, pi.Name);
+                else if (!dictCursorNameReverseLookup.ContainsKey(cursor) && !IsListedCursor(cursor, cursorProperties))
+                    dictCursorNameReverseLookup.Add(cursor, pi.Name);
             }
+        }
+
+        /// <summary>
+        /// Whether a property of Cursors other than Default gives this cursor.
+        /// </summary>
+        private static bool IsListedCursor(Cursor cursor, System.Reflection.PropertyInfo[] cursorProperties)
+        {
+            foreach (System.Reflection.PropertyInfo pi in cursorProperties)
+            {
+                if (pi.Name.ToLower() != "default" && cursor.Equals(pi.GetValue(null, null)))
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
