@@ -596,7 +596,17 @@ namespace Infragistics.Win.UltraWinTree
 		public int AutoDragExpandDelay { get; set; }
 		public bool AllowAutoDragScrolling { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
-		public Size LeftImagesSize { get { return images.ImageSize; } set { images.ImageSize = value; } }
+		// The TreeView's image list takes sizes of 1 to 256 only (Mono's cursor size can be 0): others are held.
+		Size leftImagesSize;
+		public Size LeftImagesSize
+		{
+			get { return leftImagesSize.IsEmpty ? images.ImageSize : leftImagesSize; }
+			set
+			{
+				leftImagesSize = value;
+				if (value.Width >= 1 && value.Width <= 256 && value.Height >= 1 && value.Height <= 256) images.ImageSize = value;
+			}
+		}
 
 		public UltraTreeNode ActiveNode
 		{
