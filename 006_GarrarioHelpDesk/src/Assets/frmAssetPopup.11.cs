@@ -84,6 +84,9 @@ namespace Garrario.HelpDesk.Assets
 			else
 			{
 				SetupIssueHistoryCombo(null, true);
+				// A new asset keeps the type it was opened with (a new template's type).
+				if (lngAssetTypeID != 0)
+					SelectValue(cboAssetType, lngAssetTypeID);
 			}
 
 			if (lngCustomerID > 0)

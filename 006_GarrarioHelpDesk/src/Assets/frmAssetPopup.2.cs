@@ -68,7 +68,7 @@ namespace Garrario.HelpDesk.Assets
 			cboLocation.Text = this.GetStaticLabelText("LOCATION");
 			chkEnableDA.Text = this.GetStaticLabelText("ENABLE_DA_REMOTE");
 			chkInactive.Text = this.GetDBLabelText("GLOBAL_INACTIVE");
-			dtDatePurchase.Text = this.GetStaticLabelText("PURCHASE");
+			dtDatePurchase.NullDateLabel = this.GetStaticLabelText("PURCHASE");
 			lblAssetName.Text = this.GetDBLabelText("AT_ASSET_DESC");
 			lblAssetTag.Text = this.GetDBLabelText("AT_ASSET_TAG");
 			lblAssetType.Text = this.GetDBLabelText("ATTY_ASSET_TYPE_NAME");
@@ -319,10 +319,15 @@ namespace Garrario.HelpDesk.Assets
 						tabctrlAsset.Tabs["Lease"].Visible = false;
 					
 						// make sure asset type is not saved!
+						// The chosen type is chosen again after the removal (Mono's combo loses
+						// its selection when a row before it goes).
+						object objChosenType = cboAssetType.SelectedValue;
 						foreach(DataRow rowAssetType in ((DataTable)(cboAssetType.DataSource)).Select("ATTY_ASSET_TYPE_ID = -1"))
 						{
 							((DataTable)(cboAssetType.DataSource)).Rows.Remove(rowAssetType);
 						}
+						if (objChosenType != null)
+							cboAssetType.SelectedValue = objChosenType;
 					}
 					else
 					{

@@ -544,6 +544,9 @@ namespace Garrario.HelpDesk.Assets
                 // The custom fields are written to the row their ID names.
                 ucAssetCustomFields.ID = lngAssetID;
                 ucAssetTypeCustomFields.ID = lngAssetID;
+                // The custom fields are written to the row their ID names.
+                ucAssetCustomFields.ID = lngAssetID;
+                ucAssetTypeCustomFields.ID = lngAssetID;
                 ucAssetCustomFields.SaveCustomFields();
                 ucAssetTypeCustomFields.SaveCustomFields();
 

@@ -179,7 +179,7 @@ namespace Garrario.HelpDesk.Customers
         {
             if (grdAsset.Rows.Count > 0)
             {
-                if (grdAsset.Rows.Count > intAssetActiveRow)
+                if (intAssetActiveRow >= 0 && grdAsset.Rows.Count > intAssetActiveRow)
                 {
                     grdAsset.Rows[intAssetActiveRow].Selected = true;
                 }

@@ -27,7 +27,6 @@ namespace Garrario.HelpDesk.Setup.Customization
 			this.fieldOrganizer.Dock = DockStyle.Left;
 			this.fieldOrganizer.Name = "fieldOrganizer";
 			this.fieldOrganizer.Width = 220;
-			this.SetIsMainFieldOrganizer(this.fieldOrganizer, true);
 			// 
 			// splitterOrganizer
 			// 
@@ -40,6 +39,16 @@ namespace Garrario.HelpDesk.Setup.Customization
 			this.Controls.Add(this.fieldOrganizer);
 			this.Name = "CustomizationManager";
 			this.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The organizer becomes the main one (its groups expanded, its fields draggable) once it
+		/// has its window: expanding works through Invoke.
+		/// </summary>
+		protected override void OnLoad(System.EventArgs e)
+		{
+			this.SetIsMainFieldOrganizer(this.fieldOrganizer, true);
+			base.OnLoad(e);
 		}
 	}
 }

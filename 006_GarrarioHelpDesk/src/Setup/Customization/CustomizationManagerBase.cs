@@ -855,7 +855,7 @@ namespace Garrario.HelpDesk.Setup.Customization
         public static System.Drawing.Image GetImage( System.Windows.Forms.Control control ) {
             ToolboxBitmapAttribute attribute = ToolboxBitmapAttribute.Default;
             
-            System.Drawing.Image image = attribute.GetImage( null );
+            System.Drawing.Image image = ToolboxImage( attribute, null );
             System.Drawing.Image returnImage = image;
 
             if( control != null ) {
@@ -905,7 +905,7 @@ namespace Garrario.HelpDesk.Setup.Customization
 
                 // The loop stops at the first type in the hierarchy whose toolbox image is found.
                 while( returnImage == image && type != null ) {
-                    Image typeImage = attribute.GetImage( type );
+                    Image typeImage = ToolboxImage( attribute, type );
                     if( typeImage != null ) {
                         returnImage = typeImage;
                     }
@@ -915,6 +915,19 @@ namespace Garrario.HelpDesk.Setup.Customization
             }
 
             return returnImage;
+        }
+
+        /// <summary>
+        /// The toolbox image of a type (the default one for null), or null where the runtime has
+        /// none to give (Mono throws for the default image and for types without one).
+        /// </summary>
+        private static Image ToolboxImage( ToolboxBitmapAttribute attribute, Type type ) {
+            try {
+                return attribute.GetImage( type );
+            }
+            catch( Exception ) {
+                return null;
+            }
         }
         #region Search Criteria Processing
 
