@@ -9,6 +9,12 @@ using Xunit;
 
 namespace HelpDesk.Tests.CompanyScreens
 {
+	/// <summary>
+	/// The windows of companies, customers, contracts, products, custom fields and assets as the
+	/// main window's Setup menu opens them (its menu keys, through LaunchModules), used as a user
+	/// would: fields typed, buttons and links clicked, the dialogs they open answered. Needs an X
+	/// display.
+	/// </summary>
 	[Collection("Database")]
 	public class CompanyScreenTests : IDisposable
 	{
@@ -21,7 +27,6 @@ namespace HelpDesk.Tests.CompanyScreens
 			Ui.Reset();
 			Ui.Watch();
 			main = new HelpDeskMain();
-			if (main.IsDisposed) throw new Exception("disposed after ctor: " + string.Join(" | ", Ui.Messages));
 			// The main window's Load (licence mode, the date-conversion notice, the data-model
 			// synchronisation, its images read from beside HDAuthority.exe, which the test host is
 			// not) is the start's, not these windows': it is left out here.
@@ -126,11 +131,18 @@ namespace HelpDesk.Tests.CompanyScreens
 		/// <summary>Picks the row of a list window whose name column holds the text.</summary>
 		static void Pick(Form list, string column, string text)
 		{
-			KSDataGrid grid = Ui.Field<KSDataGrid>(list, "grdList");
+			Pick(Ui.Field<KSDataGrid>(list, "grdList"), column, text);
+		}
+
+		static void Pick(KSDataGrid grid, string column, string text)
+		{
 			foreach (global::Infragistics.Win.UltraWinGrid.UltraGridRow row in grid.Rows)
 				if (row.Cells[column].Text == text)
 				{
 					grid.ActiveRow = row;
+					grid.Selected.Rows.Clear();
+					row.Selected = true;
+					Ui.Pump();
 					return;
 				}
 			throw new InvalidOperationException(text + " is not listed");
@@ -302,6 +314,168 @@ namespace HelpDesk.Tests.CompanyScreens
 			popup = Child<frmCompanyPopup>();
 			Assert.Equal("B-17", Ui.Field<UserControl>(popup, "ucCustomFields").Controls.Find("CF_CSTBERTHNUMBER", true)[0].Text);
 			Ui.Click(popup, "btnCancel");
+		}
+
+		/// <summary>A customer added through the customers window.</summary>
+		long AddCustomer(string name)
+		{
+			Garrario.HelpDesk.Customers.frmCustomer customers = Open<Garrario.HelpDesk.Customers.frmCustomer>("menusetupcustomers");
+			Ui.Click(customers, "btnAdd");
+			Garrario.HelpDesk.Customers.frmCustomerPopup popup = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			Ui.Type(popup, "txtFullName", name);
+			Ui.Click(popup, "btnOk");
+			return Convert.ToInt64(Scalar("SELECT CM_CUSTOMER_ID FROM CUSTOMERS WHERE CM_FULL_NAME = '" + name + "'"));
+		}
+
+		long AddAssetType(string name)
+		{
+			AddRecord(Open<Garrario.HelpDesk.Assets.frmAssetType>("menusetupassettypes"), "ATTY_ASSET_TYPE_NAME", name);
+			return Convert.ToInt64(Scalar("SELECT ATTY_ASSET_TYPE_ID FROM ASSET_TYPE WHERE ATTY_ASSET_TYPE_NAME = '" + name + "'"));
+		}
+
+		[Fact]
+		public void AnAssetAddedAssignedToACustomerAndListedForIt()
+		{
+			long type = AddAssetType("Cst Laptop");
+			long customer = AddCustomer("Cst Ivy Sloop");
+
+			Garrario.HelpDesk.Assets.frmAsset assets = Open<Garrario.HelpDesk.Assets.frmAsset>("menusetupassets");
+			Ui.Click(assets, "btnAdd");
+			Garrario.HelpDesk.Assets.frmAssetPopup popup = Child<Garrario.HelpDesk.Assets.frmAssetPopup>();
+			Ui.Type(popup, "txtAssetDescription", "Cst ThinkBook 14");
+			Ui.Type(popup, "txtSerialNumber", "SN-314");
+			Choose(Ui.Field<ComboBox>(popup, "cboAssetType"), "Cst Laptop");
+			ComboBox assignTo = Ui.Field<ComboBox>(popup, "cboAssignTo");
+			Ui.Show(assignTo);
+			assignTo.SelectedIndex = 1;
+			Ui.Pump();
+			// The customer, picked in the customers window the link opens.
+			Ui.When<Garrario.HelpDesk.Customers.frmCustomer>(delegate(Garrario.HelpDesk.Customers.frmCustomer f)
+			{
+				Pick(f, "CM_FULL_NAME", "Cst Ivy Sloop");
+				Ui.Click(f, "btnSelect");
+			});
+			Ui.ClickLink(popup, "lnkCustomer");
+			Assert.Equal("Cst Ivy Sloop", Ui.Field<Control>(popup, "txtCustomerName").Text);
+			Ui.Click(popup, "btnOk");
+			Assert.True(popup.IsDisposed);
+
+			Assert.Equal(customer.ToString(), Scalar("SELECT AT_CUSTOMER_ID FROM ASSETS WHERE AT_ASSET_DESC = 'Cst ThinkBook 14'").ToString());
+			Assert.Equal(type.ToString(), Scalar("SELECT AT_ASSET_TYPE_ID FROM ASSETS WHERE AT_ASSET_DESC = 'Cst ThinkBook 14'").ToString());
+			Assert.Equal("SN-314", Scalar("SELECT AT_SERIAL_NUMBER FROM ASSETS WHERE AT_ASSET_DESC = 'Cst ThinkBook 14'"));
+
+			// The customer's window lists it on its Assets tab.
+			Garrario.HelpDesk.Customers.frmCustomer customers = Open<Garrario.HelpDesk.Customers.frmCustomer>("menusetupcustomers");
+			Pick(customers, "CM_FULL_NAME", "Cst Ivy Sloop");
+			Ui.Click(customers, "btnModify");
+			Garrario.HelpDesk.Customers.frmCustomerPopup customerWindow = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			KSDataGrid grid = Ui.Field<KSDataGrid>(customerWindow, "grdAsset");
+			Assert.Equal(1, grid.Rows.Count);
+			Assert.Equal("Cst ThinkBook 14", grid.Rows[0].Cells["AT_ASSET_DESC"].Text);
+			Ui.Click(customerWindow, "btnCancel");
+		}
+
+		[Fact]
+		public void AnAssetTemplateGeneratesAnAsset()
+		{
+			AddAssetType("Cst Router");
+			Garrario.HelpDesk.Assets.frmAssetTemplateList templates = Open<Garrario.HelpDesk.Assets.frmAssetTemplateList>("menuassettemplates");
+			// Add: the template's type picked first, then the asset window for the template.
+			Ui.When<Garrario.HelpDesk.Assets.frmAssetTypeList>(delegate(Garrario.HelpDesk.Assets.frmAssetTypeList f)
+			{
+				Pick(f, "ATTY_ASSET_TYPE_NAME", "Cst Router");
+				Ui.Click(f, "btnSelect");
+			});
+			Ui.Click(templates, "btnAdd");
+			Garrario.HelpDesk.Assets.frmAssetPopup popup = Child<Garrario.HelpDesk.Assets.frmAssetPopup>();
+			Assert.Equal("Cst Router", Ui.Field<ComboBox>(popup, "cboAssetType").Text);
+			Ui.Type(popup, "txtAssetDescription", "Cst Edge Router X");
+			Ui.Type(popup, "txtPartNumber", "ER-X");
+			Ui.Click(popup, "btnOk");
+			Assert.True(popup.IsDisposed);
+			Assert.Equal("1", Scalar("SELECT AT_TEMPLATE FROM ASSETS WHERE AT_ASSET_DESC = 'Cst Edge Router X'").ToString());
+
+			// Generate Asset: the template's values in a new asset's window.
+			Pick(Ui.Field<KSDataGrid>(templates, "grdAssetTemplate"), "AT_ASSET_DESC", "Cst Edge Router X");
+			Ui.Click(templates, "btnGenerateAsset");
+			popup = Child<Garrario.HelpDesk.Assets.frmAssetPopup>();
+			Assert.Equal("ER-X", Ui.Field<Control>(popup, "txtPartNumber").Text);
+			Assert.Equal("Cst Router", Ui.Field<ComboBox>(popup, "cboAssetType").Text);
+			Ui.Type(popup, "txtAssetTag", "TAG-0042");
+			Ui.Type(popup, "txtSerialNumber", "SN-0042");
+			Ui.Click(popup, "btnOk");
+			Assert.True(popup.IsDisposed);
+
+			Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ASSETS WHERE AT_ASSET_DESC = 'Cst Edge Router X'")));
+			Assert.Equal("0", Scalar("SELECT AT_TEMPLATE FROM ASSETS WHERE AT_ASSET_TAG = 'TAG-0042'").ToString());
+			Assert.Equal("ER-X", Scalar("SELECT AT_PART_NO FROM ASSETS WHERE AT_ASSET_TAG = 'TAG-0042'"));
+			Assert.Equal(Scalar("SELECT AT_ASSET_TYPE_ID FROM ASSETS WHERE AT_TEMPLATE = 1 AND AT_ASSET_DESC = 'Cst Edge Router X'").ToString(),
+				Scalar("SELECT AT_ASSET_TYPE_ID FROM ASSETS WHERE AT_ASSET_TAG = 'TAG-0042'").ToString());
+		}
+
+		[Theory]
+		[InlineData("menusetupcompanies", typeof(frmCompany))]
+		[InlineData("menusetupcustomers", typeof(Garrario.HelpDesk.Customers.frmCustomer))]
+		[InlineData("menusetupcontracts", typeof(Garrario.HelpDesk.Contracts.frmContract))]
+		[InlineData("menusetupproducts", typeof(Garrario.HelpDesk.Products.frmProduct))]
+		[InlineData("menusetupcustomfields", typeof(Garrario.HelpDesk.Setup.CustomFields.frmCustomField))]
+		[InlineData("menusetupassets", typeof(Garrario.HelpDesk.Assets.frmAsset))]
+		[InlineData("menusetupassetmanuf", typeof(Garrario.HelpDesk.Assets.frmAssetManufacturer))]
+		[InlineData("menusetupassetvendors", typeof(Garrario.HelpDesk.Assets.frmAssetVendor))]
+		[InlineData("menusetupassettypes", typeof(Garrario.HelpDesk.Assets.frmAssetType))]
+		[InlineData("menuassettemplates", typeof(Garrario.HelpDesk.Assets.frmAssetTemplateList))]
+		[InlineData("menudaassetintegration", typeof(Garrario.HelpDesk.Assets.frmDAAssetIntegration))]
+		[InlineData("bac_customervalidation", typeof(Garrario.HelpDesk.Customers.frmRegisteredCustomerList))]
+		public void EachWindowOpensFromItsMenuKeyAndOnlyOnce(string menuKey, Type window)
+		{
+			Form opened = (Form)typeof(CompanyScreenTests).GetMethod("Open", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.MakeGenericMethod(window).Invoke(this, new object[] { menuKey });
+			Assert.True(opened.Visible);
+			Assert.NotEqual("", opened.Text);
+			// The key again brings the open window forward rather than opening a second one.
+			Ui.Call(main, "LaunchModules", menuKey);
+			Ui.Pump();
+			int count = 0;
+			foreach (Form child in main.MdiChildren)
+				if (child.GetType() == window && !child.IsDisposed)
+					count++;
+			Assert.Equal(1, count);
+			Assert.Empty(Ui.Messages);
+		}
+
+		[Fact]
+		public void TheLayoutEditorSavesANewCompanyWindowLayout()
+		{
+			Ui.Call(main, "LaunchModules", "menucustomizewindow");
+			Garrario.HelpDesk.Setup.Customization.CustomizationManager editor = Ui.Open<Garrario.HelpDesk.Setup.Customization.CustomizationManager>();
+			// The list of layouts comes up with it: the company window's category, New.
+			Garrario.HelpDesk.Setup.Customization.frmCustomizationList list = Ui.Open<Garrario.HelpDesk.Setup.Customization.frmCustomizationList>();
+			TreeView layouts = Ui.Field<TreeView>(list, "tvLayouts");
+			foreach (TreeNode node in layouts.Nodes)
+				if (node.Text == "Company")
+					layouts.SelectedNode = node;
+			Assert.NotNull(layouts.SelectedNode);
+			Ui.Click(list, "btnNew");
+			frmCompanyPopup layoutWindow = Ui.Open<frmCompanyPopup>();
+			Assert.True(layoutWindow.IsInLayoutMode);
+
+			ToolStripTextBox name = (ToolStripTextBox)Ui.Tool(editor, "Layout Name");
+			name.Focus();
+			Ui.Pump();
+			name.Text = "Cst Harbour Layout";
+			Ui.Pump();
+			Assert.Equal("Cst Harbour Layout", layoutWindow.LayoutName);
+			Ui.Tool(editor, "Save").PerformClick();
+			for (int i = 0; i < 100 && !editor.Enabled; i++)
+				Ui.Pump();
+			Assert.True(editor.Enabled);
+			Assert.Empty(Ui.Messages);
+
+			bool saved = false;
+			foreach (Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData layout in Garrario.HelpDesk.BusCommon.Layouts.CustomizedLayoutData.Get(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Company, true))
+				saved |= layout.Name == "Cst Harbour Layout";
+			Assert.True(saved);
+			editor.Close();
 		}
 	}
 }

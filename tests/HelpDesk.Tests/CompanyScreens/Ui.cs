@@ -73,6 +73,32 @@ namespace HelpDesk.Tests.CompanyScreens
 			Pump();
 		}
 
+		/// <summary>Clicks a link of a window, first bringing up the tab it is on.</summary>
+		public static void ClickLink(object owner, string link)
+		{
+			LinkLabel label = Field<LinkLabel>(owner, link);
+			Show(label);
+			if (!label.Visible || !label.Enabled)
+				throw new InvalidOperationException(link + " cannot be clicked (visible " + label.Visible + ", enabled " + label.Enabled + ")");
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links.Count > 0 ? label.Links[0] : new LinkLabel.Link()) });
+			Pump();
+		}
+
+		/// <summary>The toolbar item of a toolbar tool (by its key) on a window.</summary>
+		public static ToolStripItem Tool(Control window, string key)
+		{
+			foreach (Control c in All(window))
+				if (c is ToolStrip)
+					foreach (ToolStripItem item in ((ToolStrip)c).Items)
+					{
+						global::Infragistics.Win.UltraWinToolbars.ToolBase tool = item.Tag as global::Infragistics.Win.UltraWinToolbars.ToolBase;
+						if (tool != null && tool.Key == key)
+							return item;
+					}
+			throw new InvalidOperationException("no tool " + key + " on " + window.Name);
+		}
+
 		/// <summary>Brings up the tabs a control is on.</summary>
 		public static void Show(Control control)
 		{
