@@ -3107,6 +3107,9 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 
 				case CONST_HDACCESS_PRODUCT_NAME:
 					return CONST_HDACCESS_KEY;
+
+				case CONST_IPHONE_WEBSERVICE_PRODUCT_NAME:
+					return CONST_IPHONE_WEBSERVICE_KEY;
 				default:
 					return "";
 			}
