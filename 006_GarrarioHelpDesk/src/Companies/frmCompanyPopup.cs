@@ -9,17 +9,10 @@ using Infragistics.Win.UltraWinToolbars;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.Assets;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusCommon.Settings;
-using Garrario.HelpDesk.Collections;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Data;
-using Garrario.HelpDesk.Data.SqlClient;
-using Garrario.HelpDesk.DCCustomizationService;
-using Garrario.HelpDesk.DCService;
 using Garrario.HelpDesk.Setup;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.Applications;
 using Garrario.HelpDeskBus.CustomFields;
 using Garrario.HelpDeskBus.DataObjects;
 using Garrario.HelpDeskBus.ErrorHandling;
@@ -80,88 +73,6 @@ namespace Garrario.HelpDesk.Companies {
         private DataTable dtPriorities = null;
         private frmAsset winAsset;
 
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-        private Garrario.HelpDesk.UIControls.KSGroupBox grpCompany;
-        private Garrario.HelpDesk.UIControls.KSTextBox txtCompanyName;
-        private Garrario.HelpDesk.UIControls.KSLabel lblCompanyName;
-        private Infragistics.Win.UltraWinTabControl.UltraTabControl tabctrlCompany;
-        private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabGeneral;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabCustomFields;
-        private Garrario.HelpDesk.UIControls.KSGroupBox grpCustomFields;
-        private Garrario.HelpDesk.UIControls.KSTextBox txtComments;
-        private Garrario.HelpDesk.UIControls.KSLabel lblComments;
-        private Garrario.HelpDesk.UserControls.CustomerContract ucCompanyContract;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabContracts;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabProducts;
-        private Garrario.HelpDesk.UIControls.KSButton btnOK;
-        private Garrario.HelpDesk.UIControls.KSButton btnCancel;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
-        private Garrario.HelpDesk.UIControls.KSGroupBox grpCompanyInfo;
-        private Garrario.HelpDesk.UIControls.KSTextBox txtMainPhoneNumber;
-        private Garrario.HelpDesk.UIControls.KSTextBox txtMainFaxNumber;
-        private Garrario.HelpDesk.UIControls.KSTextBox txtEmailDomain;
-        private Garrario.HelpDesk.UIControls.KSLabel lblEmail;
-        private Garrario.HelpDesk.UIControls.KSLabel lblFaxNumber;
-        private Garrario.HelpDesk.UIControls.KSLabel lblPhoneNumber;
-        private Garrario.HelpDesk.UIControls.KSLabel lblDefaultLocationInfo;
-
-        private Garrario.HelpDesk.UIControls.KSPanel panGrid;
-        private Garrario.HelpDesk.UIControls.KSCheckBox chkShowInactive;
-        private Garrario.HelpDesk.UIControls.KSDataGrid grdLocation;
-        private Garrario.HelpDesk.UIControls.KSButton btnDeleteLocation;
-        private Garrario.HelpDesk.UIControls.KSButton btnModifyLocation;
-        private Garrario.HelpDesk.UIControls.KSButton btnAddLocation;
-        private Garrario.HelpDesk.UIControls.KSComboBox cboDefaultLocation;
-        private Garrario.HelpDesk.UIControls.KSPanel panGridDept;
-        private Garrario.HelpDesk.UIControls.KSButton btnDeleteDepartment;
-        private Garrario.HelpDesk.UIControls.KSButton btnModifyDepartment;
-        private Garrario.HelpDesk.UIControls.KSButton btnAddDepartment;
-        private Garrario.HelpDesk.UIControls.KSCheckBox chkShowInactiveDepartments;
-        private Garrario.HelpDesk.UIControls.KSDataGrid grdDepartment;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
-        private Garrario.HelpDesk.UIControls.KSPanel panCustomers;
-        private Garrario.HelpDesk.UIControls.KSButton btnDeleteCustomer;
-        private Garrario.HelpDesk.UIControls.KSButton btnModifyCustomer;
-        private Garrario.HelpDesk.UIControls.KSButton btnAddCustomer;
-        private Garrario.HelpDesk.UIControls.KSCheckBox chkShowInactiveCustomers;
-        private Garrario.HelpDesk.UIControls.KSDataGrid grdCustomers;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabAssets;
-        private Garrario.HelpDesk.UIControls.KSPanel panAsset;
-        private Garrario.HelpDesk.UIControls.KSDataGrid grdAsset;
-        private Garrario.HelpDesk.UIControls.KSCheckBox chkShowInactiveAssets;
-        private Garrario.HelpDesk.UIControls.KSButton btnDeleteAsset;
-        private Garrario.HelpDesk.UIControls.KSButton btnModifyAsset;
-        private Garrario.HelpDesk.UIControls.KSButton btnAddAsset;
-        private Garrario.HelpDesk.UIControls.KSButton btnGo;
-        private Garrario.HelpDesk.UIControls.KSComboBox cboIssue;
-        private Garrario.HelpDesk.UIControls.KSLabel lblIssueHistory;
-        private Garrario.HelpDesk.UserControls.CustomerProduct ucCompanyProduct;
-        private KSComboBox cboLayout;
-        private KSLabel lblLayout;
-        private Garrario.HelpDesk.UserControls.CustomFields ucCustomFields;
-        private KSCheckBox chkBillable;
-        private KSCheckBox chkInactive;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl tabAttachment;
-        private Garrario.HelpDesk.UserControls.Attachments ucAttachments;
-        private Garrario.HelpDesk.UIControls.KSTextBox txtCompanyCode;
-        private Garrario.HelpDesk.UIControls.KSPanel pnlCommonData;
-        private Garrario.HelpDesk.UIControls.KSPanel pnlEditableDataContainer;
-        private System.Windows.Forms.Splitter splitterTabs;
-        private Garrario.HelpDesk.UIControls.KSPanel pnlCompanyInfo;
-        private Garrario.HelpDesk.UIControls.KSLabel lblLocation;
-        private KSLabel lblCompanyCode;
-        private Infragistics.Win.Misc.UltraDropDownButton btnNewIssue;
-        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _tabGeneral_Toolbars_Dock_Area_Left;
-        private UltraToolbarsManager ultraToolbarsManager1;
-        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _tabGeneral_Toolbars_Dock_Area_Right;
-        private UltraToolbarsDockArea _tabGeneral_Toolbars_Dock_Area_Top;
-        private UltraToolbarsDockArea _tabGeneral_Toolbars_Dock_Area_Bottom;
-        private KSPanel pnlTop;
 
         #endregion
 
@@ -193,7 +104,7 @@ namespace Garrario.HelpDesk.Companies {
         /// <param name="objForm">The form object of the calling form</param>
         /// <param name="customizeLayout">True if form is being used for layout customization, false if used for data entry purposes</param>
         public frmCompanyPopup(System.Windows.Forms.Form objForm, bool customizeLayout)
-            : base(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Organization, customizeLayout)
+            : base(Garrario.HelpDesk.BusCommon.Layouts.LayoutCategory.Company, customizeLayout)
         {
             //
             // Required for Windows Form Designer support

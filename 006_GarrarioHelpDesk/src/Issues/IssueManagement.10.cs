@@ -13,46 +13,18 @@ using Infragistics.Shared;
 
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Connection;
 using Garrario.HelpDesk.IssueFolders;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Companies;
 using Garrario.HelpDesk.Customers;
-using Garrario.HelpDesk.AuditLog;
 using Garrario.HelpDesk.Assets;
-using Garrario.HelpDesk.Issues.Files;
-using Garrario.HelpDesk.Issues.PrintIssue;
 using Garrario.HelpDesk.IssueTables;
-using Garrario.HelpDesk.Config;
-using Garrario.HelpDesk.Search;
-using Garrario.HelpDesk.Users;
-using Garrario.HelpDesk.Reporting;
-using Garrario.HelpDesk.ServiceController;
-using Garrario.HelpDesk.Reporting.HelpDeskReports;
-using Garrario.HelpDesk.Workstation;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.Setup;
-using Garrario.HelpDesk.ScannedDocument;
-using Garrario.HelpDesk.Import;
 using Garrario.HelpDesk.MessageBoard;
 using Garrario.HelpDesk.Contracts;
-using Garrario.HelpDesk.Reporting.Graphs;
 using Garrario.HelpDesk.UserControls;
-using AxSHDocVw;
-using Garrario.HelpDeskBus.Messaging;
-using Garrario.HelpDesk.Licensing;
-using Garrario.HelpDesk.Exports;
-using Garrario.HelpDesk.Report.ScheduledReports;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDesk.Reporting.KSReportPreView;
-using Garrario.HelpDesk.Reporting.KSReportTools;
-using Garrario.HelpDesk.KSMarqueeControl;
-using Garrario.HelpDeskBus.AppSettings;
-using Garrario.HelpDesk.Software;
-using Garrario.HelpDesk.Reporting.KSGraph;
-using Garrario.HelpDesk.Reporting.GraphsAndGidgets;
-using Garrario.HelpDesk.Virus;
-using Garrario.HelpDesk.InboundEmail;
 
 namespace Garrario.HelpDesk.Issues
 {
@@ -542,7 +514,7 @@ namespace Garrario.HelpDesk.Issues
             try
             {
                 //19978 Set the issueNo to 0 on form close.
-                this.lngIssueNo = 0;
+                lngIssueNo = 0;
                 // MdiParent is read without a null check, so this block assumes the form is an MDI
                 // child.
                 if (this.IsDisposed == false)
@@ -635,8 +607,8 @@ namespace Garrario.HelpDesk.Issues
         private void IssueManagement_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // F8 switches focus between the panel and the CELLPHONE custom field, and only when
-            // blnVelvora is set and the CustomFields tab is visible.
-            if (e.KeyData == Keys.F8 && this.blnVelvora && tabctrlIssue.Tabs["CustomFields"].Visible)
+            // blnSonoma is set and the CustomFields tab is visible.
+            if (e.KeyData == Keys.F8 && this.blnSonoma && tabctrlIssue.Tabs["CustomFields"].Visible)
             {
                 //Cycle through all controls and set the Active control
                 for (int i = 0; i < this.pnlIssueCustomer.Controls.Count; i++)
@@ -675,7 +647,7 @@ namespace Garrario.HelpDesk.Issues
                             this.ucCustomFields.Controls[0].Controls[j].Focus();
                             // A LostFocus handler is added on each press that reaches here, so
                             // repeated switches attach more than one handler to the same control.
-                            oVelvoraCellPhone.LostFocus+=new System.EventHandler(oVelvoraCellPhone_LostFocus);
+                            oVelvoraCellPhone.LostFocus+=new System.EventHandler(oSonomaCellPhone_LostFocus);
                             blnCustomFieldsHaveFocus=true;
                             return;
                         }
@@ -730,9 +702,9 @@ namespace Garrario.HelpDesk.Issues
 
         private void lblClearCompany_MouseHover(object sender, System.EventArgs e)
         {
-            // With bGalvolorWireless set, the company field stands for a serial number, so the
+            // With bZipitWireless set, the company field stands for a serial number, so the
             // tooltips are reworded.
-            if (!bGalvolorWireless)
+            if (!bZipitWireless)
             {
                 ttToolTip.SetToolTip(lblClearCompany, "Clear Company");
             }
@@ -749,7 +721,7 @@ namespace Garrario.HelpDesk.Issues
 
         private void lblViewCompany_MouseHover(object sender, System.EventArgs e)
         {
-            if (!bGalvolorWireless)
+            if (!bZipitWireless)
             {
                 ttToolTip.SetToolTip(lblViewCompany, "View Company");
             }

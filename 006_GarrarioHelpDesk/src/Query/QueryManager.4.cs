@@ -4,8 +4,6 @@ using Microsoft.Win32;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using System.Data;
-using Garrario.HelpDesk.ConfigLoader;
-using Garrario.HelpDesk.Utility;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.Issues;
@@ -361,9 +359,9 @@ namespace Garrario.HelpDesk.Query
 				this.issueListControl1.DeleteIssuesConfirmationText = this.GetDBLabelText("ISSUES_DELETE_CONFIRM");
 				this.issueListControl1.DeleteIssuesErrorText = this.GetDBLabelText("ISSUES_DELETE_ERROR");
 				this.issueListControl1.DeleteIssuesHeaderText = this.GetDBLabelText("ISSUES_DELETE_HEADER");
-				this.issueListControl1.DeleteIssuesConfirmationText = this.GetDBLabelText("ISSUES_RESOLVE_CONFIRM");
-				this.issueListControl1.DeleteIssuesErrorText = this.GetDBLabelText("ISSUES_RESOLVE_ERROR");
-				this.issueListControl1.DeleteIssuesHeaderText = this.GetDBLabelText("ISSUES_RESOLVE_HEADER");
+				this.issueListControl1.ResolveIssuesConfirmationText = this.GetDBLabelText("ISSUES_RESOLVE_CONFIRM");
+				this.issueListControl1.ResolveIssuesErrorText = this.GetDBLabelText("ISSUES_RESOLVE_ERROR");
+				this.issueListControl1.ResolveIssuesHeaderText = this.GetDBLabelText("ISSUES_RESOLVE_HEADER");
 			    // Export type labels are one comma-separated database label. They are added only
 			    // when the list is empty, so calling this again does not duplicate them.
 			    string exportTypes = ",";
@@ -402,7 +400,7 @@ namespace Garrario.HelpDesk.Query
 			// separator shown can differ from a slash.
 			this.lblDateCreated.Text = System.DateTime.Now.ToString("MM/dd/yyyy");
 			this.lblLastUpdated.Text = System.DateTime.Now.ToString("MM/dd/yyyy");
-		    this.gsQueryTitle = "";
+		    gsQueryTitle = "";
 
 		    AdHocQuery qry = new AdHocQuery();
 		    // A new query starts with an empty table created by AdHocQuery, so later Selects on

@@ -170,7 +170,8 @@ namespace Infragistics.Win.UltraWinToolbars
 			{
 				strips[i].Dock = DockStyle.Top;
 				Controls.Add(strips[i]);
-				if (strips[i].Visible) height += strips[i].Height;
+				// The toolbar's own Visible: a strip reads as hidden until its form is shown.
+				if (((UltraToolbar)strips[i].Tag).Visible) height += strips[i].Height;
 			}
 			Height = height;
 			ResumeLayout(true);
@@ -219,7 +220,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public Appearance DockAreaAppearance { get; set; }
 		public Control DockWithinContainer { get; set; }
 		public Type DockWithinContainerBaseType { get; set; }
-		public DefaultableBoolean AlwaysShowFullMenus { get; set; }
+		public bool AlwaysShowFullMenus { get; set; }
 		public DefaultableBoolean AlwaysShowMenusExpanded { get; set; }
 		public int DesignerFlags { get; set; }
 		public bool FlatMode { get; set; }
@@ -232,7 +233,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public DefaultableBoolean ShowMenuShadows { get; set; }
 		public bool ShowQuickCustomizeButton { get; set; }
 		public ToolbarStyle Style { get; set; }
-		public bool UseFlatMode { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
 		public bool UseLargeImagesOnToolbar { get; set; }
 
 		public void BeginInit() { initializing++; }
@@ -304,12 +305,16 @@ namespace Infragistics.Win.UltraWinToolbars
 		public void ShowPopup(string key) { ShowPopup(key, null); }
 
 		// Shows the root menu of this key at the mouse pointer.
-		public void ShowPopup(string key, Control owner)
+		public void ShowPopup(string key, Control owner) { ShowPopup(key, owner, Cursor.Position); }
+
+		public void ShowPopup(string key, Point screenLocation) { ShowPopup(key, null, screenLocation); }
+
+		void ShowPopup(string key, Control owner, Point screenLocation)
 		{
 			ContextMenuStrip menu = new ContextMenuStrip();
 			if (!FillPopup(menu, Tools.Find(key) as PopupMenuTool, owner)) { menu.Dispose(); return; }
 			menu.Closed += delegate { OnCloseup(menu.Tag as ToolBase); };
-			menu.Show(Cursor.Position);
+			menu.Show(screenLocation);
 		}
 
 		internal void OnToolClick(ToolBase tool)
@@ -476,7 +481,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			else
 				item = new ToolStripMenuItem();
 			item.Tag = tool;
-			if (!(tool is PopupMenuTool) && !(tool is LabelTool) && !(tool is TextEditorToolBase))
+			if (!(tool is PopupMenuTool) && !(tool is TextEditorToolBase))
 				item.Click += delegate { ItemClicked(tool); };
 			item.MouseEnter += delegate { OnAfterToolActivate(tool); };
 			return item;
@@ -528,7 +533,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					item.DisplayStyle = image != null && style != ToolDisplayStyle.TextOnlyAlways ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
 				item.ToolTipText = string.IsNullOrEmpty(shared.ToolTipText) ? caption.Replace("&", "") : shared.ToolTipText;
 				item.Enabled = shared.Enabled && instance.Enabled;
-				item.Visible = shared.Visible && instance.Visible;
+				item.Visible = shared.Visible && ((ToolPropsBase)instance).Visible;
 				if (instance.Width > 0 && !(item is ToolStripMenuItem)) { item.AutoSize = false; item.Width = instance.Width; }
 				if (item is ToolStripMenuItem && shared.Shortcut != Shortcut.None) ((ToolStripMenuItem)item).ShortcutKeys = (Keys)shared.Shortcut;
 				if (tool is StateButtonTool)

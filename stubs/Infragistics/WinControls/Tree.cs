@@ -14,6 +14,7 @@ using Infragistics.Shared;
 namespace Infragistics.Win.UltraWinTree
 {
 	public enum AllowAutoDragExpand { Default, OnCollapsedNodes }
+	public enum Scrollbar { Default, Show, ShowIfNeeded, Hide }
 	public enum AllowCellEdit { Default, Disabled, NoEdit, Full }
 	public enum NodeConnectorStyle { Default, None, Solid, Dotted }
 	public enum NodeDoubleClickAction { Default, None, ToggleExpansion }
@@ -129,7 +130,7 @@ namespace Infragistics.Win.UltraWinTree
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
 	}
 
-	public class TreeNodesCollection : IEnumerable
+	public class TreeNodesCollection : IEnumerable<UltraTreeNode>
 	{
 		readonly UltraTree tree;
 		readonly UltraTreeNode parent;
@@ -297,7 +298,8 @@ namespace Infragistics.Win.UltraWinTree
 			node.UpdateImageTree();
 		}
 
-		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+		public IEnumerator<UltraTreeNode> GetEnumerator() { return list.GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
 	}
 
 	public class UltraTreeNode : KeyedSubObjectBase
@@ -484,6 +486,24 @@ namespace Infragistics.Win.UltraWinTree
 		}
 	}
 
+	// The overrides of each node level; reading a level not set yet gives a new Override for it.
+	public class NodeLevelOverridesCollection : List<Override>
+	{
+		public new Override this[int index]
+		{
+			get
+			{
+				while (Count <= index) Add(new Override());
+				return base[index];
+			}
+			set
+			{
+				while (Count <= index) Add(new Override());
+				base[index] = value;
+			}
+		}
+	}
+
 	public class UltraTree : TreeView, ISupportInitialize
 	{
 		readonly TreeNodesCollection nodes;
@@ -501,6 +521,9 @@ namespace Infragistics.Win.UltraWinTree
 			images.ImageSize = new Size(16, 16);
 			HideSelection = false;
 		}
+
+		// Hide turns the tree's own scroll bars off; the other values leave them on.
+		public new Scrollbar Scrollable { get { return base.Scrollable ? Scrollbar.Default : Scrollbar.Hide; } set { base.Scrollable = value != Scrollbar.Hide; } }
 
 		public new event AfterNodeSelectEventHandler AfterSelect;
 		public new event BeforeNodeSelectEventHandler BeforeSelect;
@@ -554,11 +577,23 @@ namespace Infragistics.Win.UltraWinTree
 			Refresh(nodes);
 		}
 		public new UIElementBorderStyle BorderStyle { get; set; }
+		public int ImagePadding { get; set; }
+		public DefaultableBoolean UseFlatMode { get; set; }
+		// The overrides of each node level, kept as given (the node pictures come from the Override).
+		public NodeLevelOverridesCollection NodeLevelOverrides { get { return nodeLevelOverrides; } }
+		readonly NodeLevelOverridesCollection nodeLevelOverrides = new NodeLevelOverridesCollection();
+
+		// Named appearances the code picks by key for its nodes.
+		public AppearancesCollection Appearances { get { return appearances; } }
+		readonly AppearancesCollection appearances = new AppearancesCollection();
 		public ColumnSettings ColumnSettings { get { return columnSettings ?? (columnSettings = new ColumnSettings()); } }
 		public Color ImageTransparentColor { get; set; }
 		public Color NodeConnectorColor { get; set; }
 		public NodeConnectorStyle NodeConnectorStyle { get { return ShowLines ? NodeConnectorStyle.Default : NodeConnectorStyle.None; } set { ShowLines = value != NodeConnectorStyle.None; } }
 		public ScrollBounds ScrollBounds { get; set; }
+		public Infragistics.Win.UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; }
+		// Dragging over a collapsed node or the tree's edge: the TreeView does neither, so these are only held.
+		public bool AllowAutoDragScrolling { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
 		public Size LeftImagesSize { get { return images.ImageSize; } set { images.ImageSize = value; } }
 
