@@ -87,17 +87,13 @@ namespace Garrario.HelpDesk.Setup.Options
 		}
 
 		/// <summary>
-		/// The caption, the tab names and the buttons common to all tabs.
+		/// The caption and the buttons common to all tabs.
 		/// </summary>
 		private void LoadTextFromResourceFiles()
 		{
 			this.Text = GetStaticLabelText("FORM_CAPTION");
 			btnOK.Text = GetDBLabelText("BTN_OK");
 			btnCancel.Text = GetDBLabelText("BTN_CANCEL");
-			foreach (Infragistics.Win.UltraWinTabControl.UltraTab objTab in tabcontrolOptions.Tabs)
-			{
-				objTab.Text = GetStaticLabelText("TAB_" + objTab.Key.Replace(" ", "_"));
-			}
 		}
 
 		private void SaveGeneralTab()
