@@ -107,6 +107,21 @@ namespace Garrario.HelpDeskBus.Audit
 		}
 
 		/// <summary>
+		/// Stores the account GetDefaultCredentials gives: a given account (one with a password) as
+		/// the only CI_DOMAINS row, or none, which leaves the logged-in user.
+		/// </summary>
+		public static void SaveDefaultCredentials(Credentials DefaultCredentials)
+		{
+			DbClient objDbClient = new DbClient();
+			objDbClient.ExecuteSql("DELETE FROM [CI_DOMAINS]");
+			if (DefaultCredentials != null && DefaultCredentials.Password != null)
+			{
+				objDbClient.ExecuteSql("INSERT INTO [CI_DOMAINS] ([DOM_DOMAIN_NAME], [DOM_USER_NAME], [DOM_PASSWORD]) VALUES (@p0, @p1, @p2)",
+					DefaultCredentials.DomainName, Crypting.Encrypt(DefaultCredentials.UserName), Crypting.Encrypt(DefaultCredentials.Password));
+			}
+		}
+
+		/// <summary>
 		/// Audits MachineName. Returns true when the audit file has been written (XmlFilePath);
 		/// false when the workstation could not be reached or read, with the reason in the Last*
 		/// members.
