@@ -180,7 +180,7 @@ namespace Garrario.HelpDesk.Setup.Options
 				objSysParms.SaveSystemParm("CID_Audit_Cache_Folder", 1, txtAuditCacheFolder.Text.Trim());
 				if (networkScanCredentials1.IsModified)
 				{
-					networkScanCredentials1.SaveDefaultCredentials();
+					Garrario.HelpDeskBus.Audit.AuditManager.SaveDefaultCredentials(networkScanCredentials1.SelectedDefaultCredentials);
 				}
 			}
 			catch (Exception e)
