@@ -577,7 +577,6 @@ namespace Infragistics.Win.UltraWinTree
 			Refresh(nodes);
 		}
 		public new UIElementBorderStyle BorderStyle { get; set; }
-		public int AutoDragExpandDelay { get; set; }
 		public int ImagePadding { get; set; }
 		public DefaultableBoolean UseFlatMode { get; set; }
 		// The overrides of each node level, kept as given (the node pictures come from the Override).
