@@ -551,15 +551,15 @@ namespace Garrario.HelpDesk
                 case "kyauditimport":
                     // Single-instance pattern: IsFormInstanceFound is passed the form's class
                     // name, so the string must match the type name or a second copy will open.
-                    if (IsFormInstanceFound("AuditImport") == false)
+                    if (IsFormInstanceFound("ManualImport") == false)
                     {
-                        AuditImport obj = new AuditImport();
+                        ManualImport obj = new ManualImport();
                         obj.MdiParent = this;
                         obj.Show();
                     }
                     else
                     {
-                        SetFocusOnPreExistingWindow("AuditImport");
+                        SetFocusOnPreExistingWindow("ManualImport");
                     }
                     break;
 

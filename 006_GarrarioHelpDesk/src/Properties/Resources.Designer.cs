@@ -36,6 +36,12 @@ namespace Garrario.HelpDesk.Properties {
             }
         }
 
+        internal static System.IO.UnmanagedMemoryStream DefaultDashboardAlertSound {
+            get {
+                return ResourceManager.GetStream("DefaultDashboardAlertSound", resourceCulture);
+            }
+        }
+
         internal static System.Drawing.Bitmap folder {
             get {
                 return ((System.Drawing.Bitmap)(ResourceManager.GetObject("folder", resourceCulture)));

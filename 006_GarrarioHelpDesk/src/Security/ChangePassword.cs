@@ -186,7 +186,7 @@ namespace Garrario.HelpDesk.Security
 				drUser["US_LAST_PWD_CHG"] = new DateParser().GetNumberFromDate(DateTime.Now.ToString());
 				drUser["US_CHG_PWD_NEXT_USE"] = 0;
 
-				ResetPassword objResetPassword = new ResetPassword();
+				Garrario.HelpDeskBus.Security.ResetPassword objResetPassword = new Garrario.HelpDeskBus.Security.ResetPassword();
 				if (objResetPassword.UpdateChangePassword(drUser, objHashUtil.GetHashValue(txtOldPassword.Text.Trim())))
 				{
 					gbIsSaveComplete = true;
