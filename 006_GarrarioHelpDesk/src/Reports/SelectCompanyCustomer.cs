@@ -53,7 +53,7 @@ namespace Garrario.HelpDesk.Reports
 
 		Garrario.HelpDeskBus.Reports.Assets objAssets;
 		Garrario.HelpDeskBus.Reports.Issues objIssues;
-		Products objProducts;
+		Garrario.HelpDeskBus.Reports.Products objProducts;
 		MasterTable objMasterTable;
 
 
@@ -525,7 +525,7 @@ namespace Garrario.HelpDesk.Reports
 
                 objAssets = new Garrario.HelpDeskBus.Reports.Assets(strConnectionString, strDbType);
                 objIssues = new Garrario.HelpDeskBus.Reports.Issues(strConnectionString, strDbType); 
-                objProducts = new Products(strConnectionString, strDbType);
+                objProducts = new Garrario.HelpDeskBus.Reports.Products(strConnectionString, strDbType);
                 objMasterTable = new MasterTable(strConnectionString, strDbType);
                 
                 // Companies are filtered by the same query, date range and inactive setting as the
