@@ -27,3 +27,34 @@ int DestroyIcon(void *icon)
 {
 	return 1;
 }
+
+/* Window longs (Login sets the extended style so its window shows in the taskbar): an X window
+   has no such word, so the values set are kept here, a few windows' worth, and given back. */
+#define WINDOW_LONGS 64
+static struct { void *window; int index; int value; } window_longs[WINDOW_LONGS];
+static int window_long_count;
+
+static int *window_long(void *window, int index)
+{
+	for (int i = 0; i < window_long_count; i++)
+		if (window_longs[i].window == window && window_longs[i].index == index) return &window_longs[i].value;
+	if (window_long_count == WINDOW_LONGS) return NULL;
+	window_longs[window_long_count].window = window;
+	window_longs[window_long_count].index = index;
+	window_longs[window_long_count].value = 0;
+	return &window_longs[window_long_count++].value;
+}
+
+int GetWindowLong(void *window, int index)
+{
+	int *value = window_long(window, index);
+	return value ? *value : 0;
+}
+
+int SetWindowLong(void *window, int index, int value)
+{
+	int *stored = window_long(window, index);
+	int old = stored ? *stored : 0;
+	if (stored) *stored = value;
+	return old;
+}
