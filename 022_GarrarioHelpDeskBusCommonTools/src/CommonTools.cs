@@ -60,8 +60,9 @@ namespace Garrario.HelpDeskBus.CommonTools
         public IniFile(String FileName)
         {
             // A separator at index 0 does not count, so a name like "\x.ini" is treated as a bare
-            // file name and placed beside the library.
-            if (FileName.IndexOf(@"\") > 0 || FileName.IndexOf("/") > 0)
+            // file name and placed beside the library; where paths start with "/" (Unix), that is a
+            // full path.
+            if (FileName.IndexOf(@"\") > 0 || FileName.IndexOf("/") > 0 || ('/' == System.IO.Path.DirectorySeparatorChar && FileName.StartsWith("/")))
             {
                 //If they pass the full filepath, then save it as is
                 strIniFilePath = FileName;
