@@ -40,6 +40,7 @@ namespace HelpDesk.Tests.CompanyScreens
 
 		public void Dispose()
 		{
+			Ui.Stop();
 			if (Ui.Messages.Count > 0)
 				Console.WriteLine("messages: " + string.Join(" | ", Ui.Messages));
 			db.Dispose();

@@ -8,7 +8,8 @@ namespace HelpDesk.Tests.CompanyScreens
 	/// <summary>
 	/// Driving the windows as a user would: the main window's menu keys, buttons clicked, fields
 	/// typed into, and the dialogs that open modally answered as they come up (message boxes are
-	/// recorded and answered with their first button unless a test answers them).
+	/// recorded and answered with their first button unless a test answers them). Watch starts the
+	/// answering, Stop ends it.
 	/// </summary>
 	static class Ui
 	{
@@ -214,6 +215,18 @@ namespace HelpDesk.Tests.CompanyScreens
 		{
 			answers.Clear();
 			Messages.Clear();
+		}
+
+		/// <summary>Stops answering: the other tests' windows are theirs to answer.</summary>
+		public static void Stop()
+		{
+			if (watcher != null)
+			{
+				watcher.Stop();
+				watcher.Dispose();
+				watcher = null;
+			}
+			answers.Clear();
 		}
 	}
 }
