@@ -478,5 +478,49 @@ namespace HelpDesk.Tests.CompanyScreens
 			Assert.True(saved);
 			editor.Close();
 		}
+
+		[Fact]
+		public void AnAddressAttachedToACompanyIsKeptInTheAttachmentFolder()
+		{
+			// The attachment folder, as Setup, System Options, Directories sets it.
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cst-attach-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(folder);
+			new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("attachdir", 1, folder);
+			try
+			{
+				frmCompany companies = Open<frmCompany>("menusetupcompanies");
+				Ui.Click(companies, "btnAdd");
+				frmCompanyPopup popup = Child<frmCompanyPopup>();
+				Ui.Type(popup, "txtCompanyName", "Cst Pier Chandlers");
+				UserControl attachments = Ui.Field<UserControl>(popup, "ucAttachments");
+				Ui.When<Garrario.HelpDesk.UserControls.AttachURL>(delegate(Garrario.HelpDesk.UserControls.AttachURL f)
+				{
+					Ui.Type(f, "txtURL", "http://tides.example/pier");
+					Ui.Type(f, "txtURLDesc", "Cst tide table");
+					Ui.Click(f, "btnOK");
+				});
+				Ui.Click(attachments, "btnAttachURL");
+				Assert.Equal(1, Ui.Field<ListView>(attachments, "lvwAttachment").Items.Count);
+				Ui.Click(popup, "btnOK");
+				Assert.True(popup.IsDisposed);
+
+				long company = Convert.ToInt64(Scalar("SELECT CO_COMPANY_ID FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Pier Chandlers'"));
+				Assert.Equal("Cst tide table.url", Scalar("SELECT FA_FILE_NAME FROM FILE_ATTACHMENTS WHERE FA_RECORD_TYPE = '6' AND FA_RECORD_IDENTIFIER_1 = '" + company + "'"));
+				string shortcut = System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "Cst tide table.url"));
+				Assert.Contains("URL=http://tides.example/pier", shortcut);
+
+				// Opened again, the company lists its attachment.
+				Pick(companies, "CO_COMPANY_NAME", "Cst Pier Chandlers");
+				Ui.Click(companies, "btnModify");
+				popup = Child<frmCompanyPopup>();
+				Assert.Equal("Cst tide table.url", Ui.Field<ListView>(Ui.Field<UserControl>(popup, "ucAttachments"), "lvwAttachment").Items[0].Text);
+				Ui.Click(popup, "btnCancel");
+			}
+			finally
+			{
+				new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("attachdir", 1, "");
+				System.IO.Directory.Delete(folder, true);
+			}
+		}
 	}
 }

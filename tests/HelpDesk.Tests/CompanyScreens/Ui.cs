@@ -146,7 +146,7 @@ namespace HelpDesk.Tests.CompanyScreens
 			if (f.GetType().Name != "MessageBoxForm")
 				return null;
 			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-			return text == null ? f.Text : (string)text.GetValue(f);
+			return (text == null ? f.Text : (string)text.GetValue(f)) ?? "";
 		}
 
 		/// <summary>Clicks the button of a window whose text is the given one.</summary>
