@@ -522,5 +522,71 @@ namespace HelpDesk.Tests.CompanyScreens
 				System.IO.Directory.Delete(folder, true);
 			}
 		}
+
+		[Fact]
+		public void TheIssueHistoryOfACompanyListsItsOpenIssues()
+		{
+			frmCompany companies = Open<frmCompany>("menusetupcompanies");
+			Ui.Click(companies, "btnAdd");
+			frmCompanyPopup popup = Child<frmCompanyPopup>();
+			Ui.Type(popup, "txtCompanyName", "Cst Breakwater Inc");
+			Ui.Click(popup, "btnOK");
+			long company = Convert.ToInt64(Scalar("SELECT CO_COMPANY_ID FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Breakwater Inc'"));
+			long customer = AddCustomer("Cst Hal Bollard");
+			CompanyScreensDb.Db.ExecuteSql("UPDATE CUSTOMERS SET CM_COMPANY_ID = " + company + " WHERE CM_CUSTOMER_ID = " + customer);
+			// Two open issues and a closed one of the company's customer, as the issue window saves them.
+			foreach (string[] issue in new string[][] { new[] { "Cst crane stalls", "Open" }, new[] { "Cst gate sticks", "Open" }, new[] { "Cst light out", "Closed" } })
+			{
+				int no = HelpDesk.Tests.Issues.IssueTests.NewIssue(issue[0], issue[1]);
+				CompanyScreensDb.Db.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = " + customer + ", IS_COMPANY_ID = " + company + " WHERE IS_ISSUE_NO = " + no);
+			}
+
+			Pick(companies, "CO_COMPANY_NAME", "Cst Breakwater Inc");
+			Ui.Click(companies, "btnModify");
+			popup = Child<frmCompanyPopup>();
+			ComboBox history = Ui.Field<ComboBox>(popup, "cboIssue");
+			string open = null;
+			foreach (object item in history.Items)
+				if (history.GetItemText(item).StartsWith("Open"))
+					open = history.GetItemText(item);
+			Assert.Equal("Open (2)", open);
+			Choose(history, open);
+			Ui.Click(popup, "btnGo");
+
+			Garrario.HelpDesk.Issues.IssueList list = Child<Garrario.HelpDesk.Issues.IssueList>();
+			KSDataGrid issues = Ui.Field<KSDataGrid>(Ui.Field<UserControl>(list, "issueListControl"), "grdIssues");
+			Assert.Equal(2, issues.Rows.Count);
+			Ui.Click(popup, "btnCancel");
+		}
+
+		[Fact]
+		public void ANewIssueFromATemplateOpensForTheCompany()
+		{
+			CompanyScreensDb.Db.ExecuteSql("INSERT INTO ISSUE_TEMPLATES (IT_TEMPLATE_ID, IT_PARENT_TEMPLATE_NO, IT_DEPENDENT_ON_PARENT, IT_GENERATE_ISSUE_ON_RECURRING_SCHEDULE, IT_SUMMARY)"
+				+ " VALUES (7701, 0, 0, 0, 'Cst quarterly crane check')");
+			frmCompany companies = Open<frmCompany>("menusetupcompanies");
+			Ui.Click(companies, "btnAdd");
+			frmCompanyPopup popup = Child<frmCompanyPopup>();
+			Ui.Type(popup, "txtCompanyName", "Cst Crane Hire");
+			Ui.Click(popup, "btnOK");
+			long company = Convert.ToInt64(Scalar("SELECT CO_COMPANY_ID FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Crane Hire'"));
+
+			Pick(companies, "CO_COMPANY_NAME", "Cst Crane Hire");
+			Ui.Click(companies, "btnModify");
+			popup = Child<frmCompanyPopup>();
+			// New Issue's drop-down lists the template; picking it opens the issue window.
+			global::Infragistics.Win.UltraWinToolbars.UltraToolbarsManager tools = Ui.Field<global::Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(popup, "ultraToolbarsManager1");
+			global::Infragistics.Win.UltraWinToolbars.ToolBase template = tools.Tools["btnSubMenuItem7701"];
+			Assert.Equal("Cst quarterly crane check", template.SharedProps.Caption);
+			typeof(global::Infragistics.Win.UltraWinToolbars.UltraToolbarsManager).GetMethod("OnToolClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(tools, new object[] { ((global::Infragistics.Win.UltraWinToolbars.PopupMenuTool)tools.Tools["PopupMenuTool2"]).Tools["btnSubMenuItem7701"] });
+			Ui.Pump();
+
+			Garrario.HelpDesk.Issues.IssueManagement issue = Child<Garrario.HelpDesk.Issues.IssueManagement>();
+			Assert.Equal((int)company, issue.CompanyID);
+			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ISSUES WHERE IS_SUMMARY = 'Cst quarterly crane check'")));
+			issue.Close();
+			Ui.Click(popup, "btnCancel");
+		}
 	}
 }
