@@ -12,6 +12,8 @@ namespace HelpDesk.Tests.Programs
 	{
 		readonly Timer timer = new Timer { Interval = 50 };
 		readonly Queue<string> buttons;
+		// A window answered once may still be listed while it closes: it is not answered again.
+		readonly HashSet<Form> answered = new HashSet<Form>();
 
 		public ModalAnswers(params string[] buttonTexts)
 		{
@@ -20,8 +22,9 @@ namespace HelpDesk.Tests.Programs
 			{
 				foreach (Form open in Application.OpenForms)
 				{
-					if (open.Modal && buttons.Count > 0 && Click(open, buttons.Peek()))
+					if (open.Modal && open.Visible && !answered.Contains(open) && buttons.Count > 0 && Click(open, buttons.Peek()))
 					{
+						answered.Add(open);
 						buttons.Dequeue();
 						return;
 					}
