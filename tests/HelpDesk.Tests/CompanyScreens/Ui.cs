@@ -8,7 +8,8 @@ namespace HelpDesk.Tests.CompanyScreens
 	/// <summary>
 	/// Driving the windows as a user would: the main window's menu keys, buttons clicked, fields
 	/// typed into, and the dialogs that open modally answered as they come up (message boxes are
-	/// recorded and answered with their first button unless a test answers them).
+	/// recorded and answered with their first button unless a test answers them). Watch starts the
+	/// answering, Stop ends it.
 	/// </summary>
 	static class Ui
 	{
@@ -71,6 +72,32 @@ namespace HelpDesk.Tests.CompanyScreens
 				throw new InvalidOperationException(button.Name + " cannot be clicked (visible " + button.Visible + ", enabled " + button.Enabled + ")");
 			button.PerformClick();
 			Pump();
+		}
+
+		/// <summary>Clicks a link of a window, first bringing up the tab it is on.</summary>
+		public static void ClickLink(object owner, string link)
+		{
+			LinkLabel label = Field<LinkLabel>(owner, link);
+			Show(label);
+			if (!label.Visible || !label.Enabled)
+				throw new InvalidOperationException(link + " cannot be clicked (visible " + label.Visible + ", enabled " + label.Enabled + ")");
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links.Count > 0 ? label.Links[0] : new LinkLabel.Link()) });
+			Pump();
+		}
+
+		/// <summary>The toolbar item of a toolbar tool (by its key) on a window.</summary>
+		public static ToolStripItem Tool(Control window, string key)
+		{
+			foreach (Control c in All(window))
+				if (c is ToolStrip)
+					foreach (ToolStripItem item in ((ToolStrip)c).Items)
+					{
+						global::Infragistics.Win.UltraWinToolbars.ToolBase tool = item.Tag as global::Infragistics.Win.UltraWinToolbars.ToolBase;
+						if (tool != null && tool.Key == key)
+							return item;
+					}
+			throw new InvalidOperationException("no tool " + key + " on " + window.Name);
 		}
 
 		/// <summary>Brings up the tabs a control is on.</summary>
@@ -188,6 +215,18 @@ namespace HelpDesk.Tests.CompanyScreens
 		{
 			answers.Clear();
 			Messages.Clear();
+		}
+
+		/// <summary>Stops answering: the other tests' windows are theirs to answer.</summary>
+		public static void Stop()
+		{
+			if (watcher != null)
+			{
+				watcher.Stop();
+				watcher.Dispose();
+				watcher = null;
+			}
+			answers.Clear();
 		}
 	}
 }
