@@ -112,7 +112,8 @@ namespace Infragistics.Win.UltraWinGrid
 			Hook(list);
 			BuildBands(list);
 			bound = true;
-			if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
+			// Unbinding (a null source) raises no InitializeLayout: there are no columns to lay out.
+			if (InitializeLayout != null && list != null) InitializeLayout(this, new InitializeLayoutEventArgs(DisplayLayout));
 			LoadRows(list, true, true);
 		}
 
