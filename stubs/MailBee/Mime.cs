@@ -34,10 +34,15 @@ namespace MailBee.Mime
 	/// <summary>Recipients; ToString gives their addresses separated by ';'.</summary>
 	public class EmailAddressCollection : List<EmailAddress>
 	{
-		/// <summary>Adds one address or a comma-separated list of them.</summary>
+		/// <summary>
+		/// Adds one address or a list of them separated by commas or semicolons (the screens join
+		/// recipients with ';'); a blank string adds none.
+		/// </summary>
 		public void Add(string Addresses)
 		{
-			foreach (MailboxAddress mailbox in InternetAddressList.Parse(Addresses).Mailboxes)
+			if (Addresses.Trim().Length == 0)
+				return;
+			foreach (MailboxAddress mailbox in InternetAddressList.Parse(Addresses.Replace(';', ',')).Mailboxes)
 				Add(new EmailAddress { DisplayName = mailbox.Name ?? "", Email = mailbox.Address });
 		}
 
