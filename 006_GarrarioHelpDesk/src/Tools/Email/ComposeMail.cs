@@ -643,6 +643,10 @@ namespace Garrario.HelpDesk.Tools.Email
 
         private void ComposeMail_Load(object sender, System.EventArgs e)
         {
+            // Under Mono, setting MdiParent after the constructor has shown the window makes it
+            // anew and runs Load again; the template handler attached at the end is taken off
+            // first, so refilling the list does not ask to change templates.
+            cboEmailTemplates.SelectedIndexChanged -= new System.EventHandler(this.cboEmailTemplates_SelectedIndexChanged);
             LoadTextFromResourceFile();
 
             try
