@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Garrario.Common.NativeData;
+using Garrario.HelpDesk;
+using Garrario.HelpDesk.Common;
+using Garrario.HelpDesk.Security;
+using Garrario.HelpDeskBus.InitData;
+using Xunit;
+
+namespace HelpDesk.Tests.ToolScreens
+{
+	/// <summary>
+	/// The main window as the program shows it after a passed logon (the database seeded as the
+	/// first run seeds it, the privilege list synchronised, the seeded Admin user logged on), and
+	/// the helpers the screen tests share: opening a screen by its menu key, reading a form's
+	/// controls, and answering the message boxes a screen shows. Needs an X display.
+	/// </summary>
+	static class MainWindow
+	{
+		public static readonly DbClient Db = new DbClient();
+		static HelpDeskMain main;
+
+		/// <summary>The main window, made once for all the screen tests.</summary>
+		public static HelpDeskMain Open()
+		{
+			if (main != null && !main.IsDisposed)
+			{
+				return main;
+			}
+			InitDatabase init = new InitDatabase(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"], "Microsoft SQL Server");
+			if (!init.IsDataInitialized())
+			{
+				init.InitializeDatabase();
+			}
+			DataSet privileges = new DataSet();
+			privileges.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "PrivilegesList.xml"));
+			new Garrario.HelpDeskBus.Security.Login().UpdateSecurity(privileges.Tables[0], "Everyone");
+
+			DataRow admin = Db.GetDataTable("SELECT US_USER_ID, US_FULL_NAME, US_LOGON_NAME FROM USERS WHERE US_LOGON_NAME = 'admin'").Rows[0];
+			Login.gintUserID = Convert.ToInt32(admin["US_USER_ID"]);
+			Login.strUserFullName = admin["US_FULL_NAME"].ToString();
+			Login.strLogonName = admin["US_LOGON_NAME"].ToString();
+			Garrario.HelpDesk.BusCommon.HelpDeskGlobal.LoginUserID = Login.gintUserID;
+			CommonUtils.CreateSecurityPrivInMemoryXML(Login.gintUserID);
+
+			// An exception a window lets out of an event is thrown by the next Pump (left to the
+			// application, it would end it).
+			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { failures.Add(e.Exception); };
+
+			// Shown without its Load: that reads its images beside the running program, here the
+			// test host's folder, and closes the window when they lack. Of the Load, only the View
+			// menu's state buttons are made (the message board windows read its Headlines button).
+			main = new HelpDeskMain();
+			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "HelpDeskMain_Load");
+			Call(main, "AddToolsToViewMenu");
+			main.Show();
+			Pump();
+			return main;
+		}
+
+		static readonly List<Exception> failures = new List<Exception>();
+
+		/// <summary>Lets the windows handle what is queued.</summary>
+		public static void Pump()
+		{
+			for (int i = 0; i < 10; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			if (failures.Count > 0)
+			{
+				Exception failure = failures[0];
+				failures.Clear();
+				throw new InvalidOperationException("a window failed", failure);
+			}
+		}
+
+		/// <summary>
+		/// Opens a screen as its menu item does (HelpDeskMain.LaunchModules with the tool's key)
+		/// and returns the new window of type T.
+		/// </summary>
+		public static T Launch<T>(string key) where T : Form
+		{
+			HelpDeskMain window = Open();
+			typeof(HelpDeskMain).GetMethod("LaunchModules", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { key });
+			Pump();
+			return Newest<T>();
+		}
+
+		/// <summary>The last open window of type T.</summary>
+		public static T Newest<T>() where T : Form
+		{
+			T found = null;
+			foreach (Form open in Forms())
+			{
+				if (open is T && !open.IsDisposed)
+				{
+					found = (T)open;
+				}
+			}
+			return found;
+		}
+
+		/// <summary>The open windows: the main window's MDI children and the others.</summary>
+		static List<Form> Forms()
+		{
+			List<Form> forms = new List<Form>(main.MdiChildren);
+			foreach (Form open in Application.OpenForms)
+			{
+				forms.Add(open);
+			}
+			return forms;
+		}
+
+		/// <summary>A private field of a form (its controls are fields).</summary>
+		public static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+				if (field != null)
+				{
+					return (T)field.GetValue(owner);
+				}
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		/// <summary>Runs a private method of a form.</summary>
+		public static object Call(object owner, string name, params object[] arguments)
+		{
+			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, arguments);
+		}
+
+		/// <summary>Picks the entry of a list by its text, as the user does.</summary>
+		public static void Choose(ComboBox list, string text)
+		{
+			list.SelectedIndex = list.FindStringExact(text);
+			Assert.NotEqual(-1, list.SelectedIndex);
+			Pump();
+		}
+
+		/// <summary>Clicks a button of a form, by its field name.</summary>
+		public static void Click(object owner, string button)
+		{
+			Field<Button>(owner, button).PerformClick();
+			Pump();
+		}
+
+		/// <summary>
+		/// Runs an action while every message box it shows is answered with the button of the text
+		/// given (OK, Yes...), and returns the texts of those message boxes.
+		/// </summary>
+		public static List<string> Answering(string answer, Action action)
+		{
+			List<string> texts = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+					{
+						texts.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
+						foreach (Button button in (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open))
+						{
+							if (button != null && button.Text.Replace("&", "") == answer)
+							{
+								button.PerformClick();
+								return;
+							}
+						}
+						open.Close();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				action();
+				Pump();
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+			return texts;
+		}
+
+		/// <summary>
+		/// Runs an action that opens a modal window of type T and, while that window is up, works
+		/// in it (the work closes it, e.g. by clicking its OK).
+		/// </summary>
+		public static void Modal<T>(Action open, Action<T> work) where T : Form
+		{
+			bool seen = false;
+			Exception failure = null;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form form in Forms())
+				{
+					if (form is T && form.Visible && !seen)
+					{
+						seen = true;
+						timer.Stop();
+						try
+						{
+							work((T)form);
+						}
+						catch (Exception e)
+						{
+							failure = e;
+							form.Close();
+						}
+						return;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				open();
+				Pump();
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+			if (failure != null)
+			{
+				throw new InvalidOperationException("in " + typeof(T).Name, failure);
+			}
+			Assert.True(seen, typeof(T).Name + " did not open");
+		}
+
+		/// <summary>A number not used before by these tests, for ids and names.</summary>
+		public static int Next()
+		{
+			return ++next;
+		}
+		static int next = 9000;
+	}
+}
