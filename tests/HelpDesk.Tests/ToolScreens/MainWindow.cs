@@ -31,6 +31,14 @@ namespace HelpDesk.Tests.ToolScreens
 			{
 				return main;
 			}
+			// The database type as the configuration editor stores it, lowercased (029's table
+			// field lists compare it so); set where Mono keeps the loaded settings, as
+			// DatabaseFixture does.
+			object system = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
+			System.Configuration.Configuration configuration = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
+			configuration.AppSettings.Settings.Remove("DbType");
+			configuration.AppSettings.Settings.Add("DbType", "microsoft sql server");
+
 			InitDatabase init = new InitDatabase(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"], "Microsoft SQL Server");
 			if (!init.IsDataInitialized())
 			{
@@ -52,11 +60,13 @@ namespace HelpDesk.Tests.ToolScreens
 			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { failures.Add(e.Exception); };
 
 			// Shown without its Load: that reads its images beside the running program, here the
-			// test host's folder, and closes the window when they lack. Of the Load, only the View
-			// menu's state buttons are made (the message board windows read its Headlines button).
+			// test host's folder, and closes the window when they lack. Of the Load, the View
+			// menu's state buttons (the message board windows read its Headlines button) and the
+			// window's event handlers (its menus) are set up.
 			main = new HelpDeskMain();
 			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "HelpDeskMain_Load");
 			Call(main, "AddToolsToViewMenu");
+			Call(main, "FormEvents");
 			main.Show();
 			Pump();
 			return main;
@@ -150,6 +160,64 @@ namespace HelpDesk.Tests.ToolScreens
 		{
 			Field<Button>(owner, button).PerformClick();
 			Pump();
+		}
+
+		/// <summary>
+		/// Opens the main window's menu of a tool key as the mouse does (the menus above it
+		/// opened, then pointing at it and opening it) and returns its item of the text given.
+		/// </summary>
+		public static ToolStripItem MenuItem(string menuKey, string text)
+		{
+			List<ToolStripMenuItem> path = new List<ToolStripMenuItem>();
+			Assert.True(Find(Open(), menuKey, path), menuKey);
+			foreach (ToolStripMenuItem menu in path)
+			{
+				typeof(ToolStripItem).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
+				menu.ShowDropDown();
+				Pump();
+			}
+			foreach (ToolStripItem item in path[path.Count - 1].DropDownItems)
+			{
+				if (item.Text == text)
+				{
+					return item;
+				}
+			}
+			throw new InvalidOperationException("no " + text + " in " + menuKey);
+		}
+
+		/// <summary>The menu items from the menu bar down to the one of the tool key.</summary>
+		static bool Find(Control parent, string key, List<ToolStripMenuItem> path)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				ToolStrip strip = control as ToolStrip;
+				if (strip == null ? Find(control, key, path) : Find(strip.Items, key, path))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		static bool Find(ToolStripItemCollection items, string key, List<ToolStripMenuItem> path)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				ToolStripMenuItem menu = item as ToolStripMenuItem;
+				if (menu == null)
+				{
+					continue;
+				}
+				path.Add(menu);
+				global::Infragistics.Win.UltraWinToolbars.ToolBase tool = menu.Tag as global::Infragistics.Win.UltraWinToolbars.ToolBase;
+				if ((tool != null && tool.Key == key) || Find(menu.DropDownItems, key, path))
+				{
+					return true;
+				}
+				path.RemoveAt(path.Count - 1);
+			}
+			return false;
 		}
 
 		/// <summary>
