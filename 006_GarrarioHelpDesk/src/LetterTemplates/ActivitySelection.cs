@@ -104,8 +104,8 @@ namespace Garrario.HelpDesk.LetterTemplates
                     err = oExc.Message;
                 }
                 HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err, "Issue", "btnAdd_Click");
-                // oWord is assigned nowhere in this class, so this call needs a Word instance that
-                // has already been set elsewhere.
+                // oWord is made by GenerateLetter, so an error before the first letter finds it
+                // unset here.
                 oWord.Quit(ref saveChanges, ref origFormat, ref routeDoc);
             }
         }
