@@ -155,10 +155,25 @@ namespace HelpDesk.Tests.ToolScreens
 			Pump();
 		}
 
-		/// <summary>Clicks a button of a form, by its field name.</summary>
+		/// <summary>Clicks a button of a form, by its field name, its tab brought up first.</summary>
 		public static void Click(object owner, string button)
 		{
-			Field<Button>(owner, button).PerformClick();
+			Button clicked = Field<Button>(owner, button);
+			for (Control parent = clicked.Parent; parent != null; parent = parent.Parent)
+			{
+				global::Infragistics.Win.UltraWinTabControl.UltraTabPageControl page = parent as global::Infragistics.Win.UltraWinTabControl.UltraTabPageControl;
+				if (page != null && page.Tab != null)
+				{
+					page.Tab.Selected = true;
+				}
+				else if (parent is TabPage && parent.Parent is TabControl)
+				{
+					((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+				}
+			}
+			Pump();
+			Assert.True(clicked.Visible && clicked.Enabled, button + " cannot be clicked");
+			clicked.PerformClick();
 			Pump();
 		}
 

@@ -1,0 +1,83 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Garrario.HelpDesk.Common;
+using Garrario.HelpDesk.Security;
+using Garrario.HelpDesk.UIControls;
+using Xunit;
+using static HelpDesk.Tests.ToolScreens.MainWindow;
+
+namespace HelpDesk.Tests.ToolScreens
+{
+	/// <summary>
+	/// Security as the Setup menu opens it: a group made in Groups &amp; Privileges with one
+	/// privilege taken from it, a user added to the group in the Users window, and the user's
+	/// privileges as the program checks them.
+	/// </summary>
+	[Collection("Database")]
+	public class SecurityScreenTests
+	{
+		static void Pick(ListBox list, string text)
+		{
+			list.SelectedIndex = list.FindStringExact(text);
+			Assert.NotEqual(-1, list.SelectedIndex);
+			Pump();
+		}
+
+		[Fact]
+		public void UserAddedToAGroupHasTheGroupsPrivilegesOnly()
+		{
+			int n = Next();
+			GroupsAndPrivileges groups = Launch<GroupsAndPrivileges>("menusetupsecuritygroups");
+			Click(groups, "btnAdd");
+			Groups group = Newest<Groups>();
+			Field<KSTextBox>(group, "txtGroupName").Text = "Sec desk " + n;
+			Field<KSTextBox>(group, "txtGroupDescription").Text = "Front desk";
+			Click(group, "btnOK");
+			Assert.True(group.IsDisposed);
+
+			// The user's group of the lowest priority number rules: the new group goes above
+			// [Everyone], which every user is in.
+			LinkLabel priorities = Field<LinkLabel>(groups, "lnkGroupPriorities");
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(priorities, new object[] { new LinkLabelLinkClickedEventArgs(priorities.Links[0]) });
+			Pump();
+			GroupPriorities order = Newest<GroupPriorities>();
+			Pick(Field<ListBox>(order, "lstGroups"), "Sec desk " + n);
+			while (Field<ListBox>(order, "lstGroups").SelectedIndex > 0)
+			{
+				Click(order, "btnUp");
+			}
+			Click(order, "btnOK");
+			Assert.True(order.IsDisposed);
+
+			// The group keeps E-Mail.Add and loses E-Mail.Delete.
+			Choose(Field<KSComboBox>(groups, "cboGroup"), "Sec desk " + n);
+			Pick(Field<ListBox>(groups, "lstPrivilegesAllowed"), "E-Mail.Delete");
+			Click(groups, "btnPrivRemove");
+			Click(groups, "btnOK");
+			Assert.True(groups.IsDisposed);
+
+			UserList users = Launch<UserList>("menusetupsecurityusers");
+			Click(users, "btnAdd");
+			Users user = Newest<Users>();
+			Field<KSTextBox>(user, "txtFullName").Text = "Sec Clerk " + n;
+			Pick(Field<ListBox>(user, "lstAvailableGroups"), "Sec desk " + n);
+			Click(user, "btnAddGroups");
+			Click(user, "btnOK");
+			Assert.True(user.IsDisposed);
+			users.Close();
+
+			int id = Convert.ToInt32(Db.ExecuteScalar("SELECT US_USER_ID FROM USERS WHERE US_FULL_NAME = 'Sec Clerk " + n + "'"));
+			try
+			{
+				CommonUtils.CreateSecurityPrivInMemoryXML(id);
+				Assert.True(CommonUtils.UserHasPermission("E-Mail.Add"));
+				Assert.False(CommonUtils.UserHasPermission("E-Mail.Delete"));
+			}
+			finally
+			{
+				CommonUtils.CreateSecurityPrivInMemoryXML(Login.gintUserID);
+			}
+		}
+	}
+}
