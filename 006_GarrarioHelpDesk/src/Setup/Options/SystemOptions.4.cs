@@ -660,6 +660,12 @@ namespace Garrario.HelpDesk.Setup.Options
 			{
 				this.tabcontrolOptions.Tabs[gstrTabKey].Selected = true;
 			}
+			// The General tab is shown first without a tab change, so it is built here (as the
+			// user options build their first tab on load).
+			if (this.tabcontrolOptions.SelectedTab == this.tabcontrolOptions.Tabs["General"])
+			{
+				DisplayGeneralTab();
+			}
 		}
 
 		private void tabcontrolOptions_SelectedTabChanged(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventArgs e)
