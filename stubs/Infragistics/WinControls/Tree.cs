@@ -324,6 +324,8 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		public string Text { get { return treeNode.Text; } set { treeNode.Text = value ?? string.Empty; } }
+		// A node reads as its text (the widget tree tells its top nodes apart by it).
+		public override string ToString() { return Text; }
 		public object DataKey { get; set; }
 		public AllowCellEdit AllowCellEdit { get; set; }
 		public TreeNodesCollection Nodes { get { return nodes; } }
