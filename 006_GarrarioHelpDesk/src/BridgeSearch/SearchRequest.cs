@@ -867,11 +867,9 @@ namespace Garrario.HelpDesk.BridgeSearch
             TheEngine = new dtengine.ServerClass();
 
             string fullPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            // These lines strip the file name from the assembly path to get its folder, so
-            // C:\App\X.dll gives C:\App. The engine's home and private folders are set to that
-            // folder before Initialize.
-            string StrFindString = fullPath.Substring(fullPath.LastIndexOf(@"\"));
-            fullPath = fullPath.Replace(StrFindString, "");
+            // The engine's home and private folders are set to the assembly's folder before
+            // Initialize.
+            fullPath = Path.GetDirectoryName(fullPath);
             
             TheEngine.PrivateDir = fullPath;
             TheEngine.HomeDir = fullPath;
@@ -1263,7 +1261,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             
             
             FileName = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            FileName = FileName.Substring(0, FileName.LastIndexOf(@"\"));
+            FileName = Path.GetDirectoryName(FileName);
             strTemp = @"\SearchHistoryFile.xml";
             FileName += strTemp;
 
@@ -1325,7 +1323,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             DataTable dtTemp = new DataTable("SearchHistrory");
             
             FileName = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            FileName = FileName.Substring(0, FileName.LastIndexOf(@"\"));
+            FileName = Path.GetDirectoryName(FileName);
             strTemp = @"\SearchHistoryFile.xml";
             FileName += strTemp;
             DataRow workRow;
@@ -1442,7 +1440,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             string strTemp = string.Empty;
             
             FileName = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            FileName = FileName.Substring(0, FileName.LastIndexOf(@"\"));
+            FileName = Path.GetDirectoryName(FileName);
             strTemp = @"\SearchHistoryFile.xml";
             FileName += strTemp;
             DataSet dsSearchHistory = new DataSet();
