@@ -14,7 +14,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// database, and an issue found by a word of its description.
 	/// </summary>
 	[Collection("Database")]
-	public class BridgeSearchScreenTests
+	public class BridgeSearchScreenTests : ScreenTest
 	{
 		[Fact]
 		public void IssueIsFoundByAWordOfItsDescription()

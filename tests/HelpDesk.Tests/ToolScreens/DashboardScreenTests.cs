@@ -15,7 +15,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// showing the count of the query's issues.
 	/// </summary>
 	[Collection("Database")]
-	public class DashboardScreenTests
+	public class DashboardScreenTests : ScreenTest
 	{
 		[Fact]
 		public void GaugeOnTheDashboardShowsTheCountOfItsQuery()

@@ -15,7 +15,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// the issue window's e-mail button composes it, sent over SMTP.
 	/// </summary>
 	[Collection("Database")]
-	public class EmailScreenTests : IClassFixture<MailServerFixture>
+	public class EmailScreenTests : ScreenTest, IClassFixture<MailServerFixture>
 	{
 		readonly MailServerFixture servers;
 

@@ -12,7 +12,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// External Application list.
 	/// </summary>
 	[Collection("Database")]
-	public class ExternalApplicationScreenTests
+	public class ExternalApplicationScreenTests : ScreenTest
 	{
 		[Fact]
 		public void ApplicationAddedInTheListRunsFromTheToolsMenu()

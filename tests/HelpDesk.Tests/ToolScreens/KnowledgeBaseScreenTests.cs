@@ -12,7 +12,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// window and article window, and the knowledge base search with its result list.
 	/// </summary>
 	[Collection("Database")]
-	public class KnowledgeBaseScreenTests
+	public class KnowledgeBaseScreenTests : ScreenTest
 	{
 		[Fact]
 		public void ArticleSavedWithACategoryIsFoundByTheKnowledgeBaseSearch()

@@ -15,7 +15,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// issue window, in the Word stand-in, and the template's activity logged on the issue.
 	/// </summary>
 	[Collection("Database")]
-	public class LetterScreenTests
+	public class LetterScreenTests : ScreenTest
 	{
 		[Fact]
 		public void LetterIsWrittenForTheOpenIssueAndLoggedAsItsActivity()

@@ -19,6 +19,15 @@ namespace HelpDesk.Tests.ToolScreens
 	/// the helpers the screen tests share: opening a screen by its menu key, reading a form's
 	/// controls, and answering the message boxes a screen shows. Needs an X display.
 	/// </summary>
+	/// <summary>A screen test: the main window and its windows are closed after it.</summary>
+	public abstract class ScreenTest : IDisposable
+	{
+		public void Dispose()
+		{
+			MainWindow.Close();
+		}
+	}
+
 	static class MainWindow
 	{
 		public static readonly DbClient Db = new DbClient();
@@ -57,7 +66,8 @@ namespace HelpDesk.Tests.ToolScreens
 
 			// An exception a window lets out of an event is thrown by the next Pump (left to the
 			// application, it would end it).
-			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { failures.Add(e.Exception); };
+			Application.ThreadException += OnThreadException;
+			WatchMessageBoxes();
 
 			// Shown without its Load: that reads its images beside the running program, here the
 			// test host's folder, and closes the window when they lack. Of the Load, the View
@@ -73,6 +83,35 @@ namespace HelpDesk.Tests.ToolScreens
 		}
 
 		static readonly List<Exception> failures = new List<Exception>();
+		static Timer watcher;
+
+		static void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			failures.Add(e.Exception);
+		}
+
+		/// <summary>
+		/// Closes the main window and its windows, and stops answering message boxes, so the tests
+		/// of other screens find none of them.
+		/// </summary>
+		public static void Close()
+		{
+			if (main == null)
+			{
+				return;
+			}
+			watcher.Stop();
+			watcher.Dispose();
+			Application.ThreadException -= OnThreadException;
+			foreach (Form child in main.MdiChildren)
+			{
+				child.Dispose();
+			}
+			main.Dispose();
+			main = null;
+			unexpected.Clear();
+			failures.Clear();
+		}
 
 		/// <summary>Lets the windows handle what is queued.</summary>
 		public static void Pump()
@@ -81,6 +120,12 @@ namespace HelpDesk.Tests.ToolScreens
 			{
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(10);
+			}
+			if (unexpected.Count > 0)
+			{
+				string text = unexpected[0];
+				unexpected.Clear();
+				throw new InvalidOperationException("a window said: " + text);
 			}
 			if (failures.Count > 0)
 			{
@@ -235,35 +280,51 @@ namespace HelpDesk.Tests.ToolScreens
 			return false;
 		}
 
+		static string answer;
+		static List<string> answered;
+		static readonly List<string> unexpected = new List<string>();
+
+		/// <summary>
+		/// Answers the message boxes the windows show: while Answering runs, with its button and
+		/// recorded for it; otherwise with their first button, and the next Pump fails with the text
+		/// (a test is not left waiting on a box nobody expected).
+		/// </summary>
+		static void WatchMessageBoxes()
+		{
+			watcher = new Timer { Interval = 50 };
+			watcher.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open.GetType().Name != "MessageBoxForm" || !open.Visible)
+					{
+						continue;
+					}
+					string text = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+					(answer == null ? unexpected : answered).Add(text);
+					foreach (Button button in (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open))
+					{
+						if (button != null && (answer == null || button.Text.Replace("&", "") == answer))
+						{
+							button.PerformClick();
+							return;
+						}
+					}
+					open.Close();
+					return;
+				}
+			};
+			watcher.Start();
+		}
+
 		/// <summary>
 		/// Runs an action while every message box it shows is answered with the button of the text
 		/// given (OK, Yes...), and returns the texts of those message boxes.
 		/// </summary>
-		public static List<string> Answering(string answer, Action action)
+		public static List<string> Answering(string answerText, Action action)
 		{
-			List<string> texts = new List<string>();
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				foreach (Form open in Application.OpenForms)
-				{
-					if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-					{
-						texts.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open));
-						foreach (Button button in (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open))
-						{
-							if (button != null && button.Text.Replace("&", "") == answer)
-							{
-								button.PerformClick();
-								return;
-							}
-						}
-						open.Close();
-						return;
-					}
-				}
-			};
-			timer.Start();
+			answer = answerText;
+			answered = new List<string>();
 			try
 			{
 				action();
@@ -271,10 +332,9 @@ namespace HelpDesk.Tests.ToolScreens
 			}
 			finally
 			{
-				timer.Stop();
-				timer.Dispose();
+				answer = null;
 			}
-			return texts;
+			return answered;
 		}
 
 		/// <summary>

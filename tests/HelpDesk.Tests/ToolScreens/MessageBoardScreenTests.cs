@@ -14,7 +14,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// display order changed, and the board that shows them.
 	/// </summary>
 	[Collection("Database")]
-	public class MessageBoardScreenTests
+	public class MessageBoardScreenTests : ScreenTest
 	{
 		static void Post(MessageList list, string title)
 		{

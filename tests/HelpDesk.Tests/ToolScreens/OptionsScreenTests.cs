@@ -10,7 +10,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// saved, then shown again by the next opening as it was stored.
 	/// </summary>
 	[Collection("Database")]
-	public class OptionsScreenTests
+	public class OptionsScreenTests : ScreenTest
 	{
 		[Fact]
 		public void SystemOptionIsSavedAndShownAgain()

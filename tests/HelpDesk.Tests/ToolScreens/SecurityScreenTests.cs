@@ -15,7 +15,7 @@ namespace HelpDesk.Tests.ToolScreens
 	/// privileges as the program checks them.
 	/// </summary>
 	[Collection("Database")]
-	public class SecurityScreenTests
+	public class SecurityScreenTests : ScreenTest
 	{
 		static void Pick(ListBox list, string text)
 		{
