@@ -389,15 +389,19 @@ namespace Garrario.HelpDesk.Reports
 					components.Dispose();
 				}
 			}
-			// objRpt stays null when no report could be made.
+			// objRpt stays null when no report could be made, and a second Dispose (Mono disposes
+			// a closed MDI child twice) finds both already released.
 			if (objRpt != null)
 			{
 				((DataDynamics.ActiveReports.ActiveReport3)objRpt).Document.Dispose();
 				((DataDynamics.ActiveReports.ActiveReport3)objRpt).Dispose();
 			}
 			objRpt = null;
-			rptViewerDept.Document.Dispose();
-			rptViewerDept.Dispose();
+			if (rptViewerDept != null)
+			{
+				rptViewerDept.Document.Dispose();
+				rptViewerDept.Dispose();
+			}
 			rptViewerDept = null;
 			base.Dispose( disposing );
 		}

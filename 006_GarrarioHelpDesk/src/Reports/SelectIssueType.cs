@@ -144,6 +144,11 @@ namespace Garrario.HelpDesk.Reports
         private void btnOK_Click(object sender, System.EventArgs e)
         {
             DataTable dtDueDate = null;
+            // As in the other selection dialogs, "All Data" becomes the filter "(1=1)".
+            if (MainReport.QueryCombo == "All Data")
+            {
+                MainReport.QueryCombo = "(1=1)";
+            }
 
             // intType 1 loads issues by company and 2 by support group; any other value leaves the
             // table null and no OK result is set.
