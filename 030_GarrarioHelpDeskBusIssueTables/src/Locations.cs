@@ -227,6 +227,17 @@ namespace Garrario.HelpDeskBus.IssueTables
 			return objBusCommon.GetReader(sSQL);
 		}
 
+		// The company's default location (LC_DEFAULT_LOCATION set)
+		public IDataReader GetDefaultLocationForCompany(long lngCompanyID)
+		{
+			return new Garrario.Common.NativeData.DbClient().GetDataReader("Select * FROM LOCATIONS WHERE LC_COMPANY_ID = @p0 AND LC_DEFAULT_LOCATION = 1", lngCompanyID);
+		}
+
+		public IDataReader GetLocationByLocationID(long lngLocationID)
+		{
+			return new Garrario.Common.NativeData.DbClient().GetDataReader("Select * FROM LOCATIONS WHERE LC_LOCATION_ID = @p0", lngLocationID);
+		}
+
 		// Customers, issues and assets at the location, counted together
 		public long GetLocationUseInCustomerIssueAsset(long lngLocationID)
 		{
@@ -250,6 +261,12 @@ namespace Garrario.HelpDeskBus.IssueTables
 		public void DeleteCompanyLocation(long lngCompanyID, long lngLocationID)
 		{
 			objBusCommon.ExecuteSql("DELETE FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID + " AND LC_LOCATION_ID = " + lngLocationID);
+		}
+
+		// Marks one location as the company's default and clears the mark on its others (0: none)
+		public void SetDefaultLocation(long lngCompanyID, long lngLocationID)
+		{
+			new Garrario.Common.NativeData.DbClient().ExecuteSql("UPDATE LOCATIONS SET LC_DEFAULT_LOCATION = CASE WHEN LC_LOCATION_ID = @p1 THEN 1 ELSE 0 END WHERE LC_COMPANY_ID = @p0", lngCompanyID, lngLocationID);
 		}
 
 		public void DeleteAllCompanyLocations(long lngCompanyID)

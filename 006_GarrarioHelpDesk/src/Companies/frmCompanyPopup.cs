@@ -9,17 +9,10 @@ using Infragistics.Win.UltraWinToolbars;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDesk.Assets;
 using Garrario.HelpDesk.BusCommon;
-using Garrario.HelpDesk.BusCommon.Settings;
-using Garrario.HelpDesk.Collections;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDesk.Data;
-using Garrario.HelpDesk.Data.SqlClient;
-using Garrario.HelpDesk.DCCustomizationService;
-using Garrario.HelpDesk.DCService;
 using Garrario.HelpDesk.Setup;
 using Garrario.HelpDesk.Setup.Customization;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.Applications;
 using Garrario.HelpDeskBus.CustomFields;
 using Garrario.HelpDeskBus.DataObjects;
 using Garrario.HelpDeskBus.ErrorHandling;
@@ -312,7 +305,11 @@ namespace Garrario.HelpDesk.Companies {
                         ucCompanyContract.ID = lngTempCompanyID;
                         ucCompanyProduct.ID = lngTempCompanyID;
                         lngCompanyID = lngTempCompanyID;
+                        // The custom fields are written to the row their ID names.
+                        ucCustomFields.ID = lngTempCompanyID;
                         ucCustomFields.SaveCustomFields();
+                        // The products added on the Products tab are written with the company.
+                        ucCompanyProduct.SaveProducts();
                         ucCompanyProduct.WriteInactiveValue();
                         ucCompanyContract.SaveCustomerContracts();
                         strCompanyName = txtCompanyName.Text;

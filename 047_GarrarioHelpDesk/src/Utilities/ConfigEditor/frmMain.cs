@@ -1008,7 +1008,17 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 		private void LocateReachableSQLServers(object sender, DoWorkEventArgs doWorkArgs)
 		{
 			SqlDataSourceEnumerator instance = SqlDataSourceEnumerator.Instance;
-			dtReachableSQLServers = instance.GetDataSources();
+			try
+			{
+				dtReachableSQLServers = instance.GetDataSources();
+			}
+			catch (NotImplementedException)
+			{
+				// Mono has no server enumeration: no server is found and the name is typed.
+				dtReachableSQLServers = new DataTable();
+				dtReachableSQLServers.Columns.Add("ServerName");
+				dtReachableSQLServers.Columns.Add("InstanceName");
+			}
 			// Sorting affects only DefaultView. PopulateDefaultSQLInfo reads the view, so servers
 			// are listed in ascending name order.
 			dtReachableSQLServers.DefaultView.Sort = dtReachableSQLServers.Columns["ServerName"].ColumnName + " asc";
@@ -1735,6 +1745,9 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 						}
 
 					}
+					// The product configs get the new name; UpdateProfileList deletes the old section.
+					gstrOldProfileName = gstrProfileName;
+					gstrProfileName = txtProfile.Text;
 				}
 			}
 
@@ -2397,7 +2410,6 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			if (this.panelEdit.Visible)
 			{
                 // When editing, the old profile section is removed before the new one is written
-		     	gstrOldProfileName = gstrProfileName;
 				gstrNewProfileName = this.txtProfile.Text;
 
 				if (this.txtProfile.Tag.ToString() != "ADD")
@@ -3095,6 +3107,9 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 
 				case CONST_HDACCESS_PRODUCT_NAME:
 					return CONST_HDACCESS_KEY;
+
+				case CONST_IPHONE_WEBSERVICE_PRODUCT_NAME:
+					return CONST_IPHONE_WEBSERVICE_KEY;
 				default:
 					return "";
 			}
