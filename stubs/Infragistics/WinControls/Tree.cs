@@ -324,6 +324,7 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		public string Text { get { return treeNode.Text; } set { treeNode.Text = value ?? string.Empty; } }
+		public override string ToString() { return Text; }
 		public object DataKey { get; set; }
 		public AllowCellEdit AllowCellEdit { get; set; }
 		public TreeNodesCollection Nodes { get { return nodes; } }
