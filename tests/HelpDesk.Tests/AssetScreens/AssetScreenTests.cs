@@ -236,6 +236,8 @@ namespace HelpDesk.Tests.AssetScreens
 			Assert.Contains(messages, message => message.Contains("exceed your license limit"));
 			Assert.Equal(scan.GetDBLabelText("AUDIT_STATUS_RETURNINGRESULTSETSVC"), Member<KSDataGrid>(scan, "deviceGrid").Rows[0].Cells["Audit Status"].Value);
 			scan.Close();
+			// Closing the scan (its threads stopped as it goes) leaves the main window as it was.
+			Assert.False(main.IsDisposed);
 		}
 
 		[Fact]

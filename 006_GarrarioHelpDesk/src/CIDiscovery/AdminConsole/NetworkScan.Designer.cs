@@ -245,6 +245,8 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
         }
 
         private void NetworkScan_Disposed(object sender, EventArgs e) {
+            // Runs once: Mono disposes a closed MDI child twice (its MDI client, then the close).
+            this.Disposed -= new EventHandler(NetworkScan_Disposed);
             //Stop worker threads and clear references
             thrProgressUpdater.Abort();
             this.frmNewScheduleDialog.Dispose();

@@ -207,6 +207,7 @@ WHERE
 				reader.Close();
 
 				// The computer's make, model and serial number are those of its BIOS.
+				InitializeHardwareValues();
 				DataTable dtHardware = GetHardware(lngWorkstationID);
 				foreach (DataRow drHardware in dtHardware.Select("HDW_CLASS = 'SYSTEM BIOS'"))
 				{
@@ -235,7 +236,6 @@ WHERE
 			{
 				return;
 			}
-			InitializeHardwareValues();
 
 			UltraTreeNode objNode = tvHardware.Nodes.Add("GENERAL", "GENERAL");
 			objNode.DataKey = "0";
