@@ -13,12 +13,6 @@ using Xunit;
 
 namespace HelpDesk.Tests.ToolScreens
 {
-	/// <summary>
-	/// The main window as the program shows it after a passed logon (the database seeded as the
-	/// first run seeds it, the privilege list synchronised, the seeded Admin user logged on), and
-	/// the helpers the screen tests share: opening a screen by its menu key, reading a form's
-	/// controls, and answering the message boxes a screen shows. Needs an X display.
-	/// </summary>
 	/// <summary>A screen test: the main window and its windows are closed after it.</summary>
 	public abstract class ScreenTest : IDisposable
 	{
@@ -28,12 +22,18 @@ namespace HelpDesk.Tests.ToolScreens
 		}
 	}
 
+	/// <summary>
+	/// The main window as the program shows it after a passed logon (the database seeded as the
+	/// first run seeds it, the privilege list synchronised, the seeded Admin user logged on), and
+	/// the helpers the screen tests share: opening a screen by its menu key, reading a form's
+	/// controls, and answering the message boxes a screen shows. Needs an X display.
+	/// </summary>
 	static class MainWindow
 	{
 		public static readonly DbClient Db = new DbClient();
 		static HelpDeskMain main;
 
-		/// <summary>The main window, made once for all the screen tests.</summary>
+		/// <summary>The main window, made at the first call of a screen test.</summary>
 		public static HelpDeskMain Open()
 		{
 			if (main != null && !main.IsDisposed)
