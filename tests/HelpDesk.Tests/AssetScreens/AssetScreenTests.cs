@@ -75,6 +75,10 @@ namespace HelpDesk.Tests.AssetScreens
 
 		public void Dispose()
 		{
+			// Stops answering: the other tests' windows are theirs to answer.
+			answer.Stop();
+			answer.Dispose();
+			answer = null;
 			foreach (Form child in main.MdiChildren)
 			{
 				child.Dispose();

@@ -243,6 +243,11 @@ namespace HelpDesk.Tests.IssueScreens
 
 		public void Dispose()
 		{
+			// Stops answering: the other tests' windows are theirs to answer.
+			watcher.Stop();
+			watcher.Dispose();
+			watcher = null;
+			answers.Clear();
 			if (Messages.Count > 0)
 				Console.WriteLine("messages: " + string.Join(" | ", Messages));
 			foreach (Form f in Forms())
