@@ -154,6 +154,7 @@ namespace HelpDesk.Tests.Main
 					login.Controls.Find("txtLogonName", true)[0].Text = "Admin";
 					login.Controls.Find("txtPassWord", true)[0].Text = "evaluation";
 					dialogs.Clear();
+					Login.gintUserID = 0;
 					((Button)logon).PerformClick();
 					Assert.Equal(new[] { "MessageBoxForm", "EnterLicense" }, dialogs.ToArray());
 					Assert.Equal(0, Login.gintUserID);

@@ -44,6 +44,7 @@ namespace HelpDesk.Tests.ToolScreens
 		[Fact]
 		public void ArticleWithoutATitleIsRefused()
 		{
+			Open();
 			int before = Convert.ToInt32(Db.ExecuteScalar("SELECT COUNT(*) FROM KB_ARTICLES"));
 			Click(Launch<frmKBase>("menukbase"), "btnAdd");
 			frmKBasePopup article = Newest<frmKBasePopup>();

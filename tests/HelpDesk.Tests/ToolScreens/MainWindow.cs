@@ -30,8 +30,11 @@ namespace HelpDesk.Tests.ToolScreens
 	/// </summary>
 	static class MainWindow
 	{
-		public static readonly DbClient Db = new DbClient();
+		public static DbClient Db { get { return new DbClient(); } }
 		static HelpDeskMain main;
+		// The screens' own database (the other tests fill the fixture's in part), and the settings
+		// they replace while a screen test runs.
+		static string connectionString, previousConnectionString, previousDbType;
 
 		/// <summary>The main window, made at the first call of a screen test.</summary>
 		public static HelpDeskMain Open()
@@ -43,16 +46,24 @@ namespace HelpDesk.Tests.ToolScreens
 			// The database type as the configuration editor stores it, lowercased (029's table
 			// field lists compare it so); set where Mono keeps the loaded settings, as
 			// DatabaseFixture does.
-			object system = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			System.Configuration.Configuration configuration = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
-			configuration.AppSettings.Settings.Remove("DbType");
-			configuration.AppSettings.Settings.Add("DbType", "microsoft sql server");
-
-			InitDatabase init = new InitDatabase(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"], "Microsoft SQL Server");
-			if (!init.IsDataInitialized())
+			previousConnectionString = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
+			previousDbType = System.Configuration.ConfigurationManager.AppSettings["DbType"];
+			if (connectionString == null)
 			{
-				init.InitializeDatabase();
+				string catalog = "Initial Catalog=HDToolScreens";
+				using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(previousConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master")))
+				{
+					connection.Open();
+					new System.Data.SqlClient.SqlCommand("CREATE DATABASE [HDToolScreens]", connection).ExecuteNonQuery();
+					connection.ChangeDatabase("HDToolScreens");
+					new System.Data.SqlClient.SqlCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "hdsql81.sql"))
+						.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""), connection).ExecuteNonQuery();
+				}
+				connectionString = previousConnectionString.Replace("Initial Catalog=HDAuthority", catalog);
+				new InitDatabase(connectionString, "Microsoft SQL Server").InitializeDatabase();
 			}
+			SetSetting("ConnectionString", connectionString);
+			SetSetting("DbType", "microsoft sql server");
 			DataSet privileges = new DataSet();
 			privileges.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "PrivilegesList.xml"));
 			new Garrario.HelpDeskBus.Security.Login().UpdateSecurity(privileges.Tables[0], "Everyone");
@@ -82,6 +93,14 @@ namespace HelpDesk.Tests.ToolScreens
 			return main;
 		}
 
+		static void SetSetting(string key, string value)
+		{
+			object system = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
+			System.Configuration.Configuration configuration = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
+			configuration.AppSettings.Settings.Remove(key);
+			configuration.AppSettings.Settings.Add(key, value);
+		}
+
 		static readonly List<Exception> failures = new List<Exception>();
 		static Timer watcher;
 
@@ -109,6 +128,8 @@ namespace HelpDesk.Tests.ToolScreens
 			}
 			main.Dispose();
 			main = null;
+			SetSetting("ConnectionString", previousConnectionString);
+			SetSetting("DbType", previousDbType);
 			unexpected.Clear();
 			failures.Clear();
 		}
