@@ -539,7 +539,9 @@ namespace Garrario.HelpDeskBus.Issues
 		#region Customers and Companies
 		public DataRow GetCustomerInfo(int CustomerID)
 		{
-			return FirstRow("SELECT * FROM CUSTOMERS WHERE CM_CUSTOMER_ID = @p0", CustomerID);
+			// The issue window shows the customer's department and location names.
+			return FirstRow("SELECT CUSTOMERS.*, DP_DEPARTMENT_NAME, LC_LOCATION_NAME FROM CUSTOMERS LEFT JOIN DEPARTMENTS ON CM_DEPARTMENT_ID = DP_DEPARTMENT_ID"
+				+ " LEFT JOIN LOCATIONS ON CM_LOCATION_ID = LC_LOCATION_ID WHERE CM_CUSTOMER_ID = @p0", CustomerID);
 		}
 
 		public IDataReader GetCustomer(int CustomerID)

@@ -106,6 +106,19 @@ namespace HelpDesk.Tests.IssueScreens
 			Desk.Click(issue, "btnAddNote");
 			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ISSUE_ACTIVITIES WHERE IAC_ISSUE_NO = @p0 AND IAC_ISSUE_ACTIVITY_TEXT = 'Nte battery replaced'", no)));
 		}
+
+		[Fact]
+		public void IssueOfACustomerShowsTheCustomersDepartmentAndLocation()
+		{
+			int no = IssueTests.NewIssue("Cst docking station", "Open");
+			Desk.Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_COMPANY_ID, DP_DEPARTMENT_NAME) VALUES (7301, 0, 'Cst Accounts')");
+			Desk.Db.ExecuteSql("INSERT INTO LOCATIONS (LC_LOCATION_ID, LC_COMPANY_ID, LC_LOCATION_NAME) VALUES (7301, 0, 'Cst Floor 3')");
+			Desk.Db.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME, CM_COMPANY_ID, CM_LOCATION_ID, CM_DEPARTMENT_ID, CM_INACTIVE) VALUES (7301, 'Cst Customer', 0, 7301, 7301, 0)");
+			Desk.Db.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = 7301 WHERE IS_ISSUE_NO = " + no);
+			IssueManagement issue = Open(no);
+			Assert.Equal("Cst Accounts", Desk.Field<Control>(issue, "txtCustomerDepartment").Text);
+			Assert.Equal("Cst Floor 3", Desk.Field<Control>(issue, "txtCustomerLocation").Text);
+		}
 			// What a single left click on a node of one of the main window's trees does.
 		void ClickNode(string tree, UltraTreeNode node)
 		{
