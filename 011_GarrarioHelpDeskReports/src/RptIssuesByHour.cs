@@ -668,8 +668,6 @@ namespace Garrario.HelpDesk.Reports
 						DataView dvTemp;
 						dvTemp = new DataView(dtTemp);
 						dvTemp.Sort="HOUR";
-					    // HOUR is removed so that it is not drawn as a data series.
-					    dvTemp.Table.Columns.Remove("HOUR");
 						
 						
 						string strAA = string.Empty;
@@ -711,6 +709,8 @@ namespace Garrario.HelpDesk.Reports
                              
 							
 						}
+					    // HOUR is removed so that it is not drawn as a data series.
+					    dvTemp.Table.Columns.Remove("HOUR");
 
 
 						// if the value of the number of issues not equal to blanks then 

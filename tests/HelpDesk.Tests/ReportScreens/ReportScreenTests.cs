@@ -40,6 +40,7 @@ namespace HelpDesk.Tests.ReportScreens
 			}
 			catalogue.InsertReportRecord(2, "Issue Summary", 2, -999, "RptIssueSummary.rpx", 1, 0);
 			catalogue.InsertReportRecord(27, "Graph - Issues by Month", 3, -999, "RptIssueByMonth.rpx", 0, 0);
+			catalogue.InsertReportRecord(42, "Graph - Issues by Hours and Status", 3, -999, "RptIssuesByHour.rpx", 0, 0);
 			catalogue.InsertReportRecord(33, "Departments", 5, -999, "RptDept.rpx", 0, 0);
 			catalogue.InsertReportRecord(100, "New KB Articles", 11, -999, "RptNewKBArticles.rpx", 0, 0);
 		}
@@ -167,6 +168,32 @@ namespace HelpDesk.Tests.ReportScreens
 							coloured++;
 			Assert.True(coloured > 200);
 			Assert.Contains("Open Issues by Month", Texts(view));
+		}
+
+		[Fact]
+		public void IssuesByHourShowsTheHoursOfTheStatusesTickedInItsDialog()
+		{
+			Issue("Rsh nine o'clock issue", "Open", 1);
+			Timer tick = new Timer { Interval = 10 };
+			tick.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+					if (open is SelectType)
+						((System.Windows.Forms.CheckBox)Member(open, "chkOpen")).Checked = true;
+			};
+			string texts;
+			try
+			{
+				texts = Texts(View(42, delegate { tick.Start(); }));
+			}
+			finally
+			{
+				tick.Stop();
+			}
+			Assert.Contains("Issues by Hour and Status", texts);
+			Assert.Contains("|Open|", texts);
+			Assert.DoesNotContain("|Closed|", texts);
+			Assert.Contains("|9.00|", texts);
 		}
 
 		[Fact]
