@@ -1,8 +1,5 @@
 using System;
 using System.Configuration;
-using System.Data.SqlClient;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Garrario.Common.NativeData;
 using Garrario.HelpDeskBus.InitData;
@@ -27,15 +24,12 @@ namespace HelpDesk.Tests.CompanyScreens
 		{
 			if (connectionString == null)
 			{
-				string cs = fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=" + Catalog);
-				Run(fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master"), "CREATE DATABASE [" + Catalog + "]");
-				Run(cs, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(CompanyScreensDb).Assembly.Location), "hdsql81.sql"))
-					.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""));
+				string cs = DatabaseFixture.NewDatabase(fixture.ConnectionString, Catalog);
 				new InitDatabase(cs, "Microsoft SQL Server").InitializeDatabase();
 				connectionString = cs;
 			}
 			previous = ConfigurationManager.AppSettings["ConnectionString"];
-			SetConnectionString(connectionString);
+			DatabaseFixture.SetSetting("ConnectionString", connectionString);
 
 			int admin = Convert.ToInt32(new DbClient().ExecuteScalar("SELECT US_USER_ID FROM USERS WHERE US_LOGON_NAME = 'Admin'"));
 			Garrario.HelpDesk.Security.Login.gintUserID = admin;
@@ -47,29 +41,11 @@ namespace HelpDesk.Tests.CompanyScreens
 
 		public static DbClient Db { get { return new DbClient(); } }
 
-		static void SetConnectionString(string value)
-		{
-			// As DatabaseFixture: Mono reads the app settings from its loaded configuration.
-			object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			Configuration configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
-			configuration.AppSettings.Settings.Remove("ConnectionString");
-			configuration.AppSettings.Settings.Add("ConnectionString", value);
-		}
-
-		static void Run(string cs, string sql)
-		{
-			using (SqlConnection connection = new SqlConnection(cs))
-			{
-				connection.Open();
-				new SqlCommand(sql, connection).ExecuteNonQuery();
-			}
-		}
-
 		public void Dispose()
 		{
 			foreach (Form open in Application.OpenForms.Cast())
 				open.Dispose();
-			SetConnectionString(previous);
+			DatabaseFixture.SetSetting("ConnectionString", previous);
 		}
 	}
 

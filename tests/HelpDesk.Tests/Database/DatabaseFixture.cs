@@ -46,17 +46,31 @@ namespace HelpDesk.Tests.Database
 
 			// Mono makes ConfigurationSettings.AppSettings anew from the loaded configuration at each
 			// read, so the settings are changed there (Mono's ConfigurationSystem, not public).
-			object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			Configuration configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
-			Set(configuration.AppSettings.Settings, "DbType", "Microsoft SQL Server");
-			Set(configuration.AppSettings.Settings, "ConnectionString", ConnectionString);
-			Set(configuration.AppSettings.Settings, "EncryptMode", "false");
+			SetSetting("DbType", "Microsoft SQL Server");
+			SetSetting("ConnectionString", ConnectionString);
+			SetSetting("EncryptMode", "false");
 		}
 
-		static void Set(KeyValueConfigurationCollection settings, string key, string value)
+		/// <summary>An app setting, changed where Mono keeps the loaded configuration.</summary>
+		public static void SetSetting(string key, string value)
 		{
-			settings.Remove(key);
-			settings.Add(key, value);
+			object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
+			Configuration configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
+			configuration.AppSettings.Settings.Remove(key);
+			configuration.AppSettings.Settings.Add(key, value);
+		}
+
+		/// <summary>
+		/// A fresh database of the given name beside HDAuthority (whose connection string is given),
+		/// made from hdsql81.sql as the fixture makes HDAuthority; returns its connection string.
+		/// </summary>
+		public static string NewDatabase(string connectionString, string name)
+		{
+			Run(connectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master"), "CREATE DATABASE [" + name + "]");
+			string database = connectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=" + name);
+			Run(database, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(DatabaseFixture).Assembly.Location), "hdsql81.sql"))
+				.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""));
+			return database;
 		}
 
 		static void Run(string connectionString, string sql)

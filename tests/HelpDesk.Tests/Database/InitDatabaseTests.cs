@@ -1,5 +1,3 @@
-using System.Data.SqlClient;
-using System.IO;
 using Garrario.HelpDeskBus.InitData;
 using Xunit;
 
@@ -19,26 +17,14 @@ namespace HelpDesk.Tests.Database
 		[Fact]
 		public void InitializeDatabaseFillsADatabaseFreshFromTheSchemaScript()
 		{
-			string connectionString = fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=HDInitDatabase");
-			Run(fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master"), "CREATE DATABASE [HDInitDatabase]");
 			// The script runs as the installer and the configuration editor run it: GO lines out, one batch.
-			Run(connectionString, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(InitDatabaseTests).Assembly.Location), "hdsql81.sql"))
-				.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""));
+			string connectionString = DatabaseFixture.NewDatabase(fixture.ConnectionString, "HDInitDatabase");
 
 			InitDatabase init = new InitDatabase(connectionString, "Microsoft SQL Server");
 			Assert.False(init.IsDataInitialized());
 			init.InitializeDatabase();
 			Assert.True(init.IsDataInitialized());
 			Assert.True(init.IsCIDiscoveryDataInitialized());
-		}
-
-		static void Run(string connectionString, string sql)
-		{
-			using (SqlConnection connection = new SqlConnection(connectionString))
-			{
-				connection.Open();
-				new SqlCommand(sql, connection).ExecuteNonQuery();
-			}
 		}
 	}
 }

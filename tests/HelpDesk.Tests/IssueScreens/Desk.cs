@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,14 +32,12 @@ namespace HelpDesk.Tests.IssueScreens
 		{
 			if (connectionString == null)
 			{
-				string cs = fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=" + Catalog);
-				Run(fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master"), "CREATE DATABASE [" + Catalog + "]");
-				Run(cs, File.ReadAllText(Path.Combine(Bin, "hdsql81.sql")).Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""));
+				string cs = DatabaseFixture.NewDatabase(fixture.ConnectionString, Catalog);
 				new InitDatabase(cs, "Microsoft SQL Server").InitializeDatabase();
 				connectionString = cs;
 			}
 			previous = ConfigurationManager.AppSettings["ConnectionString"];
-			SetConnectionString(connectionString);
+			DatabaseFixture.SetSetting("ConnectionString", connectionString);
 			// The program reads imgs\ and Layout\ beside its exe; under the test host that is the
 			// host's folder. Windows sets PROCESSOR_ARCHITECTURE, which the main window reads.
 			foreach (string folder in new[] { "imgs", "Layout" })
@@ -223,24 +220,6 @@ namespace HelpDesk.Tests.IssueScreens
 			watcher.Start();
 		}
 
-		static void Run(string cs, string sql)
-		{
-			using (SqlConnection connection = new SqlConnection(cs))
-			{
-				connection.Open();
-				new SqlCommand(sql, connection).ExecuteNonQuery();
-			}
-		}
-
-		static void SetConnectionString(string value)
-		{
-			// As DatabaseFixture: Mono reads the app settings from its loaded configuration.
-			object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			Configuration configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
-			configuration.AppSettings.Settings.Remove("ConnectionString");
-			configuration.AppSettings.Settings.Add("ConnectionString", value);
-		}
-
 		public void Dispose()
 		{
 			// Stops answering: the other tests' windows are theirs to answer.
@@ -252,7 +231,7 @@ namespace HelpDesk.Tests.IssueScreens
 				Console.WriteLine("messages: " + string.Join(" | ", Messages));
 			foreach (Form f in Forms())
 				f.Dispose();
-			SetConnectionString(previous);
+			DatabaseFixture.SetSetting("ConnectionString", previous);
 			foreach (string folder in made)
 				System.IO.Directory.Delete(folder, true);
 		}

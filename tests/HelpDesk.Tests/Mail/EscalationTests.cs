@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.Reflection;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.QueryManager;
@@ -74,17 +73,15 @@ namespace HelpDesk.Tests.Mail
 		/// <summary>One pass of the escalation service, whose configuration names its product BridgeAutoEscalate.</summary>
 		static void RunService()
 		{
-			object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			KeyValueConfigurationCollection settings = ((Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null)).AppSettings.Settings;
-			string product = settings["ProductName"].Value;
-			settings["ProductName"].Value = "BridgeAutoEscalate";
+			string product = ConfigurationManager.AppSettings["ProductName"];
+			HelpDesk.Tests.Database.DatabaseFixture.SetSetting("ProductName", "BridgeAutoEscalate");
 			try
 			{
 				new RunRuleMain().RunProcessing();
 			}
 			finally
 			{
-				settings["ProductName"].Value = product;
+				HelpDesk.Tests.Database.DatabaseFixture.SetSetting("ProductName", product);
 			}
 		}
 

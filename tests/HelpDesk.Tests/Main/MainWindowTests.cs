@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Garrario.Common.NativeData;
@@ -81,31 +78,8 @@ namespace HelpDesk.Tests.Main
 		// the test ends.
 		IDisposable NewDatabase(string name)
 		{
-			string master = fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master");
-			string connection = fixture.ConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=" + name);
-			Run(master, "CREATE DATABASE [" + name + "]");
-			Run(connection, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location), "hdsql81.sql"))
-				.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""));
-			SetConnection(connection);
-			return new Restore(() => SetConnection(fixture.ConnectionString));
-		}
-
-		static void Run(string connectionString, string sql)
-		{
-			using (SqlConnection connection = new SqlConnection(connectionString))
-			{
-				connection.Open();
-				new SqlCommand(sql, connection).ExecuteNonQuery();
-			}
-		}
-
-		// As the fixture does: Mono reads the settings from its loaded configuration.
-		static void SetConnection(string connectionString)
-		{
-			object system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			Configuration configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
-			configuration.AppSettings.Settings.Remove("ConnectionString");
-			configuration.AppSettings.Settings.Add("ConnectionString", connectionString);
+			DatabaseFixture.SetSetting("ConnectionString", DatabaseFixture.NewDatabase(fixture.ConnectionString, name));
+			return new Restore(() => DatabaseFixture.SetSetting("ConnectionString", fixture.ConnectionString));
 		}
 
 		// The program reads imgs\ and Layout\ beside its exe (Application.StartupPath), which under

@@ -9,6 +9,7 @@ using Garrario.HelpDesk;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDeskBus.InitData;
+using HelpDesk.Tests.Database;
 using Xunit;
 
 namespace HelpDesk.Tests.ToolScreens
@@ -50,20 +51,11 @@ namespace HelpDesk.Tests.ToolScreens
 			previousDbType = System.Configuration.ConfigurationManager.AppSettings["DbType"];
 			if (connectionString == null)
 			{
-				string catalog = "Initial Catalog=HDToolScreens";
-				using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(previousConnectionString.Replace("Initial Catalog=HDAuthority", "Initial Catalog=master")))
-				{
-					connection.Open();
-					new System.Data.SqlClient.SqlCommand("CREATE DATABASE [HDToolScreens]", connection).ExecuteNonQuery();
-					connection.ChangeDatabase("HDToolScreens");
-					new System.Data.SqlClient.SqlCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "hdsql81.sql"))
-						.Replace("\nGO", "").Replace("\ngo", "").Replace("\nGo", ""), connection).ExecuteNonQuery();
-				}
-				connectionString = previousConnectionString.Replace("Initial Catalog=HDAuthority", catalog);
+				connectionString = DatabaseFixture.NewDatabase(previousConnectionString, "HDToolScreens");
 				new InitDatabase(connectionString, "Microsoft SQL Server").InitializeDatabase();
 			}
-			SetSetting("ConnectionString", connectionString);
-			SetSetting("DbType", "microsoft sql server");
+			DatabaseFixture.SetSetting("ConnectionString", connectionString);
+			DatabaseFixture.SetSetting("DbType", "microsoft sql server");
 			DataSet privileges = new DataSet();
 			privileges.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "PrivilegesList.xml"));
 			new Garrario.HelpDeskBus.Security.Login().UpdateSecurity(privileges.Tables[0], "Everyone");
@@ -93,14 +85,6 @@ namespace HelpDesk.Tests.ToolScreens
 			return main;
 		}
 
-		static void SetSetting(string key, string value)
-		{
-			object system = typeof(System.Configuration.ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null, null);
-			System.Configuration.Configuration configuration = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system, null);
-			configuration.AppSettings.Settings.Remove(key);
-			configuration.AppSettings.Settings.Add(key, value);
-		}
-
 		static readonly List<Exception> failures = new List<Exception>();
 		static Timer watcher;
 
@@ -128,8 +112,8 @@ namespace HelpDesk.Tests.ToolScreens
 			}
 			main.Dispose();
 			main = null;
-			SetSetting("ConnectionString", previousConnectionString);
-			SetSetting("DbType", previousDbType);
+			DatabaseFixture.SetSetting("ConnectionString", previousConnectionString);
+			DatabaseFixture.SetSetting("DbType", previousDbType);
 			unexpected.Clear();
 			failures.Clear();
 		}
