@@ -405,7 +405,7 @@ namespace Garrario.HelpDesk.Utilities.Import
 
                                         if (department == null)
                                         {
-                                            DataTable dtDepartment = objDbClient.GetDataTable("SELECT DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME FROM DEPARTMENTS WHERE DP_DEPARTMENT_NAME LIKE " + strDepartmentName);
+                                            DataTable dtDepartment = objDbClient.GetDataTable("SELECT DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME FROM DEPARTMENTS WHERE DP_COMPANY_ID = " + company.CompanyID + " AND DP_DEPARTMENT_NAME LIKE " + strDepartmentName);
                                             if (0 < dtDepartment.Rows.Count)
                                             {
                                                 department = new Department(Convert.ToInt32(dtDepartment.Rows[0]["DP_DEPARTMENT_ID"]), Utilities.GetColumnValue(dtDepartment.Rows[0], "DP_DEPARTMENT_NAME"));
@@ -425,7 +425,7 @@ namespace Garrario.HelpDesk.Utilities.Import
 
                                         if (location == null)
                                         {
-                                            DataTable dtLocation = objDbClient.GetDataTable("SELECT LC_LOCATION_ID, LC_LOCATION_NAME FROM LOCATIONS WHERE LC_LOCATION_NAME LIKE " + strLocationName);
+                                            DataTable dtLocation = objDbClient.GetDataTable("SELECT LC_LOCATION_ID, LC_LOCATION_NAME FROM LOCATIONS WHERE LC_COMPANY_ID = " + company.CompanyID + " AND LC_LOCATION_NAME LIKE " + strLocationName);
                                             if (0 < dtLocation.Rows.Count)
                                             {
                                                 location = new Location(Convert.ToInt32(dtLocation.Rows[0]["LC_LOCATION_ID"]), Utilities.GetColumnValue(dtLocation.Rows[0], "LC_LOCATION_NAME"));

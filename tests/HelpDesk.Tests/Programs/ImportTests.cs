@@ -60,6 +60,29 @@ namespace HelpDesk.Tests.Programs
 			}
 		}
 
+		[Fact]
+		public void CustomersOfTwoCompaniesWithTheSameDepartmentAndLocationNamesGetTheirOwnCompanys()
+		{
+			DbClient db = new DbClient();
+			using (ImportMain import = new ImportMain())
+			{
+				DataTable companies = Table("CompanyName", "MainPhone", "MainFax", "EmailDomain", "Comments", "CompanyCode",
+					"LocationName", "Address1", "Address2", "City", "State", "PostalCode", "Country", "Department");
+				companies.Rows.Add("Harbour Freight", "", "", "harbour.example", "", "HBF", "Quayside", "", "", "", "", "", "", "Despatch");
+				companies.Rows.Add("Upland Mills", "", "", "upland.example", "", "UPM", "Quayside", "", "", "", "", "", "", "Despatch");
+				DataTable customers = Customers();
+				customers.Rows.Add("Hal Harbour", "", "Harbour Freight", "Quayside", "Despatch", "hal@harbour.example");
+				customers.Rows.Add("Una Upland", "", "Upland Mills", "Quayside", "Despatch", "una@upland.example");
+				using (new ModalAnswers("OK", "OK"))
+				{
+					import.ImportCompanies(companies);
+					import.ImportCustomers(customers);
+				}
+				Assert.Equal(2, Count(db, "CUSTOMERS JOIN DEPARTMENTS ON CM_DEPARTMENT_ID = DP_DEPARTMENT_ID JOIN LOCATIONS ON CM_LOCATION_ID = LC_LOCATION_ID "
+					+ "WHERE CM_EMAIL IN ('hal@harbour.example', 'una@upland.example') AND DP_COMPANY_ID = CM_COMPANY_ID AND LC_COMPANY_ID = CM_COMPANY_ID"));
+			}
+		}
+
 		static DataTable Customers()
 		{
 			DataTable table = Table("CustomerName", "Title", "CompanyName", "LocationName", "Department", "Email",
