@@ -186,8 +186,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public Appearance MergedCellAppearance { get { return mergedCellAppearance ?? (mergedCellAppearance = new Appearance()); } set { mergedCellAppearance = value; } }
 	}
 
-	// The bands the designer code describes before the grid is bound; their columns' settings are
-	// taken over by the bound bands of the same position.
+	// The bands the designer code describes before the grid is bound; their columns' settings and
+	// their Override are taken over by the bound bands of the same position.
 	public class BandsSerializer
 	{
 		internal readonly List<UltraGridBand> List = new List<UltraGridBand>();
@@ -250,7 +250,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public int Index { get; internal set; }
 		public ColumnsCollection Columns { get; private set; }
-		public UltraGridOverride Override { get; private set; }
+		public UltraGridOverride Override { get; internal set; }
 		public SortedColumnsCollection SortedColumns { get; private set; }
 		public UltraGridBand ParentBand { get; internal set; }
 		public UltraGridLayout Layout { get; internal set; }

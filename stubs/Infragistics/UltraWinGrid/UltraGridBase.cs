@@ -204,6 +204,7 @@ namespace Infragistics.Win.UltraWinGrid
 			band.ParentBand = parent;
 			band.ChildBandList.Clear();
 			band.RelationProperty = path.Length > 0 ? path[path.Length - 1] : null;
+			if (template != null) band.Override = template.Override;
 			DisplayLayout.Bands.Add(band);
 			if (parent != null) parent.ChildBandList.Add(band);
 

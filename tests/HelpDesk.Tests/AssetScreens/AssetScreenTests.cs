@@ -245,6 +245,32 @@ namespace HelpDesk.Tests.AssetScreens
 		}
 
 		[Fact]
+		public void AuditBoxOfAFoundDeviceCanBeTicked()
+		{
+			NetworkScan scan = Open<NetworkScan>("kyScanNetwork");
+			Member<RadioButton>(scan, "rdbIPRange").Checked = true;
+			Member<Control>(scan, "fromIPEditBox").Text = "127.0.0.1";
+			Member<Control>(scan, "toIPEditBox").Text = "127.0.0.1";
+			Click(scan, "btnScan");
+			KSDataGrid grid = Member<KSDataGrid>(scan, "deviceGrid");
+			Assert.True(PumpUntil(() => Member<Button>(scan, "btnScan").Visible && 1 == grid.Rows.Count && Member<Button>(scan, "btnSelectAll").Enabled));
+
+			// The user clicks the Audit box of the found device, then another cell of its row (the
+			// box's new value is taken as the box is left).
+			DataGridView view = (DataGridView)grid.Controls[0];
+			foreach (string column in new[] { "Audit", "Name" })
+			{
+				System.Drawing.Rectangle cell = view.GetCellDisplayRectangle(view.Columns[column].Index, 0, false);
+				MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+				Call(view, "OnMouseDown", click);
+				Call(view, "OnMouseUp", click);
+				Call(view, "OnMouseClick", click);
+			}
+			Assert.Equal(true, grid.Rows[0].Cells["Audit"].Value);
+			scan.Close();
+		}
+
+		[Fact]
 		public void ManualImportOfAFolderImportsTheNewerAuditAndSkipsTheOlderOne()
 		{
 			string computer = "MI-" + Guid.NewGuid().ToString("N").Substring(0, 8);
