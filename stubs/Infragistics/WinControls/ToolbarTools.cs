@@ -281,6 +281,8 @@ namespace Infragistics.Win.UltraWinToolbars
 						if (tool != root && tool is StateButtonTool && ((StateButtonTool)tool).OptionSetKey == root.OptionSetKey)
 							((StateButtonTool)tool).Checked = false;
 				if (manager != null) manager.SyncItems();
+				// A change of Checked, by code or by a click, raises ToolClick.
+				if (manager != null) manager.OnToolClick(this);
 			}
 		}
 	}

@@ -501,7 +501,8 @@ namespace Infragistics.Win.UltraWinToolbars
 					foreach (OptionSet set in optionSets)
 						if (set.Key == ((StateButtonTool)state.Root).OptionSetKey) keep = !set.AllowAllUp;
 				}
-				if (!keep) state.Checked = !state.Checked;
+				// Checked raises ToolClick when it changes.
+				if (!keep) { state.Checked = !state.Checked; return; }
 			}
 			OnToolClick(tool);
 		}

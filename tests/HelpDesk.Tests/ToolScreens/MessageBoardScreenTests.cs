@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using Garrario.HelpDesk.MessageBoard;
 using Garrario.HelpDesk.UIControls;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Xunit;
 using static HelpDesk.Tests.ToolScreens.MainWindow;
@@ -58,6 +60,34 @@ namespace HelpDesk.Tests.ToolScreens
 			Assert.Equal(new[] { "Mbt second " + n, "Mbt first " + n }, shown.FindAll(t => t.EndsWith(" " + n)));
 			Assert.Equal("Text of Mbt second " + n, Field<KSTextBox>(board, "txtMessage").Text);
 			board.Close();
+		}
+
+		[Fact]
+		public void DefinedHeadlineIsShownInTheMainWindowTickerAtOnce()
+		{
+			int n = Next();
+			MessageList list = Launch<MessageList>("menumanagemessageboard");
+			Post(list, "Mbt headline " + n);
+
+			// The message is made a headline (the space key on its row) and the sequence saved.
+			Click(list, "btnDefSeq");
+			ChangeSequence order = Newest<ChangeSequence>();
+			KSDataGrid rows = Field<KSDataGrid>(order, "grdBridgeTrak");
+			int last = rows.Rows.Count - 1;
+			Assert.Equal("Mbt headline " + n, rows.Rows[last].Cells["MB_TITLE"].Value);
+			rows.ActiveRow = rows.Rows[last];
+			Call(order, "grdBridgeTrak_KeyUp", rows, new KeyEventArgs(Keys.Space));
+			Click(order, "btnOk");
+			Assert.Equal("Mbt headline " + n, Field<Label>(Open(), "objMq").Text);
+
+			// Deleted again, so the board's other tests find their own messages first.
+			KSDataGrid messages = Field<KSDataGrid>(list, "grdMessages");
+			foreach (UltraGridRow row in messages.Rows)
+			{
+				row.Selected = "Mbt headline " + n == row.Cells["MB_TITLE"].Text;
+			}
+			Answering("OK", () => Click(list, "btnDelete"));
+			list.Close();
 		}
 	}
 }
