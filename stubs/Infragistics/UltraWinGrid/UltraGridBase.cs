@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinGrid
 		object dataSource;
 		string dataMember = string.Empty;
 		IBindingList notifyingList;
-		bool initializing, bindPending, bound;
+		bool initializing, bindPending, bound, inInitializeRow;
 		internal bool Updating;   // set while this grid writes to its own list or view
 		internal bool Loading;    // set while the rows are read and initialized; they are shown after
 		RowsCollection rows;
@@ -149,11 +149,20 @@ namespace Infragistics.Win.UltraWinGrid
 
 		void InitializeRows(UltraGridRow row, bool raise)
 		{
-			if (raise && InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs(row, false));
+			if (raise) RaiseInitializeRow(row, false);
 			// Child rows are read here only for a handler to see them; else when first shown.
 			if (row.Band.ChildBandList.Count == 0 || InitializeRow == null) return;
 			foreach (UltraGridChildBand cb in row.ChildBands)
 				foreach (UltraGridRow child in cb.Rows) InitializeRows(child, raise);
+		}
+
+		// A value a handler sets in InitializeRow raises no InitializeRow again.
+		void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
+		{
+			if (InitializeRow == null || inInitializeRow) return;
+			inInitializeRow = true;
+			try { InitializeRow(this, new InitializeRowEventArgs(row, reInitialize)); }
+			finally { inInitializeRow = false; }
 		}
 
 		void OnListChanged(object sender, ListChangedEventArgs e)
@@ -165,7 +174,7 @@ namespace Infragistics.Win.UltraWinGrid
 					UltraGridRow row = Rows.GetRowWithListIndex(e.NewIndex);
 					if (row != null)
 					{
-						if (InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs(row, true));
+						RaiseInitializeRow(row, true);
 						RowChanged(row);
 					}
 					break;

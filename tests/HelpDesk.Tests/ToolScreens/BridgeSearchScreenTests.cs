@@ -37,5 +37,26 @@ namespace HelpDesk.Tests.ToolScreens
 			search.Close();
 			System.IO.Directory.Delete(folder, true);
 		}
+
+		[Fact]
+		public void KnowledgeBaseArticleWithNoCreateDateIsListed()
+		{
+			int n = Next();
+			Open();
+			string folder = Path.Combine(Path.GetTempPath(), "bsr-" + n);
+			System.IO.Directory.CreateDirectory(folder);
+			new SysParms().SaveSystemParm("indexdir", 1, folder);
+			Db.ExecuteSql("INSERT INTO KB_ARTICLES (KBA_RECORD_ID, KBA_ARTICLE_ID, KBA_TITLE, KBA_DESC, KBA_CREATE_USER_ID, KBA_CREATE_DATETIME) VALUES (" + n + ", 'KB" + n + "', 'Bsr toner', 'The toner smells of bsrwombat" + n + "', 1, 0)");
+
+			SearchRequest search = Launch<SearchRequest>("menubridgesearch");
+			Field<KSTextBox>(search, "txtSearch").Text = "bsrwombat" + n;
+			Click(search, "btnSearch");
+
+			KSDataGrid articles = Field<KSDataGrid>(Newest<SearchResult>(), "grdKbase");
+			Assert.Equal(1, articles.Rows.Count);
+			Assert.Equal("KB" + n, articles.Rows[0].Cells[2].Text);
+			search.Close();
+			System.IO.Directory.Delete(folder, true);
+		}
 	}
 }
