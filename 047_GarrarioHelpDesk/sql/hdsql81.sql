@@ -1,6 +1,7 @@
 -- hdsql81.sql: creates the tables of a new Help Desk Authority 8.1 database.
 -- Run inside the new database by the installer and the configuration editor; they drop the GO lines
--- and send the rest as one batch. Default rows are written by the program (InitDatabase) on first run.
+-- and send the rest as one batch. Default rows are written by the program (InitDatabase) on first run;
+-- only the directory's container types are written here.
 
 CREATE TABLE [dbo].[SYSTEM_PARMS] (
 	[PARM_ID] [varchar](64) NOT NULL,
@@ -1245,6 +1246,12 @@ CREATE TABLE [dbo].[AD_CONTAINER_TYPES] (
 	[CT_INACTIVE] [int] NULL CONSTRAINT [DF_AD_CONTAINER_TYPES_CT_INACTIVE] DEFAULT (0),
 	CONSTRAINT [PK_AD_CONTAINER_TYPES] PRIMARY KEY ([CT_CONTAINER_TYPE_ID])
 )
+GO
+
+-- The kinds of directory object a synchronized container can be, named as 019's EntityType.
+INSERT INTO [AD_CONTAINER_TYPES] ([CT_CONTAINER_TYPE_ID], [CT_CONTAINER_TYPE_NAME], [CT_INACTIVE]) VALUES (1, 'Container', 0)
+INSERT INTO [AD_CONTAINER_TYPES] ([CT_CONTAINER_TYPE_ID], [CT_CONTAINER_TYPE_NAME], [CT_INACTIVE]) VALUES (2, 'OU', 0)
+INSERT INTO [AD_CONTAINER_TYPES] ([CT_CONTAINER_TYPE_ID], [CT_CONTAINER_TYPE_NAME], [CT_INACTIVE]) VALUES (3, 'Group', 0)
 GO
 
 CREATE TABLE [dbo].[AD_SYNCHRONIZED_CONTAINERS] (

@@ -1,6 +1,6 @@
 // Replacement for MailBee.Pop3Mail (the MailBee library can't be had here): a POP3 mailbox read
-// with MailKit's Pop3Client. Message indexes are 1-based, as in POP3; deletions take effect when
-// the session ends with Disconnect.
+// with MailKit's Pop3Client. Message indexes are 1-based, as in POP3, and hold for the session:
+// the UID list is read once a session; deletions take effect when the session ends with Disconnect.
 using System;
 using System.Collections.Generic;
 using MailBee.Mime;
@@ -13,6 +13,7 @@ namespace MailBee.Pop3Mail
 		public Logger Log = new Logger();
 		public MailBee.Security.SslStartupMode SslMode = MailBee.Security.SslStartupMode.Manual;
 		private Pop3Client client;
+		private IList<string> uids;
 
 		public bool IsConnected
 		{
@@ -27,6 +28,7 @@ namespace MailBee.Pop3Mail
 		public bool Connect(string Host, int Port)
 		{
 			client = new Pop3Client(Log.Create());
+			uids = null;
 			client.Connect(Host, Port, MailBee.Ssl.Options(SslMode));
 			return true;
 		}
@@ -39,14 +41,20 @@ namespace MailBee.Pop3Mail
 
 		public string[] GetMessageUids()
 		{
-			List<string> uids = new List<string>(client.GetMessageUids());
-			return uids.ToArray();
+			return new List<string>(Uids()).ToArray();
 		}
 
 		/// <summary>The index of the message with this UID, or 0 when no message has it.</summary>
 		public int GetMessageIndexFromUid(string Uid)
 		{
-			return client.GetMessageUids().IndexOf(Uid) + 1;
+			return Uids().IndexOf(Uid) + 1;
+		}
+
+		private IList<string> Uids()
+		{
+			if (null == uids)
+				uids = client.GetMessageUids();
+			return uids;
 		}
 
 		public MailMessage DownloadEntireMessage(int Index)

@@ -37,6 +37,31 @@ namespace HelpDesk.Tests.Directory
 			return new ADSyncOperation("Staff sync", target, rule, false);
 		}
 
+		/// <summary>
+		/// Runs a sync group of one operation over the container with a rule that hands out no
+		/// licence. With no licence stored any user holding a licence makes the sync refuse, so
+		/// those are set aside while it runs.
+		/// </summary>
+		static bool SyncWithoutLicences(ADSynchronizedContainer target)
+		{
+			DbClient client = new DbClient();
+			System.Data.DataTable licensed = client.GetDataTable("SELECT US_USER_ID FROM USERS WHERE US_INACTIVE = 0 AND US_APP_ACCESS <> @p0", "");
+			client.ExecuteSql("UPDATE USERS SET US_INACTIVE = 1 WHERE US_INACTIVE = 0 AND US_APP_ACCESS <> @p0", "");
+			try
+			{
+				SortedList<int, ADSyncOperation> operations = new SortedList<int, ADSyncOperation>();
+				operations.Add(1, Operation(target, 0));
+				return new SyncUtil(new BusCommon()).ExecuteOperationSet(operations, "Staff");
+			}
+			finally
+			{
+				foreach (System.Data.DataRow row in licensed.Rows)
+				{
+					client.ExecuteSql("UPDATE USERS SET US_INACTIVE = 0 WHERE US_USER_ID = @p0", row[0]);
+				}
+			}
+		}
+
 		static SystemUser Stored(string username)
 		{
 			try
@@ -107,24 +132,7 @@ namespace HelpDesk.Tests.Directory
 			members.Sort();
 			Assert.Equal(new[] { "asmith", "jdoe" }, members.ToArray());
 
-			// With no licence stored any user holding a licence makes the sync refuse, so those
-			// are set aside while this rule (which hands out no licence) runs.
-			DbClient client = new DbClient();
-			System.Data.DataTable licensed = client.GetDataTable("SELECT US_USER_ID FROM USERS WHERE US_INACTIVE = 0 AND US_APP_ACCESS <> @p0", "");
-			client.ExecuteSql("UPDATE USERS SET US_INACTIVE = 1 WHERE US_INACTIVE = 0 AND US_APP_ACCESS <> @p0", "");
-			try
-			{
-				SortedList<int, ADSyncOperation> operations = new SortedList<int, ADSyncOperation>();
-				operations.Add(1, Operation(group, 0));
-				Assert.True(new SyncUtil(new BusCommon()).ExecuteOperationSet(operations, "Staff"));
-			}
-			finally
-			{
-				foreach (System.Data.DataRow row in licensed.Rows)
-				{
-					client.ExecuteSql("UPDATE USERS SET US_INACTIVE = 0 WHERE US_USER_ID = @p0", row[0]);
-				}
-			}
+			Assert.True(SyncWithoutLicences(group));
 
 			SystemUser jdoe = Stored("jdoe");
 			Assert.True(jdoe.IsADUser);
@@ -133,6 +141,18 @@ namespace HelpDesk.Tests.Directory
 			Assert.Contains(1, jdoe.GetSecurityGroups());
 			Assert.NotNull(Stored("asmith"));
 			Assert.Null(Stored("bkim"));
+		}
+
+		[Fact]
+		public void SyncGroupRunsOverAStoredContainerOfASeededType()
+		{
+			ADDomain domain = Domain(DirectoryFixture.AdminDN, DirectoryFixture.AdminPassword);
+			new DataPersister(new BusCommon()).Persist(domain);
+			new DbClient().ExecuteSql("INSERT INTO AD_SYNCHRONIZED_CONTAINERS (SC_CONTAINER_ID, SC_FQDN, SC_CNAME, SC_CONTAINER_TYPE, SC_CONTROLLING_DOMAIN)"
+				+ " SELECT 1, @p0, @p1, CT_CONTAINER_TYPE_ID, @p2 FROM AD_CONTAINER_TYPES WHERE CT_CONTAINER_TYPE_NAME = @p3", "ou=Staff,dc=example,dc=test", "Staff", domain.ID, "OU");
+
+			ADSynchronizedContainer staff = (ADSynchronizedContainer)new DataRetriever(new BusCommon()).Retrieve(typeof(ADSynchronizedContainer), "ou=Staff,dc=example,dc=test");
+			Assert.True(SyncWithoutLicences(staff));
 		}
 
 		[Fact]

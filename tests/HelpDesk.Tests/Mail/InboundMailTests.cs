@@ -75,6 +75,17 @@ namespace HelpDesk.Tests.Mail
 		}
 
 		[Fact]
+		public void TwoWaitingPop3MailsBecomeTwoIssuesInOneRun()
+		{
+			servers.Deliver("pop3desk", Message("Monitor flickers", "The monitor flickers."));
+			servers.Deliver("pop3desk", Message("Mouse does not move", "The mouse is dead."));
+			RunJob("POP3", "pop3desk");
+
+			Assert.NotEqual(0, IssueNumber("Monitor flickers"));
+			Assert.NotEqual(0, IssueNumber("Mouse does not move"));
+		}
+
+		[Fact]
 		public void Pop3MailLeftOnTheServerIsNotTakenTwice()
 		{
 			servers.Deliver("pop3desk", Message("Keyboard missing keys", "The E key is gone."));
