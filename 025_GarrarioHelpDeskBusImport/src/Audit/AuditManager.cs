@@ -172,7 +172,6 @@ namespace Garrario.HelpDeskBus.Audit
 				return Fail(AuditStatus.AuditFailure, AuditErrorCode.FILE_ERROR, exception);
 			}
 
-			SetStatus(AuditStatus.ReturningResultSetSvc, AuditErrorCode.NO_ERROR, xmlFilePath);
 			return true;
 		}
 

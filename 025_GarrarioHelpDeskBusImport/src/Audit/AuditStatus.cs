@@ -11,7 +11,7 @@ namespace Garrario.HelpDeskBus.Audit
 		Working,
 		InitFailed,
 		AuditFailure,
-		/// <summary>The audited machine has returned its results; the audit is over.</summary>
+		/// <summary>The audit's results are imported; a scanned row's audit is over.</summary>
 		ReturningResultSetSvc,
 		Complete,
 		Importing,

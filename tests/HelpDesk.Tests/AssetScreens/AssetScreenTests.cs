@@ -215,14 +215,13 @@ namespace HelpDesk.Tests.AssetScreens
 
 		#endregion
 
-		[Fact]
-		public void IPRangeScanOfLoopbackFindsThisMachineWhichIsThenAuditedAndImported()
+		/// <summary>
+		/// Scan Network over 127.0.0.1 (this machine), then Audit Now of the machine found, past the
+		/// licence warning (no licence is stored, so the audited computers already exceed it), until
+		/// its row's audit is over; returns the row.
+		/// </summary>
+		UltraGridRow ScanAndAuditLoopback(NetworkScan scan)
 		{
-			string name = Attribute(ThisMachine(), "COMPUTER_NAME");
-			long assetID = AuditedBefore(name, Attribute(ThisMachine(), "DOMAIN_NAME"));
-			long before = LastAudit(assetID);
-			NetworkScan scan = Open<NetworkScan>("kyScanNetwork");
-
 			Member<RadioButton>(scan, "rdbIPRange").Checked = true;
 			Member<Control>(scan, "fromIPEditBox").Text = "127.0.0.1";
 			Member<Control>(scan, "toIPEditBox").Text = "127.0.0.1";
@@ -230,18 +229,41 @@ namespace HelpDesk.Tests.AssetScreens
 			UltraDataSource devices = Member<UltraDataSource>(scan, "deviceData");
 			Assert.True(PumpUntil(() => Member<Button>(scan, "btnScan").Visible && 1 == devices.Rows.Count && Member<Button>(scan, "btnSelectAll").Enabled));
 			Assert.Equal("127.0.0.1", devices.Rows[0]["IP Address"]);
-			Assert.Equal(name, devices.Rows[0]["Name"]);
+			Assert.Equal(Attribute(ThisMachine(), "COMPUTER_NAME"), devices.Rows[0]["Name"]);
 
 			Click(scan, "btnSelectAll");
-			// Audit Now, past the licence warning (no licence is stored, so the audited computers
-			// already exceed it).
 			Click(scan, "btnAuditNow");
-			Assert.True(PumpUntil(() => LastAudit(assetID) > before && 0 == Member<System.Collections.IDictionary>(scan, "activeAuditContextsByDeviceKey").Count));
+			Assert.True(PumpUntil(() => 0 == Member<System.Collections.IDictionary>(scan, "activeAuditContextsByDeviceKey").Count));
 			Assert.Contains(messages, message => message.Contains("exceed your license limit"));
-			Assert.Equal(scan.GetDBLabelText("AUDIT_STATUS_RETURNINGRESULTSETSVC"), Member<KSDataGrid>(scan, "deviceGrid").Rows[0].Cells["Audit Status"].Value);
+			return Member<KSDataGrid>(scan, "deviceGrid").Rows[0];
+		}
+
+		[Fact]
+		public void IPRangeScanOfLoopbackFindsThisMachineWhichIsThenAuditedAndImported()
+		{
+			long assetID = AuditedBefore(Attribute(ThisMachine(), "COMPUTER_NAME"), Attribute(ThisMachine(), "DOMAIN_NAME"));
+			long before = LastAudit(assetID);
+			NetworkScan scan = Open<NetworkScan>("kyScanNetwork");
+
+			UltraGridRow row = ScanAndAuditLoopback(scan);
+			Assert.True(LastAudit(assetID) > before);
+			Assert.Equal("Imported", row.Cells["Audit Status"].Value);
 			scan.Close();
 			// Closing the scan (its threads stopped as it goes) leaves the main window as it was.
 			Assert.False(main.IsDisposed);
+		}
+
+		[Fact]
+		public void AuditOfAComputerTheLicenceRefusesShowsImportFailedWithTheLicenceMessage()
+		{
+			// This machine is not yet an audited computer, so its import is refused.
+			db.ExecuteSql("DELETE FROM ASSETS WHERE AT_ASSET_TYPE_ID = -1 AND AT_ASSET_DESC = @p0", Attribute(ThisMachine(), "COMPUTER_NAME"));
+			NetworkScan scan = Open<NetworkScan>("kyScanNetwork");
+
+			UltraGridCell status = ScanAndAuditLoopback(scan).Cells["Audit Status"];
+			Assert.Equal("Import Failed... Click for Details", status.Value);
+			Assert.Contains("Your license only supports 0 audited computers", status.Tag.ToString());
+			scan.Close();
 		}
 
 		[Fact]

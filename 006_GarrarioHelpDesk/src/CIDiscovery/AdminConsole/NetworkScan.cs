@@ -480,6 +480,8 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 							{
 								BeginInvoke(updateAuditStatusCallBack,
 									new object[] { deviceKey, new AuditStatusEventArgs(AuditStatus.ImportedWithSuccess, AuditErrorCode.NO_ERROR, null) });
+								BeginInvoke(updateAuditStatusCallBack,
+									new object[] { deviceKey, new AuditStatusEventArgs(AuditStatus.ReturningResultSetSvc, AuditErrorCode.NO_ERROR, null) });
 							}
 							else
 							{
