@@ -17,7 +17,7 @@ namespace Garrario.HelpDesk.Assets
 	/// </summary>
 	public class frmDAAssetIntegration : RecordEditor
 	{
-		private static readonly string[] arrParms = { "DA_service_source_svr", "DA_service_source_db", "DA_service_source_usr", "DA_service_source_pwd", "DA_service_machine", "DA_service_schedule_period", "DA_service_schedule_interval" };
+		private static readonly string[] arrParms = { "DA_service_source_svr", "DA_service_source_db", "DA_service_source_usr", "DA_service_source_pwd", "DA_service_machine", "DA_service_schedule_period", "DA_service_schedule_interval", "DA_service_schedule_details", "DA_service_schedule_startdate" };
 		private KSButton btnTest;
 		private KSButton btnSynchronize;
 
@@ -80,6 +80,8 @@ namespace Garrario.HelpDesk.Assets
 				objSysParms.SaveSystemParm(strParm, 1, drSettings[strParm].ToString());
 			objSysParms.SaveSystemParm("DA_service_schedule", 1, Convert.ToInt32(drSettings["DA_service_schedule"]) != 0 ? "true" : "false");
 			objSysParms.SaveSystemParm("DA_service_sync_customer", 1, Convert.ToInt32(drSettings["DA_service_sync_customer"]) != 0 ? "true" : "false");
+			// The service's busy flag: kept while a sync runs, otherwise stored as "false".
+			objSysParms.SaveSystemParm("DA_service_busy", 1, objSysParms.GetSystemParm("DA_service_busy") == "true" ? "true" : "false");
 			return null;
 		}
 
