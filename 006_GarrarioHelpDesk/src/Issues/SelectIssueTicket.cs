@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DataDynamics.ActiveReports;
+using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.UIControls;
 
 namespace Garrario.HelpDesk.Issues
 {
 	/// <summary>
 	/// Prints or previews the ticket of each given issue, in the full layout (the issue with its
-	/// customer and activities) or the short one.
+	/// customer and activities) or the short one, or in one of the Crystal tickets enabled in
+	/// System Options.
 	/// </summary>
 	public class SelectIssueTicket : MdiDialogBoxChildTemplate
 	{
@@ -20,6 +23,7 @@ namespace Garrario.HelpDesk.Issues
 		private KSButton btnCancel;
 
 		private int[] arrIssueIDs;
+		private List<KSRadioButton> lstCrystalTickets = new List<KSRadioButton>();
 
 		public SelectIssueTicket(int[] IssueIDs)
 		{
@@ -116,6 +120,51 @@ namespace Garrario.HelpDesk.Issues
 			this.btnPreview.Text = GetDBLabelText("BTN_PREVIEW");
 			this.btnPrint.Text = GetDBLabelText("BTN_PRINT");
 			this.btnCancel.Text = GetDBLabelText("BTN_CANCEL");
+			// System Options' Issue Ticket list, "name;file" at sequence 1, 2... with the enabled flag
+			// in the long value; its {default} entry is the built-in ticket above.
+			SysParms objSysParms = new SysParms();
+			string strTicket;
+			for (int intSeq = 1; (strTicket = objSysParms.GetSystemParm("IssueTicket", intSeq)) != ""; intSeq++)
+			{
+				string[] arrTicket = strTicket.Split(';');
+				if (arrTicket[1] == "{default}" || objSysParms.GetSystemParmLong("IssueTicket", intSeq) != "1")
+				{
+					continue;
+				}
+				KSRadioButton rdoTicket = new KSRadioButton();
+				rdoTicket.SetBounds(rdoShortTicket.Left, btnPreview.Top - 4, rdoShortTicket.Width, rdoShortTicket.Height);
+				rdoTicket.Text = arrTicket[0];
+				rdoTicket.Tag = arrTicket[1];
+				this.Controls.Add(rdoTicket);
+				lstCrystalTickets.Add(rdoTicket);
+				btnPreview.Top += 24;
+				btnPrint.Top += 24;
+				btnCancel.Top += 24;
+				this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + 24);
+			}
+		}
+
+		/// <summary>
+		/// Opens the issue in the checked ticket of System Options' list, if one is, in the Crystal
+		/// viewer (which prints it); the file is in the reports directory, where System Options
+		/// picks it.
+		/// </summary>
+		private bool ShowCrystalTicket(int intIssueID)
+		{
+			foreach (KSRadioButton rdoTicket in lstCrystalTickets)
+			{
+				if (rdoTicket.Checked)
+				{
+					Garrario.HelpDesk.Reports.CrystalViewer frmViewer = new Garrario.HelpDesk.Reports.CrystalViewer();
+					frmViewer.IsIssueTicket = true;
+					frmViewer.intIssueNo = intIssueID;
+					frmViewer.ReportFile = System.IO.Path.Combine(new SysParms().GetSystemParm("reportsdir"), rdoTicket.Tag.ToString());
+					frmViewer.MdiParent = null == this.Owner ? null : this.Owner.MdiParent;
+					frmViewer.Show();
+					return true;
+				}
+			}
+			return false;
 		}
 
 		/// <summary>
@@ -146,6 +195,10 @@ namespace Garrario.HelpDesk.Issues
 		{
 			foreach (int intIssueID in arrIssueIDs)
 			{
+				if (ShowCrystalTicket(intIssueID))
+				{
+					continue;
+				}
 				Form frmPreview = new Form();
 				DataDynamics.ActiveReports.Viewer.Viewer vwrTicket = new DataDynamics.ActiveReports.Viewer.Viewer();
 				vwrTicket.Dock = DockStyle.Fill;
@@ -163,6 +216,10 @@ namespace Garrario.HelpDesk.Issues
 		{
 			foreach (int intIssueID in arrIssueIDs)
 			{
+				if (ShowCrystalTicket(intIssueID))
+				{
+					continue;
+				}
 				RunTicket(intIssueID).Document.Print();
 			}
 			CancelForm();

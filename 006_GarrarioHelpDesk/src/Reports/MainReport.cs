@@ -15,7 +15,8 @@ namespace Garrario.HelpDesk.Reports
 {
 	/// <summary>
 	/// The report window of the Reports menu: the report catalogue (REPORT_CATEGORIES and
-	/// REPORT_DESCRIPTION) as a tree, the filters every report shares (query, status, date range,
+	/// REPORT_DESCRIPTION) as a tree with the user's own categories (made, renamed and removed
+	/// through CategoryDetails), the filters every report shares (query, status, date range,
 	/// active records), and the picks of the parameter dialogs, held in the static fields below
 	/// that the dialogs and ReportView read.
 	/// </summary>
@@ -24,7 +25,8 @@ namespace Garrario.HelpDesk.Reports
 		#region Picks shared with the parameter dialogs and ReportView
 		public static string ReportDescId = "";
 		public static string SelectedNodeKey = "";
-		public static string SelectedEditCategory = "";
+		/// <summary>The category EditReport selects; an int, as its list's RC_CATEGORY_ID values are.</summary>
+		public static int SelectedEditCategory;
 		public static string QueryCombo = "All Data";
 		public static string DateFilter = "AllDate";
 		public static string StartDate = DateTime.Today.ToString();
@@ -49,6 +51,7 @@ namespace Garrario.HelpDesk.Reports
 
 		private string strQueryText = "All Data";
 		private ReportDetails objReportDetails;
+		private CategoryDetails objCategoryDetails;
 
 		#region Designer Components
 		private System.ComponentModel.Container components = null;
@@ -72,6 +75,8 @@ namespace Garrario.HelpDesk.Reports
 		private KSButton btnDelete;
 		private KSButton btnDesign;
 		private KSButton btnClose;
+		private KSTextBox txtCategory;
+		private KSButton btnAddCategory;
 		private OpenFileDialog dlgOpenFile;
 		#endregion
 
@@ -96,6 +101,7 @@ namespace Garrario.HelpDesk.Reports
 			btnDelete.Text = GetStaticLabelText("DELETE");
 			btnDesign.Text = GetStaticLabelText("DESIGN");
 			btnClose.Text = GetDBLabelText("BTN_CLOSE");
+			btnAddCategory.Text = GetStaticLabelText("ADDCATEGORY");
 		}
 
 		/// <summary>
@@ -269,6 +275,7 @@ namespace Garrario.HelpDesk.Reports
 				if (!string.IsNullOrEmpty(strWarnThreshold))
 					reportWarnThreshold = Convert.ToInt32(strWarnThreshold);
 				objReportDetails = new ReportDetails(ConfigurationManager.AppSettings["ConnectionString"], ConfigurationManager.AppSettings["DbType"]);
+				objCategoryDetails = new CategoryDetails(ConfigurationManager.AppSettings["ConnectionString"], ConfigurationManager.AppSettings["DbType"]);
 				cboQuery.Items.Add("All Data");
 				cboQuery.SelectedIndex = 0;
 				cboStatus.Items.AddRange(new object[] { "All", "Open", "Closed", "Pending", "Suspended" });
@@ -293,10 +300,15 @@ namespace Garrario.HelpDesk.Reports
 
 		private void tvReports_AfterSelect(object sender, SelectEventArgs e)
 		{
+			UltraTreeNode nodSelected = tvReports.ActiveNode;
 			UltraTreeNode nodReport = SelectedReportNode;
 			btnView.Enabled = nodReport != null;
-			// Only the reports users added themselves (RD_RIGHTS set) can be edited or removed.
-			bool blnOwn = nodReport != null && objReportDetails.GetReportRight(Convert.ToInt64(nodReport.Key.Substring(3)));
+			// Only the reports and categories users added themselves (RD_RIGHTS, RC_RIGHTS set) can
+			// be edited or removed; a category's name goes to the category box, to be renamed.
+			bool blnOwn = nodReport != null ? objReportDetails.GetReportRight(Convert.ToInt64(nodReport.Key.Substring(3)))
+				: nodSelected != null && objReportDetails.GetCategoryRight(Convert.ToInt64(nodSelected.Key.Substring(3)));
+			if (blnOwn && nodReport == null)
+				txtCategory.Text = nodSelected.Text;
 			btnEdit.Enabled = blnOwn;
 			btnDelete.Enabled = blnOwn;
 		}
@@ -350,11 +362,17 @@ namespace Garrario.HelpDesk.Reports
 		{
 			try
 			{
+				// EditReport lists only the categories users made: one is needed first.
+				if (!objReportDetails.IsUserCategoryExists(Login.gintUserID))
+				{
+					KSMessageBox("MSG_MAINREPORT_MESSAGE_ADDCATEGORY", this.Text);
+					return;
+				}
 				dlgOpenFile.Filter = "Report Files (*.rpx;*.rpt)|*.rpx;*.rpt";
 				if (dlgOpenFile.ShowDialog(this) != DialogResult.OK)
 					return;
 				UltraTreeNode nodSelected = tvReports.ActiveNode;
-				SelectedEditCategory = nodSelected == null ? "" : (nodSelected.Parent ?? nodSelected).Key.Substring(3);
+				SelectedEditCategory = nodSelected == null ? 0 : Convert.ToInt32((nodSelected.Parent ?? nodSelected).Key.Substring(3));
 				using (EditReport frmEdit = new EditReport())
 				{
 					frmEdit.txtActiveReport.Text = dlgOpenFile.FileName;
@@ -379,8 +397,16 @@ namespace Garrario.HelpDesk.Reports
 			{
 				UltraTreeNode nodReport = SelectedReportNode;
 				if (nodReport == null)
+				{
+					// A category: renamed to the name in the category box.
+					if (tvReports.ActiveNode != null && txtCategory.Text.Trim() != "")
+					{
+						objCategoryDetails.RenameCategory(tvReports.ActiveNode.Key.Substring(3), txtCategory.Text.Trim());
+						LoadTree();
+					}
 					return;
-				SelectedEditCategory = nodReport.Parent.Key.Substring(3);
+				}
+				SelectedEditCategory = Convert.ToInt32(nodReport.Parent.Key.Substring(3));
 				using (EditReport frmEdit = new EditReport())
 				{
 					frmEdit.txtActiveReport.Text = nodReport.Tag.ToString();
@@ -405,7 +431,17 @@ namespace Garrario.HelpDesk.Reports
 			{
 				UltraTreeNode nodReport = SelectedReportNode;
 				if (nodReport == null)
+				{
+					// A category goes with the reports filed under it.
+					UltraTreeNode nodCategory = tvReports.ActiveNode;
+					if (nodCategory != null && KSMessageBox("MSG_MAINREPORT_MESSAGE_CONFIRM_DELETE_CATEGORY", this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+					{
+						objReportDetails.DeleteReportDescriptionByCategory(Convert.ToInt64(nodCategory.Key.Substring(3)));
+						objCategoryDetails.DeleteCategory(nodCategory.Key.Substring(3));
+						LoadTree();
+					}
 					return;
+				}
 				if (KSMessageBox("MSG_MAINREPORT_MESSAGE_CONFIRM_DELETE", this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
 					objReportDetails.DeleteReportDescription(Convert.ToInt64(nodReport.Key.Substring(3)));
@@ -440,6 +476,24 @@ namespace Garrario.HelpDesk.Reports
 			catch (Exception ex)
 			{
 				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnDesign_Click");
+			}
+		}
+
+		/// <summary>
+		/// Makes a category of the user's own (RC_RIGHTS 1) of the name in the category box.
+		/// </summary>
+		private void btnAddCategory_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (txtCategory.Text.Trim() == "")
+					return;
+				objCategoryDetails.AddCategory(objCategoryDetails.GetCategoryId().ToString(), txtCategory.Text.Trim(), Login.gintUserID);
+				LoadTree();
+			}
+			catch (Exception ex)
+			{
+				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnAddCategory_Click");
 			}
 		}
 
@@ -482,12 +536,14 @@ namespace Garrario.HelpDesk.Reports
 			this.btnDelete = new Garrario.HelpDesk.UIControls.KSButton();
 			this.btnDesign = new Garrario.HelpDesk.UIControls.KSButton();
 			this.btnClose = new Garrario.HelpDesk.UIControls.KSButton();
+			this.txtCategory = new Garrario.HelpDesk.UIControls.KSTextBox();
+			this.btnAddCategory = new Garrario.HelpDesk.UIControls.KSButton();
 			this.dlgOpenFile = new System.Windows.Forms.OpenFileDialog();
 			this.SuspendLayout();
 			// 
 			// tvReports
 			// 
-			this.tvReports.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.tvReports.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
 			this.tvReports.Location = new System.Drawing.Point(8, 8);
 			this.tvReports.Name = "tvReports";
 			this.tvReports.Size = new System.Drawing.Size(360, 392);
@@ -600,6 +656,17 @@ namespace Garrario.HelpDesk.Reports
 			this.btnClose.TabIndex = 13;
 			this.btnClose.Text = "Close";
 			this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+			this.txtCategory.Location = new System.Drawing.Point(380, 281);
+			this.txtCategory.MaxLength = 128;
+			this.txtCategory.Name = "txtCategory";
+			this.txtCategory.Size = new System.Drawing.Size(184, 20);
+			this.txtCategory.TabIndex = 14;
+			this.btnAddCategory.Location = new System.Drawing.Point(572, 280);
+			this.btnAddCategory.Name = "btnAddCategory";
+			this.btnAddCategory.Size = new System.Drawing.Size(88, 23);
+			this.btnAddCategory.TabIndex = 15;
+			this.btnAddCategory.Text = "Add Category";
+			this.btnAddCategory.Click += new System.EventHandler(this.btnAddCategory_Click);
 			// 
 			// MainReport
 			// 
@@ -610,7 +677,7 @@ namespace Garrario.HelpDesk.Reports
 				this.tvReports, this.lblQuery, this.cboQuery, this.btnQuery, this.lblStatus, this.cboStatus,
 				this.lblDateFilter, this.cboDateFilter, this.lblStartDate, this.dtpStartDate, this.lblEndDate,
 				this.dtpEndDate, this.lblInactive, this.cboInactive, this.btnView, this.btnAdd, this.btnEdit,
-				this.btnDelete, this.btnDesign, this.btnClose});
+				this.btnDelete, this.btnDesign, this.btnClose, this.txtCategory, this.btnAddCategory});
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "MainReport";
 			this.Text = "Reports";

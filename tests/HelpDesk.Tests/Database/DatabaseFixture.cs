@@ -37,7 +37,8 @@ namespace HelpDesk.Tests.Database
 			server.BeginErrorReadLine();
 			string line = server.StandardOutput.ReadLine(); // listening on 127.0.0.1:<port>
 			if (line == null) throw new InvalidOperationException("The database stand-in did not start: " + serverErrors);
-			string master = "Data Source=127.0.0.1," + line.Substring(line.LastIndexOf(':') + 1) + ";Initial Catalog=master;User ID=sa;Password=" + Password;
+			// Ending as the installer writes it: the Crystal viewer reads the password up to a ';'.
+			string master = "Data Source=127.0.0.1," + line.Substring(line.LastIndexOf(':') + 1) + ";Initial Catalog=master;User ID=sa;Password=" + Password + ";Persist Security Info=False";
 			Run(master, "CREATE DATABASE [HDAuthority]");
 			ConnectionString = master.Replace("Initial Catalog=master", "Initial Catalog=HDAuthority");
 			// GO lines are taken out as the installer does, and the script runs as one batch.

@@ -390,6 +390,42 @@ namespace HelpDesk.Tests.ToolScreens
 			Assert.True(seen, typeof(T).Name + " did not open");
 		}
 
+		/// <summary>
+		/// Runs an action that opens a file dialog and, while it is up, picks the file given in it
+		/// (its name typed, then Open), as the user does.
+		/// </summary>
+		public static void ChooseFile(string file, Action open)
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					// Mono shows a file dialog in a form that knows its dialog as its owner.
+					FieldInfo owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+					FileDialog dialog = owner == null ? null : owner.GetValue(form) as FileDialog;
+					if (dialog != null && form.Visible)
+					{
+						timer.Stop();
+						Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+						Field<Button>(dialog, "openSaveButton").PerformClick();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				open();
+				Pump();
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+		}
+
 		/// <summary>A number not used before by these tests, for ids and names.</summary>
 		public static int Next()
 		{

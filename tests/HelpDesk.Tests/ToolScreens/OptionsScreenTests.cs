@@ -1,5 +1,12 @@
+using System.IO;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Garrario.HelpDesk.Issues;
+using Garrario.HelpDesk.Reports;
 using Garrario.HelpDesk.Setup.Options;
 using Garrario.HelpDesk.UIControls;
+using HelpDesk.Tests.Issues;
 using Xunit;
 using static HelpDesk.Tests.ToolScreens.MainWindow;
 
@@ -30,6 +37,44 @@ namespace HelpDesk.Tests.ToolScreens
 				Assert.Equal(!stored, Field<KSCheckBox>(options, "chkUseBusHours").Checked);
 				Click(options, "btnCancel");
 			});
+		}
+
+		[Fact]
+		public void IssueTicketAddedInSystemOptionsOpensForTheIssueInTheCrystalViewer()
+		{
+			int n = Next();
+			Open();
+			string folder = Path.Combine(Path.GetTempPath(), "tkt-" + n);
+			System.IO.Directory.CreateDirectory(folder);
+			new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("reportsdir", 1, folder);
+			File.WriteAllText(Path.Combine(folder, "Tkt" + n + ".rpt"), "");
+			Modal<SystemOptions>(delegate { Launch<SystemOptions>("menusetupsysoptions"); }, delegate(SystemOptions options)
+			{
+				ChooseFile(Path.Combine(folder, "Tkt" + n + ".rpt"), delegate { Click(options, "btnAddIssueTicket"); });
+				Click(options, "btnSaveIssueTicket");
+				Click(options, "btnCancel");
+			});
+
+			int no = IssueTests.NewIssue("Tkt printer jams", "Open");
+			Field<Control>(Open(), "ulttxtIssueNumber").Text = no.ToString();
+			Click(Open(), "ultbtnOpenIssue");
+			Modal<SelectIssueTicket>(delegate { Click(Newest<IssueManagement>(), "btnIssueReport"); }, delegate(SelectIssueTicket tickets)
+			{
+				RadioButton offered = null;
+				foreach (Control control in tickets.Controls)
+				{
+					if (control.Text == "Tkt" + n)
+					{
+						offered = (RadioButton)control;
+					}
+				}
+				Assert.NotNull(offered);
+				offered.Checked = true;
+				Click(tickets, "btnPreview");
+			});
+			ReportDocument ticket = (ReportDocument)Field<CrystalReportViewer>(Newest<CrystalViewer>(), "crystalReportViewer1").ReportSource;
+			Assert.Equal(Path.Combine(folder, "Tkt" + n + ".rpt"), ticket.FileName);
+			Assert.Equal("{ISSUES.IS_ISSUE_NO} = " + no, ticket.DataDefinition.RecordSelectionFormula);
 		}
 
 		[Fact]
