@@ -788,6 +788,10 @@ namespace Infragistics.Win.UltraWinGrid
 				if (editor != null) editor.OnLinkClicked(this, text, cell);
 				else if (label != null) label.OnLinkClicked(text, cell);
 			}
+			// Mono never raises CurrentCellDirtyStateChanged (its NotifyCurrentCellDirty only repaints):
+			// a check box toggled by click or space, not yet committed there, raises CellChange here.
+			else if (vc is DataGridViewCheckBoxCell && ((DataGridViewCheckBoxCell)vc).EditingCellValueChanged && CellChange != null)
+				CellChange(this, new CellEventArgs(cell));
 		}
 
 		void ViewCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -267,6 +267,7 @@ namespace HelpDesk.Tests.AssetScreens
 				Call(view, "OnMouseClick", click);
 			}
 			Assert.Equal(true, grid.Rows[0].Cells["Audit"].Value);
+			Assert.Equal("1 of 1 selected", Member<Control>(scan, "grpDeviceGrid").Text);
 			scan.Close();
 		}
 
