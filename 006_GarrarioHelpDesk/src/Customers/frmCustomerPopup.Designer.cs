@@ -339,6 +339,7 @@ namespace Garrario.HelpDesk.Customers
             //
             this.ucCustomFields.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucCustomFields.Name = "ucCustomFields";
+            this.ucCustomFields.TableName = "CUSTOMERS";
             this.grpCustomFields.Controls.Add(this.ucCustomFields);
             this.grpCustomFields.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpCustomFields.Name = "grpCustomFields";

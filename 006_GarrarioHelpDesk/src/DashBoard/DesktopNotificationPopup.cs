@@ -41,7 +41,9 @@ namespace Garrario.HelpDesk.DashBoard
         }
 
         /// <summary>
-        /// Shows the alert text; it closes by itself.
+        /// Shows the alert text; it closes by itself. The caller may be a pool thread (the main
+        /// window's CheckAlert), which has no message loop: the window is made on the thread of
+        /// the program's open windows.
         /// </summary>
         public static void ShowMessage(string Message)
         {
@@ -51,7 +53,16 @@ namespace Garrario.HelpDesk.DashBoard
             {
                 intDuration = Convert.ToInt32(strDuration);
             }
-            new DesktopNotificationPopup(Message, intDuration).Show();
+            MethodInvoker show = delegate { new DesktopNotificationPopup(Message, intDuration).Show(); };
+            Form frmOpen = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (frmOpen != null && frmOpen.InvokeRequired)
+            {
+                frmOpen.Invoke(show);
+            }
+            else
+            {
+                show();
+            }
         }
 
         private void Popup_Click(object sender, EventArgs e)

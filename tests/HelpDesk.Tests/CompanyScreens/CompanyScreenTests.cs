@@ -317,6 +317,32 @@ namespace HelpDesk.Tests.CompanyScreens
 			Ui.Click(popup, "btnCancel");
 		}
 
+		[Fact]
+		public void ACustomFieldDefinedAndFilledOnACustomer()
+		{
+			Garrario.HelpDesk.Setup.CustomFields.frmCustomField fields = Open<Garrario.HelpDesk.Setup.CustomFields.frmCustomField>("menusetupcustomfields");
+			AddRecord(fields, "CF_TABLE_NAME", "CUSTOMERS", "CF_COLUMN_LABEL", "Cst Desk Number", "CF_COLUMN_LENGTH", "20");
+			fields.Close();
+
+			Garrario.HelpDesk.Customers.frmCustomer customers = Open<Garrario.HelpDesk.Customers.frmCustomer>("menusetupcustomers");
+			Ui.Click(customers, "btnAdd");
+			Garrario.HelpDesk.Customers.frmCustomerPopup popup = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			Ui.Type(popup, "txtFullName", "Cst Ida Bollard");
+			Control desk = Ui.Field<UserControl>(popup, "ucCustomFields").Controls.Find("CF_CSTDESKNUMBER", true)[0];
+			Ui.Show(desk);
+			desk.Text = "D-4";
+			Ui.Click(popup, "btnOk");
+			Assert.True(popup.IsDisposed);
+			Assert.Equal("D-4", Scalar("SELECT CF_CSTDESKNUMBER FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Ida Bollard'"));
+
+			// Opened again, the customer shows the value.
+			Pick(customers, "CM_FULL_NAME", "Cst Ida Bollard");
+			Ui.Click(customers, "btnModify");
+			popup = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			Assert.Equal("D-4", Ui.Field<UserControl>(popup, "ucCustomFields").Controls.Find("CF_CSTDESKNUMBER", true)[0].Text);
+			Ui.Click(popup, "btnCancel");
+		}
+
 		/// <summary>A customer added through the customers window.</summary>
 		long AddCustomer(string name)
 		{

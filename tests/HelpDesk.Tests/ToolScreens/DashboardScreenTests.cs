@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.DashBoard;
+using Garrario.HelpDesk.Security;
+using Garrario.HelpDeskBus.Dashboard;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDesk.UserControls;
 using HelpDesk.Tests.Issues;
@@ -84,6 +87,53 @@ namespace HelpDesk.Tests.ToolScreens
 			Gauge shown = Field<List<IssueWidgetControl>>(dashboard, "listWidgets").Find(w => w.Title == "Dsh same day " + n) as Gauge;
 			Assert.Equal(issues.Rows.Count, shown.GaugeValue);
 			dashboard.Close();
+		}
+
+		[Fact]
+		public void AGaugePastItsAlertLevelShowsTheDesktopAlertWhichClosesByItself()
+		{
+			int n = Next();
+			Garrario.HelpDesk.HelpDeskMain main = Open();
+			foreach (int no in new[] { IssueTests.NewIssue("Dsh modem " + n, "Closed"), IssueTests.NewIssue("Dsh router " + n, "Closed") })
+			{
+				Db.ExecuteSql("UPDATE ISSUES SET IS_RESOLVED_DATETIME = IS_RECEIVED_DATETIME WHERE IS_ISSUE_NO = " + no);
+			}
+			// A gauge on the same-day query with a desktop alert past one issue, on the user's dashboard.
+			Widgets gauge = new Widgets { WidgetTitle = "Dsh alert " + n, WidgetType = 2, QueryType = 1, QueryID = 1, GaugeType = 2, LinearGaugeType = "", SetRange = "", SpecificEmailAddress = "", AlertLevel = 1, DesktopNotificationAlert = 1 };
+			gauge.InsertGauge();
+			System.Data.DataTable layout = new System.Data.DataTable();
+			foreach (string column in new[] { "WGL_WIDGET_TYPE", "WGL_WIDGET_ID", "WGL_HEIGHT", "WGL_WIDTH", "WGL_SEQ_NO" })
+			{
+				layout.Columns.Add(column, typeof(long));
+			}
+			layout.Rows.Add(2, gauge.WidgetID, 100, 100, 1);
+			new Garrario.HelpDeskBus.Dashboard.Dashboard { UserID = Login.gintUserID, WidgetsPerRow = 1 }.SaveDashboardWidgets(layout);
+			UserOptions options = new UserOptions();
+			options.SaveUserOption("DashBoard_Timer", 1, "1", Login.gintUserID);
+			options.SaveUserOption("Alert_Duration", 1, "1", Login.gintUserID);
+			try
+			{
+				// The alert check the main window starts at its load, on a pool thread.
+				Call(main, "StartAlertDelegate");
+				DesktopNotificationPopup popup = null;
+				for (int i = 0; i < 100 && (popup == null || !popup.Visible); i++)
+				{
+					Pump();
+					popup = Newest<DesktopNotificationPopup>();
+				}
+				Assert.True(popup != null && popup.Visible, "no desktop alert shown");
+				Assert.Contains("'Dsh alert " + n + "'", popup.Controls[0].Text);
+				for (int i = 0; i < 100 && !popup.IsDisposed; i++)
+				{
+					Pump();
+				}
+				Assert.True(popup.IsDisposed, "the desktop alert did not close");
+			}
+			finally
+			{
+				// The check goes on every minute: from now on it finds no refresh rate and checks nothing.
+				options.SaveUserOption("DashBoard_Timer", 1, "0", Login.gintUserID);
+			}
 		}
 	}
 }
