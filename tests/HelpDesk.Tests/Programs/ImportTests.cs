@@ -27,8 +27,7 @@ namespace HelpDesk.Tests.Programs
 			DbClient db = new DbClient();
 			using (ImportMain import = new ImportMain())
 			{
-				DataTable companies = Table("CompanyName", "MainPhone", "MainFax", "EmailDomain", "Comments", "CompanyCode",
-					"LocationName", "Address1", "Address2", "City", "State", "PostalCode", "Country", "Department");
+				DataTable companies = Companies();
 				companies.Rows.Add("Import Traders", "555-0100", "", "traders.example", "", "IMP", "Dockside", "1 Quay", "", "Hull", "", "HU1", "UK", "Shipping");
 				companies.Rows.Add("Import Traders", "555-0100", "", "traders.example", "", "IMP", "Uptown", "2 High St", "", "Hull", "", "HU2", "UK", "Accounts");
 				using (new ModalAnswers("OK"))
@@ -66,8 +65,7 @@ namespace HelpDesk.Tests.Programs
 			DbClient db = new DbClient();
 			using (ImportMain import = new ImportMain())
 			{
-				DataTable companies = Table("CompanyName", "MainPhone", "MainFax", "EmailDomain", "Comments", "CompanyCode",
-					"LocationName", "Address1", "Address2", "City", "State", "PostalCode", "Country", "Department");
+				DataTable companies = Companies();
 				companies.Rows.Add("Harbour Freight", "", "", "harbour.example", "", "HBF", "Quayside", "", "", "", "", "", "", "Despatch");
 				companies.Rows.Add("Upland Mills", "", "", "upland.example", "", "UPM", "Quayside", "", "", "", "", "", "", "Despatch");
 				DataTable customers = Customers();
@@ -81,6 +79,12 @@ namespace HelpDesk.Tests.Programs
 				Assert.Equal(2, Count(db, "CUSTOMERS JOIN DEPARTMENTS ON CM_DEPARTMENT_ID = DP_DEPARTMENT_ID JOIN LOCATIONS ON CM_LOCATION_ID = LC_LOCATION_ID "
 					+ "WHERE CM_EMAIL IN ('hal@harbour.example', 'una@upland.example') AND DP_COMPANY_ID = CM_COMPANY_ID AND LC_COMPANY_ID = CM_COMPANY_ID"));
 			}
+		}
+
+		static DataTable Companies()
+		{
+			return Table("CompanyName", "MainPhone", "MainFax", "EmailDomain", "Comments", "CompanyCode",
+				"LocationName", "Address1", "Address2", "City", "State", "PostalCode", "Country", "Department");
 		}
 
 		static DataTable Customers()

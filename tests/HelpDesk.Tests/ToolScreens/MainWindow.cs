@@ -372,17 +372,7 @@ namespace HelpDesk.Tests.ToolScreens
 					}
 				}
 			};
-			timer.Start();
-			try
-			{
-				open();
-				Pump();
-			}
-			finally
-			{
-				timer.Stop();
-				timer.Dispose();
-			}
+			RunWhileTimerTicks(timer, open);
 			if (failure != null)
 			{
 				throw new InvalidOperationException("in " + typeof(T).Name, failure);
@@ -413,6 +403,12 @@ namespace HelpDesk.Tests.ToolScreens
 					}
 				}
 			};
+			RunWhileTimerTicks(timer, open);
+		}
+
+		/// <summary>Runs an action that opens a modal window while the timer that works in it ticks.</summary>
+		static void RunWhileTimerTicks(Timer timer, Action open)
+		{
 			timer.Start();
 			try
 			{
