@@ -1131,7 +1131,7 @@ namespace Garrario.HelpDeskBus.Issues
 						break;
 					case "ASSET_MANUF_MODEL":
 						strSQL = " LEFT OUTER JOIN ASSETS ASTML ON ISSUES.IS_ASSET_ID = ASTML.AT_ASSET_ID)";
-						strSQL = strSQL + " LEFT OUTER JOIN ASSET_MANUF_MODEL " + Field + " ON ASTML.AT_MODEL_ID = " + Field + ".AML_MANUF_ID)";
+						strSQL = strSQL + " LEFT OUTER JOIN ASSET_MANUF_MODEL " + Field + " ON ASTML.AT_MANUF_ID = " + Field + ".AML_MANUF_ID AND ASTML.AT_MODEL_ID = " + Field + ".AML_MODEL_ID)";
 						break;
 					case "ASSET_VENDORS":
 						strSQL = " LEFT OUTER JOIN ASSETS ASTV ON ISSUES.IS_ASSET_ID = ASTV.AT_ASSET_ID)";

@@ -119,6 +119,13 @@ namespace HelpDesk.Tests.IssueScreens
 			Assert.Equal("Cst Accounts", Desk.Field<Control>(issue, "txtCustomerDepartment").Text);
 			Assert.Equal("Cst Floor 3", Desk.Field<Control>(issue, "txtCustomerLocation").Text);
 		}
+		[Fact]
+		public void IssueOfAnAssetShowsItsManufacturersModel()
+		{
+			IssueManagement issue = Open(IssueTests.NewIssueOfBoltsModelOne("Mdl box hums", 7401));
+			Assert.Equal("Bolt", Desk.Field<Control>(issue, "txtManufacturer").Text);
+			Assert.Equal("Bolt One", Desk.Field<Control>(issue, "txtAssetModel").Text);
+		}
 			// What a single left click on a node of one of the main window's trees does.
 		void ClickNode(string tree, UltraTreeNode node)
 		{

@@ -37,6 +37,19 @@ namespace HelpDesk.Tests.Issues
 			return no;
 		}
 
+		// An issue whose asset is Bolt's model 1 while Acme also has a model 1: models are numbered
+		// per manufacturer.
+		internal static int NewIssueOfBoltsModelOne(string summary, int id)
+		{
+			int no = NewIssue(summary, "Open");
+			DbClient db = new DbClient();
+			db.ExecuteSql("INSERT INTO ASSET_MANUF (AMF_MANUF_ID, AMF_MANUF_NAME) VALUES (@p0, 'Acme'), (@p1, 'Bolt')", id, id + 1);
+			db.ExecuteSql("INSERT INTO ASSET_MANUF_MODEL (AML_MANUF_ID, AML_MODEL_ID, AML_MODEL_NAME) VALUES (@p0, 1, 'Acme One'), (@p1, 1, 'Bolt One')", id, id + 1);
+			db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_MANUF_ID, AT_MODEL_ID) VALUES (@p0, 'Bolt box', @p1, 1)", id, id + 1);
+			db.ExecuteSql("UPDATE ISSUES SET IS_ASSET_ID = @p0 WHERE IS_ISSUE_NO = @p1", id, no);
+			return no;
+		}
+
 		static DataRow Stored(int no)
 		{
 			return new Issue().GetIssueSchemaForSpecificIssueNo(no).Rows[0];

@@ -17,6 +17,17 @@ namespace HelpDesk.Tests.Word
 	[Collection("Database")]
 	public class LetterTests
 	{
+		// The mapping as Mapping.SaveForm stores it, one row a bookmark.
+		static DataTable Mapping()
+		{
+			DataTable dtMapping = new DataTable();
+			foreach (string strColumn in new[] { "TemplateField", "Table", "TableField", "RefField", "DefaultValue", "Format" })
+			{
+				dtMapping.Columns.Add(strColumn);
+			}
+			return dtMapping;
+		}
+
 		[Fact]
 		public void AnIssuesLetterIsFilledFromItsMappedFieldsAndSaved()
 		{
@@ -46,12 +57,7 @@ namespace HelpDesk.Tests.Word
 				Assert.Equal("", oWordTable.Rows[oWordTable.Rows.Count].Range.Text.Replace("\r\a", "").Trim());
 				Assert.Equal(2, oWordTable.Rows[oWordTable.Rows.Count].Range.Bookmarks.Count);
 
-				// The mapping as Mapping.SaveForm stores it, one row a bookmark.
-				DataTable dtMapping = new DataTable();
-				foreach (string strColumn in new[] { "TemplateField", "Table", "TableField", "RefField", "DefaultValue", "Format" })
-				{
-					dtMapping.Columns.Add(strColumn);
-				}
+				DataTable dtMapping = Mapping();
 				dtMapping.Rows.Add("CUSTOMER", "ISSUES", "IS_CUSTOMER_ID", "CM_FULL_NAME", "0", "");
 				dtMapping.Rows.Add("ISSUE", "ISSUES", "IS_ISSUE_NO", "", "0", "");
 				dtMapping.Rows.Add("SUMMARY", "ISSUES", "IS_SUMMARY", "", "0", "");
@@ -76,6 +82,21 @@ namespace HelpDesk.Tests.Word
 			{
 				System.IO.Directory.Delete(strDir, true);
 			}
+		}
+
+		[Fact]
+		public void AnAssetsModelIsReadForItsManufacturer()
+		{
+			int no = IssueTests.NewIssueOfBoltsModelOne("Ltr box hums", 7411);
+			DbClient client = new DbClient();
+			if (Convert.ToInt32(client.ExecuteScalar("SELECT COUNT(*) FROM LETTER_TEMPLATE_FIELDS WHERE TF_ID = 21")) == 0)
+			{
+				client.ExecuteSql("INSERT INTO LETTER_TEMPLATE_FIELDS (TF_ID, TF_TABLE_FIELD, TF_REF_TABLE, TF_TABLE_NAME) VALUES (21, 'AT_MODEL_ID', 'ASSET_MANUF_MODEL', 'ASSETS')");
+			}
+			DataTable dtMapping = Mapping();
+			dtMapping.Rows.Add("MODEL", "ASSETS", "AT_MODEL_ID", "AML_MODEL_NAME", "0", "");
+			DataTable dtIssue = new LetterTemplates().GetIssueDetails(0, no, dtMapping);
+			Assert.Equal("Bolt One", dtIssue.Rows[0]["AT_MODEL_ID@AML_MODEL_NAME"]);
 		}
 	}
 }
