@@ -119,6 +119,7 @@ namespace HelpDesk.Tests.IssueScreens
 			Assert.Equal("Cst Accounts", Desk.Field<Control>(issue, "txtCustomerDepartment").Text);
 			Assert.Equal("Cst Floor 3", Desk.Field<Control>(issue, "txtCustomerLocation").Text);
 		}
+
 		[Fact]
 		public void IssueOfAnAssetShowsItsManufacturersModel()
 		{

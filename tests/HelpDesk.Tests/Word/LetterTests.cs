@@ -28,6 +28,16 @@ namespace HelpDesk.Tests.Word
 			return dtMapping;
 		}
 
+		// A field's row of LETTER_TEMPLATE_FIELDS (its reference table) as Login's first run seeds it.
+		static void FieldRow(int id, string field, string refTable, string table)
+		{
+			DbClient client = new DbClient();
+			if (Convert.ToInt32(client.ExecuteScalar("SELECT COUNT(*) FROM LETTER_TEMPLATE_FIELDS WHERE TF_ID = @p0", id)) == 0)
+			{
+				client.ExecuteSql("INSERT INTO LETTER_TEMPLATE_FIELDS (TF_ID, TF_TABLE_FIELD, TF_REF_TABLE, TF_TABLE_NAME) VALUES (@p0, @p1, @p2, @p3)", id, field, refTable, table);
+			}
+		}
+
 		[Fact]
 		public void AnIssuesLetterIsFilledFromItsMappedFieldsAndSaved()
 		{
@@ -35,10 +45,7 @@ namespace HelpDesk.Tests.Word
 			DbClient client = new DbClient();
 			client.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME) VALUES (@p0, @p1)", 90000 + no, "Ann Smith");
 			client.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = @p0 WHERE IS_ISSUE_NO = @p1", 90000 + no, no);
-			if (Convert.ToInt32(client.ExecuteScalar("SELECT COUNT(*) FROM LETTER_TEMPLATE_FIELDS WHERE TF_ID = 7")) == 0)
-			{
-				client.ExecuteSql("INSERT INTO LETTER_TEMPLATE_FIELDS (TF_ID, TF_TABLE_FIELD, TF_REF_TABLE, TF_TABLE_NAME) VALUES (7, 'IS_CUSTOMER_ID', 'CUSTOMERS', 'ISSUES')");
-			}
+			FieldRow(7, "IS_CUSTOMER_ID", "CUSTOMERS", "ISSUES");
 
 			string strDir = Path.Combine(Path.GetTempPath(), "letters" + Guid.NewGuid().ToString("N"));
 			System.IO.Directory.CreateDirectory(strDir);
@@ -88,11 +95,7 @@ namespace HelpDesk.Tests.Word
 		public void AnAssetsModelIsReadForItsManufacturer()
 		{
 			int no = IssueTests.NewIssueOfBoltsModelOne("Ltr box hums", 7411);
-			DbClient client = new DbClient();
-			if (Convert.ToInt32(client.ExecuteScalar("SELECT COUNT(*) FROM LETTER_TEMPLATE_FIELDS WHERE TF_ID = 21")) == 0)
-			{
-				client.ExecuteSql("INSERT INTO LETTER_TEMPLATE_FIELDS (TF_ID, TF_TABLE_FIELD, TF_REF_TABLE, TF_TABLE_NAME) VALUES (21, 'AT_MODEL_ID', 'ASSET_MANUF_MODEL', 'ASSETS')");
-			}
+			FieldRow(21, "AT_MODEL_ID", "ASSET_MANUF_MODEL", "ASSETS");
 			DataTable dtMapping = Mapping();
 			dtMapping.Rows.Add("MODEL", "ASSETS", "AT_MODEL_ID", "AML_MODEL_NAME", "0", "");
 			DataTable dtIssue = new LetterTemplates().GetIssueDetails(0, no, dtMapping);
