@@ -1498,10 +1498,10 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             else
             {
-                // On every other tab, the entity name is the tab caption. Captions are replaced by
-                // resource text in LoadTextFromResourceFile and extended with " [n] " counts by
-                // the Populate methods.
-                this.strEntityName = e.Tab.Text;
+                // On every other tab, the entity name is set from the tab index. Captions are
+                // replaced by resource text in LoadTextFromResourceFile and extended with " [n] "
+                // counts by the Populate methods.
+                this.strEntityName = e.Tab.Index == 0 ? "Issues" : e.Tab.Index == 1 ? "Companies" : e.Tab.Index == 2 ? "Customers" : e.Tab.Index == 3 ? "Assets" : e.Tab.Index == 4 ? "KBase" : "Attachments";
                 this.strSelValue = "";
             }
             // The attachment flag and View button are reset before the switch, so only a tab with
@@ -1514,6 +1514,10 @@ namespace Garrario.HelpDesk.BridgeSearch
                     if (this.grdIssues.Rows.Count > 0 && this.grdIssues.Selected.Rows.Count > 0)
                     {
                         this.strSelValue = this.strSelValue + this.grdIssues.Selected.Rows[0].Cells[0].Text.Substring(this.grdIssues.Selected.Rows[0].Cells[0].Text.IndexOf("=") + 1);
+                        if(this.strSelValue.IndexOf("AND") > 0)
+                        {
+                            this.strSelValue = this.strSelValue.Substring(0,this.strSelValue.IndexOf("AND"));
+                        }
                         this.btnView.Enabled = true;
                     }
                     break;
@@ -1541,9 +1545,8 @@ namespace Garrario.HelpDesk.BridgeSearch
                 case 4:     //Kbase Tab
                     if (this.grdKbase.Rows.Count > 0 && this.grdKbase.Selected.Rows.Count > 0)
                     {
-                        // On the KB tab, the value is taken after '=' in column 0.
-                        // grdKbase_AfterSelectChange reads column 2 instead.
-                        this.strSelValue = this.strSelValue + this.grdKbase.Selected.Rows[0].Cells[0].Text.Substring(this.grdKbase.Selected.Rows[0].Cells[0].Text.IndexOf("=") + 1);
+                        // The article ID is in column 2, as grdKbase_AfterSelectChange reads it.
+                        this.strSelValue = this.strSelValue + this.grdKbase.Selected.Rows[0].Cells[2].Text;
                         this.btnView.Enabled = true;
                     }
                     break;

@@ -2,8 +2,10 @@ using System.Data;
 using System.IO;
 using Garrario.HelpDesk.BridgeSearch;
 using Garrario.HelpDesk.BusCommon;
+using Garrario.HelpDesk.Issues;
 using Garrario.HelpDesk.UIControls;
 using HelpDesk.Tests.Issues;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 using static HelpDesk.Tests.ToolScreens.MainWindow;
 
@@ -31,9 +33,22 @@ namespace HelpDesk.Tests.ToolScreens
 			Field<KSTextBox>(search, "txtSearch").Text = "bsrmarmot" + n;
 			Click(search, "btnSearch");
 
-			DataTable found = Field<DataTable>(Newest<SearchResult>(), "dtResults");
+			SearchResult result = Newest<SearchResult>();
+			DataTable found = Field<DataTable>(result, "dtResults");
 			Assert.Single(found.Rows);
 			Assert.Equal(no.ToString(), found.Rows[0][2].ToString());
+
+			// Back on the Issues tab, whose caption now ends with its count, View opens the row.
+			KSDataGrid issues = Field<KSDataGrid>(result, "grdIssues");
+			issues.ActiveRow = issues.Rows[0];
+			issues.Rows[0].Selected = true;
+			UltraTabControl tabs = Field<UltraTabControl>(result, "tabctrlResults");
+			tabs.Tabs[1].Selected = true;
+			tabs.Tabs[0].Selected = true;
+			Pump();
+			Click(result, "btnView");
+			Assert.Equal(no, Newest<IssueManagement>().IssueID);
+			Newest<IssueManagement>().Close();
 			search.Close();
 			System.IO.Directory.Delete(folder, true);
 		}
