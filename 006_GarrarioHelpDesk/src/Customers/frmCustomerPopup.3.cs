@@ -29,8 +29,6 @@ namespace Garrario.HelpDesk.Customers
 		private void FormEvents()
 		{
 			// chkGrantSelfService.CheckedChanged is wired to two different handlers.
-			// btnCancel.Click is attached twice, once here and again further down, so the same
-			// handler runs twice per click.
 			this.chkGrantSelfService.CheckedChanged += new System.EventHandler(this.chkGrantSelfService_CheckedChanged);
 			this.MaximumSizeChanged += new System.EventHandler(this.frmAssetCustomerPopup_MaximumSizeChanged);
 			this.btnCancel.Click += new EventHandler(btnCancel_Click);
@@ -80,7 +78,6 @@ namespace Garrario.HelpDesk.Customers
 			this.chkShowInactiveAssets.CheckedChanged += new EventHandler(chkShowInactiveAssets_CheckedChanged);
 			this.grdAsset.InitializeLayout += new InitializeLayoutEventHandler(grdAsset_InitializeLayout);
 			this.tabctrlCustomer.Leave += new EventHandler(tabctrlCustomer_Leave);
-			this.btnCancel.Click += new EventHandler(btnCancel_Click);
 			this.btnNewIssue.Click += new EventHandler(btnNewIssue_Click);
 			this.ultraToolbarsManager1.Tools["ButtonTool1"].ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(btnNewIssue_Click);
 			// The template buttons are wired from dictTemplateButtons as it is at this moment.
