@@ -1656,6 +1656,10 @@ namespace Garrario.HelpDesk.Security
 			DataRow[] drUserGroup;
 			drUserGroup = ReturnUserGroup(intPreviousSelectedValue) ;
 			bGroupandPriv = objGroupsandPrivileges.UpdateGroupandPriv(drGroupRevokePriv,drUserGroup,intPreviousSelectedValue);
+			if (!bGroupandPriv && objGroupsandPrivileges.strErrorKey !="")
+			{
+				base.KSMessageBox(objGroupsandPrivileges.strErrorKey.ToString(),this.Text);
+			}
 			return bGroupandPriv;
 
 		}
@@ -2357,6 +2361,13 @@ namespace Garrario.HelpDesk.Security
 			}
 			else
 			{
+				this.btnUserRemoveAll.Enabled = false;
+			}
+			if (this.cboGroup.Text ==this.GetDBLabelText("GLOBAL_EVERYONE_GROUP"))
+			{
+				this.btnPrivAddAll.Enabled = false;
+				this.btnPrivRemoveAll.Enabled = false;
+				this.btnUserAddAll.Enabled = false;
 				this.btnUserRemoveAll.Enabled = false;
 			}
 			// Reselects the group that was current when a child form opened, then clears the name

@@ -58,7 +58,7 @@ namespace HelpDesk.Tests.ToolScreens
 			DatabaseFixture.SetSetting("DbType", "microsoft sql server");
 			DataSet privileges = new DataSet();
 			privileges.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "PrivilegesList.xml"));
-			new Garrario.HelpDeskBus.Security.Login().UpdateSecurity(privileges.Tables[0], "Everyone");
+			new Garrario.HelpDeskBus.Security.Login().UpdateSecurity(privileges.Tables[0], "[Everyone]");
 
 			DataRow admin = Db.GetDataTable("SELECT US_USER_ID, US_FULL_NAME, US_LOGON_NAME FROM USERS WHERE US_LOGON_NAME = 'admin'").Rows[0];
 			Login.gintUserID = Convert.ToInt32(admin["US_USER_ID"]);

@@ -79,5 +79,20 @@ namespace HelpDesk.Tests.ToolScreens
 				CommonUtils.CreateSecurityPrivInMemoryXML(Login.gintUserID);
 			}
 		}
+
+		[Fact]
+		public void EveryonesListsCannotBeMovedWhole()
+		{
+			// A user kept out of [Everyone], as a directory sync may store one; the window opens
+			// on [Everyone], whose lists no button may change.
+			int n = Next();
+			Open();
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + n + ", 'Sec Outsider " + n + "', 'secout" + n + "')");
+			GroupsAndPrivileges groups = Launch<GroupsAndPrivileges>("menusetupsecuritygroups");
+			Assert.Equal("[Everyone]", Field<KSComboBox>(groups, "cboGroup").Text);
+			Assert.NotEmpty(Field<ListBox>(groups, "lstUsersNotInGroup").Items);
+			Assert.False(Field<Button>(groups, "btnUserAddAll").Enabled);
+			groups.Close();
+		}
 	}
 }
