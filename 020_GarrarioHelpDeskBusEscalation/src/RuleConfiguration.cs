@@ -937,11 +937,11 @@ namespace Garrario.HelpDeskBus.Escalation
             {
                 case "ADD":
                     //Initialise String Array
-                    strExpressions = new string[System.Convert.ToInt32(drRuleActionChange.Length) +
-                        System.Convert.ToInt32(drRuleFieldChangeActivity.Length) + System.Convert.ToInt32(drRuleFieldChangeActivity.Length)
-                        + System.Convert.ToInt32(drRowRuleKeyFieldAction.Length) + System.Convert.ToInt32(drRowRuleSystemAction.Length)
-                        + System.Convert.ToInt32(drRowPeopleToNotify.Length) + System.Convert.ToInt32(drRowEmailMsg.Length)
-                        + System.Convert.ToInt32(drRowExtraEmailAddress.Length) + 1];
+                    strExpressions = new string[drRuleActionChange.Length +
+                        drRuleFieldChangeActivity.Length + drRuleFieldChangeActivity.Length
+                        + drRowRuleKeyFieldAction.Length + drRowRuleSystemAction.Length
+                        + drRowPeopleToNotify.Length + drRowEmailMsg.Length
+                        + drRowExtraEmailAddress.Length + 1];
 
                     if (drRowRuleCondition["NR_RULE_NAME"].ToString() != "")
                     {

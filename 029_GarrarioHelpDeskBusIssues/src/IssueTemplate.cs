@@ -311,7 +311,7 @@ namespace Garrario.HelpDeskBus.Issues
                         Sqls[0] = objSqlBusCommon.GenerateInsertExpression("ISSUE_TEMPLATES", drDataRowIssueTemp[0]);
                         int arrlen = 0;
                         if (drDataRowIssueTempText != null)
-                            arrlen = Convert.ToInt32(drDataRowIssueTempText.Length);
+                            arrlen = drDataRowIssueTempText.Length;
                         if (arrlen != 0)
                         {
                             for (i = 1; i < arrlen + 1; i++)
@@ -458,7 +458,7 @@ namespace Garrario.HelpDeskBus.Issues
                         }
                         int arrlen1 = 0;
                         if (drDataRowIssueTempText != null)
-                            arrlen1 = Convert.ToInt32(drDataRowIssueTempText.Length);
+                            arrlen1 = drDataRowIssueTempText.Length;
                         if (arrlen1 != 0)
                         {
                             // Text inserts start after the template statements, so text row index

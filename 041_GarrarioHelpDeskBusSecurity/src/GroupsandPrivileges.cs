@@ -202,7 +202,7 @@ namespace Garrario.HelpDeskBus.Security
 			{
 				BusCommon.BusCommon 	objBusCommon	=	new BusCommon.BusCommon();	
 				bool bStatus;	
-				string[] strSQL = new string[Convert.ToInt32(drDataRowGroupPriv.Length) + Convert.ToInt32(drDataRowUserPriv.Length) + 2];
+				string[] strSQL = new string[drDataRowGroupPriv.Length + drDataRowUserPriv.Length + 2];
 				int Count = 0;
 				strSQL[0] = objBusCommon.GenerateDeleteExpression("SEC_GROUP_PRIV","SGP_GROUP_ID=" + GroupID);
 				if(drDataRowGroupPriv.Length > 0)

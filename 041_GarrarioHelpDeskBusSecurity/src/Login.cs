@@ -77,7 +77,7 @@ namespace Garrario.HelpDeskBus.Security
                 DataSet ds =  this.ResynchronizePrivileges(dtSecurity);
                 DataTable dtSecurityEdit = ds.Tables[0];
                 DataTable dtSecurityAdd = ds.Tables[1];
-                string[] sSQLArray = new string[Convert.ToInt32(dtSecurityEdit.Rows.Count) + Convert.ToInt32(dtSecurityAdd.Rows.Count) + 1];				
+                string[] sSQLArray = new string[dtSecurityEdit.Rows.Count + dtSecurityAdd.Rows.Count + 1];				
                 if(dtSecurityEdit.Rows.Count == 0 && dtSecurityAdd.Rows.Count == 0 )
                     return true;
                 else if(dtSecurityEdit.Rows.Count > 0 && dtSecurityAdd.Rows.Count > 0 )
@@ -97,7 +97,7 @@ namespace Garrario.HelpDeskBus.Security
                     drBusManager["SG_GROUP_ID"] = 1;
                     drBusManager["SG_GROUP_NAME"] = strGroupName;
                     drBusManager["SG_INACTIVE"] = 0;
-                    sSQLArray[Convert.ToInt32(dtSecurityEdit.Rows.Count) + Convert.ToInt32(dtSecurityAdd.Rows.Count)] = objBusCommon.GenerateUpdateExpression("SEC_GROUPS" , drBusManager , "SG_GROUP_ID = " + drBusManager["SG_GROUP_ID"]);                    
+                    sSQLArray[dtSecurityEdit.Rows.Count + dtSecurityAdd.Rows.Count] = objBusCommon.GenerateUpdateExpression("SEC_GROUPS" , drBusManager , "SG_GROUP_ID = " + drBusManager["SG_GROUP_ID"]);                    
                 }
                 else if(dtSecurityEdit.Rows.Count > 0 )
                 {
@@ -111,7 +111,7 @@ namespace Garrario.HelpDeskBus.Security
                     drBusManager["SG_GROUP_ID"] = 1;
                     drBusManager["SG_GROUP_NAME"] = strGroupName;
                     drBusManager["SG_INACTIVE"] = 0;
-                    sSQLArray[Convert.ToInt32(dtSecurityEdit.Rows.Count) + Convert.ToInt32(dtSecurityAdd.Rows.Count)] = objBusCommon.GenerateUpdateExpression("SEC_GROUPS" , drBusManager , "SG_GROUP_ID = " + drBusManager["SG_GROUP_ID"]);                    
+                    sSQLArray[dtSecurityEdit.Rows.Count + dtSecurityAdd.Rows.Count] = objBusCommon.GenerateUpdateExpression("SEC_GROUPS" , drBusManager , "SG_GROUP_ID = " + drBusManager["SG_GROUP_ID"]);                    
                 }
                 else if(dtSecurityAdd.Rows.Count > 0)
                 {
@@ -127,11 +127,11 @@ namespace Garrario.HelpDeskBus.Security
                     drBusManager["SG_INACTIVE"] = 0;
                     if(dtBusManager.Rows.Count > 0)
                     {
-                        sSQLArray[Convert.ToInt32(dtSecurityEdit.Rows.Count) + Convert.ToInt32(dtSecurityAdd.Rows.Count)] = objBusCommon.GenerateUpdateExpression("SEC_GROUPS" , drBusManager , "SG_GROUP_ID = " + drBusManager["SG_GROUP_ID"]);
+                        sSQLArray[dtSecurityEdit.Rows.Count + dtSecurityAdd.Rows.Count] = objBusCommon.GenerateUpdateExpression("SEC_GROUPS" , drBusManager , "SG_GROUP_ID = " + drBusManager["SG_GROUP_ID"]);
                     }
                     else
                     {
-                        sSQLArray[Convert.ToInt32(dtSecurityEdit.Rows.Count) + Convert.ToInt32(dtSecurityAdd.Rows.Count)] = objBusCommon.GenerateInsertExpression("SEC_GROUPS" , drBusManager);
+                        sSQLArray[dtSecurityEdit.Rows.Count + dtSecurityAdd.Rows.Count] = objBusCommon.GenerateInsertExpression("SEC_GROUPS" , drBusManager);
                     }
                 }
 

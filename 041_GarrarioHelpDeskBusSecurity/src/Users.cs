@@ -466,7 +466,7 @@ namespace Garrario.HelpDeskBus.Security
                         // privilege, withheld privilege and skill row, plus one trailing
                         // default-group insert; for example 2 groups, 1 grant, 0 withholds and 3
                         // skills give 2+1+0+3+2 = 8 statements.
-                        strSQLExpression = new string[Convert.ToInt32(drDataRowUserGroup.Length) + Convert.ToInt32(drDataRowUserPriv.Length) + Convert.ToInt32(drDataRowUserRevokePriv.Length) + Convert.ToInt32(dtSkill.Rows.Count) + 2];
+                        strSQLExpression = new string[drDataRowUserGroup.Length + drDataRowUserPriv.Length + drDataRowUserRevokePriv.Length + dtSkill.Rows.Count + 2];
                         DataTable dtCheckUser;
                         if (drDataRowUser["US_LOGON_NAME"].ToString() != "")
                         {
@@ -588,8 +588,8 @@ namespace Garrario.HelpDeskBus.Security
                         // privilege delete and inserts, the skill delete and inserts, and one
                         // spare. For example 2 groups, 1 grant, 1 withhold and 3 skills give (2+1)
                         // + (1+1+1) + 3 + 2 = 11 slots.
-                        strSQLExpression = new string[numRowsAffected + ((drDataRowUserPriv.Length > 0 && drDataRowUserRevokePriv.Length > 0) ? (Convert.ToInt32(drDataRowUserPriv.Length) + Convert.ToInt32(drDataRowUserRevokePriv.Length)) + 1 : (drDataRowUserRevokePriv.Length > 0 ? Convert.ToInt32(drDataRowUserRevokePriv.Length) + 1 :
-                            ((drDataRowUserPriv.Length > 0) ? Convert.ToInt32(drDataRowUserPriv.Length) + 1 : 1))) + Convert.ToInt32(dtSkill.Rows.Count) + 1 + 1];
+                        strSQLExpression = new string[numRowsAffected + ((drDataRowUserPriv.Length > 0 && drDataRowUserRevokePriv.Length > 0) ? (drDataRowUserPriv.Length + drDataRowUserRevokePriv.Length) + 1 : (drDataRowUserRevokePriv.Length > 0 ? drDataRowUserRevokePriv.Length + 1 :
+                            ((drDataRowUserPriv.Length > 0) ? drDataRowUserPriv.Length + 1 : 1))) + dtSkill.Rows.Count + 1 + 1];
 
                         DataTable dtCheckUpdate;
                         if (drDataRowUser["US_LOGON_NAME"].ToString() != "")

@@ -1903,8 +1903,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 // example, hits on an issue, its text and one of its activities, all for issue 42,
                 // show as one row. Rows with issue number 0 or less are dropped.
                 DataRow[] rowsSorted = tblToMove.Select("IS_ISSUE_NO > 0", "IS_ISSUE_NO ASC");//Dedupe dataset
-                DataTable resultTable = new DataTable();
-                resultTable = tblToMove.Clone();
+                DataTable resultTable = tblToMove.Clone();
                 for (int c = 0; c < rowsSorted.Length; c++)
                 {
                     DataRow tmpDr = resultTable.NewRow();
@@ -1925,8 +1924,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfIssues = this.grdIssues.Rows.Count;
                 if (intNoOfIssues > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyIssues"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyIssues"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfIssues + "] ";
                 }
                 lblLeftDetails.Text = lblLeftDetails.Text + GetStaticLabelText("TAB_Issues") + " - " + intNoOfIssues + " " + GetStaticLabelText("RESULTS") + " \n";                
@@ -1966,8 +1964,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfCustomers = this.grdCustomers.Rows.Count;
                 if (intNoOfCustomers > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyCustomers"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyCustomers"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfCustomers + "] ";
                 }
                 lblLeftDetails.Text = lblLeftDetails.Text + GetStaticLabelText("TAB_Customers") + " - " + intNoOfCustomers + " " + GetStaticLabelText("RESULTS") + " \n";
@@ -1996,8 +1993,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfCompanies = this.grdCompanies.Rows.Count;
                 if (intNoOfCompanies > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyCompanies"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyCompanies"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfCompanies + "] ";
                 }
                 lblRightDetails.Text = lblRightDetails.Text + GetStaticLabelText("TAB_Companies") + " - " + intNoOfCompanies + " " + GetStaticLabelText("RESULTS") + " \n";
@@ -2025,8 +2021,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfAssets = this.grdAssets.Rows.Count;
                 if (intNoOfAssets > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyAssets"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyAssets"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfAssets + "] ";
                 }
                 lblRightDetails.Text = lblRightDetails.Text + GetStaticLabelText("TAB_ASSETS") + " - " + intNoOfAssets + " " + GetStaticLabelText("RESULTS") + " \n";
@@ -2083,8 +2078,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfArticles = this.grdKbase.Rows.Count;
                 if (intNoOfArticles > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyKB"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyKB"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfArticles + "] ";
                 }
                 lblLeftDetails.Text = lblLeftDetails.Text + GetStaticLabelText("TAB_KB") + " - " + intNoOfArticles + " " + GetStaticLabelText("RESULTS") + " \n";
@@ -2116,8 +2110,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfMisc = this.grdMisc.Rows.Count;
                 if (intNoOfMisc > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyMisc"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyMisc"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfMisc + "] ";
                 }
                 lblRightDetails.Text = lblRightDetails.Text + GetStaticLabelText("TAB_Misc") + " - " + intNoOfMisc + " " + GetStaticLabelText("RESULTS") + " \n";
@@ -2146,8 +2139,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 long intNoOfAttachments = this.grdAttachments.Rows.Count;
                 if (intNoOfAttachments > 0)
                 {
-                    UltraTab ubTab = new UltraTab();
-                    ubTab = (UltraTab)tabctrlResults.Tabs["kyAttach"];
+                    UltraTab ubTab = tabctrlResults.Tabs["kyAttach"];
                     ubTab.Text = ubTab.Text + " [" + intNoOfAttachments + "] ";
                 }
                 lblLeftDetails.Text = lblLeftDetails.Text + GetStaticLabelText("TAB_ATTACHMENTS") + " - " + intNoOfAttachments + " " + GetStaticLabelText("RESULTS") + " \n";

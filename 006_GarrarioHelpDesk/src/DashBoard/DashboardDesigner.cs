@@ -908,8 +908,7 @@ namespace Garrario.HelpDesk.DashBoard
         {
             try
             {
-                DataTable tblLayout = new DataTable();
-                tblLayout = objDashBoard.GetLayoutDetailsByUserID(UserID);
+                DataTable tblLayout = objDashBoard.GetLayoutDetailsByUserID(UserID);
                 if (tblLayout.Rows.Count > 0)
                 {
                     txtNoOfWidgetsAcross.Text = tblLayout.Rows[0]["DBL_WIDGETS_PER_ROW"].ToString();

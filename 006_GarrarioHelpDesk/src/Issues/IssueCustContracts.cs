@@ -2980,8 +2980,7 @@ namespace Garrario.HelpDesk.Issues
 
 					for(int iRow = 0; iRow < lstSelected.SelectedIndices.Count; iRow++)
 					{
-						ListItem lstItemRemove = new ListItem();
-						lstItemRemove = (ListItem)lstSelected.SelectedItems[iRow];
+						ListItem lstItemRemove = (ListItem)lstSelected.SelectedItems[iRow];
 
 						// Each pass adds SelectedItem, the first selected item, rather than the
 						// item at iRow, while the removal array uses SelectedItems[iRow].

@@ -680,8 +680,7 @@ namespace Garrario.HelpDesk.Issues
 					a_Parents.Clear();
 					if(drSelectedRow != null)
 					{
-						System.Data.DataTable dtSource = new System.Data.DataTable();
-						dtSource = v_DataTable.Clone();
+						System.Data.DataTable dtSource = v_DataTable.Clone();
 						dtSource.TableName = "Level" + i.ToString();
 
 						foreach(System.Data.DataRow drTemp in drSelectedRow)

@@ -613,8 +613,7 @@ namespace Garrario.HelpDesk.Query
             bool canContinue = false;
             // Get Selected Condition
             string strCondition = null;
-            ListItem selectedCondition = new ListItem();
-            selectedCondition = (ListItem)lstCondition.SelectedItem;
+            ListItem selectedCondition = (ListItem)lstCondition.SelectedItem;
             strCondition = selectedCondition.Value;
             // Validation only sets canContinue. When it fails, a message is shown and the holding
             // table is left untouched.

@@ -24,8 +24,7 @@ namespace Garrario.HelpDesk.Query
 
 		    if(this.lstQuerySelected.SelectedIndex > -1)
 		    {
-			    ListItem item = new ListItem();
-			    item = (ListItem)this.lstQuerySelected.SelectedItem;
+			    ListItem item = (ListItem)this.lstQuerySelected.SelectedItem;
 			    this.ListIndex = Convert.ToInt32(item.ItemID);
 			    // All rows of one condition share its FilterTag, so the first row decides which
 			    // editor opens. This assumes the ListIndex already has at least one row in

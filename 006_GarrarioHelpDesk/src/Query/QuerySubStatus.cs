@@ -105,8 +105,7 @@ namespace Garrario.HelpDesk.Query
 					dr["FilterType"] = FilterType;
 					dr["FilterTag"] = FilterTag.ToString();
 				
-					Garrario.HelpDesk.Common.ListItem SelectedItem = new Garrario.HelpDesk.Common.ListItem();
-					SelectedItem = (Garrario.HelpDesk.Common.ListItem) lstSelected.Items[i];
+					Garrario.HelpDesk.Common.ListItem SelectedItem = (Garrario.HelpDesk.Common.ListItem) lstSelected.Items[i];
 
 					dr["SQD_STRING_VALUE1"] = SelectedItem.ItemID.Trim();
 					dr["SQD_STRING_VALUE2"] = SelectedItem.Value.Trim();
@@ -324,8 +323,7 @@ namespace Garrario.HelpDesk.Query
 					// is already in Selected, so the two lists never share a pair.
 					for (int j = 0; j < SelectedCount; j++)
 					{
-						Garrario.HelpDesk.Common.ListItem selectedItem = new Garrario.HelpDesk.Common.ListItem();
-						selectedItem = (Garrario.HelpDesk.Common.ListItem) lstSelected.Items[j];
+						Garrario.HelpDesk.Common.ListItem selectedItem = (Garrario.HelpDesk.Common.ListItem) lstSelected.Items[j];
 						if (selectedItem.ItemID == li.ItemID && selectedItem.Value == li.Value)
 						{
 							alreadyLoaded = true;

@@ -581,8 +581,7 @@ namespace Garrario.HelpDesk.Query
 
 					for(int z = 0; z < lstAvailable.Items.Count; z++)
 					{
-						Garrario.HelpDesk.Common.ListItem item = new Garrario.HelpDesk.Common.ListItem();
-						item = (Garrario.HelpDesk.Common.ListItem)lstAvailable.Items[z];
+						Garrario.HelpDesk.Common.ListItem item = (Garrario.HelpDesk.Common.ListItem)lstAvailable.Items[z];
 
 						if(item.Value == value)
 						{
@@ -937,8 +936,7 @@ namespace Garrario.HelpDesk.Query
 					drNewRow["FilterType"] = "table";
 					drNewRow["FilterTag"] = FilterTag.ToString();
 
-					Garrario.HelpDesk.Common.ListItem selItem = new Garrario.HelpDesk.Common.ListItem();					
-					selItem = (Garrario.HelpDesk.Common.ListItem)lstSelected.Items[i];
+					Garrario.HelpDesk.Common.ListItem selItem = (Garrario.HelpDesk.Common.ListItem)lstSelected.Items[i];
 					// The stored value is the item's Value, not its display text, so company
 					// prefixes shown for departments and locations are never written to the query.
 					drNewRow["SQD_STRING_VALUE1"] = selItem.Value.Trim();

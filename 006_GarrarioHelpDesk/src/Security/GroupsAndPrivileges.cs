@@ -1677,7 +1677,7 @@ namespace Garrario.HelpDesk.Security
 			dtUserGroup.Columns.Add("SUG_USER_ID");
 			// The array is sized from the list count but filled from htUserInGroup. MoveListBox
 			// keeps the two the same size.
-			DataRow[] drUserGroup= new DataRow[Convert.ToInt32(this.lstUsersInGroup.Items.Count)] ;
+			DataRow[] drUserGroup= new DataRow[this.lstUsersInGroup.Items.Count] ;
 			IDictionaryEnumerator  IDGroupRevokedPriv = htUserInGroup.GetEnumerator () ;
 			int intIndex=0;
 			while (IDGroupRevokedPriv.MoveNext ())
@@ -1701,7 +1701,7 @@ namespace Garrario.HelpDesk.Security
 			DataTable dtUserGroup = new DataTable();
 			dtUserGroup.Columns.Add("SUG_GROUP_ID");
 			dtUserGroup.Columns.Add("SUG_USER_ID");
-			DataRow[] drUserGroup= new DataRow[Convert.ToInt32(this.lstUsersInGroup.Items.Count)] ;
+			DataRow[] drUserGroup= new DataRow[this.lstUsersInGroup.Items.Count] ;
 			IDictionaryEnumerator  IDGroupRevokedPriv = htUserInGroup.GetEnumerator () ;
 			int intIndex=0;
 			while (IDGroupRevokedPriv.MoveNext ())
@@ -1724,7 +1724,7 @@ namespace Garrario.HelpDesk.Security
 			dtRevokedPriv.Columns.Add("SGP_PRIV_ID");
 			// This overload sizes the array from the hashtable itself. The overload below sizes it
 			// from the revoked list.
-			DataRow[] drRevokedPriv= new DataRow[Convert.ToInt32(htRevokedPrivileges.Count)] ;
+			DataRow[] drRevokedPriv= new DataRow[htRevokedPrivileges.Count] ;
 			IDictionaryEnumerator  IDGroupRevokedPriv = htRevokedPrivileges.GetEnumerator () ;
 			int intIndex=0;
 			while (IDGroupRevokedPriv.MoveNext ())
@@ -1745,7 +1745,7 @@ namespace Garrario.HelpDesk.Security
 			DataTable dtRevokedPriv = new DataTable();
 			dtRevokedPriv.Columns.Add("SGP_GROUP_ID");
 			dtRevokedPriv.Columns.Add("SGP_PRIV_ID");
-			DataRow[] drRevokedPriv= new DataRow[Convert.ToInt32(this.lstPrivilegesRevoked.Items.Count)] ;
+			DataRow[] drRevokedPriv= new DataRow[this.lstPrivilegesRevoked.Items.Count] ;
 			IDictionaryEnumerator  IDGroupRevokedPriv = htRevokedPrivileges.GetEnumerator () ;
 			int intIndex=0;
 			while (IDGroupRevokedPriv.MoveNext ())

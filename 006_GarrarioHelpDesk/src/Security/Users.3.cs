@@ -820,11 +820,10 @@ namespace Garrario.HelpDesk.Security
 		{
 
 			HDBusSecurity.Users objUserGroup = new HDBusSecurity.Users();
-			DataTable dtbUserGroupMembers = new DataTable();
-			dtbUserGroupMembers = objUserGroup.GetUserGroupSchema();
+			DataTable dtbUserGroupMembers = objUserGroup.GetUserGroupSchema();
 			// The array is sized from the list count but filled from the hashtable. The two must
 			// hold the same number of entries, or the array has null slots or overflows.
-			DataRow[] drGIDHolder = new DataRow[Convert.ToInt32(lstMemberGroup.Items.Count)];//create a dataarray dynamic size varible to hold the collection
+			DataRow[] drGIDHolder = new DataRow[lstMemberGroup.Items.Count];//create a dataarray dynamic size varible to hold the collection
 			IDictionaryEnumerator EnumMG= htMemebrGroup.GetEnumerator();
 			int intCount = 0;
 			while(EnumMG.MoveNext())
@@ -846,9 +845,8 @@ namespace Garrario.HelpDesk.Security
 		{
 
 			HDBusSecurity.Users objUserPriv = new HDBusSecurity.Users();
-			DataTable dtbUserpriv = new DataTable();
-			dtbUserpriv = objUserPriv.GetUserPrivSchema();
-			DataRow[] drPrivHolder = new DataRow[Convert.ToInt32(lstGuranteedPrivileges.Items.Count)];//create a dataarray dynamic size varible to hold the collection
+			DataTable dtbUserpriv = objUserPriv.GetUserPrivSchema();
+			DataRow[] drPrivHolder = new DataRow[lstGuranteedPrivileges.Items.Count];//create a dataarray dynamic size varible to hold the collection
 			IDictionaryEnumerator EnumMP = htGurantPrivileges.GetEnumerator();
 			int count = 0;
 			while(EnumMP.MoveNext())

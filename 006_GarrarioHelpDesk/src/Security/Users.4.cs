@@ -23,13 +23,12 @@ namespace Garrario.HelpDesk.Security
     private DataRow[] ReturnRevokedPrivList()
     {
       Garrario.HelpDeskBus.Security.Users objBusUsers = new Garrario.HelpDeskBus.Security.Users();
-      DataTable UserRevokePrivDt = new DataTable();
-      UserRevokePrivDt = objBusUsers.GetUserPrivSchema();
+      DataTable UserRevokePrivDt = objBusUsers.GetUserPrivSchema();
 
       // The array is sized from the revoked list box but filled from htRevokePrivileges, so the
       // two must hold the same number of entries or the loop overruns or leaves null slots at the
       // end.
-      DataRow[] MyDataRow = new DataRow[Convert.ToInt32(lstRevokedPrivileges.Items.Count)];
+      DataRow[] MyDataRow = new DataRow[lstRevokedPrivileges.Items.Count];
       IDictionaryEnumerator myEumerator1 = htRevokePrivileges.GetEnumerator();
       int i = 0;
       while (myEumerator1.MoveNext())

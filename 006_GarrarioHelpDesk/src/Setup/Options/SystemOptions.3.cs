@@ -417,8 +417,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			{
 				for (int i = 0; i <= lstKBPrefixLetter.Items.Count - 1; i++)
 				{
-					Garrario.HelpDesk.Common.ListItem tmpListItem = new Garrario.HelpDesk.Common.ListItem();
-					tmpListItem = (Garrario.HelpDesk.Common.ListItem) lstKBPrefixLetter.Items[i];
+					Garrario.HelpDesk.Common.ListItem tmpListItem = (Garrario.HelpDesk.Common.ListItem) lstKBPrefixLetter.Items[i];
 					string strText = tmpListItem.Text;
 					//Check for duplicate
 					if (strText == txtKbasePrefix.Text)

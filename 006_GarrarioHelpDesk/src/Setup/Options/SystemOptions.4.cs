@@ -444,8 +444,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			
 			if(lstKBPrefixLetter.SelectedItem != null)
 			{
-				ListItem item = new ListItem();
-				item = (ListItem) lstKBPrefixLetter.Items[lstKBPrefixLetter.SelectedIndex];
+				ListItem item = (ListItem) lstKBPrefixLetter.Items[lstKBPrefixLetter.SelectedIndex];
 				Garrario.HelpDeskBus.NorriNo.KnowledgeBase kb = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
 
 				//We want to make sure that no article is using that prefix before we delete the prefix
