@@ -23,7 +23,7 @@ namespace Garrario.HelpDeskBus.Escalation
     /// </summary>
     public class SendEmailResponse
     {
-        // GAP 2 - 104 | Clase encargada de envio de correos.
+        // Clase encargada de envio de correos.
         private BusCommon.BusCommon objBusCommon;
         private DateParser objDateEngine;
         private DbClient objDbClient;
@@ -320,7 +320,6 @@ namespace Garrario.HelpDeskBus.Escalation
                                 string ALiasNotDate=drIssues[strFieldAlias].ToString();
                                 if(ALiasNotDate!=null && ALiasNotDate.ToString() != "0" && ALiasNotDate.ToString() !="")
                                 {
-                                    //Bug 967
                                     string strColumnName=strFieldAlias;
                                     long lngColumnValue=Convert.ToInt64(drIssues[strFieldAlias].ToString());
 
@@ -348,7 +347,6 @@ namespace Garrario.HelpDeskBus.Escalation
                             }
                             else if(!strFieldAlias.StartsWith("IAC_"))
                             {
-                                //Gap 18 count 6
                                 string strColumnName1 = strFieldAlias;
                                 strColumValue1 = Mail.LookupForeignKeyTextValue(strColumnName1, IssueNo);
 
@@ -462,7 +460,6 @@ namespace Garrario.HelpDeskBus.Escalation
                     objSmtpServer =new SmtpServer(strHostName);
                 }
                 //Set Port For SMTP Server
-                //Bug 771 
                 string portNumber=objSysParms.GetSystemParm("SP_SendMail_PortNumber_RALNEREL");
                 // An empty system parameter falls back to port 25. A non-numeric value throws in
                 // Convert.ToInt32, and the catch below logs it.
@@ -473,7 +470,6 @@ namespace Garrario.HelpDeskBus.Escalation
                 objSmtpServer.Port = Convert.ToInt32(portNumber);
                 objSmtp.SmtpServers.Add(objSmtpServer);
                 objSmtp.Message.From.Email=strFrom;
-                //Bug 868
                 objSmtp.Message.From.DisplayName=strDisplayName;
                 objSmtp.Message.To.Add(strTo);
                 objSmtp.Message.Subject=strFormattedEmailText[0];
@@ -596,7 +592,6 @@ namespace Garrario.HelpDeskBus.Escalation
                             strSqlString=" SELECT CONTRACT_MASTER.CTR_CONTRACT_DESC FROM CONTRACT_MASTER, CUSTOMER_CONTRACTS, ISSUES "
                                 + " WHERE ((CC_CONTRACT_ID=CTR_CONTRACT_ID) AND (CC_CONTRACT_INSTANCE_ID =IS_CONTRACT_INSTANCE_ID) AND (IS_ISSUE_NO =" + intIssueNo  + "))";
                         }
-                            //Bug 919
                         else if((dtIRTable.Rows[i]["NIR_COLUMN"].ToString().Length>10?dtIRTable.Rows[i]["NIR_COLUMN"].ToString().Substring(0,10).ToUpper():"")=="IS_PRODUCT")
                         {
                             strSqlString=" SELECT  PM_PRODUCT_NAME FROM  PRODUCT_MASTER ,CUSTOMER_PRODUCTS  WHERE "
@@ -718,7 +713,7 @@ namespace Garrario.HelpDeskBus.Escalation
                     }
                 }
 
-                // Bug 744 & 727 get activity information
+                // Get activity information
                 strSqlStatement = " SELECT NOTIFICATION_ISSUE_REPORT.NIR_FILTER_TAG ,NOTIFICATION_ISSUE_REPORT.NIR_COLUMN, "
                         + " NOTIFICATION_ISSUE_REPORT.NIR_TABLE, NOTIFICATION_ISSUE_REPORT.NIR_SEQUENCE,ISSUE_ACTIVITIES.IAC_ISSUE_ACTIVITY_SEQ"
                         + " FROM NOTIFICATION_ISSUE_REPORT,ISSUE_ACTIVITIES, ISSUE_ACTIVITY_TYPES  where NIR_RULE_ID=" + intRuleID
@@ -761,7 +756,7 @@ namespace Garrario.HelpDeskBus.Escalation
                                         strColumnValue=objDateEngine.CalculateActionTime(Convert.ToInt64(((System.Data.IDataRecord)dr1)[0].ToString()));
                                     }
                                 }
-                                else if(dtActivityInfo.Rows[i]["NIR_COLUMN"].ToString().ToUpper() =="IAC_BILLABLE") //Modified for bug 893/879
+                                else if(dtActivityInfo.Rows[i]["NIR_COLUMN"].ToString().ToUpper() =="IAC_BILLABLE")
                                 {
                                     // Here "0" shows as No and any other value as Yes.
                                     strColumnValue=(((System.Data.IDataRecord)dr1)[0].ToString()=="0"?"No":"Yes");
@@ -826,7 +821,6 @@ namespace Garrario.HelpDeskBus.Escalation
                                 + " WHERE ((CC_CONTRACT_ID=CTR_CONTRACT_ID) AND (CC_CONTRACT_INSTANCE_ID =IS_CONTRACT_INSTANCE_ID) AND (IS_ISSUE_NO =" + intIssueNo  + "))";
  
                         }
-                            //Bug 919
                         else if((dtEmailMessageTable.Rows[i]["NEM_COLUMN"].ToString().Length>10?dtEmailMessageTable.Rows[i]["NEM_COLUMN"].ToString().Substring(0,10).ToUpper():"")=="IS_PRODUCT")
                         {
                             strSqlStatement=" SELECT  PM_PRODUCT_NAME FROM  PRODUCT_MASTER ,CUSTOMER_PRODUCTS  WHERE "
@@ -955,7 +949,6 @@ namespace Garrario.HelpDeskBus.Escalation
                                         + " IS_COMPANY_ID=CO_COMPANY_ID AND ISSUES.IS_ISSUE_NO =" + intIssueNumber + " ";
 
                                 }
-                                    //Bug 919
                                 else if(dr["QF_DATA_COLUMN"].ToString().ToUpper()=="IS_PRODUCT_INSTANCE_ID" || dr["QF_DATA_COLUMN"].ToString().ToUpper()=="IS_PRODUCT_BUILD")
                                 {
                                     strSqlStatement=" SELECT  PM_PRODUCT_NAME FROM  PRODUCT_MASTER ,CUSTOMER_PRODUCTS  WHERE "

@@ -1134,7 +1134,6 @@ namespace Garrario.HelpDesk.QueryManager
 
 		/// <summary>
 		/// Method to validate whether the open parenthesis count and close paranthesis count are equal
-		/// Added for Bug#5824.
 		/// </summary>
 		/// <param name="dtQuery"></param>
 		/// <returns></returns>

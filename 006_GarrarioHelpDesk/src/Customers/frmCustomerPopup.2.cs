@@ -45,7 +45,7 @@ namespace Garrario.HelpDesk.Customers
 		private string strClosedIssue = "Closed";
 		private string strSuspendedIssue = "Suspended";
 		private string strPendingIssue = "Pending";
-		private string strCallingForm = "";//SR 21956 a
+		private string strCallingForm = "";
 		private string strPassword = "";
 		private string[] arrTableHeaders = new string[5];
 		private string[,] arrTableInfoAsset = new string[5, 3];
@@ -93,7 +93,6 @@ namespace Garrario.HelpDesk.Customers
 				InitializeTemplateTableInfo();
 				dtPriorities = objTemplate.GetPriorities();
 				dictTemplateButtons = CreateTemplateButtons();
-				// SRS 25331
 				objHashUtil = new HashUtil();
 			}
 
@@ -210,7 +209,6 @@ namespace Garrario.HelpDesk.Customers
 			}
 		}
 
-		//SR00344 - Begin
 		//New method added to save the form without closing it.
 		public void SaveFormNoClose()
 		{
@@ -227,7 +225,6 @@ namespace Garrario.HelpDesk.Customers
 			this.ReSetFormChangedFlag();
 
 		}
-		//SR00344 - End
 
 		protected override void OnLoad(EventArgs e)
 		{
@@ -398,7 +395,6 @@ namespace Garrario.HelpDesk.Customers
 		}
 
 
-		//SR 23752
 		private long CalculateDefaultDate(int PriorityID)
 		{
 			int days = 0;
@@ -408,7 +404,7 @@ namespace Garrario.HelpDesk.Customers
 			long numdate = 0;
 			try
 			{
-				//SR 24264- corrected the query string
+				//Corrected the query string
 				foreach (System.Data.DataRow dr in dtPriorities.Select("IP_PRIORITY_ID = " + Convert.ToString(PriorityID)))
 				{
 					if (dr["IP_DUE_MINUTES"] != DBNull.Value)
@@ -621,7 +617,6 @@ namespace Garrario.HelpDesk.Customers
 		}
 
 		//Code added as a part of Customer Customization 
-		//SR 19487 - Start
 		Garrario.HelpDesk.Issues.IssueManagement CreateTemplateIssueWindow(int TemplateID)
 		{
 			DataRow drIssue;
@@ -815,7 +810,6 @@ namespace Garrario.HelpDesk.Customers
 		}
 
 		//Code added as a part of Customer Customization 
-		//SR 19487 - End
 		#endregion
 
 		}

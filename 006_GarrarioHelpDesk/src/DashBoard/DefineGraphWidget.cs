@@ -1225,9 +1225,9 @@ namespace Garrario.HelpDesk.DashBoard
                 // Example of the resulting filter for user 42: "SQC_USER_ID = -999 OR SQC_USER_ID
                 // = 42".
                 if (bPrivate == true)
-                    dvInfo.RowFilter += " OR SQC_USER_ID = " + Login.gintUserID;        //ALWAYS DISPLAY OWN QUERIES TOO EVEN IF THEY OTHERWISE ARE PUBLIC. (#111)
+                    dvInfo.RowFilter += " OR SQC_USER_ID = " + Login.gintUserID;        //ALWAYS DISPLAY OWN QUERIES TOO EVEN IF THEY OTHERWISE ARE PUBLIC.
 
-                dvInfo.Sort = "SQC_USER_ID ASC, SQ_QUERY_TITLE ASC";        //ADDED FOR PERSONAL CATEGORY SO THAT PUBLIC CATEGORY RECORDS SHOW ON TOP AND PERSONAL CATEGORY RECORDS SHOW BELOW (issue-1966)
+                dvInfo.Sort = "SQC_USER_ID ASC, SQ_QUERY_TITLE ASC";        //ADDED FOR PERSONAL CATEGORY SO THAT PUBLIC CATEGORY RECORDS SHOW ON TOP AND PERSONAL CATEGORY RECORDS SHOW BELOW
 
                 cboQuery.DisplayMember = "SQ_QUERY_TITLE";
                 cboQuery.ValueMember = "SQ_QUERY_ID";
@@ -1694,7 +1694,7 @@ namespace Garrario.HelpDesk.DashBoard
 
                         //Widget Title
                         objWidgets.WidgetTitle =
-                        txtGraphTitle.Text.Replace("'", "''");      //Handled for single record to be inserted in database (isuue-1573)
+                        txtGraphTitle.Text.Replace("'", "''");      //Handled for single record to be inserted in database
 
                         //X Axis
                         objWidgets.XAxis =

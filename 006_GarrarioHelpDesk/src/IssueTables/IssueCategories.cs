@@ -444,7 +444,6 @@ namespace Garrario.HelpDesk.IssueTables
 				}
 				else
 				{
-                    //Issue #09359
                     gbIsSaveComplete = true;
 					return true;
 				}

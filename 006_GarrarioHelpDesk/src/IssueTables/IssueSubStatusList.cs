@@ -413,7 +413,7 @@ namespace Garrario.HelpDesk.IssueTables
 				//Add records (from Resource Files)
 				System.Data.DataRow drStatus = dtStatus.NewRow();
 				drStatus["ISSUE_STATUS_ID"] = 0;
-				drStatus["ISSUE_STATUS_NAME"] = GetDBLabelText("GLOBAL_STATUS_VIEWALL"); //Refer to CR 22502
+				drStatus["ISSUE_STATUS_NAME"] = GetDBLabelText("GLOBAL_STATUS_VIEWALL");
 				dtStatus.Rows.Add(drStatus);
 				drStatus = dtStatus.NewRow();
 				drStatus["ISSUE_STATUS_ID"] = 1;
@@ -714,7 +714,7 @@ namespace Garrario.HelpDesk.IssueTables
 			{
 				if ((lstSubStatus.SelectedItems.Count>0) && (lstSubStatus.SelectedItems[0] != null))
 				{
-					//CR 22121. New Message is:\'<Issue Sub-Status>\' ?
+					//New Message is:\'<Issue Sub-Status>\' ?
 					String strMessage = "'" + lstSubStatus.Text + "' " + GetDBLabelText("GLOBAL_QUESTIONMARK");
 					DialogResult dgrOkCancel = KSMessageBox("MSG_ISSUESUBSTATUS_DELETE_CONFIRMATION", this.Text, strMessage,MessageBoxButtons.OKCancel, false);
 					if (dgrOkCancel ==DialogResult.OK )
@@ -786,7 +786,7 @@ namespace Garrario.HelpDesk.IssueTables
 			//Add records (from Resource Files)
 			drStatus = dtStatus.NewRow();
 			drStatus["Value"] = 0; 
-			drStatus["Display"] = GetDBLabelText("GLOBAL_STATUS_VIEWALL");//Refer to CR 22502
+			drStatus["Display"] = GetDBLabelText("GLOBAL_STATUS_VIEWALL");
 			dtStatus.Rows.Add(drStatus);
 			
 			drStatus["Value"] = 1; 

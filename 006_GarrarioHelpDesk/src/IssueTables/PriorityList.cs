@@ -482,7 +482,7 @@ namespace Garrario.HelpDesk.IssueTables
 			// At load only active rows are shown, whatever state the checkbox was restored to.
 			// After load the checkbox decides.
 			blnAssignStatus = AssignTableValues(tblDetails,blnIsLoad || !this.chkInactive.Checked,blnIsLoad);
-			//Bug No: #5043 - Hiding the Inactive Checkbox (if no Inactive Item is present) and Hiding the Active filed (if not Inactive item is also there in the List)
+			//Hiding the Inactive Checkbox (if no Inactive Item is present) and Hiding the Active filed (if not Inactive item is also there in the List)
            if(blnAssignStatus == true)
 				{
 					if(this.chkInactive.Checked == true)
@@ -719,7 +719,7 @@ namespace Garrario.HelpDesk.IssueTables
 		{
 			// Every grid-initiated row delete is cancelled, so priorities are removed only through
 			// the Delete button and its confirmation.
-			e.Cancel= true; //Message No :3 - Side #522
+			e.Cancel= true;
 		}
 
 		#endregion 
@@ -908,7 +908,7 @@ namespace Garrario.HelpDesk.IssueTables
 		}
         Infragistics.Win.UIElement UIElement = null;
 
-        //25-0905 #1725 - Don't leave grid rows checked after double click
+        //Don't leave grid rows checked after double click
         private void grdPriority_DoubleClick(object sender, EventArgs e)
         {
 
@@ -938,7 +938,7 @@ namespace Garrario.HelpDesk.IssueTables
                 this.btnModify.Enabled = false;
                 this.btnDelete.Enabled = false;
             }
-            //#1615: We need to find out what is under the mouse cursor
+            //We need to find out what is under the mouse cursor
             this.UIElement = grdPriority.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
         }
 	}

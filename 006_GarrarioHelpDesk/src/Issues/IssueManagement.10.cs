@@ -118,7 +118,7 @@ namespace Garrario.HelpDesk.Issues
         {
             if (cboPriority.SelectedValue != null)
             {
-                //18485 Save notification popup is triggered from save tool click.
+                //Save notification popup is triggered from save tool click.
                 if(gbIsSaveToolCliked)
                 {
                     // The flag lasts for one change only, and clearing it here means the next real
@@ -275,7 +275,7 @@ namespace Garrario.HelpDesk.Issues
             this.SetFormChangedFlag();
         }
 
-        //15114 - Abort Ok_Click, on Customer Leave Before OK_Click gets Called.
+        //Abort Ok_Click, on Customer Leave Before OK_Click gets Called.
         private void csbCustomer_Enter(object sender, System.EventArgs e)
         {
             // While the customer search box has focus, blnAbortOkClick holds OK back until Leave
@@ -291,7 +291,7 @@ namespace Garrario.HelpDesk.Issues
                 ValidateCustomerExist();
         }
 
-        //16463 - Populates Company, Location and Department values using the SelectedID
+        //Populates Company, Location and Department values using the SelectedID
         //Instead of searchtext.
         private void csbCustomer_SelectedValueChanged(object sender, System.EventArgs e)
         {
@@ -365,7 +365,7 @@ namespace Garrario.HelpDesk.Issues
             this.CustomerID = this.csbCustomer.SelectedID;
         }
 
-        //15114 - Abort Ok_Click, on Customer Leave Before OK_Click gets Called.
+        //Abort Ok_Click, on Customer Leave Before OK_Click gets Called.
         private void csbCompany_Leave(object sender, System.EventArgs e)
         {
             // Leaving the box releases the OK block set in csbCompany_Enter, then validates any
@@ -375,7 +375,7 @@ namespace Garrario.HelpDesk.Issues
                 ValidateCompanyExist();
         }
 
-        //15114 - Abort Ok_Click, on Customer Leave Before OK_Click gets Called.
+        //Abort Ok_Click, on Customer Leave Before OK_Click gets Called.
         private void csbCompany_Enter(object sender, System.EventArgs e)
         {
             blnAbortOkClick = true;
@@ -513,7 +513,7 @@ namespace Garrario.HelpDesk.Issues
         {
             try
             {
-                //19978 Set the issueNo to 0 on form close.
+                //Set the issueNo to 0 on form close.
                 lngIssueNo = 0;
                 // MdiParent is read without a null check, so this block assumes the form is an MDI
                 // child.

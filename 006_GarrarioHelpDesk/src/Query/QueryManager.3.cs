@@ -735,7 +735,7 @@ namespace Garrario.HelpDesk.Query
                     }
                 }
                 //This block is for clearing the Dirty flag when the user leaves the
-                //tab and does not click Yes. (Bug #88)
+                //tab and does not click Yes.
                 else
                 {
                     // Answering No drops the pending changes silently; without this reset the

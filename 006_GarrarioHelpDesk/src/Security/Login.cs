@@ -68,7 +68,7 @@ namespace Garrario.HelpDesk.Security
         private DataRetriever retriever;
         private SysParms objSysParms;
 
-        // new174: support for login using network/AD credentials
+        // Support for login using network/AD credentials
         public static bool bSingleSignOn = false;
         public static bool bIsADUser = false;
         private SyncUtil objSyncUtil;
@@ -523,7 +523,7 @@ namespace Garrario.HelpDesk.Security
 						
 						if(GetUserDetails(glngAuthResult) && CommonUtils.CreateSecurityPrivInMemoryXML(intUserID) && UpdateUserLoginInfo())
 						{
-                            // new174 - support for login using network/AD credentials
+                            // Support for login using network/AD credentials
                             // set gintUserID and related variables before showing Splash screen ..
                             currentUser = (SystemUser)retriever.Retrieve(typeof(SystemUser), txtLogonName.Text);
                             gintUserID = currentUser.ID;
@@ -830,7 +830,7 @@ namespace Garrario.HelpDesk.Security
                 objSysParms.SaveSystemParm("DB_ACCESS_PROPERTIES_SET", 1, "1");
             }
 
-            // new174 - support for automatically logging user onto ALL products based
+            // Support for automatically logging user onto ALL products based
             //               on networked credentials (obeys SP_Single_SignOn parameter)
             try
             {

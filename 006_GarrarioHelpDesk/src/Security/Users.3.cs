@@ -513,7 +513,7 @@ namespace Garrario.HelpDesk.Security
 					return false;
 				}
 
-				//[4.7.1]If Add Then INSERT new records into Users Table
+				//If Add Then INSERT new records into Users Table
 				if(strAction == "add")
 				{
 					// Defaults are added only after a successful add, because they need the new
@@ -532,7 +532,7 @@ namespace Garrario.HelpDesk.Security
 			}
 		}
 
-		//[4.7.1] Subroutine used to create entries in the defaults table for a new user.
+		//Subroutine used to create entries in the defaults table for a new user.
 		private void AddDefaultsForUser()
 		{
 			int intUserID1 = 0;
@@ -546,13 +546,13 @@ namespace Garrario.HelpDesk.Security
 			{
 				intUserID1 = Convert.ToInt32(drLastUser["US_USER_ID"]);
 
-				//[4.6.2]We are embedding a default call here which might require changing if we change the default call. This might
+				//We are embedding a default call here which might require changing if we change the default call. This might
 				// form part of a migration procedure which will be checked later.
 				HDQueryManager.QueryCategory.Save(intUserID1,"Default");
 			}
 			drLastUser.Close();
 
-			//[4.7.1] Insert Default user defaults for options-
+			//Insert Default user defaults for options-
 
 			HDOptions.UserOptions objOption = new HDOptions.UserOptions();
 			objOption.SaveUserOption("ShowContractWarning",1,"1",intUserID1);

@@ -219,7 +219,6 @@ namespace Garrario.HelpDesk.UserControls
                         tlpSliders.Enabled = true;
                     }
 
-                    //Fix done for Issue 29543
                     //When a graph is Refreshed from Dashboard, memory occupied by the datasource should be disposed.
                     //A) Remove datasource from UltraChart
                     //B) Remove datasource from form components (this causes dispose to be called on the datasource)
@@ -287,7 +286,7 @@ namespace Garrario.HelpDesk.UserControls
                     // value.
                     ulcGraph.PieChart3D.Labels.FormatString = "<DATA_VALUE:#>";
 
-                    //(Issue No:15525) Need to make each pie in doughnut styled graph 
+                    //Need to make each pie in doughnut styled graph
                     //to show the data label (like other regular pie charts)
                     //Current implementation shows only the first pie in the dougnut styled graph.
                     ulcGraph.DoughnutChart.Labels.Format = PieLabelFormat.CategoryPercent;

@@ -492,7 +492,6 @@ namespace Garrario.HelpDeskBus.Issues.GenericDataRetrieval
 			bRunning = false;
 			// must wait until the thread aborts because the DataReader is essentially
 			// an event trigger and must be shut down before an abort may occur
-			// issue #2719
 			ThreadPool.QueueUserWorkItem(delegate(object state) {
 				try{
 					threadRetriever.Abort();

@@ -223,7 +223,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			{
 				chkDisplaySelectLayout.Checked = false;
 			}
-			// Phase III - Filter Customer
+			// Filter Customer
 			if (objSysParms.GetSystemParm("FilterCustomers", 1) == "1")
 			{
 				chkFilterCustomers.Checked = true;
