@@ -217,7 +217,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                 selectColumns.Add(context.From.PrimaryColumn);
                 hidePrimaryColumn = true;
             }
-            pbQueryProgress.Value = 0;
+            pbQueryProgress.Invoke(new MethodInvoker(() => { pbQueryProgress.Value = 0; }));
             udsData.Rows.Clear();
             udsData.Band.Columns.Clear();
             foreach (Column column in selectColumns)
@@ -240,8 +240,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
             // empty columns.
             if (0 < rowCount)
             {
-                pbQueryProgress.Value = 0;
-                pbQueryProgress.Maximum = rowCount;
+                pbQueryProgress.Invoke(new MethodInvoker(() => { pbQueryProgress.Value = 0; pbQueryProgress.Maximum = rowCount; }));
                 Query queryQuery = new Query(selectColumns, context, where);
                 StringBuilder queryQuerySql = new StringBuilder();
                 queryQuery.AppendTo(queryQuerySql);
@@ -259,7 +258,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                         for (int i = 0; i < selectColumns.Count; i++)
                             row[reader.GetName(i)] = reader.GetValue(i);
                         rowValue += rowFactor;
-                        pbQueryProgress.Value = (int)(rowValue);
+                        pbQueryProgress.Invoke(new MethodInvoker(() => { pbQueryProgress.Value = (int)(rowValue); }));
                     }
                 }
                 finally
@@ -268,8 +267,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                     reader.Close();
                 }
             }
-            pbQueryProgress.Value = pbQueryProgress.Maximum;
-            pbQueryProgress.Text = "Complete";
+            pbQueryProgress.Invoke(new MethodInvoker(() => { pbQueryProgress.Value = pbQueryProgress.Maximum; pbQueryProgress.Text = "Complete"; }));
 
             grdResults.Invoke(new MethodInvoker(() =>
             {
