@@ -21,6 +21,11 @@ namespace Garrario.HelpDesk
 		/// </summary>
 		private System.Collections.Generic.List<Form> lstEnabledForms = new System.Collections.Generic.List<Form>();
 
+		/// <summary>
+		/// The thread that shows the window, which Login ends with Thread.Abort.
+		/// </summary>
+		private System.Threading.Thread thrShowing = System.Threading.Thread.CurrentThread;
+
 		public StatusWindow()
 		{
 			//
@@ -34,6 +39,21 @@ namespace Garrario.HelpDesk
 				{
 					lstEnabledForms.Add(frmOpen);
 				}
+			}
+			Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(StatusWindow_ThreadException);
+		}
+
+		/// <summary>
+		/// Mono takes Login's abort of this window's thread, when it lands while a message is
+		/// dispatched, for an unhandled exception of the application: with no handler it calls
+		/// Application.Exit, which closes Login too. The abort is let go on here; any other
+		/// exception gets the error dialog.
+		/// </summary>
+		private void StatusWindow_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			if (!(e.Exception is System.Threading.ThreadAbortException) || System.Threading.Thread.CurrentThread != thrShowing)
+			{
+				new ThreadExceptionDialog(e.Exception).ShowDialog();
 			}
 		}
 
@@ -52,6 +72,7 @@ namespace Garrario.HelpDesk
 				{
 					frmOpen.Enabled = true;
 				}
+				Application.ThreadException -= new System.Threading.ThreadExceptionEventHandler(StatusWindow_ThreadException);
 			}
 			base.Dispose( disposing );
 		}
