@@ -77,6 +77,12 @@ using Garrario.Common.NativeData;
             {
                 // stop the execution                
                 tmHourlyTimer.Interval = System.TimeSpan.FromHours(1).TotalMilliseconds;
+                tmHourlyTimer.AutoReset = true;
+                tmHourlyTimer.Enabled = true;
+                intDaysLeft = 30;
+                tmPurgeLogTimer.AutoReset = true;
+                tmPurgeLogTimer.Interval = System.TimeSpan.FromDays(1).TotalMilliseconds;
+                tmPurgeLogTimer.Enabled = true;
                 return;
             }
             tmHourlyTimer.AutoReset = true;
@@ -261,7 +267,7 @@ using Garrario.Common.NativeData;
                 StartupDateTime = PreStartupDateTime.AddHours(System.Convert.ToDouble((intTotalHour + 1)));
             }
             TimeSpan FirstSpan = StartupDateTime.Subtract(CurrentDateTime);
-            return FirstSpan.TotalMilliseconds;
+            return System.Math.Min(FirstSpan.TotalMilliseconds, System.Int32.MaxValue);
         }
 
         /// <summary>

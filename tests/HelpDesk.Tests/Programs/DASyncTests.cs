@@ -116,6 +116,20 @@ namespace HelpDesk.Tests.Programs
 		}
 
 		[Fact]
+		public void AServiceWhoseScheduleStartsNextMonthStarts()
+		{
+			InOwnDatabase("HDDANextMonth", delegate
+			{
+				Schedule("DANextMonthReporting");
+				new SysParms().SaveSystemParm("DA_service_schedule_startdate", 1, DateTime.Now.AddDays(30).ToString("yyyyMMddHH0000"));
+
+				BridgeTrakDASyncService service = new BridgeTrakDASyncService();
+				typeof(ServiceBase).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { new string[0] });
+				typeof(ServiceBase).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
+			});
+		}
+
+		[Fact]
 		public void AServiceSetUpOnlyThroughTheDAWindowStartsAndTicks()
 		{
 			DADatabase("DAWindowReporting", "");
