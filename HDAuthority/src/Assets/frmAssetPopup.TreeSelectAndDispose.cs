@@ -64,8 +64,8 @@ namespace Garrario.HelpDesk.Assets
 							this.txtDriveSerialNumber.Text = dr["WHW_SERIAL"].ToString();
 							this.txtDriveFileSystem.Text = dr["HDW_REVISION"].ToString();
 
-							IDataReader idr = ((Garrario.HelpDeskBus.Workstation.WorkstationManager)
-								objWksManager).SearchDiskDriveMemory(this.lngAssetID, this.txtDriveLetter.Text);
+							using (IDataReader idr = ((Garrario.HelpDeskBus.Workstation.WorkstationManager)
+								objWksManager).SearchDiskDriveMemory(this.lngAssetID, this.txtDriveLetter.Text))
 							// Each row redraws the same picture box, so with several rows only the
 							// last one stays visible. Null sizes are drawn as 0.
 							while (idr.Read())
