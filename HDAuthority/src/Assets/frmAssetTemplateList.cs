@@ -527,7 +527,10 @@ namespace Garrario.HelpDesk.Assets
 				// If the reader returns no first row, there are no asset types. A template needs a
 				// type, so the user is offered the asset type editor instead, and the add stops
 				// there.
-				if(!objAssetType.GetAssetTypes(true).Read())
+				IDataReader drAssetTypes = objAssetType.GetAssetTypes(true);
+				bool blnHasAssetTypes = drAssetTypes.Read();
+				drAssetTypes.Close();
+				if(!blnHasAssetTypes)
 				{
 					if (DialogResult.Yes==KSMessageBox("ASSET_TYPE_NOT_FOUND",this.Text,MessageBoxButtons.YesNo))
 					{
@@ -713,7 +716,14 @@ namespace Garrario.HelpDesk.Assets
 		private void grdAssetTemplate_BeforeRowsDeleted(object sender,Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
 		{
 			//Call the 'Click' event
-			this.btnDelete_Click(sender, e);
+			if (CommonUtils.UserHasPermission("AssetTemplate.Delete"))
+			{
+				this.btnDelete_Click(sender, e);
+			}
+			else
+			{
+				KSMessageBox("GLOBAL_NO_PRIV",this.Text,MessageBoxButtons.OK);
+			}
 
 			//Cancel this event so the 'Delete' action does not proceed
 			e.Cancel = true;
