@@ -871,12 +871,12 @@ namespace Garrario.HelpDesk.BridgeSearch
             // Initialize.
             fullPath = Path.GetDirectoryName(fullPath);
             
-            TheEngine.PrivateDir = fullPath;
-            TheEngine.HomeDir = fullPath;
-            TheEngine.Initialize();
-
             try
             {
+                TheEngine.PrivateDir = fullPath;
+                TheEngine.HomeDir = fullPath;
+                TheEngine.Initialize();
+
                 Search();
             }
             catch (System.IO.FileLoadException ex)
@@ -942,7 +942,7 @@ namespace Garrario.HelpDesk.BridgeSearch
 
                 TheJob.Execute();
 
-                if (TheJob.Errors.Count > 1)
+                if (TheJob.Errors.Count > 0)
                 {
                     KSMessageBox("MSG_INDEX_FILE_ERROR", this.Text);
                     this.Cursor = Cursors.Default;
@@ -999,7 +999,7 @@ namespace Garrario.HelpDesk.BridgeSearch
 
                 FieldCount = Words.ListFields();
 
-                for (int ii = 0; ii < (FieldCount - 1); ii++)
+                for (int ii = 0; ii < FieldCount; ii++)
                 {
                     workRow = tblField.NewRow();
                     FieldNameWithoutSfx = Words.GetNthWordField(ii);

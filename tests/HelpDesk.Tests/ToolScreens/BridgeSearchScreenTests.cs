@@ -33,6 +33,19 @@ namespace HelpDesk.Tests.ToolScreens
 			Field<KSTextBox>(search, "txtSearch").Text = "bsrmarmot" + n;
 			Click(search, "btnSearch");
 
+			// Fields (of the boolean language) lists the index's fields, its last one too.
+			Field<KSRadioButton>(search, "rdoBooleanLanguage").Checked = true;
+			dtSearch.Engine.WordListBuilder words = new dtSearch.Engine.WordListBuilder();
+			words.OpenIndex(folder);
+			string last = words.GetNthWordField(words.ListFields() - 1);
+			DataTable fields = null;
+			Modal<FieldList>(delegate { Click(search, "btnFields"); }, delegate(FieldList list)
+			{
+				fields = list.DataFields;
+				list.Close();
+			});
+			Assert.Single(fields.Select("FieldName = '" + last + "'"));
+
 			SearchResult result = Newest<SearchResult>();
 			DataTable found = Field<DataTable>(result, "dtResults");
 			Assert.Single(found.Rows);
