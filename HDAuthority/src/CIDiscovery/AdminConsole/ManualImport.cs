@@ -631,6 +631,15 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                // This BeginInvoke is posted before any work item is queued. The UI thread
                // therefore sets the maximum before any worker's progress increment runs.
                this.BeginInvoke(new MethodInvoker(delegate() {
+                  if(0 == updateCount) {
+                     this.txtFolder.Enabled = true;
+                     this.btnBrowse.Enabled = true;
+                     this.btnImport.Enabled = true;
+                     this.pbImportProgress.Text = "Imports Complete";
+                     this.pbImportProgress.Visible = true;
+                     this.pbImportProgress.Enabled = false;
+                     return;
+                  }
                   this.pbImportProgress.Maximum = updateCount;
                }));
 
