@@ -380,7 +380,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 			ultraGridColumn26.Header.VisiblePosition = 5;
 			ultraGridColumn27.AutoEdit = false;
 			ultraGridColumn27.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
-			ultraGridColumn27.Format = "L";
+			ultraGridColumn27.Format = "g";
 			ultraGridColumn27.Header.VisiblePosition = 6;
 			ultraGridColumn28.AutoEdit = false;
 			ultraGridColumn28.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
