@@ -390,8 +390,13 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
         }
 
         private void toIPEditBox_ValueChanged(object sender, EventArgs e) {
-            ipDeviceReader.FromIP = System.Net.IPAddress.Parse(IPStringEmptyByteCheck(fromIPEditBox.Text));
-            ipDeviceReader.ToIP = System.Net.IPAddress.Parse(IPStringEmptyByteCheck(toIPEditBox.Text));
+            System.Net.IPAddress fromIP, toIP;
+            if (!System.Net.IPAddress.TryParse(IPStringEmptyByteCheck(fromIPEditBox.Text), out fromIP)
+                || !System.Net.IPAddress.TryParse(IPStringEmptyByteCheck(toIPEditBox.Text), out toIP)) {
+                return;
+            }
+            ipDeviceReader.FromIP = fromIP;
+            ipDeviceReader.ToIP = toIP;
 
             TimeSpan estTime = ipDeviceReader.ExpectedRunTime;
 

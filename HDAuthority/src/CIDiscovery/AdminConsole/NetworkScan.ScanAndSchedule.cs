@@ -791,9 +791,17 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 
             if (rdbIPRange.Checked)
             {
-                // Parse throws on malformed text in the IP boxes, and nothing here catches it.
-                this.ipDeviceReader.FromIP = IPAddress.Parse(this.fromIPEditBox.Value.ToString());
-                this.ipDeviceReader.ToIP = IPAddress.Parse(this.toIPEditBox.Value.ToString());
+                // An address that does not parse ends the scan, as an unknown domain does below.
+                IPAddress fromIP, toIP;
+                if (!IPAddress.TryParse(this.fromIPEditBox.Value.ToString(), out fromIP)
+                    || !IPAddress.TryParse(this.toIPEditBox.Value.ToString(), out toIP))
+                {
+                    pbScanProgress.Text = "Not Found";
+                    SetGuiScanMode(false);
+                    return;
+                }
+                this.ipDeviceReader.FromIP = fromIP;
+                this.ipDeviceReader.ToIP = toIP;
 
                 this.ipDeviceReader.Credentials = credentials;
                 this.ipDeviceReader.BeginReadDevices();
