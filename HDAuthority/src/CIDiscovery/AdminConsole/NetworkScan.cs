@@ -445,28 +445,33 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 				{
 					if (ctx.AuditManager.AuditWorkStation())
 					{
-						UltraGridRow activeRow = null;
+						string auditFilePath = ctx.AuditManager.XmlFilePath;
 
-						// The grid row is looked up under the same lock that guards the
-						// active-context map, because the UI thread adds and removes entries while
-						// audits run on pool threads.
-						lock (activeAuditContextsByDeviceKey)
+						BeginInvoke((MethodInvoker)delegate
 						{
-							if (activeAuditContextsByDeviceKey.ContainsKey(deviceKey))
-							{
-								UltraDataRow activeDataRow = activeAuditContextsByDeviceKey[deviceKey].ActiveDataRow;
+							UltraGridRow activeRow = null;
 
-								if (activeDataRow != null)
+							// The grid row is looked up under the same lock that guards the
+							// active-context map, because the UI thread adds and removes entries while
+							// audits run on pool threads.
+							lock (activeAuditContextsByDeviceKey)
+							{
+								if (activeAuditContextsByDeviceKey.ContainsKey(deviceKey))
 								{
-									activeRow = deviceGrid.Rows.GetRowWithListIndex(activeDataRow.Index);
+									UltraDataRow activeDataRow = activeAuditContextsByDeviceKey[deviceKey].ActiveDataRow;
+
+									if (activeDataRow != null)
+									{
+										activeRow = deviceGrid.Rows.GetRowWithListIndex(activeDataRow.Index);
+									}
 								}
 							}
-						}
 
-						if (activeRow != null)
-						{
-							activeRow.Cells["AuditFile"].Value = ctx.AuditManager.XmlFilePath;
-						}
+							if (activeRow != null)
+							{
+								activeRow.Cells["AuditFile"].Value = auditFilePath;
+							}
+						});
 
 						// Status changes are marshalled to the UI thread through BeginInvoke,
 						// since this method runs on an audit pool worker.
