@@ -1828,6 +1828,8 @@ namespace Garrario.HelpDeskBus.Software
             "\r\n" +
             "\t,[APM_PRODUCT_VERSION]" +
             "\r\n" +
+            "\t,[APM_AUTH_STATUS]" +
+            "\r\n" +
             "    ,[APM_LICENSE_AWARE]" +
             "\r\n" +
             "FROM" +

@@ -235,7 +235,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                         // current culture.
                         if (arrTableInfo[intCounter, 0] == "SWL_PURCHASE_DATE")
                         {
-                            if (reader[arrTableInfo[intCounter, 0]].ToString() == "0")
+                            if (reader[arrTableInfo[intCounter, 0]] == DBNull.Value || reader[arrTableInfo[intCounter, 0]].ToString() == "0")
                             {
                                 dr[arrTableInfo[intCounter, 0]] = "";
                             }
@@ -248,7 +248,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                         {
                             // Values are assigned as text, and the DataTable converts them to the
                             // column type. A numeric column therefore needs numeric text.
-                            dr[arrTableInfo[intCounter, 0]] = reader[arrTableInfo[intCounter, 0]].ToString();
+                            dr[arrTableInfo[intCounter, 0]] = reader[arrTableInfo[intCounter, 0]] == DBNull.Value ? (object)DBNull.Value : reader[arrTableInfo[intCounter, 0]].ToString();
                         }
                     }
                     dtblTemp.Rows.Add(dr);
@@ -482,6 +482,10 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                     else
                     {
                         txtProductVersion.Text = reader["APM_PRODUCT_VERSION"].ToString();
+                    }
+                    if (reader["APM_AUTH_STATUS"] != DBNull.Value)
+                    {
+                        SetAuthStatus(Convert.ToInt32(reader["APM_AUTH_STATUS"]));
                     }
                     if (reader["APM_LICENSE_AWARE"] == DBNull.Value)
                     {
