@@ -2336,7 +2336,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             {
                 nodeDragging = Dragging;
                 nodeAtCursor = AtCursor;
-                nodeDraggingParent = Dragging.Parent;
+                nodeDraggingParent = (null != Dragging) ? Dragging.Parent : null;
                 bControlKeyPressed = ControlKeyPressed;
 
                 Action = TreeNodeDraggingActionType.NotAllowed;
@@ -2344,7 +2344,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
 
                 // Dropping onto itself, onto its current parent, or onto one of its own
                 // descendants is rejected. That last case would make a category its own ancestor.
-                if ((nodeDragging != nodeAtCursor) && (nodeDragging.Parent != nodeAtCursor) && (false == CheckAncestor(nodeDragging, nodeAtCursor)))
+                if ((null != nodeDragging) && (nodeDragging != nodeAtCursor) && (nodeDragging.Parent != nodeAtCursor) && (false == CheckAncestor(nodeDragging, nodeAtCursor)))
                 {
                     SoftwareTreeNodeType nodeDraggingType = CheckNodeType(nodeDragging);
                     SoftwareTreeNodeType nodeAtCursorType = CheckNodeType(nodeAtCursor);
