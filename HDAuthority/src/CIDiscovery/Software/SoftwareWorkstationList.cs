@@ -143,10 +143,13 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                         if (arrTableInfo[intLoopCounter, 2] == "System.DateTime")
                         {
                             // The audit date arrives as a number, is turned into date text by
-                            // DateParser and then parsed into a DateTime; a null or non-numeric
-                            // value throws here and the whole list is abandoned through the catch
-                            // below.
-                            objDataRow[arrTableInfo[intLoopCounter, 0]] = DateTime.Parse(objDateParser.GetDateFromNumber(long.Parse(objDataReader[arrTableInfo[intLoopCounter, 0]].ToString())));
+                            // DateParser and then parsed into a DateTime; a null value leaves the
+                            // cell empty, while a non-numeric value throws here and the whole list
+                            // is abandoned through the catch below.
+                            if (objDataReader[arrTableInfo[intLoopCounter, 0]] is DBNull)
+                                objDataRow[arrTableInfo[intLoopCounter, 0]] = DBNull.Value;
+                            else
+                                objDataRow[arrTableInfo[intLoopCounter, 0]] = DateTime.Parse(objDateParser.GetDateFromNumber(long.Parse(objDataReader[arrTableInfo[intLoopCounter, 0]].ToString())));
                         }
                         else
                         {
