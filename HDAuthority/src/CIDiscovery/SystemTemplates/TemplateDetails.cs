@@ -307,7 +307,7 @@ namespace Garrario.HelpDesk.CIDiscovery.SystemTemplates
             this.rdoGHz.Size = new System.Drawing.Size(53, 24);
             this.rdoGHz.TabIndex = 7;
             this.rdoGHz.TabStop = true;
-            this.rdoGHz.Text = "GHz";
+            this.rdoGHz.Text = "GB";
             this.rdoGHz.UseVisualStyleBackColor = true;
             // 
             // rdoMHz
@@ -320,7 +320,7 @@ namespace Garrario.HelpDesk.CIDiscovery.SystemTemplates
             this.rdoMHz.Size = new System.Drawing.Size(53, 24);
             this.rdoMHz.TabIndex = 6;
             this.rdoMHz.TabStop = true;
-            this.rdoMHz.Text = "MHz";
+            this.rdoMHz.Text = "MB";
             this.rdoMHz.UseVisualStyleBackColor = true;
             // 
             // ksTextBox3
