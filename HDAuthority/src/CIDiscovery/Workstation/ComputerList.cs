@@ -210,8 +210,9 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
                 // names, widths and types stay aligned.
                 dgWorkstations.FormatDataGrid(arrTableInfo, gstrFormName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "DisplayWorkstations");
             }
         }
 
@@ -332,8 +333,8 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
             catch (Exception ex)
             {
-                // Print failures are logged and shown in a message box. Failures in loading the
-                // grid or opening the asset are caught with no message.
+                // Print failures are logged and shown in a message box. Failures in opening the
+                // asset are caught with no message.
                 LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "PrintWorkstationList");
             }
         }
