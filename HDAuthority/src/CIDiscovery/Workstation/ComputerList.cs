@@ -186,7 +186,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
                     DataRow dRow = dt.NewRow();
                     for (int i = 0; i < intTotalFields; i++)
                     {
-                        if (arrTableInfo[i, 2] == "System.DateTime")
+                        if (arrTableInfo[i, 2] == "System.DateTime" && drWorkstations[arrTableInfo[i, 0]] != DBNull.Value)
                         {
                             // Last-audit values arrive as a number and are turned into a DateTime
                             // by the date parser, because the column was created with type

@@ -267,9 +267,9 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
                     for (int j = 0; j < intTotalFields; j++)
                     {
                         // The last-audit value comes back as a number and is turned into a date
-                        // through DateParser. Convert.ToInt64 throws on a DBNull value, and the
-                        // catch below then logs the error and leaves the grid as it was.
-                        if (arrTableInfo[j, 0].ToString().ToUpper() == "AT_LAST_AUDIT")
+                        // through DateParser. A DBNull value (never audited) is copied as it is
+                        // by the else branch.
+                        if (arrTableInfo[j, 0].ToString().ToUpper() == "AT_LAST_AUDIT" && objRow[arrTableInfo[j, 0]] != DBNull.Value)
                         {
                             objDataRow[arrTableInfo[j, 0]] = objDate.GetDateFromNumber(Convert.ToInt64(objRow[arrTableInfo[j, 0]]));
                         }
