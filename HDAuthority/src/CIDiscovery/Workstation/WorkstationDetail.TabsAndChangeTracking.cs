@@ -495,7 +495,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 					strCategory2 = dt.Rows[j]["WSI_SECTION"].ToString();
 
 					// If this was the first row or if the category has changed, add the category as a new child node.
-					if (strCategory2 != strCategory1)
+					if (strCategory2 != strCategory1 || utnCategoryParent == null)
 					{
 						intKey = intKey + 1;
 
