@@ -182,6 +182,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 						// WHU_FILES_MB, taken as stored and not derived from size minus free.
 						DrawPieChart(fDriveSpace, fDriveFiles, fDriveFree, picDiskDrives);
 					}
+					dataReader.Close();
 					break;
 				case "MEMORY (RAM)":
 					ShowHideHardwarePanel("MEMORY (RAM)");
@@ -213,11 +214,10 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 							fHardwareMemoryInUse=0;
 						else
 						{
-							// With only one of WAD_RAM and WAD_RAM_FREE null, this subtraction
-							// reads the null column and throws, because only the both-null case is
-							// skipped. With both present, 8192 total and 3072 free give 5120 in
-							// use.
-							float fTemp = System.Convert.ToSingle(dataReader["WAD_RAM"].ToString()) - System.Convert.ToSingle(dataReader["WAD_RAM_FREE"].ToString());
+							// With only one of WAD_RAM and WAD_RAM_FREE null, that column counts
+							// as zero in this subtraction. With both present, 8192 total and 3072
+							// free give 5120 in use.
+							float fTemp = fHardwareMemoryTotal - fHardwareMemoryFree;
 							fHardwareMemoryInUse = fTemp;
 						}
 						DrawPieChart(fHardwareMemoryTotal,fHardwareMemoryInUse, fHardwareMemoryFree, picRAMChart);
@@ -236,9 +236,9 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 							fVirtualMemoryInUse=0;
 						else
 						{
-							// Same rule as RAM: a lone null in WAD_VM or WAD_VM_FREE reaches
-							// Convert.ToSingle, and only the both-null case falls back to zero.
-							float fValue2 = System.Convert.ToSingle(dataReader["WAD_VM"].ToString()) - System.Convert.ToSingle(dataReader["WAD_VM_FREE"].ToString());
+							// Same rule as RAM: a lone null in WAD_VM or WAD_VM_FREE counts as
+							// zero in the subtraction.
+							float fValue2 = fVirtualMemoryTotal - fVirtualMemoryFree;
 							fVirtualMemoryInUse = fValue2;
 						}
 
@@ -260,11 +260,12 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 						{
 							// Same rule for the page file: in use is WAD_PAGE_FILE minus
 							// WAD_PAGE_FILE_FREE, so 4096 and 1024 give 3072.
-							float fValue3 = System.Convert.ToSingle(dataReader["WAD_PAGE_FILE"].ToString()) - System.Convert.ToSingle(dataReader["WAD_PAGE_FILE_FREE"].ToString());
+							float fValue3 = fPageFileMemoryTotal - fPageFileMemoryFree;
 							fPageFileMemoryInUse = fValue3;
 						}
 						DrawPieChart(fPageFileMemoryTotal, fPageFileMemoryInUse, fPageFileMemoryFree,picPageFileChart);
 					}
+					dataReader.Close();
 					break;
 				case "KEYBOARD":
 					ShowHideHardwarePanel("KEYBOARD");
