@@ -189,6 +189,8 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
                     lngYPos = lngYPos + 75;
                 }
             }
+
+            reader.Close();
         }
 
         /// <summary>
