@@ -338,10 +338,11 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 				string strKBID = dgHotFix.Rows[dgHotFix.ActiveRow.Index].Cells[arrTableInfo[1, 0]].Text;
 
 				// Finds the first digit that sits at the start or after a non-digit. The match
-				// starts one character before the digit, so adding 1 gives the digit's position.
-				// For "KB235619", "B2" matches at 1, giving 2.
-				int intFirstDigitPos = Regex.Match(strKBID, "(^|\\D{1})\\d{1}", RegexOptions.IgnoreCase).Index + 1;
-				if (intFirstDigitPos != 0)
+				// starts before the digit by the length of the prefix group, so adding that length
+				// gives the digit's position. For "KB235619", "B2" matches at 1, giving 2.
+				Match mtFirstDigit = Regex.Match(strKBID, "(^|\\D{1})\\d{1}", RegexOptions.IgnoreCase);
+				int intFirstDigitPos = mtFirstDigit.Index + mtFirstDigit.Groups[1].Length;
+				if (mtFirstDigit.Success)
 				{
 					// Finds the last digit that sits before a non-digit or the end. Adding 1 gives
 					// the position just past it, so the difference is the digit run's length. For
