@@ -825,9 +825,9 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 			// Single quotes are doubled so that user text cannot end the string literal in the
 			// DataTable.Select expression. An empty box gives LIKE '%%', which matches any value
 			// that is not null.
-			strFilterType = "WAD_COMPUTER_NAME LIKE '%" + txtComputerName.Text.Trim().Replace("'","''") +"%' AND ";
-			strFilterType = strFilterType + " USER LIKE '%" + txtUserProfile.Text.Trim().Replace("'","''") +"%' AND ";
-			strFilterType = strFilterType + " SCREEN_SAVER LIKE '%" + txtScreenSaverName.Text.Trim().Replace("'","''") +"%'  ";
+			strFilterType = "WAD_COMPUTER_NAME LIKE '%" + EscapeLikeValue(txtComputerName.Text.Trim()) +"%' AND ";
+			strFilterType = strFilterType + " USER LIKE '%" + EscapeLikeValue(txtUserProfile.Text.Trim()) +"%' AND ";
+			strFilterType = strFilterType + " SCREEN_SAVER LIKE '%" + EscapeLikeValue(txtScreenSaverName.Text.Trim()) +"%'  ";
 			
 			if(cboProtection.SelectedIndex == 1)
 			{
@@ -875,6 +875,30 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 				
 			dgScreenSavers.DataSource = dtSearchResults;
 			dgScreenSavers.DataBind();
+		}
+
+		private static string EscapeLikeValue(string value)
+		{
+			StringBuilder sb = new StringBuilder(value.Length);
+			foreach (char c in value)
+			{
+				switch (c)
+				{
+					case '[':
+					case ']':
+					case '%':
+					case '*':
+						sb.Append('[').Append(c).Append(']');
+						break;
+					case '\'':
+						sb.Append("''");
+						break;
+					default:
+						sb.Append(c);
+						break;
+				}
+			}
+			return sb.ToString();
 		}
 
 		private void btnReset_Click(object sender, System.EventArgs e)
