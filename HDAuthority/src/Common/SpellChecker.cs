@@ -2,6 +2,7 @@ using Garrario.HelpDesk.UIControls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -169,6 +170,7 @@ namespace Garrario.HelpDesk.Common
         {
             string[] words = null;
             string strSpelling, strProcessed;
+            string strBeforeSelection = "";
 
             // When nothing is selected, the whole text is checked after tag padding; a selection
             // is split directly without padding.
@@ -181,6 +183,7 @@ namespace Garrario.HelpDesk.Common
             else
             {
                 words = objTextBox.SelectedText.Split(new char[] { ' ', '\t', '\r', '\n' });
+                strBeforeSelection = objTextBox.Text.Substring(0, objTextBox.SelectionStart);
             }
 
             // Both tables are keyed by the misspelled word text, so the comparisons are exact and
@@ -232,7 +235,7 @@ namespace Garrario.HelpDesk.Common
                                 // holds a boxed int.
                                 if (!htWordsCount.ContainsKey(str))
                                 {
-                                    htWordsCount.Add(str, 1);
+                                    htWordsCount.Add(str, 1 + Regex.Matches(strBeforeSelection, WordPattern(str)).Count);
                                 }
                                 else
                                 {
@@ -346,13 +349,13 @@ namespace Garrario.HelpDesk.Common
         private static void ReplaceAll(TextBox objTextBox, string strActualText, string strReplaceText, int intSelectedTextIndex, ref Hashtable htWordsCount, ref string[] words)
         {
             string strProcessString = " " + objTextBox.Text + " ";
-            // Replace is plain substring replacement, so the word is also replaced where it
-            // appears inside longer words.
-            strProcessString = strProcessString.Replace(strActualText, strReplaceText);
+            // The word is replaced only where it stands as a whole word, not inside longer
+            // words.
+            strProcessString = Regex.Replace(strProcessString, WordPattern(strActualText), strReplaceText.Replace("$", "$$"));
 
             for (int i = 0; i < words.Length; i++)
             {
-                words[i] = words[i].Replace(strActualText, strReplaceText);
+                words[i] = Regex.Replace(words[i], WordPattern(strActualText), strReplaceText.Replace("$", "$$"));
             }
 
             objTextBox.Text = strProcessString.Trim();
@@ -365,22 +368,34 @@ namespace Garrario.HelpDesk.Common
             // same coordinate system.
             string strProcessString = " " + objTextBox.Text + " ";
 
-            for (int i = 0; i < intWordCount; i++)
+            // Only whole-word occurrences are counted, so the index refers to the n-th one. A
+            // selection that starts or ends inside a word gives a part word that is no whole word,
+            // and then every occurrence counts.
+            MatchCollection objMatches = Regex.Matches(strProcessString, WordPattern(strSelectedText));
+            if (objMatches.Count < intWordCount)
             {
-                // Each pass finds the next occurrence and cuts it out, so after n passes the index
-                // refers to the n-th occurrence in the shortened string.
-                intSelectedTextIndex = strProcessString.IndexOf(strSelectedText);
-                strProcessString = strProcessString.Remove(intSelectedTextIndex - 1, strSelectedText.Length);
+                objMatches = Regex.Matches(strProcessString, Regex.Escape(strSelectedText));
             }
-
-            // Each earlier occurrence was cut out before the search, so their lengths are added
-            // back; e.g. the third occurrence of a 4-letter word adds 8.
-            intSelectedTextIndex += (intWordCount - 1) * strSelectedText.Length;
+            intSelectedTextIndex = objMatches[intWordCount - 1].Index;
 
             // One is subtracted to map from the padded string back to the text box, whose text has
             // no leading space.
             objTextBox.SelectionStart = intSelectedTextIndex - 1;
             objTextBox.SelectionLength = strSelectedText.Length;
+        }
+
+        private static string WordPattern(string strWord)
+        {
+            string strPattern = Regex.Escape(strWord);
+            if (Regex.IsMatch(strWord.Substring(0, 1), @"\w"))
+            {
+                strPattern = @"(?<!\w)" + strPattern;
+            }
+            if (Regex.IsMatch(strWord.Substring(strWord.Length - 1), @"\w"))
+            {
+                strPattern += @"(?!\w)";
+            }
+            return strPattern;
         }
 
         /// <summary>
