@@ -188,7 +188,7 @@ namespace Garrario.HelpDesk.Companies
                     // Looks up the template's customer to fill location, department and phone.
                     // With no match, all three get defaults. With several matches, the last row
                     // wins.
-                    drIssueRows = dtbTemplateCustomer.Select("CM_CUSTOMER_ID = " + dr["IT_CUSTOMER_ID"]);
+                    drIssueRows = (dr["IT_CUSTOMER_ID"] == DBNull.Value) ? new DataRow[0] : dtbTemplateCustomer.Select("CM_CUSTOMER_ID = " + dr["IT_CUSTOMER_ID"]);
                     if (drIssueRows.Length == 0)
                     {
                         drIssue["IS_LOCATION_ID"] = 0;

@@ -695,7 +695,7 @@ namespace Garrario.HelpDesk.Customers
 					drIssue["IS_LAYOUT_ID"] = 0;
 
 					//Get company locations and separate Location and Department from the result
-					arrIssueCompanyLocations = dtIssuesJoinCompany.Select("CM_CUSTOMER_ID = " + dr["IT_CUSTOMER_ID"]);
+					arrIssueCompanyLocations = (dr["IT_CUSTOMER_ID"] == DBNull.Value) ? new DataRow[0] : dtIssuesJoinCompany.Select("CM_CUSTOMER_ID = " + dr["IT_CUSTOMER_ID"]);
 					// With no matching customer row, location and department are 0 and phone is
 					// null. With several matches, the last row's values win.
 					if (arrIssueCompanyLocations.Length == 0)
