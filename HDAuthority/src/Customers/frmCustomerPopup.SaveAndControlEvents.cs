@@ -166,6 +166,13 @@ namespace Garrario.HelpDesk.Customers
             }
             else
             {
+                chkCannotChangePassword.Enabled = !chkNextLoginChangePassword.Checked;
+                chkNextLoginChangePassword.Enabled = !chkCannotChangePassword.Checked;
+                lblPassword.Visible = true;
+                txtPassword.Visible = true;
+                btnResetPassword.Visible = lngCustomerID != 0;
+                txtLogonName.Enabled = true;
+                lblLogonName.Enabled = true;
                 chkDisableSingleSignon.Enabled = false;
             }
         }
@@ -914,6 +921,7 @@ namespace Garrario.HelpDesk.Customers
             try
 			{
 				Companies.frmCompany objOver = new HelpDesk.Companies.frmCompany(this);
+				long lngPickedCompanyID = 0;
 
 				using(objOver)
 				{
@@ -921,12 +929,13 @@ namespace Garrario.HelpDesk.Customers
 
 					// CompanyID is read before the dialog is disposed. A result of 0 means no
 					// company was picked, and the current display is left unchanged.
-					lngCompanyID = objOver.CompanyID;
+					lngPickedCompanyID = objOver.CompanyID;
 				}
 
 			
-				if(lngCompanyID != 0)
+				if(lngPickedCompanyID != 0)
 				{
+					lngCompanyID = lngPickedCompanyID;
 					lblClearCompany.Enabled = true;
 					txtCompanyData.Text = objOver.CompanyName.ToString();
 					

@@ -127,6 +127,18 @@ namespace HelpDesk.Tests.CompanyScreens
 			foreach (global::Infragistics.Win.UltraWinGrid.UltraGridRow row in Ui.Field<KSDataGrid>(companies, "grdList").Rows)
 				listed |= row.Cells["CO_COMPANY_NAME"].Text == "Cst Harbour Freight";
 			Assert.True(listed);
+
+			// The customer's company picker closed without a pick: the customer keeps its company.
+			Garrario.HelpDesk.Customers.frmCustomer customers = Open<Garrario.HelpDesk.Customers.frmCustomer>("menusetupcustomers");
+			Pick(customers, "CM_FULL_NAME", "Cst Ada Quill");
+			Ui.Click(customers, "btnModify");
+			Garrario.HelpDesk.Customers.frmCustomerPopup customer = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			Ui.When<frmCompany>(delegate(frmCompany f) { Ui.Click(f, "btnClose"); });
+			Ui.ClickLink(customer, "lnkCompany");
+			Ui.Type(customer, "txtEmail", "ada@quay.example");
+			Ui.Click(customer, "btnOk");
+			Assert.Equal("ada@quay.example", Scalar("SELECT CM_EMAIL FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Ada Quill'"));
+			Assert.Equal(company, Convert.ToInt64(Scalar("SELECT CM_COMPANY_ID FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Ada Quill'")));
 		}
 
 		/// <summary>Picks the row of a list window whose name column holds the text.</summary>
@@ -175,6 +187,17 @@ namespace HelpDesk.Tests.CompanyScreens
 			Ui.Type(reset, "txtConfirmPassword", "second-Secret");
 			Ui.Click(reset, "btnOK");
 			Assert.True(reset.IsDisposed);
+			// Active Directory login ticked and unticked again, self-service toggled each time:
+			// the logon name can be typed again.
+			CheckBox activeDirectory = Ui.Field<CheckBox>(popup, "chkActiveDirectoryLogin");
+			selfService = Ui.Field<CheckBox>(popup, "chkGrantSelfService");
+			activeDirectory.Checked = true;
+			selfService.Checked = false;
+			selfService.Checked = true;
+			activeDirectory.Checked = false;
+			selfService.Checked = false;
+			selfService.Checked = true;
+			Assert.True(Ui.Field<Control>(popup, "txtLogonName").Enabled);
 			Ui.Click(popup, "btnOk");
 
 			Assert.Equal(hash.GetHashValue("second-Secret").ToString(), Scalar("SELECT CM_PASSWORD_HASH FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Rex Ledger'").ToString());
