@@ -21,6 +21,8 @@ namespace Garrario.HelpDesk.DashBoard
         [DllImport("Winmm.dll", EntryPoint = "PlaySound", SetLastError = false)]
         static extern bool PlaySound(byte[] data, IntPtr hMod, int dwFlags);
 
+        static GCHandle alertBufferHandle;
+
         [Flags]
         enum SoundFileFlags : int
         {
@@ -103,7 +105,13 @@ namespace Garrario.HelpDesk.DashBoard
 
                 // With SND_MEMORY the buffer must hold a complete WAV image and stay valid while
                 // the asynchronous sound plays.
+                GCHandle previousHandle = alertBufferHandle;
+                alertBufferHandle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
                 PlaySound(buffer, IntPtr.Zero, (int)(SoundFileFlags.SND_ASYNC | SoundFileFlags.SND_MEMORY));
+                if (previousHandle.IsAllocated)
+                {
+                    previousHandle.Free();
+                }
             }
             else
             {
