@@ -240,6 +240,8 @@ namespace Garrario.HelpDesk.DashBoard
                     SetEnableForWidgets(false);
                     lstWidgets.Items.Clear();
                     LoadWidgets();
+                    SetFormChangedFlag();
+                    bIsFormChanged = true;
                 }
             }
             catch (Exception ex)
