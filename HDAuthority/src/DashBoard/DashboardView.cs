@@ -365,6 +365,11 @@ namespace Garrario.HelpDesk.DashBoard
                         int height = Convert.ToInt32(drWidgetRow[wIndex]["WGL_HEIGHT"]);
 
                         IssueWidgetControl widget = CreateWidget(type, widgetID, title, width, height);
+                        if (widget == null)
+                        {
+                            wIndex++;
+                            continue;
+                        }
                         listWidgets.Add(widget);
                         widget.Anchor = AnchorStyles.Top;
                         widget.Enter += new EventHandler(this.widget_Enter);
@@ -505,7 +510,7 @@ namespace Garrario.HelpDesk.DashBoard
             source.SetPixel(0, 0, Color.White);
             // The panel's preferred size covers every widget, including any scrolled out of view.
             Size prefectSize = tlpWidgetPanel.GetPreferredSize(new Size(0, 0));
-            Bitmap image = new Bitmap(source, prefectSize.Width, prefectSize.Height);
+            Bitmap image = new Bitmap(source, Math.Max(1, prefectSize.Width), Math.Max(1, prefectSize.Height));
             source.Dispose();
 
             foreach (Control widget in tlpWidgetPanel.Controls)
