@@ -667,7 +667,7 @@ namespace Garrario.HelpDesk.DashBoard
             {
                 // On keyboard navigation, focus moves from the All Issues radio to the Based on
                 // Query radio.
-                if (!bIsTabIndex)
+                if (!bIsTabIndex && Control.MouseButtons == MouseButtons.None)
                 {
                     rdoFilterQuery.Focus();
                 }
@@ -1524,7 +1524,7 @@ namespace Garrario.HelpDesk.DashBoard
                 }
 
                 //if Same Values is selected in mutiple categories axis
-                if (cboXAxis.SelectedValue == cboYAxis.SelectedValue)
+                if (object.Equals(cboXAxis.SelectedValue, cboYAxis.SelectedValue))
                 {
                     KSMessageBox("MSG_ALERT_XYSAME", "CAPTION");
                     return false;
@@ -1533,7 +1533,7 @@ namespace Garrario.HelpDesk.DashBoard
                 // The Z checks run only for 3D types, where the Z combo is enabled.
                 if (cboZAxis.Enabled == true)
                 {
-                    if (cboXAxis.SelectedValue == cboZAxis.SelectedValue)
+                    if (object.Equals(cboXAxis.SelectedValue, cboZAxis.SelectedValue))
                     {
                         KSMessageBox("MSG_ALERT_XZSAME", "CAPTION");
                         return false;
@@ -1541,7 +1541,7 @@ namespace Garrario.HelpDesk.DashBoard
                 }
                 if (cboZAxis.Enabled == true)
                 {
-                    if (cboYAxis.SelectedValue == cboZAxis.SelectedValue)
+                    if (object.Equals(cboYAxis.SelectedValue, cboZAxis.SelectedValue))
                     {
                         KSMessageBox("MSG_ALERT_YZSAME", "CAPTION");
                         return false;
