@@ -692,7 +692,7 @@ namespace Garrario.HelpDesk
 						}
 						break;
 					case "Child Span Form":
-						if (objChildSpan1 == null)
+						if (objChildSpan1 == null || objChildSpan1.IsDisposed)
 						{
 							objChildSpan1 = new ChildSpan1();
 						}
@@ -705,7 +705,7 @@ namespace Garrario.HelpDesk
 						}
 						break;
 					case "Child Popup Form":
-						if (objChildPopup1 == null)
+						if (objChildPopup1 == null || objChildPopup1.IsDisposed)
 						{
 							objChildPopup1 = new ChildPopup1();
 						}
