@@ -427,17 +427,17 @@ namespace Garrario.HelpDesk
                 Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool10 = new Infragistics.Win.UltraWinToolbars.ButtonTool("RecentIssue10");
 
                 // Remove the old recent issue menu if it exists and recreate
-                if (ulttoolmanGarrario.Tools.Exists("menuRecentIssues")){this.ulttoolmanGarrario.Tools.Remove(RecentIssuesMenuTool);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue1")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool1);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue2")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool2);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue3")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool3);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue4")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool4);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue5")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool5);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue6")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool6);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue7")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool7);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue8")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool8);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue9")){this.ulttoolmanGarrario.Tools.Remove(ButtonTool9);}
-                if (ulttoolmanGarrario.Tools.Exists("RecentIssue10")) { this.ulttoolmanGarrario.Tools.Remove(ButtonTool10); }
+                if (ulttoolmanGarrario.Tools.Exists("menuRecentIssues")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["menuRecentIssues"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue1")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue1"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue2")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue2"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue3")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue3"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue4")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue4"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue5")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue5"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue6")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue6"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue7")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue7"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue8")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue8"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue9")){this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue9"]);}
+                if (ulttoolmanGarrario.Tools.Exists("RecentIssue10")) { this.ulttoolmanGarrario.Tools.Remove(this.ulttoolmanGarrario.Tools["RecentIssue10"]); }
                 
 
                 this.ulttoolmanGarrario.Tools.Add(RecentIssuesMenuTool);
@@ -446,7 +446,7 @@ namespace Garrario.HelpDesk
                 
                 // The submenu is removed from the File menu before it is added again, so only one
                 // entry is kept there.
-                if(ourMenuTool.Tools.Exists("menuRecentIssues")){ourMenuTool.Tools.Remove(RecentIssuesMenuTool);}
+                if(ourMenuTool.Tools.Exists("menuRecentIssues")){ourMenuTool.Tools.Remove(ourMenuTool.Tools["menuRecentIssues"]);}
                 ourMenuTool.Tools.Add(RecentIssuesMenuTool);
                 this.ulttoolmanGarrario.Tools.Add(ButtonTool1);
                 this.ulttoolmanGarrario.Tools.Add(ButtonTool2);
