@@ -231,9 +231,9 @@ namespace Garrario.HelpDesk
                 nUserId = Security.Login.gintUserID;
                 Garrario.HelpDesk.QueryManager.QueryCategory[] aPrivateCats = Garrario.HelpDesk.QueryManager.QueryCategory.GetCategoriesForUserId(nUserId);
 
-                // This placeholder root is added with key "PrivateRootDummy" and is never removed.
-                // The real private root is added below under key "PrivateRoot", so the tree ends
-                // with three top-level nodes.
+                // This placeholder root is added with key "PrivateRootDummy" and is removed before
+                // the real private root is added below under key "PrivateRoot", so the tree ends
+                // with two top-level nodes.
                 oPrivateRootNode = ultTreeQueries.Nodes.Add("PrivateRootDummy", sPrivateStr);
 
                 //Load Public queries
@@ -271,6 +271,7 @@ namespace Garrario.HelpDesk
                 // The user id is restored before fetching private queries. Without this, the
                 // private categories would list the public queries.
                 nUserId = Security.Login.gintUserID;
+                ultTreeQueries.Nodes.Remove(oPrivateRootNode);
                 oPrivateRootNode = ultTreeQueries.Nodes.Add("PrivateRoot", sPrivateStr);
                 foreach (Garrario.HelpDesk.QueryManager.QueryCategory queryCat in aPrivateCats)
                 {

@@ -192,6 +192,8 @@ namespace HelpDesk.Tests.Main
 					UltraTree folders = (UltraTree)main.Controls.Find("ulttreeIssueFolders", true)[0];
 					Assert.True(folders.Nodes.Exists("kynode#0") && folders.Nodes.Exists("kynode*0"));
 					Assert.True(main.ultTreeQueries.Nodes["PrivateRoot"].Nodes["cat:" + category].Nodes.Exists("node:" + category + ":" + id));
+					Assert.Equal(2, main.ultTreeQueries.Nodes.Count);
+					Assert.Equal("PublicRoot", main.ultTreeQueries.Nodes[0].Key);
 
 					// The status bar counts the query's issues.
 					Assert.Equal("(1) My zebras", main.ultsbGarrario.Panels["pnlQuery1"].Text);
