@@ -665,6 +665,12 @@ namespace Garrario.HelpDesk.IssueTables
 		#region grdHoidayList_BeforeRowsDeleted
 		private void grdHoidayList_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
 		{
+			if (CommonUtils.UserHasPermission("Holiday.Delete")==false)
+			{
+				KSMessageBox ("GLOBAL_NO_PRIV", Text, MessageBoxButtons.OK);
+				e.Cancel = true;
+				return;
+			}
 			this.btnDelete_Click (sender, e);
 			// Cancelling the grid's own delete keeps all deletes on the btnDelete_Click path. That
 			// path asks for confirmation, deletes through the business object and rebuilds the
@@ -816,9 +822,16 @@ namespace Garrario.HelpDesk.IssueTables
 
 		private void HolidaysList_Activated(object sender, System.EventArgs e)
 		{
-            // Each activation reloads from today's date. This picks up changes made in the detail
+            // Each activation reloads using the past-holidays setting. This picks up changes made in the detail
             // windows.
-            BuildList(System.DateTime.Now.Date.ToString());
+            if (!chkHolidayList.Checked)
+            {
+                BuildList(System.DateTime.Now.Date.ToString());
+            }
+            else
+            {
+                BuildList("01/01/1901");
+            }
 			// The grid is formatted with the same field table that built its columns.
 			grdHoidayList .FormatDataGrid (arrTableInfo, gstrFormName);
 		}
