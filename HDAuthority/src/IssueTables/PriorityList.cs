@@ -895,6 +895,7 @@ namespace Garrario.HelpDesk.IssueTables
 			
 		private void chkInactive_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if(tblAllPriorities == null) return;
 			if(this.chkInactive.Checked == true)
 			{
 	               AssignTableValues(tblAllPriorities, false ,false);

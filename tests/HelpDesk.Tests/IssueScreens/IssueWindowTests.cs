@@ -233,6 +233,22 @@ namespace HelpDesk.Tests.IssueScreens
 		}
 
 		[Fact]
+		public void PriorityListOpensWithShowInactiveLeftChecked()
+		{
+			string form = typeof(Garrario.HelpDesk.IssueTables.PriorityList).ToString();
+			Garrario.HelpDesk.Common.CommonUtils.WriteInactiveValue(form, "chkInactive", true);
+			try
+			{
+				desk.Launch("menusetupissuepriorities");
+				Assert.True(Desk.Field<CheckBox>(desk.Window<Garrario.HelpDesk.IssueTables.PriorityList>(), "chkInactive").Checked);
+			}
+			finally
+			{
+				Garrario.HelpDesk.Common.CommonUtils.WriteInactiveValue(form, "chkInactive", false);
+			}
+		}
+
+		[Fact]
 		public void SubStatusAddedInItsListAndDeactivated()
 		{
 			desk.Launch("menusetupissuesubstatuses");
