@@ -1089,10 +1089,14 @@ namespace Garrario.HelpDesk.Issues
                     }
                 }
 
-                // Runs after the stored cost has been loaded. For a charge-by 1 type this
-                // overwrites txtCost with the type's current flat rate, whatever the note had
-                // saved.
+                // Runs after the stored cost has been loaded. A cost the note had saved is put
+                // back afterwards, so a charge-by 1 type's current flat rate does not replace it.
+                string strSavedCost = txtCost.Text;
                 GetMasterActivityDetails();
+                if (drHistory["IAC_COST"] != DBNull.Value)
+                {
+                    txtCost.Text = strSavedCost;
+                }
                 ChangeCalculateButtonText();
                 // The note is locked if either the history type or the stored row is marked
                 // protected. This keeps the lock on notes whose type has since lost its protected
@@ -1511,13 +1515,13 @@ namespace Garrario.HelpDesk.Issues
                 }
                 else if (intMasterTimeRound == 5)
                 {
-                    // This mode rounds 30 minutes down to 0 even though 30 is itself a half hour.
-                    // Example: 0h 30m gives 0 minutes and a cost of 0.
-                    if (lngMinutes >= 1 && lngMinutes <= 30)
+                    // This mode rounds down to the half hour, so 30 minutes stays 30.
+                    // Example: 0h 29m gives 0 minutes and a cost of 0.
+                    if (lngMinutes >= 1 && lngMinutes < 30)
                     {
                         lngMinutes = 0;
                     }
-                    else if (lngMinutes >= 31 && lngMinutes <= 59)
+                    else if (lngMinutes >= 30 && lngMinutes <= 59)
                     {
                         lngMinutes = 30;
                     }
@@ -1533,9 +1537,13 @@ namespace Garrario.HelpDesk.Issues
 
             long lngActivityTime = lngDays + lngHours + lngMinutes;
             // IAT_TIME is the number of minutes the IAT_COST rate covers. When it is 0, which is
-            // the default in GetMasterActivityDetails, the decimal division throws
-            // DivideByZeroException. The Calculate button is only enabled when the charge mode is
+            // the default in GetMasterActivityDetails, no cost can be worked out and the cost is
+            // left as it is. The Calculate button is only enabled when the charge mode is
             // 2.
+            if (lngMasterTime == 0)
+            {
+                return;
+            }
             decimal dcmldivideResult = (Convert.ToDecimal(lngActivityTime)) / (Convert.ToDecimal(lngMasterTime));
             // The result goes through float before it is formatted, so large costs can pick up
             // float precision error in the cents.
