@@ -2192,8 +2192,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			else if(strContractType == ContractTypes.ISSUEBASED)
 			{
-				// A blank issue count skips this check; SaveContract then converts the empty text
-				// and fails.
+				// A blank issue count skips this check; SaveContract then saves it as zero.
 				if(txtDefaultIssues.Text != "")
 				{
 					if(Convert.ToInt64(txtDefaultIssues.Text) <= 0)
@@ -2517,7 +2516,7 @@ namespace Garrario.HelpDesk.Issues
             {
                 // Likewise adds issues carried over from an earlier instance; the shown check
                 // always leaves that value at zero.
-                drContracts["CC_CONTRACT_ISSUES"]= Convert.ToInt64(txtDefaultIssues.Text) + lngSecondContractIssues;
+                drContracts["CC_CONTRACT_ISSUES"]= (txtDefaultIssues.Text == "" ? 0 : Convert.ToInt64(txtDefaultIssues.Text)) + lngSecondContractIssues;
                 drContracts["CC_SERVICE_MINUTES"] = 0;
 
 				if(dtIssueStartDate.Text == "")
