@@ -741,12 +741,12 @@ namespace Garrario.HelpDesk.Issues
 							this.dtPriorities.LoadDataRow(new object[] {drow["IP_PRIORITY_ID"], drow["IP_PRIORITY_NAME"]}, true);
 						}
 						if (drow == null) drow = foundPriorities[0];
-						// The due date is derived from the combo's current value, which is read
-						// before the combo is set to the new priority just below. A priority of 0
+						// The due date is derived from the new priority, before the combo is set
+						// to it just below. A priority of 0
 						// clears the due date, unless the change comes from the save button.
 						if( this.intPriorityID != 0)
 						{
-							SetDefaultDate( System.Convert.ToInt32( this.cboPriority.SelectedValue ) );
+							SetDefaultDate( this.intPriorityID );
 						}
 						else
 						{
