@@ -114,11 +114,11 @@ namespace Garrario.HelpDesk.Issues
 
 					if (rowArrActive != null && rowArrActive.Length > 0)
 					{
-						// The first root takes over the placeholder row and its descendants are
-						// never looked up, because the loop below starts at index 1. With roots A,
-						// B and C, only the children of B and C appear.
+						// The placeholder row is replaced by a new row for the first root, and every
+						// root, the first included, has its descendants added below it.
 						dr.ItemArray = rowArrActive[0].ItemArray;
-						for (int i = 1; i < rowArrActive.Length; i++)
+						newDataTable.Rows.Remove(dr);
+						for (int i = 0; i < rowArrActive.Length; i++)
 						{
 							dr = newDataTable.NewRow();
 							dr.ItemArray = rowArrActive[i].ItemArray;							
@@ -180,9 +180,10 @@ namespace Garrario.HelpDesk.Issues
 					if (rowArrActive != null && rowArrActive.Length > 0)
 					{
 						// Same as the Category 0 branch: the first root replaces the blank row and
-						// its subtree is skipped.
+						// its subtree is added like the others.
 						dr.ItemArray = rowArrActive[0].ItemArray;
-						for (int i = 1; i < rowArrActive.Length; i++)
+						newDataTable.Rows.Remove(dr);
+						for (int i = 0; i < rowArrActive.Length; i++)
 						{
 							dr = newDataTable.NewRow();
 							dr.ItemArray = rowArrActive[i].ItemArray;
@@ -754,9 +755,12 @@ namespace Garrario.HelpDesk.Issues
 				}
 
 				IssueAge age = new IssueAge();
-				// The age is always computed from calReceived. An empty received date makes
-				// Convert.ToDateTime throw, and the rest of the load is then skipped.
-				age.GetIssueAge(Convert.ToDateTime(calReceived.Text), calResolvedOn.Text, ref nDays, ref nHours, ref nMinutes);
+				// The age is computed from calReceived only when a received date is set;
+				// otherwise it is shown as zero.
+				if (calReceived.Text.Length > 0)
+				{
+					age.GetIssueAge(Convert.ToDateTime(calReceived.Text), calResolvedOn.Text, ref nDays, ref nHours, ref nMinutes);
+				}
 
 				txtAge.Text = nDays.ToString() + " days " + nHours.ToString() + " hours " + nMinutes.ToString() + " minutes";
 
