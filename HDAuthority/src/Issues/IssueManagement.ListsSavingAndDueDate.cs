@@ -1047,7 +1047,7 @@ namespace Garrario.HelpDesk.Issues
                                                     if (currentLoggedNumber > lngStartOfOperatingDay)
                                                     {
                                                         long lngMinutesExcessFromOperatingStart = (currentLoggedNumber - lngStartOfOperatingDay) / 60;
-                                                        lngMinutesInOperatingDay = Math.Abs(lngMinutesInOperatingDay - lngMinutesExcessFromOperatingStart);
+                                                        lngMinutesInOperatingDay = Math.Max(0L, lngMinutesInOperatingDay - lngMinutesExcessFromOperatingStart);
                                                         lngStartOfOperatingDay = lngStartOfOperatingDay + (lngMinutesExcessFromOperatingStart * 60);
                                                     }
 
