@@ -580,12 +580,12 @@ namespace Garrario.HelpDesk.Issues
                         // Delete is delayed until the Issue is saved, revert is possible until the Issue 
 						// is saved
 						
-                        string sVarText = ((object)grdHistory.Rows[grdHistory.ActiveRow.Index].Cells["IAC_ISSUE_ACTIVITY_TEXT"].Value).ToString();
+                        string sVarText = dRow["IAC_ISSUE_ACTIVITY_TEXT"].ToString();
                         // The note text in the confirmation message is cut to its first 30
                         // characters.
                         if (sVarText.Length > 30)
                         {
-                            sVarText = ((object)grdHistory.Rows[grdHistory.ActiveRow.Index].Cells["IAC_ISSUE_ACTIVITY_TEXT"].Value).ToString().Substring(0, 30);
+                            sVarText = sVarText.Substring(0, 30);
                         }
                         // Only notes whose IAC_PROTECTED value is "0" can be deleted. Any other
                         // value shows the protected-note message.
@@ -951,9 +951,9 @@ namespace Garrario.HelpDesk.Issues
 
         private void calDateDue_ValueChanged(object sender, System.EventArgs e)
         {
-            // The due date stores Value.ToString(), while the received and resolved dates store
-            // Text. The comparison in Validating depends on which one is stored.
-            this.sDueDateValidate = this.calDateDue.Value.ToString();
+            // The due date stores Text, like the received and resolved dates. The comparison in
+            // Validating depends on which one is stored.
+            this.sDueDateValidate = this.calDateDue.Text;
         }
 
         private void calReceived_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -993,8 +993,8 @@ namespace Garrario.HelpDesk.Issues
         /// as the received on datetime
         private void calResolvedOn_AfterCloseUp(object sender, System.EventArgs e)
         {
-            // Convert.ToDateTime turns a DBNull received date into DateTime.MinValue.
-            DateTime dttmReceivedDate = Convert.ToDateTime(this.calReceived.Value);
+            // A DBNull received date is taken as DateTime.MinValue.
+            DateTime dttmReceivedDate = this.calReceived.Value == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(this.calReceived.Value);
             
             // if a resolved on datetime is not null and the date is the same as the received date
             if (this.calResolvedOn.Value != DBNull.Value)
@@ -1023,10 +1023,11 @@ namespace Garrario.HelpDesk.Issues
         /// are not allowed even if they are a valid sql date.
         private void calReceived_Leave(object sender, System.EventArgs e)
         {
-            if (this.calReceived.Text != "")
+            DateTime dttmReceivedText;
+            if (this.calReceived.Text != "" && DateTime.TryParse(this.calReceived.Text, out dttmReceivedText))
             {
 				// see that the year value is wrong ('06805') and correct it
-                if (Convert.ToDateTime(this.calReceived.Text).Year > 6805)
+                if (dttmReceivedText.Year > 6805)
                 {
                     // An out-of-range received date is replaced with the current time. The due and
                     // resolved dates are cleared instead.
@@ -1048,10 +1049,11 @@ namespace Garrario.HelpDesk.Issues
         /// are not allowed even if they are a valid sql date.
         private void calDateDue_Leave(object sender, System.EventArgs e)
         {
-            if (this.calDateDue.Text != "")
+            DateTime dttmDueText;
+            if (this.calDateDue.Text != "" && DateTime.TryParse(this.calDateDue.Text, out dttmDueText))
             {
 				// see that the year value is wrong ('06805') and correct it
-                if (Convert.ToDateTime(this.calDateDue.Text).Year > 6805)
+                if (dttmDueText.Year > 6805)
                 {
                     this.calDateDue.Text = "";
                     // The field is cleared and given the focus again so the user has to enter a
@@ -1065,10 +1067,11 @@ namespace Garrario.HelpDesk.Issues
         /// are not allowed even if they are a valid sql date.
         private void calResolvedOn_Leave(object sender, System.EventArgs e)
         {
-            if (this.calResolvedOn.Text != "")
+            DateTime dttmResolvedText;
+            if (this.calResolvedOn.Text != "" && DateTime.TryParse(this.calResolvedOn.Text, out dttmResolvedText))
             {
 				// see that the year value is wrong ('06805') and correct it
-                if (Convert.ToDateTime(this.calResolvedOn.Text).Year > 6805)
+                if (dttmResolvedText.Year > 6805)
                 {
                     this.calResolvedOn.Text = "";  
                     this.calResolvedOn.Focus();
