@@ -61,11 +61,12 @@ namespace Garrario.HelpDesk.Issues
 					break;
 				case "Yearly":
 					// Month - 1 matches the zero-based month ids from GenerateDataSource. In
-					// March, Month is 3, which gives 2. Unlike the other defaults, the yearly
-					// month combos are overwritten every time this runs, including on each
-					// LostFocus.
-					cboYearlyYearDay.Text = Convert.ToString(DateTime.Now.Month - 1);
-					cboYearlyYearWeek.Text = Convert.ToString(DateTime.Now.Month - 1);
+					// March, Month is 3, which gives 2. Like the other defaults, the yearly
+					// month combos are only filled when they are still empty.
+					if(cboYearlyYearDay.Text=="")
+						cboYearlyYearDay.Text = Convert.ToString(DateTime.Now.Month - 1);
+					if(cboYearlyYearWeek.Text=="")
+						cboYearlyYearWeek.Text = Convert.ToString(DateTime.Now.Month - 1);
 					if(txtYearlyDay.Text=="")
 						txtYearlyDay.Text = intDay.ToString();
 					break;
