@@ -699,6 +699,7 @@ namespace Garrario.HelpDesk.Issues
 					{
 						KSMessageBox(objIssueTemplate.ErrorKey.ToString(),this.Text);
 					}
+					return;
 				}
 				int intIssueTemplateID = intSelValue;
 				objIssueTemplate.UpdateIssueTemplateRecurrence(null,null,intIssueTemplateID,"DELETE");
@@ -1377,9 +1378,8 @@ namespace Garrario.HelpDesk.Issues
 
 							DataRow[] rows;
 							// The customer id is put directly into the filter text. A null
-							// customer id gives "CM_CUSTOMER_ID = ", which Select rejects with an
-							// exception.
-							rows= (DataRow[])dtCustomers.Select("CM_CUSTOMER_ID = " + drIssueTemplateDetail["IT_CUSTOMER_ID"]);
+							// customer id skips the lookup, so no customer row is found.
+							rows= (drIssueTemplateDetail["IT_CUSTOMER_ID"] == DBNull.Value) ? new DataRow[0] : (DataRow[])dtCustomers.Select("CM_CUSTOMER_ID = " + drIssueTemplateDetail["IT_CUSTOMER_ID"]);
 
 							if (rows.Length > 0) {
 
@@ -1421,7 +1421,10 @@ namespace Garrario.HelpDesk.Issues
 							}
 
 							//add the default fields which are need to insert after the generation of the issue.
-							drIssuesToAdd[intLoopCount]["IS_DUE_DATE"] = 0;
+							if (drIssuesToAdd[intLoopCount]["IS_DUE_DATE"] == DBNull.Value)
+							{
+								drIssuesToAdd[intLoopCount]["IS_DUE_DATE"] = 0;
+							}
 							drIssuesToAdd[intLoopCount]["IS_RESOLVED_DATETIME"] = 0;
 							drIssuesToAdd[intLoopCount]["IS_RESOLVED_BY_USER_ID"] = 0;
 							drIssuesToAdd[intLoopCount]["IS_SUBSTATUS_ID"] = 0;

@@ -53,6 +53,36 @@ namespace HelpDesk.Tests.IssueScreens
 			Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ISSUE_ACTIVITIES WHERE IAC_ISSUE_NO = @p0", no)));
 			Assert.Equal(no, desk.Window<IssueManagement>().IssueID);
 		}
+
+		[Fact]
+		public void TemplateWithADuePriorityGeneratesAnIssueWithADueDate()
+		{
+			desk.Launch("menusetupissuepriorities");
+			Desk.Click(desk.Window<Garrario.HelpDesk.IssueTables.PriorityList>(), "btnAdd");
+			Garrario.HelpDesk.IssueTables.Priority priority = desk.Window<Garrario.HelpDesk.IssueTables.Priority>();
+			Desk.Field<Control>(priority, "txtPriority").Text = "Tpl pri two hours";
+			Desk.Field<Control>(priority, "txtDueHours").Text = "2";
+			Desk.Click(priority, "btnOK");
+			int id = Convert.ToInt32(Scalar("SELECT IP_PRIORITY_ID FROM ISSUE_PRIORITIES WHERE IP_PRIORITY_NAME = 'Tpl pri two hours'"));
+
+			desk.Launch("menuIssueTemplate");
+			IssueTemplateList list = desk.Window<IssueTemplateList>();
+			Desk.Click(list, "btnAdd");
+			IssueTemplate template = desk.Window<IssueTemplate>();
+			Desk.Field<Control>(template, "txtSummary").Text = "Tpl backup failed";
+			Desk.Field<ComboBox>(template, "cboPriority").SelectedValue = id;
+			Desk.Click(template, "btnOK");
+			Assert.True(template.IsDisposed, string.Join(" | ", Desk.Messages));
+
+			list.Activate();
+			Desk.Pump();
+			foreach (UltraGridRow row in Desk.Field<UltraGrid>(list, "grdIssueTemplate").Rows)
+				if (row.Cells["IT_SUMMARY"].Text == "Tpl backup failed")
+					row.Selected = true;
+			Desk.Click(list, "btnGenerateIssue");
+
+			Assert.NotEqual(0L, Convert.ToInt64(Scalar("SELECT MAX(IS_DUE_DATE) FROM ISSUES WHERE IS_SUMMARY = 'Tpl backup failed'")));
+		}
 			// The issue of that number opened as a user opens it: Open Issue, its number, Open.
 		IssueManagement Open(int no)
 		{
