@@ -426,7 +426,7 @@ namespace Garrario.HelpDesk.Issues
         /// </summary>
         public override void SaveForm()
         {
-            // SaveRecurrenceUsers catches and logs its own errors, so the form is closed even when
+            // SaveRecurrenceUsers logs its errors and passes them on, so the form stays open when
             // the save fails.
             this.SaveRecurrenceUsers(); 
             this.CancelForm();
@@ -456,6 +456,7 @@ namespace Garrario.HelpDesk.Issues
             catch (Exception exc)
             {
                 Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(), "frmGroupsAndPrivileges", "OK ServerClick");
+                throw;
             }
         }
         /// <summary>
