@@ -491,12 +491,12 @@ namespace Garrario.HelpDesk.Issues
 
         /// <summary>
         /// Delete needs a selected row below band 0, because the root has no parent to unlink.
-        /// Modify is never enabled for the issue this dialog was opened for. Delete reads
-        /// Selected.Rows[0] without a count check, so an empty selection throws.
+        /// Modify is never enabled for the issue this dialog was opened for. Delete and Modify
+        /// stay disabled when nothing is selected.
         /// </summary>
         private void EnableButtons(bool Enable)
         {
-            btnDelete.Enabled = ((Enable) && (0 != grdRelatedIssues.Selected.Rows[0].Band.Index) && hasDeletePermission);
+            btnDelete.Enabled = ((Enable) && (0 < grdRelatedIssues.Selected.Rows.Count) && (0 != grdRelatedIssues.Selected.Rows[0].Band.Index) && hasDeletePermission);
             btnModify.Enabled = ((Enable) && hasEditPermission && ((0 < grdRelatedIssues.Selected.Rows.Count) && (IssueID != Convert.ToInt32(grdRelatedIssues.Selected.Rows[0].Cells[0].Text))));
             btnAddNew.Enabled = Enable && hasAddPermission;
             btnInsertNew.Enabled = Enable && hasAddPermission;
@@ -1296,6 +1296,10 @@ WHERE
             if (0 == grdRelatedIssues.Selected.Rows.Count)
             {
                 EnableButtons(false);
+            }
+            else
+            {
+                EnableButtons(true);
             }
         }
     }
