@@ -1099,7 +1099,10 @@ namespace Garrario.HelpDesk.Issues
 
 		private void grdRelatedTemplates_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
 		{
-			btnDelete_Click(sender, e);
+			if(CommonUtils.UserHasPermission("Issue.RelatedTemplates.Remove"))
+			{
+				btnDelete_Click(sender, e);
+			}
 			// The grid's own delete is always cancelled; deleting only clears the parent link
 			// through btnDelete_Click, and no row is removed.
 			e.Cancel = true;
