@@ -921,14 +921,14 @@ namespace Garrario.HelpDesk.KBase
 			// would touch disposed controls.
 			if (!this.IsDisposed)
 			{
-				if (this.objKBasePopup != null)
+				// The search reloads using the current filter form values, and then the saved
+				// row position is restored.
+				this.SearchKnowledgeBase();
+				if (sender == this.objKBasePopup)
 				{
-					// The search reloads using the current filter form values, and then the saved
-					// row position is restored.
-					this.SearchKnowledgeBase();
 					this.objKBasePopup = null;
-					SetGridActiveRow();
 				}
+				SetGridActiveRow();
 			}
 		}
 
@@ -972,6 +972,7 @@ namespace Garrario.HelpDesk.KBase
 		{
 			// Setting the criteria to null makes the next Filter dialog open empty.
 			htSearchCriteria = null;
+			objfrmFilter = null;
 			GetAllKnowledgeBase(null);
 			btnClearFilter.Enabled = false;
 		}

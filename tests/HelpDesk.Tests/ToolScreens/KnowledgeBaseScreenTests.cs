@@ -39,6 +39,23 @@ namespace HelpDesk.Tests.ToolScreens
 			DataTable found = (DataTable)Field<KSDataGrid>(Newest<frmKBSearchResult>(), "grdResults").DataSource;
 			Assert.Single(found.Rows);
 			Assert.Equal("Kbs paper jam " + n, found.Rows[0]["KBA_TITLE"]);
+
+			// The article changed through Modify shows its new title in the list.
+			KSDataGrid articles = Field<KSDataGrid>(list, "grdKnowledgeBase");
+			foreach (global::Infragistics.Win.UltraWinGrid.UltraGridRow row in articles.Rows)
+			{
+				if ((string)row.Cells["KBA_TITLE"].Value == "Kbs paper jam " + n)
+				{
+					articles.ActiveRow = row;
+					row.Selected = true;
+				}
+			}
+			Click(list, "btnModify");
+			frmKBasePopup edit = Newest<frmKBasePopup>();
+			Field<KSTextBox>(edit, "txtTitle").Text = "Kbs paper stuck " + n;
+			Click(edit, "btnOK");
+			Assert.True(edit.IsDisposed);
+			Assert.Single(((DataTable)articles.DataSource).Select("KBA_TITLE = 'Kbs paper stuck " + n + "'"));
 		}
 
 		[Fact]
