@@ -586,11 +586,16 @@ namespace Garrario.HelpDesk.KBase
             {
                 // The keyword editor's table becomes the form's table, then the grid is rebound to
                 // it.
-                this.dtKeyword = this.objfrmKBKeyword.KeywordTable;
+                this.dtKeyword = ((frmKBKeyword)sender).KeywordTable;
 
                 GridRefresh();
 
                 this.SetGridActiveRow();
+            }
+
+            if (sender == this.objfrmKBKeyword)
+            {
+                this.objfrmKBKeyword = null;
             }
         }
 
