@@ -244,7 +244,8 @@ namespace Garrario.HelpDesk.LetterTemplates
                 // associated customers.
                 grdAssociatedCustomers.Rows[i].Cells["Associated Customer"].ValueList = LoadCustomers(Convert.ToInt64(dt.Rows[i]["Issue No"]));
             }
-            grdAssociatedCustomers.DisplayLayout.Rows[0].Selected = true;
+            if (grdAssociatedCustomers.DisplayLayout.Rows.Count > 0)
+                grdAssociatedCustomers.DisplayLayout.Rows[0].Selected = true;
         }
 
         private Infragistics.Win.ValueList LoadCustomers(long IssueNo)
