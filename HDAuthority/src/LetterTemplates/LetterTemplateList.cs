@@ -555,9 +555,10 @@ namespace Garrario.HelpDesk.LetterTemplates
         {
             try
             {
-                // Any cell activation rebuilds the whole grid from the database. This also clears
-                // the selection and turns Edit and Delete off again.
-                LoadTemplates();
+                // Activating a generate-letter cell rebuilds the whole grid from the database. This
+                // also clears the selection and turns Edit and Delete off again.
+                if (grdTemplates.ActiveCell != null && grdTemplates.ActiveCell.Column.Key == "GENERATE_LETTER")
+                    LoadTemplates();
             }
             catch (Exception ex)
             {
@@ -611,6 +612,9 @@ namespace Garrario.HelpDesk.LetterTemplates
             Garrario.HelpDeskBus.Issues.LetterTemplates objGenerateLetter;
             DateParser objDateParser;
 
+            if (e.Cell.Column.Key != "GENERATE_LETTER" || e.Cell.Row.Activation == Activation.NoEdit)
+                return;
+
             try
             {
                 objGenerateLetter = new Garrario.HelpDeskBus.Issues.LetterTemplates();
@@ -624,7 +628,7 @@ namespace Garrario.HelpDesk.LetterTemplates
 
                 lngIssueNo = this.glngIssueNo;
 
-                strActivityType = grdTemplates.Rows[grdTemplates.ActiveRow.Index].Cells["IAT_ACTIVITY_TYPE"].Text;
+                strActivityType = e.Cell.Row.Cells["IAT_ACTIVITY_TYPE"].Text;
 
                 // The current time is converted to a number by DateParser, and that number is
                 // stored with the activity.
@@ -650,7 +654,8 @@ namespace Garrario.HelpDesk.LetterTemplates
 
                 // Word is closed without saving so that a failed generation leaves no open
                 // instance or half-written document.
-                objWord.Quit(ref SaveChanges, ref missing, ref missing);
+                if (objWord != null)
+                    objWord.Quit(ref SaveChanges, ref missing, ref missing);
             }
         }
 

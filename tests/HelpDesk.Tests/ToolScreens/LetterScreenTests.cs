@@ -64,6 +64,19 @@ namespace HelpDesk.Tests.ToolScreens
 			Assert.Equal("Issue " + no + ": Ltr toner for the second floor\r\n", File.ReadAllText(letters[0]));
 			Assert.Equal(1, Convert.ToInt32(Db.ExecuteScalar("SELECT COUNT(*) FROM ISSUE_ACTIVITIES WHERE IAC_ISSUE_NO = " + no + " AND IAC_ACTIVITY_TYPE = 'Ltr sent " + n + "'")));
 			Assert.Equal(Path.GetFileName(letters[0]), Db.ExecuteScalar("SELECT FA_FILE_NAME FROM FILE_ATTACHMENTS WHERE FA_RECORD_IDENTIFIER_1 = '" + no + "'"));
+
+			// Clicking the template's name only picks the row: no further letter or activity.
+			Answering("OK", delegate
+			{
+				foreach (global::Infragistics.Win.UltraWinGrid.UltraGridRow row in templates.Rows)
+				{
+					if ((string)row.Cells["LT_TEMPLATE_NAME"].Value == "Ltr " + n)
+					{
+						templates.ActiveCell = row.Cells["LT_TEMPLATE_NAME"];
+					}
+				}
+			});
+			Assert.Equal(1, Convert.ToInt32(Db.ExecuteScalar("SELECT COUNT(*) FROM ISSUE_ACTIVITIES WHERE IAC_ISSUE_NO = " + no + " AND IAC_ACTIVITY_TYPE = 'Ltr sent " + n + "'")));
 			list.Close();
 			System.IO.Directory.Delete(folder, true);
 		}
