@@ -343,6 +343,8 @@ namespace Garrario.HelpDesk.LetterTemplates
             object fieldname;
             object readOnly = false;
             objWord = new Word.Application();
+            try
+            {
             objWordDoc = new Word.Document();
             fieldname = strTemplatePath;
             // The template is opened as a new document based on it, so the template file itself is
@@ -404,10 +406,13 @@ namespace Garrario.HelpDesk.LetterTemplates
                 KSMessageBox("MSG_MAP_NOBOOKMARKS", "CAPTION");
                 CancelForm();
             }
+            }
+            finally
+            {
             // Word is quit without saving changes, because readOnly is false and is passed as
-            // SaveChanges. This is reached only when nothing above throws, since an exception
-            // escapes to frmMapping_Load before Quit.
+            // SaveChanges. This runs whether or not the steps above throw.
             objWord.Quit(ref readOnly, ref missing, ref missing);
+            }
         }
         /// <summary>
         /// This method builds the mapping details from the grid values and closes the form
