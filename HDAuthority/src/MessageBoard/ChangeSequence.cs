@@ -1971,7 +1971,7 @@ namespace Garrario.HelpDesk.MessageBoard
 				
 			if(bolBTShift)
 			{
-				if(e.KeyCode == System.Windows.Forms.Keys.Up || e.KeyCode == System.Windows.Forms.Keys.Down)
+				if((e.KeyCode == System.Windows.Forms.Keys.Up || e.KeyCode == System.Windows.Forms.Keys.Down) && grdBridgeTrak.ActiveRow != null)
 				{
 					// The active row index is recorded before the grid moves it in response to the
 					// arrow. The KeyUp handler moves that recorded row and then resets the index
@@ -1989,7 +1989,7 @@ namespace Garrario.HelpDesk.MessageBoard
 
 			if(bolBAShift)
 			{
-				if(e.KeyCode == System.Windows.Forms.Keys.Up || e.KeyCode == System.Windows.Forms.Keys.Down)
+				if((e.KeyCode == System.Windows.Forms.Keys.Up || e.KeyCode == System.Windows.Forms.Keys.Down) && grdBridgeAccess.ActiveRow != null)
 				{
 					// The active row is captured before the grid's arrow navigation changes it, so
 					// KeyUp moves the row the user started from.
