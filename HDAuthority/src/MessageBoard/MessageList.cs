@@ -628,7 +628,14 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			try
 			{
-				DeleteMessage();
+				if (!CommonUtils.UserHasPermission("Message.Delete"))
+				{
+					KSMessageBox("GLOBAL_NO_PRIV", Text, MessageBoxButtons.OK);
+				}
+				else
+				{
+					DeleteMessage();
+				}
 				// The grid's own row removal is always cancelled; the row leaves the grid only
 				// when DeleteMessage rebuilds the list, so a declined confirmation keeps it.
 				e.Cancel = true;
