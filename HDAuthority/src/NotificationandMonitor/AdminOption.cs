@@ -50,8 +50,8 @@ namespace Garrario.HelpDesk.NotificationandMonitor
 		private Garrario.HelpDesk.UIControls.KSButton btnRemoveGroups;
 		private Garrario.HelpDesk.UIControls.KSButton btnAddGroups;
 		/// <summary>
-		/// Sorted is set, so the list always shows its entries in alphabetical order, whatever
-		/// order they were added in. Both lists allow extended multi-selection.
+		/// Sorted is not set, so the list keeps its entries in the order they were added.
+		/// Both lists allow extended multi-selection.
 		/// </summary>
 		private Garrario.HelpDesk.UIControls.KSListBox lstSelected;
 		private Garrario.HelpDesk.UIControls.KSListBox lstAvailable;
@@ -749,7 +749,7 @@ namespace Garrario.HelpDesk.NotificationandMonitor
 			this.lstSelected.Name = "lstSelected";
 			this.lstSelected.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
 			this.lstSelected.Size = new System.Drawing.Size(264, 242);
-			this.lstSelected.Sorted = true;
+			this.lstSelected.Sorted = false;
 			this.lstSelected.TabIndex = 25;
 			// 
 			// lstAvailable
