@@ -271,7 +271,9 @@ namespace Garrario.HelpDesk.Query
                     IDataReader rsCustomLabels = ll.CheckForCustomFieldLabel(fieldName);
                     if (rsCustomLabels.Read() && DBNull.Value != rsCustomLabels["QF_DATA_LABEL"] &&  "" != rsCustomLabels["QF_DATA_LABEL"].ToString())
                     {
-                        lis.Text = rsCustomLabels["QF_DATA_LABEL"].ToString();
+                        lis.Text = GetDBLabelText(rsCustomLabels["QF_DATA_LABEL"].ToString());
+                        if (string.IsNullOrEmpty(lis.Text))
+                            lis.Text = rsCustomLabels["QF_DATA_LABEL"].ToString();
                     }
                     else
                     {
@@ -306,6 +308,11 @@ namespace Garrario.HelpDesk.Query
                             if(fieldName == "" || null == fieldName)
                             {
                                 fieldName = drSort[i]["QF_DATA_LABEL"].ToString();
+                            }
+                            foreach (ListItem sel in lstSelected.Items)
+                            {
+                                if (Convert.ToString(sel.ItemID) == drSort[i]["LL_FIELD_NAME"].ToString())
+                                    fieldName = sel.Text;
                             }
                             ListViewItem lvi = lvSort.Items.Add(fieldName);
 
@@ -748,7 +755,9 @@ namespace Garrario.HelpDesk.Query
 
         private void btnUp_Click(object sender, System.EventArgs e)
         {
-            ListBox.SelectedIndexCollection sIndices = lstSelected.SelectedIndices;
+            List<int> sIndices = new List<int>();
+            foreach (int idx in lstSelected.SelectedIndices)
+                sIndices.Add(idx);
             if (0 < sIndices.Count)
             {
                 int[] newIndices = new int[sIndices.Count];
