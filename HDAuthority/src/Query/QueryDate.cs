@@ -716,7 +716,7 @@ namespace Garrario.HelpDesk.Query
                 {
                     newRow["SQD_DATE1"] = txtActualDate.Text;
                 }
-                if (rbRelativeDate.Checked == true && selectedCondition.Value!="r")
+                if (rbRelativeDate.Checked == true && selectedCondition.Value!="r" && lstRelativeDate.SelectedItem != null)
                 {
                     ListItem selectedRelative = (ListItem)lstRelativeDate.SelectedItem;
                     // This is stored as "id:label"; BuildForm splits on the colon and matches only
