@@ -526,12 +526,16 @@ namespace Garrario.HelpDesk.Query
 
 						// The insert flag is false here because the existing query was deleted
 						// just above.
-						int intNewQueryID = savedQuery.SaveQuery(strCategory, strFileName, dtQuery, false);
+						intNewQueryID = savedQuery.SaveQuery(strCategory, strFileName, dtQuery, false);
 
 						((QueryManager)this.Owner).AddNewQueryToTreeview(strCategory, intNewQueryID, strFileName);
 
 						this.Cursor=Cursors.Default;
 						((QueryManager)this.Owner).gbFileSaveCanceled = false;
+					}
+					else
+					{
+						return (false);
 					}
 				}
 				else
@@ -567,12 +571,13 @@ namespace Garrario.HelpDesk.Query
 				// Matches the text box MaxLength of 50.
 				if(txtFileName.Text.Length<=50)
 				{
-					// SaveQuery's result is not checked, so the dialog closes even when the query
-					// has no conditions.
-					SaveQuery(txtFileName.Text);
-					QueryManager.gsQueryTitle = txtFileName.Text;
-					parentWindow.SetQueryNameFromSave(txtFileName.Text);
-					CancelForm();
+					// The dialog closes only when SaveQuery reports the query saved.
+					if(SaveQuery(txtFileName.Text))
+					{
+						QueryManager.gsQueryTitle = txtFileName.Text;
+						parentWindow.SetQueryNameFromSave(txtFileName.Text);
+						CancelForm();
+					}
 				}
 				else
 				{
