@@ -256,6 +256,7 @@ namespace Garrario.HelpDesk.Query
             else
             {
                 this.gbPromptSaveBeforeClose = true;
+                this.gbFileSaveCanceled = false;
             }
         }
 
