@@ -665,9 +665,9 @@ namespace Garrario.HelpDesk.Query {
 				return;
 			} 
 
-			// The check asks for the TreeNode format, but the data is read back in the
-			// UltraTreeNode format. The drop goes ahead only when the check passes.
-			if (e.Data.GetDataPresent("System.Windows.Forms.TreeNode", false)) {
+			// The check asks for the same UltraTreeNode format that the data is read back in.
+			// The drop goes ahead only when the check passes.
+			if (e.Data.GetDataPresent("Infragistics.Win.UltraWinTree.UltraTreeNode", false)) {
 				UltraTreeNode NewNode, DestinationNode;
 				Point pt = ((UltraTree)sender).PointToClient(new Point(e.X, e.Y));
 				DestinationNode = ((UltraTree)sender).GetNodeFromPoint(pt);
