@@ -179,7 +179,7 @@ namespace Garrario.HelpDesk.Query
 		private void btnArrowLeft_Click(object sender, System.EventArgs e)
 		{
 			lstSelected.Items.Remove((Garrario.HelpDesk.Common.ListItem) lstSelected.SelectedItem);
-			LoadAvailableList(lstStatus.SelectedIndex.ToString());
+			lstStatus_SelectedIndexChanged(lstStatus, System.EventArgs.Empty);
 		}
 		private void btnDblArrowLeft_Click(object sender, System.EventArgs e)
 		{
@@ -187,7 +187,7 @@ namespace Garrario.HelpDesk.Query
 			{
 				lstSelected.Items.Remove((Garrario.HelpDesk.Common.ListItem) lstSelected.Items[i]);
 			}
-			LoadAvailableList(lstStatus.SelectedIndex.ToString());
+			lstStatus_SelectedIndexChanged(lstStatus, System.EventArgs.Empty);
 		}
 		private void lstAvailable_DoubleClick(object sender, System.EventArgs e)
 		{
@@ -197,7 +197,7 @@ namespace Garrario.HelpDesk.Query
 		private void lstSelected_DoubleClick(object sender, System.EventArgs e)
 		{
 			lstSelected.Items.Remove((Garrario.HelpDesk.Common.ListItem) lstSelected.SelectedItem);
-			LoadAvailableList(lstStatus.SelectedIndex.ToString());
+			lstStatus_SelectedIndexChanged(lstStatus, System.EventArgs.Empty);
 		}
 
 		private void lstStatus_SelectedIndexChanged(object sender, System.EventArgs e)
