@@ -823,11 +823,11 @@ namespace Garrario.HelpDesk.Query
 					for(int z = 0; z < lstSelected.Items.Count; z++)
 					{
 						Garrario.HelpDesk.Common.ListItem selItem = (Garrario.HelpDesk.Common.ListItem)lstSelected.Items[z];
-						string value = selItem.Text.TrimStart();
+						string value = selItem.Value;
 
-						// Rows whose DataValue equals a selected item's text (leading spaces
-						// trimmed) are left out, so a value is not listed on both sides.
-						if(drRows[i]["DataValue"].ToString() == value)
+						// Rows whose stored value equals a selected item's Value are left out,
+						// so a value is not listed on both sides.
+						if(drRows[i].ItemArray[1].ToString() == value)
 						{
 							alreadySelected = true;
 							break;
