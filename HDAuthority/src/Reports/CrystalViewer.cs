@@ -170,6 +170,11 @@ namespace Garrario.HelpDesk.Reports
         {
             // This overwrites any value given through ConnectionString.
             strConnString = ConfigurationManager.AppSettings["ConnectionString"];
+            string strEncryptMode = ConfigurationManager.AppSettings["EncryptMode"];
+            if (strEncryptMode != null && strEncryptMode.ToLower().Trim() == "true")
+            {
+                strConnString = Crypting.Decrypt(strConnString);
+            }
             int nStartPos = 0;
             int nEndpos = 0;
 
