@@ -2275,6 +2275,8 @@ namespace Garrario.HelpDesk.Reports
 			if ((string)e.Button.Tag == "NewReport")
 			{
 				this.ardMain.NewReport();
+				this._alreadySaved = false;
+				this._savedPath = "";
 				this.FillCombo();
 			}
 
@@ -2848,6 +2850,7 @@ namespace Garrario.HelpDesk.Reports
 						// nor the recent list changes.
 						this.ardMain.SaveReport(dlgSaveFile.FileName);
 						this._savedPath = dlgSaveFile.FileName;
+						this._alreadySaved = true;
 						if (System.IO.File.Exists(Application.StartupPath+"\\Settings\\recent.xml"))
 						{
 							DataSet ds = new DataSet();
@@ -2868,7 +2871,6 @@ namespace Garrario.HelpDesk.Reports
 				}
 						
 			}
-			this._alreadySaved = true;
 			}
 			catch (Exception a)
 			{
@@ -4513,6 +4515,9 @@ namespace Garrario.HelpDesk.Reports
 			try
 			{
 			this.ardMain.NewReport();
+			this._alreadySaved = false;
+			this._savedPath = "";
+			this.FillCombo();
 			}
 			catch (ReportException a)
 			{
