@@ -155,26 +155,26 @@ namespace Garrario.HelpDesk.Reports
 						DataTable dt = null;
 
 						// Field holds the combo's displayed text, and that text comes from
-						// GetDBLabelText. These comparisons only match when the localized labels
-						// read exactly "Category", "Priority" and so on. Any other label leaves dt
+						// GetDBLabelText. These comparisons use the same label keys, so they match
+						// whatever wording the labels have. An unmatched field leaves dt
 						// null, so DialogResult is not set to OK.
-						if(Field == "Category")
+						if(Field == GetDBLabelText("REPORTS.SELECTTRACKINGFIELD.CATEGORY"))
 						{
 							dt = objIssues.IssueCategory(MainReport.QueryCombo, MainReport.DateFilter, MainReport.StartDate,MainReport.EndDate, MainReport.Status);							
 						}
-						else if (Field == "Priority")
+						else if (Field == GetDBLabelText("REPORTS.SELECTTRACKINGFIELD.PRIORITY"))
 						{
 							dt = objIssues.GetIssueCountByPriority(MainReport.QueryCombo, MainReport.DateFilter, MainReport.StartDate,MainReport.EndDate, MainReport.Status);
 						}
-						else if (Field == "Issue Type")
+						else if (Field == GetDBLabelText("REPORTS.SELECTTRACKINGFIELD.ISSUETYPE"))
 						{
 							dt = objIssues.GetIssueCountByIssueType(MainReport.QueryCombo, MainReport.DateFilter, MainReport.StartDate,MainReport.EndDate, MainReport.Status);
 						}	
-						else if (Field == "Assigned To")
+						else if (Field == GetDBLabelText("REPORTS.SELECTTRACKINGFIELD.ASSIGNEDTO"))
 						{
 							dt = objIssues.GetIssueCountByAssignedUserId(MainReport.QueryCombo, MainReport.DateFilter, MainReport.StartDate,MainReport.EndDate, MainReport.Status);
 						}
-						else if(Field == "Status")
+						else if(Field == GetDBLabelText("REPORTS.SELECTTRACKINGFIELD.STATUS"))
 						{
 							dt = objIssues.GetIssueCountByStatus(MainReport.QueryCombo, MainReport.DateFilter, MainReport.StartDate,MainReport.EndDate, MainReport.Status);
 						}
