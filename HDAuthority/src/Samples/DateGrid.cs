@@ -132,9 +132,18 @@ namespace Garrario.HelpDesk.Samples
 				workRow=dt.NewRow();
 				workRow["IS_ISSUE_NO"]=rs["IS_ISSUE_NO"];
 				// The stored date is a number, so it goes through the date engine and back through
-				// DateTime.Parse under the current culture. A null or non-numeric value makes
-				// long.Parse throw, which stops the whole load.
-				workRow["IS_RECEIVED_DATE"]=DateTime.Parse(dateParser.GetDateFromNumber(long.Parse(rs["IS_RECEIVED_DATE"].ToString())));
+				// DateTime.Parse under the current culture. A null or non-numeric value leaves
+				// the date empty for that row.
+				try
+				{
+					workRow["IS_RECEIVED_DATE"]=DateTime.Parse(dateParser.GetDateFromNumber(long.Parse(rs["IS_RECEIVED_DATE"].ToString())));
+				}
+				catch(FormatException)
+				{
+				}
+				catch(OverflowException)
+				{
+				}
 				dt.Rows.Add(workRow);
 			}
 			rs.Close();
