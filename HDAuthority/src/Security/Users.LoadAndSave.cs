@@ -628,13 +628,14 @@ namespace Garrario.HelpDesk.Security
 				
 				if(dtbAllGroups.Rows.Count > 0)
 				{
+					object objEveryoneGroupID = null;
 					for(int count = 0; count <= dtbAllGroups.Rows.Count - 1;count++)
                     {
 						//			For everyone group we need to bracket the group name.
 						if(dtbAllGroups.Rows[count]["SG_GROUP_NAME"].ToString() == GetDBLabelText("GLOBAL_EVERYONE_GROUP"))
                         {
 							htUserGroup.Add(dtbAllGroups.Rows[count]["SG_GROUP_ID"],"(" + dtbAllGroups.Rows[count]["SG_GROUP_NAME"] + ")");
-							nEveryoneGroupRowNumber = count;
+							objEveryoneGroupID = dtbAllGroups.Rows[count]["SG_GROUP_ID"];
 						}
 						else
 						{
@@ -646,6 +647,8 @@ namespace Garrario.HelpDesk.Security
 					{
 						lstAvailableGroups.Items.Add(EnumGou.Value);
 					}
+					if(objEveryoneGroupID != null)
+						nEveryoneGroupRowNumber = lstAvailableGroups.Items.IndexOf(htUserGroup[objEveryoneGroupID]);
 				}
 
 			}
