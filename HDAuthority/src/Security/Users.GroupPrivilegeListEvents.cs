@@ -257,9 +257,9 @@ namespace Garrario.HelpDesk.Security
 
 		private void grdList_DoubleClick(object sender, System.EventArgs e)
 		{
-			// The row count is checked, but ActiveRow can still be null if no row is active when
-			// the grid is double-clicked.
-			if (grdList.Rows.Count > 0)
+			// The row count is checked, and ActiveRow must not be null, since no row may be active
+			// when the grid is double-clicked.
+			if (grdList.Rows.Count > 0 && grdList.ActiveRow != null)
 			{
 				// The cell text must parse as an integer; an empty or non-numeric cell makes
 				// Convert.ToInt32 throw.
