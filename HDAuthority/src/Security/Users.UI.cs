@@ -528,10 +528,18 @@ namespace Garrario.HelpDesk.Security
                             {
                                 if (dtSkill.Rows.Count > 0)
                                 {
-                                    // The row is looked up by grid position in dtSkill, so this
-                                    // depends on the grid rows being in the same order as the
-                                    // table rows.
-                                    dtSkill.Rows[searchIndex].Delete();
+                                    // The table row is found by the grid row's category id, so it
+                                    // is the row whose category was confirmed, whatever the grid
+                                    // sort order and whichever table the grid is bound to.
+                                    string strCategoryID = grdList.Rows[searchIndex].Cells["SK_CATEGORY_ID"].Value.ToString();
+                                    for (int xIndex = 0; xIndex <= dtSkill.Rows.Count - 1; xIndex++)
+                                    {
+                                        if (strCategoryID == dtSkill.Rows[xIndex]["SK_CATEGORY_ID"].ToString())
+                                        {
+                                            dtSkill.Rows[xIndex].Delete();
+                                            break;
+                                        }
+                                    }
                                     btnModify.Enabled = false;
                                     btnDeleteListRow.Enabled = false;
                                 }

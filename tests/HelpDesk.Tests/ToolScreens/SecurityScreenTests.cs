@@ -94,5 +94,37 @@ namespace HelpDesk.Tests.ToolScreens
 			Assert.False(Field<Button>(groups, "btnUserAddAll").Enabled);
 			groups.Close();
 		}
+
+		[Fact]
+		public void SkillRemovedFromTheSortedSkillListIsTheOneConfirmed()
+		{
+			int n = Next();
+			int m = Next();
+			Open();
+			Db.ExecuteSql("INSERT INTO ISSUE_CATEGORIES (ICG_CATEGORY_ID, ICG_CATEGORY_NAME, ICG_PARENT_ID, ICG_INACTIVE) VALUES (" + n + ", 'Sec Alpha " + n + "', 0, 0)");
+			Db.ExecuteSql("INSERT INTO ISSUE_CATEGORIES (ICG_CATEGORY_ID, ICG_CATEGORY_NAME, ICG_PARENT_ID, ICG_INACTIVE) VALUES (" + m + ", 'Sec Beta " + n + "', 0, 0)");
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + n + ", 'Sec Skilled " + n + "', 'secskill" + n + "')");
+			Db.ExecuteSql("INSERT INTO USER_SKILLS (SK_USER_ID, SK_CATEGORY_ID, SK_SKILL_LEVEL) VALUES (" + n + ", " + n + ", 'Expert')");
+			Db.ExecuteSql("INSERT INTO USER_SKILLS (SK_USER_ID, SK_CATEGORY_ID, SK_SKILL_LEVEL) VALUES (" + n + ", " + m + ", 'Novice')");
+			UserList users = Launch<UserList>("menusetupsecurityusers");
+			Call(users, "OpenUser", n);
+			Pump();
+			Users user = Newest<Users>();
+
+			// The skill list sorted by category, last first, and its first row removed.
+			KSDataGrid skills = Field<KSDataGrid>(user, "grdList");
+			skills.DisplayLayout.Bands[0].Columns["ICG_CATEGORY_NAME"].SortIndicator = global::Infragistics.Win.UltraWinGrid.SortIndicator.Descending;
+			Assert.Equal("Sec Beta " + n, skills.Rows[0].Cells["ICG_CATEGORY_NAME"].Value);
+			skills.ActiveRow = skills.Rows[0];
+			skills.Rows[0].Selected = true;
+			Pump();
+			Answering("OK", delegate { Click(user, "btnDeleteListRow"); });
+
+			System.Data.DataTable left = (System.Data.DataTable)skills.DataSource;
+			Assert.Single(left.Rows);
+			Assert.Equal("Sec Alpha " + n, left.Rows[0]["ICG_CATEGORY_NAME"]);
+			Answering("No", delegate { user.Close(); });
+			users.Close();
+		}
 	}
 }
