@@ -851,6 +851,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
                             if (CustomizableTabControl != null)
                             {
                                 List<CustomizedTabData> listTabs = new List<CustomizedTabData>();
+                                if (layout.Tabs != null)
                                 foreach(CustomizedTabData ctdTab in layout.Tabs)
                                 {
                                     listTabs.Add(ctdTab);
@@ -2016,6 +2017,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 		private CustomizedLayoutData GetWorkingLayout(string userText) {
 			ParameterizedThreadStart threadStart = null;
 			CustomizedLayoutData cldCopyLayout = null;
+			Exception exWorker = null;
 			ProgressForm frmProgress = null;
 
 			base.Invoke(new MethodInvoker(delegate() {
@@ -2101,7 +2103,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 							base.Invoke(new MethodInvoker(delegate() { frmProgress.Increment(1); }));
 						} catch (Exception ex) {
 							Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "CustomizableLayout", "GetWorkingLayout");
-							throw;
+							exWorker = ex;
 						} finally {
 							frmProgress.WaitForShown();
 							base.Invoke(new MethodInvoker(delegate() { frmProgress.Close(); }));
@@ -2117,6 +2119,8 @@ namespace Garrario.HelpDesk.Setup.Customization {
 			base.Invoke(new MethodInvoker(delegate() { frmProgress.ShowDialog(this); }));
 			if (!frmProgress.IsDisposed)
 				frmProgress.Dispose();
+			if (exWorker != null)
+				throw exWorker;
 			return cldCopyLayout;
 		}
 		private void HideTabToolClick(object sender, ToolClickEventArgs e)
