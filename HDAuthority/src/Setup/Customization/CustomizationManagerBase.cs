@@ -577,7 +577,7 @@ namespace Garrario.HelpDesk.Setup.Customization
                 }
             }
             finally {
-                this.IsUserEditable = true;
+                this.IsUserEditable = this.currentLayout != null;
                 this.Enabled = true;
             }
         }
@@ -754,6 +754,11 @@ namespace Garrario.HelpDesk.Setup.Customization
 
                 try {
                     this.currentLayout.SaveLayout();
+                }
+                catch( Exception ex ) {
+                    this.BeginInvoke( (MethodInvoker)delegate {
+                        MessageBox.Show( this, "The layout could not be saved." + Environment.NewLine + ex.Message, "Layout Error", MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                    } );
                 }
                 finally {
                     if( invoker == null ) {
