@@ -88,7 +88,7 @@ namespace Garrario.HelpDesk.Setup.Customization
 		{
 			FieldData field = (FieldData)sender;
 			// One control turning required adds the field; one turning not required removes the
-			// field even if another of its controls is still required.
+			// field only when none of its other controls is still required.
 			if (field.GetControlIsRequired(e.Control))
 			{
 				requiredFieldOrganizer.AddFieldEntry(field);
@@ -96,6 +96,13 @@ namespace Garrario.HelpDesk.Setup.Customization
 			}
 			else
 			{
+				foreach (Control control in field.Controls)
+				{
+					if (field.GetControlIsRequired(control))
+					{
+						return;
+					}
+				}
 				requiredFieldOrganizer.RemoveFieldEntry(field);
 			}
 		}
