@@ -49,7 +49,9 @@ namespace Garrario.HelpDesk.Setup.Customization
 			{
 				// Every control starts available, so its image is shown unless a later call hides
 				// it.
-				this.dictionaryControlImages.Add(control, CustomizationManagerBase.GetImage(control));
+				Image img = CustomizationManagerBase.GetImage(control);
+				this.dictionaryControlImages.Add(control, img);
+				this.LeftImages.Add(img);
 			}
 
 			// Must run before SetEnabled, which counts the required image only when
