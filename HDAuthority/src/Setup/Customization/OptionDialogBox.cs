@@ -247,6 +247,9 @@ namespace Garrario.HelpDesk.Setup.Customization
                         rbOption.Font           = new Font( rbOption.Font, FontStyle.Regular );
                         rbOption.CheckedChanged += rbOption_CheckedChanged;
                         pnlOptions.Controls.Add( rbOption );
+                        // Top docking lays out the last child first, so keep each new button in front
+                        // to show the options in list order.
+                        rbOption.BringToFront();
                         // Measure only after Add, once docking has given the button the panel's
                         // width. A height of 0 leaves the height unconstrained, so wrapped text
                         // gets its full height.
@@ -284,7 +287,7 @@ namespace Garrario.HelpDesk.Setup.Customization
                         if( intSelectedIndex >= 0 )
                         {
                             // If an option was selected deselect it
-                            ( (KSRadioButton)pnlOptions.Controls[ intSelectedIndex ] ).Checked = false;
+                            ( (KSRadioButton)pnlOptions.Controls[ pnlOptions.Controls.Count - 1 - intSelectedIndex ] ).Checked = false;
                         }
                         intSelectedIndex = -1;
                         btnOK.Enabled    = false;
@@ -298,7 +301,7 @@ namespace Garrario.HelpDesk.Setup.Customization
                         {
                             throw new ArgumentOutOfRangeException( "SelectedIndex", value, "There is no corresponding option to the index specified" );
                         }
-                        ( (KSRadioButton)pnlOptions.Controls[ value ] ).Checked = true;
+                        ( (KSRadioButton)pnlOptions.Controls[ pnlOptions.Controls.Count - 1 - value ] ).Checked = true;
                     }
                 }
             }
@@ -334,9 +337,10 @@ namespace Garrario.HelpDesk.Setup.Customization
                     // the one being checked. Only the checked one updates the index.
                     if( ( (KSRadioButton)sender ).Checked )
                     {
-                        // The position in the panel matches the position in listOptions because
-                        // buttons are added in list order and the panel holds nothing else.
-                        intSelectedIndex = pnlOptions.Controls.IndexOf( (Control)sender );
+                        // The position in the panel is the reverse of the position in listOptions
+                        // because each button is brought to the front as it is added and the panel
+                        // holds nothing else.
+                        intSelectedIndex = pnlOptions.Controls.Count - 1 - pnlOptions.Controls.IndexOf( (Control)sender );
                         btnOK.Enabled    = true;
                     }
                 }
