@@ -580,7 +580,7 @@ namespace Garrario.HelpDesk.Setup.Customization
             this.lstPointer.HideSelection = false;
             this.lstPointer.Location = new System.Drawing.Point(38, 29);
             this.lstPointer.Name = "lstPointer";
-            appearance50.SelectionType = Infragistics.Win.UltraWinTree.SelectType.None;
+            appearance50.SelectionType = Infragistics.Win.UltraWinTree.SelectType.Single;
             appearance50.ShowExpansionIndicator = Infragistics.Win.UltraWinTree.ShowExpansionIndicator.Never;
             appearance50.Sort = Infragistics.Win.UltraWinTree.SortType.None;
             this.lstPointer.Override = appearance50;
