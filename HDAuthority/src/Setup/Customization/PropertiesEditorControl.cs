@@ -108,8 +108,8 @@ namespace Garrario.HelpDesk.Setup.Customization
                 this.chkRequired.Enabled = !((this.pcConstraints & PropertyConstraints.Required) == PropertyConstraints.Required);
                 this.ultraTabControl1.Tabs["tbGeneral"].Enabled = this.cboBorderStyle.Enabled | this.chkReadOnly.Enabled | this.chkRequired.Enabled;
 
-                this.txtXPos.Enabled = !((this.pcConstraints & PropertyConstraints.Top) == PropertyConstraints.Top);
-                this.txtYPos.Enabled = !((this.pcConstraints & PropertyConstraints.Left) == PropertyConstraints.Left);
+                this.txtXPos.Enabled = !((this.pcConstraints & PropertyConstraints.Left) == PropertyConstraints.Left);
+                this.txtYPos.Enabled = !((this.pcConstraints & PropertyConstraints.Top) == PropertyConstraints.Top);
                 this.txtHeight.Enabled = !((this.pcConstraints & PropertyConstraints.Height) == PropertyConstraints.Height);
                 this.txtWidth.Enabled = !((this.pcConstraints & PropertyConstraints.Width) == PropertyConstraints.Width);
                 this.txtTabSequence.Enabled = !((this.pcConstraints & PropertyConstraints.TabSequence) == PropertyConstraints.TabSequence);
