@@ -529,6 +529,40 @@ namespace HelpDesk.Tests.CompanyScreens
 		}
 
 		[Fact]
+		public void AnEditInTheLayoutPropertiesDialogIsNotedAndKeepsItOpen()
+		{
+			Ui.Call(main, "LaunchModules", "menucustomizewindow");
+			Garrario.HelpDesk.Setup.Customization.CustomizationManager editor = Ui.Open<Garrario.HelpDesk.Setup.Customization.CustomizationManager>();
+			Garrario.HelpDesk.Setup.Customization.frmCustomizationList list = Ui.Open<Garrario.HelpDesk.Setup.Customization.frmCustomizationList>();
+			TreeView layouts = Ui.Field<TreeView>(list, "tvLayouts");
+			foreach (TreeNode node in layouts.Nodes)
+				if (node.Text == "Company")
+					layouts.SelectedNode = node;
+			Ui.Click(list, "btnNew");
+			frmCompanyPopup layoutWindow = Ui.Open<frmCompanyPopup>();
+
+			// The company name's preview is picked and its properties opened.
+			Control name = Ui.Field<Control>(layoutWindow, "txtCompanyName");
+			Ui.Field<Garrario.HelpDesk.Setup.Customization.ControlSelector>(layoutWindow, "controlSelector1").SelectedControl =
+				Ui.Field<System.Collections.Generic.Dictionary<Control, Garrario.HelpDesk.Setup.Customization.DesignerControl>>(layoutWindow, "dictPreviewsByControl")[name];
+			bool open = false;
+			bool changed = false;
+			Ui.When<Garrario.HelpDesk.Setup.Customization.frmCustomizationProperties>(delegate(Garrario.HelpDesk.Setup.Customization.frmCustomizationProperties f)
+			{
+				Ui.Field<KSCheckBox>(Ui.Field<Control>(f, "propertiesEditorControl1"), "chkReadOnly").Checked = true;
+				Ui.Pump();
+				open = f.Visible;
+				changed = (bool)typeof(ControlParser).GetProperty("IsFormChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f, null);
+				// What its Cancel button does.
+				f.CancelForm();
+			});
+			Ui.Call(layoutWindow, "PropertiesToolClick", null, null);
+			Assert.True(open);
+			Assert.True(changed);
+			editor.Close();
+		}
+
+		[Fact]
 		public void AnAddressAttachedToACompanyIsKeptInTheAttachmentFolder()
 		{
 			// The attachment folder, as Setup, System Options, Directories sets it.

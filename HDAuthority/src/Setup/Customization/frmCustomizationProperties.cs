@@ -159,6 +159,7 @@ namespace Garrario.HelpDesk.Setup.Customization
 		public frmCustomizationProperties()
 		{
 			InitializeComponent();
+			this.handlerValueChanged = new System.EventHandler(this.ValueChanged);
 		}
 
 		#region UI Event Handlers
@@ -312,14 +313,13 @@ namespace Garrario.HelpDesk.Setup.Customization
 		}
 
 		/// <summary>
-		/// Any edit marks the form as changed and resets the result to Cancel, so OK is reported
-		/// only after a later successful save.
+		/// Any edit marks the form as changed, so OK is reported only after a later successful
+		/// save. DialogResult is left alone, since setting it closes the modal dialog.
 		/// </summary>
 		private void ValueChanged(object sender, System.EventArgs e)
 		{
 			this.SetFormChangedFlag();
 			this.gbIsSaveComplete = false;
-			this.DialogResult = DialogResult.Cancel;
 		}
 		#endregion
 
