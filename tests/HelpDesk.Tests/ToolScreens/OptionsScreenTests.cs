@@ -52,6 +52,14 @@ namespace HelpDesk.Tests.ToolScreens
 			{
 				ChooseFile(Path.Combine(folder, "Tkt" + n + ".rpt"), delegate { Click(options, "btnAddIssueTicket"); });
 				Click(options, "btnSaveIssueTicket");
+				// The default ticket's file name is locked; the new ticket's, picked after it, is not.
+				CheckedListBox list = Field<CheckedListBox>(options, "cblIssueTicket");
+				list.SelectedIndex = 0;
+				Pump();
+				Assert.False(Field<KSTextBox>(options, "txtIssueTicketFileName").Enabled);
+				list.SelectedIndex = list.Items.Count - 1;
+				Pump();
+				Assert.True(Field<KSTextBox>(options, "txtIssueTicketFileName").Enabled);
 				Click(options, "btnCancel");
 			});
 

@@ -275,6 +275,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			} 
 			else 
 			{
+				this.txtIssueTicketFileName.Enabled = true;
 				btnDeleteIssueTicket.Enabled = true;
 			}
 
