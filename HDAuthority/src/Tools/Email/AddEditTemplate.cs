@@ -1533,6 +1533,7 @@ namespace Garrario.HelpDesk.Tools.Email
 							chkIncludeIssueNo.Checked = false;
 						}
 					}
+					dr.Close();
 				}
 				AddContextMenu();
 				#endregion
