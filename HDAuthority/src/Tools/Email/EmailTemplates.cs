@@ -474,8 +474,13 @@ namespace Garrario.HelpDesk.Tools.Email
 		{
 			if(this.dgEmailTemplate.Rows.Count > 0)
 			{
-				this.DeleteTemplate(dgEmailTemplate.ActiveRow.Index);
 				e.Cancel = true;
+				if(!Common.CommonUtils.UserHasPermission("E-Mail.Delete"))
+				{
+					this.KSMessageBox("GLOBAL_NO_PRIV", this.Text, MessageBoxButtons.OK);
+					return;
+				}
+				this.DeleteTemplate(dgEmailTemplate.ActiveRow.Index);
 			}
 			else
 				this.KSMessageBox("NoRecords", cnstMODULE_NAME);
