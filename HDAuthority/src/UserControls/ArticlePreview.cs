@@ -379,7 +379,7 @@ namespace Garrario.HelpDesk.UserControls
 			}
 			else
 			{
-				strValue = strValue + "<TR><TD><h5>" + strCause;
+				strValue = strValue + "<BR>" + strCause;
 			}
 
 			if(strPassedResolution != "")
@@ -388,7 +388,7 @@ namespace Garrario.HelpDesk.UserControls
 			}
 			else
 			{
-				strValue = strValue + "<TR><TD><h5>" + strResolution;
+				strValue = strValue + "<BR>" + strResolution;
 			}
 
 			if(strPassedURL != "")
@@ -400,7 +400,7 @@ namespace Garrario.HelpDesk.UserControls
 			}
 			else
 			{
-				strValue = strValue + "<TR><TD><h5>" + strURL + "</a></h5></TD><TD align='right' valign='top'><TABLE BORDER='1' cellspacing='0'><TR><TD><font size='2'>" + strPreviewArticleID + " : " + strArticleIDText + "<BR>" + strLastReviewDate + strReviewDate + "<BR><a href=javascript:PrintMe();> " + strPrintPage + "<a></font></TD></TR></TABLE></TD></TR><BR>";
+				strValue = strValue + "<BR>" + strURL + "</h5></TD><TD align='right' valign='top'><TABLE BORDER='1' cellspacing='0'><TR><TD><font size='2'>" + strPreviewArticleID + " : " + strArticleIDText + "<BR>" + strLastReviewDate + strReviewDate + "<BR><a href=javascript:PrintMe();> " + strPrintPage + "<a></font></TD></TR></TABLE></TD></TR><BR>";
 			}
 
 			strValue = strValue + "<TR><TD COLSPAN=2><h5><a name='kb1'>" + strDescription + "</a></h5><div><font size='2'>" + strPassedDescription + "</font></div></TD></TR>";
