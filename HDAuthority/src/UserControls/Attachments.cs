@@ -376,6 +376,7 @@ namespace Garrario.HelpDesk.UserControls
 						frmSysOption.ShowDialog();
 					}
 					
+					blnIsDriveExists = true;
 					SetAttachmentPath();
 				}
 				
@@ -415,6 +416,18 @@ namespace Garrario.HelpDesk.UserControls
 			this.btnDelete.EnabledChanged += new EventHandler(this.Button_EnabledChanged);
 
 			this.btnAttachURL.EnabledChanged += new EventHandler(this.Button_EnabledChanged);
+		}
+
+
+		private bool IsListed(string strFileName)
+		{
+			foreach (ListViewItem objItem in lvwAttachment.Items)
+			{
+				if (objItem.Text == strFileName)
+					return true;
+			}
+
+			return false;
 		}
 
 
@@ -684,7 +697,7 @@ namespace Garrario.HelpDesk.UserControls
 			else if(dataobjclpData.GetDataPresent(DataFormats.FileDrop))
 			{
 				string[] storeFileDetails = dataobjclpData.GetFormats();
-				objClpData = dataobjclpData.GetData(storeFileDetails[3],true);
+				objClpData = dataobjclpData.GetData(DataFormats.FileDrop,true);
 				string[] strArrObj;
 
 				FileStream fs1,fs2;
@@ -916,6 +929,17 @@ namespace Garrario.HelpDesk.UserControls
 					}
 
 
+					// Stored files that are missing from disk have no list view item, so they are
+					// kept in the list.
+					foreach (object objName in tmpFileDetails.Values)
+					{
+						if (!IsListed(objName.ToString()))
+						{
+							htFileDetails.Add(j, objName.ToString());
+							j++;
+						}
+					}
+
 					// The deletion is written to the database at once. SaveAttachment replaces
 					// every row for this record with whatever remains in htFileDetails.
 					SaveAttachment();
@@ -1014,7 +1038,7 @@ namespace Garrario.HelpDesk.UserControls
 		{
 			if (lvwAttachment.SelectedItems.Count > 0)
 			{
-				if (e.KeyCode.ToString() == Keys.Delete.ToString())
+				if (e.KeyCode.ToString() == Keys.Delete.ToString() && strModule != AttachmentModules.KBASE_SEARCH)
 				{            
 					if (!CommonUtils.UserHasPermission ("Attachments.Remove"))
 					{

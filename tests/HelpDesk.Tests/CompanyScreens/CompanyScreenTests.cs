@@ -607,6 +607,58 @@ namespace HelpDesk.Tests.CompanyScreens
 		}
 
 		[Fact]
+		public void DeletingAnAttachmentKeepsAnotherWhoseFileIsMissing()
+		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cst-attach-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(folder);
+			new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("attachdir", 1, folder);
+			try
+			{
+				frmCompany companies = Open<frmCompany>("menusetupcompanies");
+				Ui.Click(companies, "btnAdd");
+				frmCompanyPopup popup = Child<frmCompanyPopup>();
+				Ui.Type(popup, "txtCompanyName", "Cst Quay Riggers");
+				UserControl attachments = Ui.Field<UserControl>(popup, "ucAttachments");
+				foreach (string description in new string[] { "Cst quay chart", "Cst quay rota" })
+				{
+					Ui.When<Garrario.HelpDesk.UserControls.AttachURL>(delegate(Garrario.HelpDesk.UserControls.AttachURL f)
+					{
+						Ui.Type(f, "txtURL", "http://quay.example/" + description.Replace(" ", ""));
+						Ui.Type(f, "txtURLDesc", description);
+						Ui.Click(f, "btnOK");
+					});
+					Ui.Click(attachments, "btnAttachURL");
+				}
+				Ui.Click(popup, "btnOK");
+				long company = Convert.ToInt64(Scalar("SELECT CO_COMPANY_ID FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Quay Riggers'"));
+
+				// The chart's file is gone from the folder, so only the rota is listed; the rota
+				// is deleted.
+				System.IO.File.Delete(System.IO.Path.Combine(folder, "Cst quay chart.url"));
+				Pick(companies, "CO_COMPANY_NAME", "Cst Quay Riggers");
+				Ui.Click(companies, "btnModify");
+				popup = Child<frmCompanyPopup>();
+				attachments = Ui.Field<UserControl>(popup, "ucAttachments");
+				ListView list = Ui.Field<ListView>(attachments, "lvwAttachment");
+				Assert.Equal(1, list.Items.Count);
+				Assert.Equal("Cst quay rota.url", list.Items[0].Text);
+				list.Items[0].Selected = true;
+				Ui.Pump();
+				Ui.Click(attachments, "btnDelete");
+
+				// The chart's row stays stored.
+				Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FILE_ATTACHMENTS WHERE FA_RECORD_TYPE = '6' AND FA_RECORD_IDENTIFIER_1 = '" + company + "'")));
+				Assert.Equal("Cst quay chart.url", Scalar("SELECT FA_FILE_NAME FROM FILE_ATTACHMENTS WHERE FA_RECORD_TYPE = '6' AND FA_RECORD_IDENTIFIER_1 = '" + company + "'"));
+				Ui.Click(popup, "btnCancel");
+			}
+			finally
+			{
+				new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("attachdir", 1, "");
+				System.IO.Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
 		public void TheIssueHistoryOfACompanyListsItsOpenIssues()
 		{
 			frmCompany companies = Open<frmCompany>("menusetupcompanies");
