@@ -741,7 +741,14 @@ namespace Garrario.HelpDesk.UserControls
             }
             set
             {
-                this.lstResults.SelectedValue = value;
+                foreach (object itm in this.lstResults.Items)
+                {
+                    if (((KeyValuePair<int, string>)itm).Key == value)
+                    {
+                        this.lstResults.SelectedItem = itm;
+                        break;
+                    }
+                }
             }
         }
 
@@ -979,7 +986,7 @@ namespace Garrario.HelpDesk.UserControls
         
         private void AddListItem(KeyValuePair<int, string> Item)
         {
-            this.queuedItems.Add(Item.Key, Item.Value);
+            this.queuedItems[Item.Key] = Item.Value;
             if (this.updateInterval < DateTime.Now.Subtract(this.lastUpdateTime))
             {
                 foreach (KeyValuePair<int, string> itm in this.queuedItems)
@@ -1048,6 +1055,7 @@ namespace Garrario.HelpDesk.UserControls
         /// </summary>
         private void ResetListItems()
         {
+            this.queuedItems.Clear();
             this.lstResults.Items.Clear();
             this.lstResults.Items.Add(new KeyValuePair<int, string>(0, ""));
         }
