@@ -153,6 +153,9 @@ namespace Garrario.HelpDesk.UserControls
             {
                 if (GraphDetails.Rows.Count > 0)
                 {
+                    ulcGraph.Visible = true;
+                    lblTitle.Visible = false;
+                    lblNoIssuesMessage.Visible = false;
                     DataTable chartDataSource;
                     ChartGridAppearance axis = ulcGraph.Axis;
                     object dataTable = ulcGraph.DataSource;
