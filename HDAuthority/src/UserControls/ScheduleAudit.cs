@@ -65,7 +65,7 @@ namespace Garrario.HelpDesk.UserControls
                 // loading a schedule does not write the values straight back into it or raise
                 // ScheduleValueModified. Removing a freshly created delegate works because
                 // delegates compare equal by target and method. They are attached again at the end
-                // of this setter.
+                // of this setter when a schedule is loaded.
                 this.scSchedule.ValueModified -= new EventHandler(scSchedule_ValueModified);
                 this.txtScheduleName.TextChanged -= new EventHandler(txtScheduleName_TextChanged);
                 this.chkInactive.CheckedChanged -= new EventHandler(chkInactive_CheckedChanged);
@@ -212,10 +212,13 @@ namespace Garrario.HelpDesk.UserControls
                     // value and loadedAuditSchedule are the same object here.
                     SetTargets(value.GetAuditTargets());
                 }
-                // The handlers are attached again for both a null and a non-null schedule.
-                this.scSchedule.ValueModified += new EventHandler(scSchedule_ValueModified);
-                this.txtScheduleName.TextChanged += new EventHandler(txtScheduleName_TextChanged);
-                this.chkInactive.CheckedChanged += new EventHandler(chkInactive_CheckedChanged);
+                // The handlers are attached again only for a non-null schedule.
+                if (loadedAuditSchedule != null)
+                {
+                    this.scSchedule.ValueModified += new EventHandler(scSchedule_ValueModified);
+                    this.txtScheduleName.TextChanged += new EventHandler(txtScheduleName_TextChanged);
+                    this.chkInactive.CheckedChanged += new EventHandler(chkInactive_CheckedChanged);
+                }
             }
         }
 
@@ -297,7 +300,9 @@ namespace Garrario.HelpDesk.UserControls
         /// </summary>
         private void FormEvents()
         {
-            this.txtScheduleName.TextChanged += new System.EventHandler(this.txtScheduleName_TextChanged);
+            this.txtScheduleName.TextChanged -= new System.EventHandler(this.txtScheduleName_TextChanged);
+            if (loadedAuditSchedule != null)
+                this.txtScheduleName.TextChanged += new System.EventHandler(this.txtScheduleName_TextChanged);
         }
 
         #region UpdateData
