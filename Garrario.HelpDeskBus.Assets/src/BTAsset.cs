@@ -288,6 +288,12 @@ namespace Garrario.HelpDeskBus.Assets
             bool blnUpdateAssetTable = false;
             bool blnAssetModelChanged = false;
             bool blnAssetTypeChanged = false;
+            string strOldManufacturer = strAssetManufacturer;
+            int intOldManufacturerID = intAssetManufacturerID;
+            string strOldModel = strAssetModel;
+            int intOldModelID = intAssetModelID;
+            string strOldAssetType = strAssetType;
+            int intOldAssetTypeID = intAssetTypeID;
             try
             {
                 // The manufacturer is compared ignoring case. When it differs, the existing entry
@@ -340,7 +346,7 @@ namespace Garrario.HelpDeskBus.Assets
                 // The model check runs after the manufacturer check on purpose. Models are keyed
                 // by manufacturer, so the lookup and any new id must use the manufacturer id
                 // settled above.
-                if (strAssetModel.ToUpper() != objDAAsset.strModel.ToUpper())
+                if (blnUpdateAssetTable || strAssetModel.ToUpper() != objDAAsset.strModel.ToUpper())
                 {
                     bool blnExistingModel = false;
                     strSql = "SELECT AML_MODEL_ID, AML_MODEL_NAME FROM ASSET_MANUF_MODEL ";
@@ -431,6 +437,12 @@ namespace Garrario.HelpDeskBus.Assets
             catch (Exception ex)
             {
                 LorvaTro.LogError(ex.ToString() + "\n" + strSql,"da integration","child tables");
+                strAssetManufacturer = strOldManufacturer;
+                intAssetManufacturerID = intOldManufacturerID;
+                strAssetModel = strOldModel;
+                intAssetModelID = intOldModelID;
+                strAssetType = strOldAssetType;
+                intAssetTypeID = intOldAssetTypeID;
             }
         }
 
