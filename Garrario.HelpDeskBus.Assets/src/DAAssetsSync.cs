@@ -118,8 +118,8 @@ namespace Garrario.HelpDeskBus.Assets
 		/// <returns>True if the database is compatible with the synchronization algorithm</returns>
 		public bool ValidateDADatabase()
 		{	
-			string strSQLHardwareInventory = "SELECT COUNT(*) FROM HardwareInventory";
-			string strSQLHardwareProcessor = "SELECT COUNT(*) FROM Hardware_Processor";
+			string strSQLHardwareInventory = "SELECT COUNT(*) FROM DAReporting." + QuotedDADatabase() + ".dbo.HardwareInventory";
+			string strSQLHardwareProcessor = "SELECT COUNT(*) FROM DAReporting." + QuotedDADatabase() + ".dbo.Hardware_Processor";
 			bool bValid = false;
 
 			try
