@@ -202,7 +202,7 @@ namespace Garrario.HelpDeskBus.Assets
                         strSet.Append(" " + HelpDeskCommon.AssetVendors.AV_INACTIVE + " = " + drVendor.AV_INACTIVE);
                     }
 
-                    strSQL = "UPDATE " + Tables.ASSET_VENDORS + " SET " + strSet + " WHERE AV_VENDOR_ID = " + drVendor.AV_VENDOR_ID;
+                    strSQL = "UPDATE " + Tables.ASSET_VENDORS + " SET " + strSet.ToString().TrimEnd(' ', ',') + " WHERE AV_VENDOR_ID = " + drVendor.AV_VENDOR_ID;
                     return objDbClient.ExecuteSql(strSQL);
                 }
                 else

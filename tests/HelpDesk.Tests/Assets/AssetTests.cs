@@ -122,6 +122,16 @@ namespace HelpDesk.Tests.Assets
 			ds.ASSET_VENDORS.Rows.Add(vendor);
 			Assert.True(new Vendor().InsertVendor(ds) > 0);
 			Assert.Equal(-2, new Vendor().InsertVendor(ds));
+
+			// A rename that leaves the inactive flag unset is saved.
+			long vendorID = System.Convert.ToInt64(new Vendor().GetAllVendors(false).Select("AV_VENDOR_NAME = 'Parts Ltd'")[0]["AV_VENDOR_ID"]);
+			AssetDS edit = new AssetDS();
+			AssetDS.ASSET_VENDORSRow renamed = edit.ASSET_VENDORS.NewASSET_VENDORSRow();
+			renamed.AV_VENDOR_ID = vendorID;
+			renamed.AV_VENDOR_NAME = "Parts Ltd North";
+			edit.ASSET_VENDORS.Rows.Add(renamed);
+			Assert.Equal(1, new Vendor().UpdateVendor(edit));
+			Assert.Equal("Parts Ltd North", new Vendor().GetVendor(vendorID).Rows[0]["AV_VENDOR_NAME"].ToString());
 		}
 	}
 }
