@@ -55,6 +55,7 @@ namespace Garrario.HelpDesk
 			this.Tag = "";
 			this.Text = "Morpheus Control Parser";
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.ControlParser_Closing);
+			this.Load += new System.EventHandler(this.ControlParser_Load);
 
 		}
 		#region Declaration
@@ -514,6 +515,7 @@ namespace Garrario.HelpDesk
               
 
 					}
+					return;
 				}
 				else if (returnResult == DialogResult.No)        
 				{ 
@@ -566,11 +568,12 @@ namespace Garrario.HelpDesk
 			gstrFormName = this.GetType().ToString(); //namespace.class.this passes the full signature
 
 			strGetTypeShort = gstrFormName.ToLower().Replace("garrario.helpdesk.",""); //type name without the root namespace
+		}
 
-			
-			
+		private void ControlParser_Load(object sender, System.EventArgs e)
+		{
 			// This is compared in lower case, so any casing of the form name matches.
-			if (this.Name.ToLower() == "mdimorpheus")
+			if (this.Name.ToLower() == "mdimain")
 			{
 				go_App_BaseForm = this;
 			}

@@ -15,6 +15,7 @@ namespace HelpDesk.Tests.UI
 		public KSLabel lblFullName = new KSLabel();
 		public KSTextBox txtFullName = new KSTextBox();
 		public int Saves;
+		public bool SavesInPlace;
 
 		public TemplateTestForm()
 		{
@@ -28,12 +29,16 @@ namespace HelpDesk.Tests.UI
 			this.txtFullName.TextChanged += (s, e) => SetFormChangedFlag();
 		}
 
-		// As the program's screens do: a successful save closes the form itself.
+		// As the program's screens do: a successful save closes the form itself, or only marks
+		// the save complete and leaves the close to the prompt.
 		public override void SaveForm()
 		{
 			base.SaveForm();
 			Saves++;
-			base.CancelForm();
+			if (SavesInPlace)
+				gbIsSaveComplete = true;
+			else
+				base.CancelForm();
 		}
 	}
 
@@ -113,6 +118,19 @@ namespace HelpDesk.Tests.UI
 				Application.DoEvents();
 				Assert.Equal(1, form.Saves);
 				Assert.True(form.IsDisposed);
+
+				// A save that only marks itself complete closes the form on Yes as well.
+				TemplateTestForm saved = new TemplateTestForm { SavesInPlace = true };
+				saved.Show();
+				Application.DoEvents();
+				saved.txtFullName.Text = "Bob Jones";
+				using (Answer("Yes", box => { }))
+				{
+					saved.Close();
+				}
+				Application.DoEvents();
+				Assert.Equal(1, saved.Saves);
+				Assert.True(saved.IsDisposed);
 			}
 			finally
 			{
