@@ -392,6 +392,8 @@ namespace Garrario.HelpDesk.BusCommon {
 
 			strRetValue  = System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
 			var processorArchiW6432 = System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432");  
+			if (!String.IsNullOrEmpty(processorArchiW6432) && processorArchiW6432.IndexOf("64") > 0)
+				bIs64BitOS = true;
 			if (strRetValue.Length > 0 && strRetValue.IndexOf("64") > 0) 
 				retval = true;
 			if ( retval || bIs64BitOS )
