@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 
 using Garrario.Common.NativeData;
 
@@ -84,7 +85,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters.OleDBAdapters
 				@"
                     ,[CCI_BORDER_STYLE] = '").Append(EscapeSqlText(borderStyle)).Append(@"'
                     ,[CCI_FONT] = '").Append(EscapeSqlText(fontName)).Append(@"'
-                    ,[CCI_FONT_SIZE] = ").Append(fontSizeInPoints).Append(
+                    ,[CCI_FONT_SIZE] = ").Append(fontSizeInPoints.ToString(CultureInfo.InvariantCulture)).Append(
 				@"
                     ,[CCI_FONT_STYLE] = '").Append(EscapeSqlText(fontStyle)).Append(
 				@"'
@@ -156,7 +157,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters.OleDBAdapters
 					@"'
                         ,'").Append(EscapeSqlText(fontName)).Append(
 					@"'
-                        ,").Append(fontSizeInPoints).Append(
+                        ,").Append(fontSizeInPoints.ToString(CultureInfo.InvariantCulture)).Append(
 					@"
                         ,'").Append(EscapeSqlText(fontStyle)).Append(
 					@"'
