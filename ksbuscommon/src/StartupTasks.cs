@@ -1013,7 +1013,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 					}
 					else
 					{
-						strWhereStr = " WHERE " + objDt.Columns[0].ColumnName + "='" + (objDt.Rows[i][0]) + "'";
+						strWhereStr = " WHERE " + objDt.Columns[0].ColumnName + "='" + (objDt.Rows[i][0]).ToString().Replace("'", "''") + "'";
 					}
 				}
 				else
@@ -1139,10 +1139,17 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 		public bool Create81Tables()
 		{
 			bool success = true;
-			SqlConnection objCon = new SqlConnection(ConfigurationSettings.AppSettings["ConnectionString"]);
+			SqlConnection objCon = null;
 
 			if (HelpDeskGlobal.IsMSSQLServer())
 			{
+				string strCon = ConfigurationSettings.AppSettings["ConnectionString"];
+				if (string.Compare(ConfigurationSettings.AppSettings["EncryptMode"], "true", true) == 0)
+				{
+					strCon = Crypting.Decrypt(strCon);
+				}
+				objCon = new SqlConnection(strCon);
+
 				try
 				{
 					SqlCommand objSqlCmd;
