@@ -119,19 +119,22 @@ ORDER BY
             {
                 // select all of the computers that have those applications installed
                 temporaryRows = computerInstallationTable.Select("WAL_APP_ID IN (" + string.Join("," , dictCategoryApps[key].ToArray()) + ")");
-                // If there are the same number of computers with the installation as the count of apps in the dictionary list
-                // Then the computer list and dictionary list match and this must be a computer list for a category
-                if (dictCategoryApps[key].Count == temporaryRows.Length)
+                // Group the installations by computer
+                foreach (IGrouping<string, DataRow> computerRows in temporaryRows.GroupBy(r => r["AT_ASSET_ID"].ToString()))
                 {
-                    // A category yields a row only when the number of installation rows whose
-                    // WAL_APP_ID is in its list equals its app count. With 3 apps and 3 matching
-                    // rows, one row is added with AppCount "3". Any other count, including zero,
-                    // adds nothing for that category.
+                // If the computer has as many of the category's apps installed as the count of apps in the dictionary list
+                // Then the computer holds the whole category
+                if (dictCategoryApps[key].Count == computerRows.Select(r => r["WAL_APP_ID"].ToString()).Distinct().Count())
+                {
+                    // A computer yields a row for a category only when the number of distinct
+                    // apps it has installed from the category's list equals the category's app
+                    // count. With 3 apps and all 3 installed, one row is added with AppCount "3".
+                    // Any other count adds nothing for that computer.
                     workRow = returnTable.NewRow();
-                    // Only the first matching installation row supplies the computer, so each
-                    // category contributes at most one row to the report.
-                    workRow["AT_ASSET_ID"] = temporaryRows[0]["AT_ASSET_ID"].ToString();
-                    workRow["AT_ASSET_DESC"] = temporaryRows[0]["AT_ASSET_DESC"].ToString();
+                    // The computer's first installation row supplies its description, so each
+                    // computer contributes at most one row per category to the report.
+                    workRow["AT_ASSET_ID"] = computerRows.Key;
+                    workRow["AT_ASSET_DESC"] = computerRows.First()["AT_ASSET_DESC"].ToString();
                     // Get the row that contains the category id and description
                     categoryRow = appCategoryTable.Select("ACG_CATEGORY_ID = " + key);
                     // Every link row of a category repeats its id and description, so the first
@@ -141,6 +144,7 @@ ORDER BY
                     workRow["AppCount"] = dictCategoryApps[key].Count.ToString();
 
                     returnTable.Rows.Add(workRow);
+                }
                 }
             }
 

@@ -256,5 +256,28 @@ namespace HelpDesk.Tests.Reports
 			Assert.DoesNotContain("RAM", texts);
 			Assert.DoesNotContain("Chg Gil", texts);
 		}
+
+		[Fact]
+		public void FullCategoryInstallsListOnlyTheComputersHoldingEveryApp()
+		{
+			int category = ++nextId, word = ++nextId, sheet = ++nextId, full = ++nextId, part = ++nextId;
+			double audit = 20260101100000;
+			Db.ExecuteSql("INSERT INTO CI_APP_CATEGORIES (ACG_CATEGORY_ID, ACG_DESCRIPTION) VALUES (" + category + ", 'Acf Office')");
+			Db.ExecuteSql("INSERT INTO CI_APP_CATEGORY_LINK (ACL_APP_ID, ACL_CATEGORY_ID) VALUES (" + word + ", " + category + ")");
+			Db.ExecuteSql("INSERT INTO CI_APP_CATEGORY_LINK (ACL_APP_ID, ACL_CATEGORY_ID) VALUES (" + sheet + ", " + category + ")");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_ASSET_TYPE_ID) VALUES (" + full + ", 'ACF-FULL', -1)");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_ASSET_TYPE_ID) VALUES (" + part + ", 'ACF-PART', -1)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + full + ", " + word + ", " + audit + ", 0)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + full + ", " + sheet + ", " + audit + ", 0)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + part + ", " + word + ", " + audit + ", 0)");
+
+			ApplicationCategoryFullInstallations report = new ApplicationCategoryFullInstallations();
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|Acf Office|", texts);
+			Assert.Contains("ACF-FULL", texts);
+			Assert.DoesNotContain("ACF-PART", texts);
+		}
 	}
 }
