@@ -212,10 +212,14 @@ ORDER BY
 			reportDT.Columns.Add("Type", typeof(string));
 
 			DataTable dt = objDbClient.GetDataTable(Query);
+			string passedStartDate = startDate;
+			string passedEndDate = endDate;
 			if (null != dt && 0 < dt.Rows.Count)
 			{
 				foreach(DataRow row in dt.Rows)
 				{
+					startDate = passedStartDate;
+					endDate = passedEndDate;
 					int assetID = Convert.ToInt32(row["AT_ASSET_ID"]);
 					string assetName = Convert.ToString(row["AT_ASSET_DESC"]);
 
@@ -236,9 +240,9 @@ ORDER BY
 						{
 							// Any other status keeps a passed-in date only if this asset has an
 							// audit with exactly that number. Status "0", an empty value or no
-							// match falls back to the first audit row. Because the fields are
-							// overwritten, the value chosen for one asset becomes the value tested
-							// for the next asset in query order.
+							// match falls back to the first audit row. The fields are reset to
+							// the passed-in values before each asset, so every asset tests the
+							// caller's dates.
 							if ("0" == status || string.IsNullOrEmpty(startDate) || 0 == auditsDT.Select("WAD_AUDIT_DATE = " + startDate.ToString()).Length)	// Only use passed in values if they exist in the database for this generic audit counter
 							{
 								startDate = Convert.ToString(auditsDT.Rows[0]["WAD_AUDIT_DATE"]);	// ALL PREVIOUS STORED VALUES (As set on search tool)
