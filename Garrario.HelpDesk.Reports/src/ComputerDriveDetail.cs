@@ -52,14 +52,15 @@ WHERE
 									SELECT TOP 1
 										MAX([WHU_AUDIT_DATE])
 									FROM
-										[CI_WKS_HDW_USAGE]
+										[CI_WKS_HDW_USAGE] [LATEST_USAGE]
 									WHERE
 										[WHU_WKS_ID]	=	");
-                // The inner MAX is grouped per drive, yet the outer filter compares against one
-                // value, so only drives sharing a single latest audit date for this workstation
-                // are listed.
+                // The inner MAX is correlated to the outer drive, so each drive is compared
+                // against its own latest audit date for this workstation.
                 sqlbuilder.Append(value);
                 sqlbuilder.Append(@"
+										AND	[WHU_HDW_ID]	=	[CI_WKS_HDW_USAGE].[WHU_HDW_ID]
+										AND	[WHU_HDW_INSTANCE]	=	[CI_WKS_HDW_USAGE].[WHU_HDW_INSTANCE]
 									GROUP BY
 										[WHU_HDW_ID]
 										,[WHU_HDW_INSTANCE]
@@ -90,7 +91,7 @@ WHERE
             // less, shows 0% rather than the previous row's text.
             txtPercentUsed.Text = "0%";
 
-            if ((null != this.Fields["WHU_SIZE_MB"].Value) && (null != this.Fields["WHU_FREE_MB"].Value)) {
+            if ((null != this.Fields["WHU_SIZE_MB"].Value) && (null != this.Fields["WHU_FREE_MB"].Value) && !Convert.IsDBNull(this.Fields["WHU_SIZE_MB"].Value) && !Convert.IsDBNull(this.Fields["WHU_FREE_MB"].Value)) {
                 double TotalSpace = Convert.ToDouble(this.Fields["WHU_SIZE_MB"].Value);
                 // Guards the division: a zero size would give infinity or NaN.
                 if (0 < TotalSpace) {
