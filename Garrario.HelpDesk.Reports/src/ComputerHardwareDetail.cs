@@ -101,6 +101,10 @@ ORDER BY
             {
                 txtHardwareModel.Text = this.Fields [ "HDW_MODEL" ].Value + " (" + this.Fields [ "WHW_HDW_INSTANCE" ].Value + ")";
             }
+            else
+            {
+                txtHardwareModel.Text = Convert.ToString(this.Fields [ "HDW_MODEL" ].Value);
+            }
         }
 
 
