@@ -108,10 +108,11 @@ FROM
 WHERE
 	[WHW_DATE_OUT]	=	0
 ORDER BY
-	[AT_ASSET_DESC]
-	,[HDW_CLASS]
+	[HDW_CLASS]
 	,[HDW_MFG]
 	,[HDW_MODEL]
+	,[HDW_ID]
+	,[AT_ASSET_DESC]
 	,[WHW_DATE_IN]
 	,[WHW_SERIAL]";
 				return strQuery;
