@@ -289,7 +289,7 @@ namespace Garrario.HelpDesk.Reports
 			// 
 			this.txtCompany.DistinctField = null;
 			this.txtCompany.Font = new System.Drawing.Font("Tahoma", 9F);
-			this.txtCompany.Location = new System.Drawing.PointF(6.9375F, -0.1875F);
+			this.txtCompany.Location = new System.Drawing.PointF(6.9375F, 0F);
 			this.txtCompany.Name = "txtCompany";
 			this.txtCompany.OutputFormat = null;
 			this.txtCompany.Size = new System.Drawing.SizeF(1.3125F, 0.2F);
