@@ -203,8 +203,8 @@ namespace Garrario.HelpDesk.Reports
                         if (arrMonthName.IndexOf(dateTimeInfo.GetMonthName(dtIssueDate.Month) + " " + dtIssueDate.Year)==-1)
                         {
                             arrMonthName.Add(dateTimeInfo.GetMonthName(dtIssueDate.Month) + " " + dtIssueDate.Year);
-                            // Builds the first day of the month from a "month/1/year" string.
-                            arrStartDates.Add(System.Convert.ToDateTime(dtIssueDate.Month.ToString()+"/1/"+dtIssueDate.Year.ToString()));
+                            // Builds the first day of the month from its year and month.
+                            arrStartDates.Add(new System.DateTime(dtIssueDate.Year,dtIssueDate.Month,1));
                             arrEndDate.Add(SetEndDate(dtIssueDate));
                         }
 
@@ -329,7 +329,7 @@ namespace Garrario.HelpDesk.Reports
             if (Enddate.Month!=2)
             {
                 // Tests whether day 31 exists for this month. April gives 30, and March gives 31.
-                if (Microsoft.VisualBasic.Information.IsDate(Enddate.Month.ToString()+"/31/"+Enddate.Year.ToString()))
+                if (System.DateTime.DaysInMonth(Enddate.Year,Enddate.Month)==31)
                 {
                     Enddate=new System.DateTime(Enddate.Year,Enddate.Month,31);
                 }
@@ -341,7 +341,7 @@ namespace Garrario.HelpDesk.Reports
             else
             {
                 // Day 29 of February exists only in a leap year. 2024 gives 29, and 2023 gives 28.
-                if (Microsoft.VisualBasic.Information.IsDate(Enddate.Month.ToString()+"/29/"+Enddate.Year.ToString()))
+                if (System.DateTime.DaysInMonth(Enddate.Year,Enddate.Month)==29)
                 {
                     Enddate=new System.DateTime(Enddate.Year,Enddate.Month,29);
                 }
