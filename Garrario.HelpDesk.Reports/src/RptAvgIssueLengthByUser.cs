@@ -761,8 +761,7 @@ namespace Garrario.HelpDesk.Reports
                     if (strUsers == dtAvgIssueLengthByUser.Rows[Cnt].ItemArray.GetValue(0).ToString())
                     {
                         // An empty column 2 counts as zero minutes for the current user. The first
-                        // row of a new user, handled below, has no such check, so an empty value
-                        // there makes Convert.ToInt64 throw.
+                        // row of a new user, handled below, is treated the same way.
                         if (dtAvgIssueLengthByUser.Rows[Cnt].ItemArray.GetValue(2).ToString() == "")
                         {
                             valTime = valTime + 0;
@@ -824,7 +823,10 @@ namespace Garrario.HelpDesk.Reports
 
                         FuncRow["USERNAME"] = dtAvgIssueLengthByUser.Rows[Cnt].ItemArray.GetValue(0);
 
-                        valTime = valTime + System.Convert.ToInt64(dtAvgIssueLengthByUser.Rows[Cnt].ItemArray.GetValue(2));
+                        if (dtAvgIssueLengthByUser.Rows[Cnt].ItemArray.GetValue(2).ToString() != "")
+                        {
+                            valTime = valTime + System.Convert.ToInt64(dtAvgIssueLengthByUser.Rows[Cnt].ItemArray.GetValue(2));
+                        }
                     }
 
                 }
@@ -1053,6 +1055,8 @@ namespace Garrario.HelpDesk.Reports
 					MemoryStream memGraph = new MemoryStream();
 
                     ultraChart1.SaveTo(memGraph,RenderingType.Image);
+
+                    memGraph.Position = 0;
 
                     objPic.Image = System.Drawing.Image.FromStream(memGraph);
 
