@@ -1740,16 +1740,16 @@ namespace Garrario.HelpDesk.Reports
 		    {
 			    // Each activity row adds its time and cost to both the group sums and the
 			    // report-wide sums.
-			    if (this.Fields["IAC_TIME_SPENT"].Value != null)
+			    if (this.Fields["IAC_TIME_SPENT"].Value != null && this.Fields["IAC_TIME_SPENT"].Value != System.DBNull.Value)
 			    {
 				    string stTimeSpent = objIssues.ConvertToDaysFormat(System.Convert.ToInt64(this.Fields["IAC_TIME_SPENT"].Value));
 				    txtTimeSpent.Text=stTimeSpent;
 			    }
-			    if (this.Fields["IAC_TIME_SPENT"].Value != null)
+			    if (this.Fields["IAC_TIME_SPENT"].Value != null && this.Fields["IAC_TIME_SPENT"].Value != System.DBNull.Value)
 			    {
 				    lngActivityTotalTimeSpent=lngActivityTotalTimeSpent + System.Convert.ToInt64(this.Fields["IAC_TIME_SPENT"].Value);
 			    }
-			    if (this.Fields["IAC_COST"].Value != null)
+			    if (this.Fields["IAC_COST"].Value != null && this.Fields["IAC_COST"].Value != System.DBNull.Value)
 			    {
 				    lngTotalCost=lngTotalCost + System.Convert.ToInt64(this.Fields["IAC_COST"].Value);
 			    }
@@ -1775,11 +1775,11 @@ namespace Garrario.HelpDesk.Reports
 			    // up again after a different one, its time is added a second time.
 			    intOldIssueNo = intIssueNo;
 
-			    if (this.Fields["IAC_TIME_SPENT"].Value != null)
+			    if (this.Fields["IAC_TIME_SPENT"].Value != null && this.Fields["IAC_TIME_SPENT"].Value != System.DBNull.Value)
 			    {
 				    lngAllActivityTotalTimeSpent=lngAllActivityTotalTimeSpent + System.Convert.ToInt64(this.Fields["IAC_TIME_SPENT"].Value);
 			    }
-			    if (this.Fields["IAC_COST"].Value != null)
+			    if (this.Fields["IAC_COST"].Value != null && this.Fields["IAC_COST"].Value != System.DBNull.Value)
 			    {
 				    lngAllTotalCost=lngAllTotalCost + System.Convert.ToInt64(this.Fields["IAC_COST"].Value);
 			    }
