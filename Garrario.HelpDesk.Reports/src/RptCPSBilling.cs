@@ -214,7 +214,8 @@ namespace Garrario.HelpDesk.Reports
 						sTechname			= objRow["US_FULL_NAME"].ToString();
 						dblTotalMins		= 0;
 						intActivityCount	= 0;
-						intIssueCount		= 0;
+						intIssueCount		= 1;
+						intIssueNo			= int.Parse(objRow["IS_ISSUE_NO"].ToString());
 						dblTotalWeightValue	= 0;
 
 					}
