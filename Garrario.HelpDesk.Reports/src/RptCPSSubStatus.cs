@@ -696,6 +696,13 @@ namespace Garrario.HelpDesk.Reports
 								// far. Only the last row of the chain holds the time in the
 								// current status.
 								dRow["DurationInCurrentStatus"] = currentStatusDifference.Days + " days " + currentStatusDifference.Hours + " hours " + currentStatusDifference.Minutes + " minutes";
+
+								// Until a sub-status change is seen, the current sub-status has been held since receipt.
+								if (blnFirstSubStatus && dRow["CurrentSubStatus"].ToString() != "")
+								{
+									TimeSpan tsSinceReceived = DateTime.Now.Subtract(DateTime.ParseExact(drv["ReceivedDateTime"].ToString(), "yyyyMMddHHmmss", null));
+									dRow["DurationInCurrentSubStatus"] = tsSinceReceived.Days + " days " + tsSinceReceived.Hours + " hours " + tsSinceReceived.Minutes + " minutes";
+								}
 							}
 							else
 							{
@@ -755,6 +762,13 @@ namespace Garrario.HelpDesk.Reports
 								//Calculate Duration in Current SubStatus: Now - LastSubStatusDate
 								TimeSpan currentSubStatusDifference = DateTime.Now.Subtract(DateTime.ParseExact(lngLastSubStatusDate.ToString(), "yyyyMMddHHmmss", null));
 								dRow["DurationInCurrentSubStatus"] = currentSubStatusDifference.Days + " days " + currentSubStatusDifference.Hours + " hours " + currentSubStatusDifference.Minutes + " minutes";
+
+								// With no status change, the current status has been held since receipt.
+								if (blnFirst)
+								{
+									TimeSpan tsSinceReceived = DateTime.Now.Subtract(DateTime.ParseExact(drv["ReceivedDateTime"].ToString(), "yyyyMMddHHmmss", null));
+									dRow["DurationInCurrentStatus"] = tsSinceReceived.Days + " days " + tsSinceReceived.Hours + " hours " + tsSinceReceived.Minutes + " minutes";
+								}
 							}//end if For Sub-Status
 
 							dtNewIssueData.Rows.Add(dRow);
@@ -814,7 +828,7 @@ namespace Garrario.HelpDesk.Reports
 					//DurationInCurrentSubStatus
 					 dvIssueData = new System.Data.DataView(dtNewIssueData, "IssueNo = " + arrIssueNumbers[intCounter].ToString() + " and DurationInCurrentSubStatus <> ''" , "" , System.Data.DataViewRowState.CurrentRows);
 
-					if (dvIssueData.Count > 1)
+					if (dvIssueData.Count > 0)
 					{
 						String strTemp = dvIssueData[dvIssueData.Count-1]["DurationInCurrentSubStatus"].ToString();
 
