@@ -88,7 +88,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				// The logo is loaded only when a path was given, so an empty LogoSrc leaves the
 				// picture blank.
-				if(vLogoSrc!="")
+				if(vLogoSrc!=null && vLogoSrc!="")
 				{
 					pictLogo.Image = Image.FromFile(vLogoSrc);
 				}
@@ -225,13 +225,17 @@ namespace Garrario.HelpDesk.Reports
 			else
 			{
 				eArgs.EOF=false;
-				// A null, "0" or "0.0" value counts as no date, and the date text is not set for
+				// A null, "0" or "0.0" value counts as no date, and the date text is cleared for
 				// that row.
 				if(Fields[strDateField].Value!=null && Fields[strDateField].Value.ToString()!="0" && Fields[strDateField].Value.ToString()!="0.0")
 				{
 					// The stored value is a number that DateParser turns into a date before it is
 					// formatted.
 					txtDates.Text=Convert.ToDateTime(objDateParser.GetDateFromNumber(Convert.ToInt64(Fields[strDateField].Value))).ToString("MM/dd/yyyy hh:mm tt");
+				}
+				else
+				{
+					txtDates.Text="";
 				}
 			}
 		}

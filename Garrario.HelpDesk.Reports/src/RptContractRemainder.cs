@@ -84,7 +84,7 @@ namespace Garrario.HelpDesk.Reports
 				if (strTimeOption=="")
 					strTimeOption="1";
 				//Setting the logo source
-				if (vLogoSrc!="") 
+				if (vLogoSrc!=null && vLogoSrc!="") 
 				{
 					pictLogo.Image = Image.FromFile(vLogoSrc);
 				}

@@ -980,7 +980,7 @@ namespace Garrario.HelpDesk.Reports
             try
             {
                 // An empty logo path skips loading, and the picture stays without an image.
-                if (vLogoSrc != "")
+                if (vLogoSrc != null && vLogoSrc != "")
                 {
                     pictLogo.Image = Image.FromFile(vLogoSrc);
                 }

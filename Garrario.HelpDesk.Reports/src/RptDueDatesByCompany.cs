@@ -148,9 +148,8 @@ namespace Garrario.HelpDesk.Reports
 		{
 			try
 			{
-				// An empty path skips the logo. A null path is not equal to "", so it still
-				// reaches FromFile.
-				if(vLogoSrc!="")
+				// An empty or null path skips the logo.
+				if(vLogoSrc!=null && vLogoSrc!="")
 				{
 					pictLogo.Image=System.Drawing.Image.FromFile(vLogoSrc);
 				}

@@ -124,7 +124,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				
 				
-				if (vLogoSrc != "")
+				if (vLogoSrc != null && vLogoSrc != "")
 				{
 					pictLogo.Image = Image.FromFile(vLogoSrc);
 

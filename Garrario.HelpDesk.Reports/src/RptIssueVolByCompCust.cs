@@ -142,7 +142,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 
 				//Load the Company Logo Image				
-				if(vLogoSrc!="")
+				if(vLogoSrc!=null && vLogoSrc!="")
 				{
 						pictLogo.Image  =  Image.FromFile(vLogoSrc);
 				}

@@ -123,7 +123,7 @@ namespace Garrario.HelpDesk.Reports
             try
             {
                 // Assign the report logo
-                if (vLogoSrc != "")
+                if (vLogoSrc != null && vLogoSrc != "")
                 {
                     pictLogo.Image = System.Drawing.Image.FromFile(vLogoSrc);
                 }

@@ -104,7 +104,7 @@ namespace Garrario.HelpDesk.Reports
 
                 // An empty LogoSrc leaves the picture blank. Any other value is loaded as an image
                 // file path.
-                if (vLogoSrc != "")
+                if (vLogoSrc != null && vLogoSrc != "")
                 {
                     pictLogo.Image = System.Drawing.Image.FromFile(vLogoSrc);
                 }

@@ -119,7 +119,7 @@ namespace Garrario.HelpDesk.Reports
             try
             {
                 //  Load the logo image
-                if (vLogoSrc != "")
+                if (vLogoSrc != null && vLogoSrc != "")
                 {
                     pictLogo.Image = System.Drawing.Image.FromFile(vLogoSrc);
                 }

@@ -99,7 +99,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				// Only an empty string skips loading the logo. A bad path makes Image.FromFile
 				// throw, and this handler rethrows that exception.
-				if (vLogoSrc != "")
+				if (vLogoSrc != null && vLogoSrc != "")
 				{
 					pictLogo.Image = System.Drawing.Image.FromFile(vLogoSrc);
 				}

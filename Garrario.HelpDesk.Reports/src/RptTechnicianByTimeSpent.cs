@@ -105,7 +105,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				// The logo is loaded only when a path was supplied. An empty string leaves
 				// pictLogo without an image.
-				if(vLogoSrc != "")
+				if(vLogoSrc != null && vLogoSrc != "")
 				{
 					//create an Image file  
 					pictLogo.Image = Image.FromFile(vLogoSrc);
