@@ -934,8 +934,9 @@ namespace Garrario.HelpDesk.Reports
 
 				string strTimeSpentSeparate = objIssues.GetTimeSpentSeparate(strIssueNumber);
 				// Keeps the text before the first '#'. A string with no '#' makes Substring throw.
-				long lngActualIssueSeconds = System.Convert.ToInt64(strTimeSpentSeparate.Substring(0,strTimeSpentSeparate.IndexOf("#")));
-				txtActivityTime.Text = objIssues.ConvertToDaysFormat(lngActualIssueSeconds);
+				long lngActivitySeconds = System.Convert.ToInt64(strTimeSpentSeparate.Substring(0,strTimeSpentSeparate.IndexOf("#")));
+				long lngActualIssueSeconds = System.Convert.ToInt64(strTimeSpentSeparate.Substring(strTimeSpentSeparate.IndexOf("#") + 1));
+				txtActivityTime.Text = objIssues.ConvertToDaysFormat(lngActivitySeconds);
 				txtIssueTime.Text = objIssues.ConvertToDaysFormat(lngActualIssueSeconds);
 
 				timeSpentInMinutes = objIssues.GetTimeSpentInMinutes(strIssueNumber,systemOption);
@@ -1002,6 +1003,10 @@ namespace Garrario.HelpDesk.Reports
 			if(strFieldValue != null && "0" != strFieldValue.ToString() && "0.0" != strFieldValue.ToString())
 			{
 				txtDates.Text = System.Convert.ToDateTime(objDateParser.GetDateFromNumber(System.Convert.ToInt64(strFieldValue))).ToString("MM/dd/yyyy hh:mm tt");
+			}
+			else
+			{
+				txtDates.Text = "";
 			}
 		}
 

@@ -279,5 +279,29 @@ namespace HelpDesk.Tests.Reports
 			Assert.Contains("ACF-FULL", texts);
 			Assert.DoesNotContain("ACF-PART", texts);
 		}
+
+		[Fact]
+		public void CallsByUsersSummaryShowsActivityAndIssueTimesInTheirColumns()
+		{
+			int customer = Customer("Cbu Hal", "Cbu Co");
+			int no = Issue("Cbu printer offline", "Open", customer, DateTime.Today);
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + customer + ", 'Cbu Tech', 'cbutech')");
+			Db.ExecuteSql("UPDATE ISSUES SET IS_ASSIGNED_USER_ID = " + customer + ", IS_ISSUE_TIME = 90 WHERE IS_ISSUE_NO = " + no);
+			new Garrario.HelpDeskBus.Issues.Issue().WriteSysActivityRecord(no, "NOTE", "Cbu checked the cable", customer, 30, 0, false, false);
+
+			RptCallsByUsersSummary report = new RptCallsByUsersSummary();
+			report.QueryText = "(ISSUES.IS_SUMMARY LIKE 'Cbu %')";
+			report.DateFilter = "AllDate";
+			report.StartDate = DateTime.Today.ToString();
+			report.EndDate = DateTime.Today.ToString();
+			report.MainStatus = "All";
+			report.LogoSrc = "";
+			report.Run();
+
+			Assert.Contains("Cbu printer offline", Texts(report.Document));
+			ControlCollection detail = report.Sections["Detail"].Controls;
+			Assert.Equal("000:00:30", ((TextBox)detail["txtActivityTime"]).Text);
+			Assert.Equal("000:01:30", ((TextBox)detail["txtIssueTime"]).Text);
+		}
 	}
 }
