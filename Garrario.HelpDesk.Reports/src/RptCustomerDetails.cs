@@ -1092,6 +1092,8 @@ namespace Garrario.HelpDesk.Reports
                     txtCustMail.HyperLink = @"MailTo:"+email+"";
                 }
 
+                txtCustCity.Top = 0.75F;
+                txtCustCountry.Top = 0.9270833F;
                 if (txtAddress2.Text.Trim() == "")
                 {
                     txtAddress2.Visible = false;
