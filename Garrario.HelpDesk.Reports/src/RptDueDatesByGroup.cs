@@ -262,7 +262,7 @@ namespace Garrario.HelpDesk.Reports
                 {
                     // An unresolved ticket is aged up to midnight today. The overdue filter
                     // instead compares against the current time.
-                    if (this.Fields["IS_RESOLVED_DATETIME"].Value.ToString() == "0")
+                    if (this.Fields["IS_RESOLVED_DATETIME"].Value == null || this.Fields["IS_RESOLVED_DATETIME"].Value.ToString() == "0" || this.Fields["IS_RESOLVED_DATETIME"].Value.ToString() == "")
                     {
                         dtResolvedDate = DateTime.Today;
                     }
@@ -298,7 +298,7 @@ namespace Garrario.HelpDesk.Reports
                 }
                 if (this.Fields["IS_RESOLVED_DATETIME"].Value != null)
                 {
-                    if (this.Fields["IS_RESOLVED_DATETIME"].Value.ToString() != "0")
+                    if (this.Fields["IS_RESOLVED_DATETIME"].Value.ToString() != "0" && this.Fields["IS_RESOLVED_DATETIME"].Value.ToString() != "")
                     {
                         this.Fields["IS_RESOLVED_DATETIME"].Value = Convert.ToDateTime(objDateParser.GetDateFromNumber(Convert.ToInt64(this.Fields["IS_RESOLVED_DATETIME"].Value))).ToString("MM/dd/yyyy hh:mm tt");
                     }
