@@ -506,7 +506,7 @@ namespace Garrario.HelpDesk.Reports
 			if(Fields.Count>0)
 			{
 				txtActionDateTime.Text=(Convert.ToDateTime(objDateParser.GetDateFromNumber(Convert.ToInt64(Fields["IAC_ACTIVITY_DATETIME"].Value)))).ToString("MM/dd/yyyy hh:mm tt");
-				// Blank or null time leaves txtTimeSpent showing its previous text, and nothing is
+				// Blank or null time clears txtTimeSpent, and nothing is
 				// added to the running total.
 				if(Fields["IAC_TIME_SPENT"].Value!=null && (Fields["IAC_TIME_SPENT"].Value.ToString()!=string.Empty))
 				{
@@ -516,6 +516,10 @@ namespace Garrario.HelpDesk.Reports
 					// the times again.
 					lngTotaltime=lngTotaltime+lngTemp;
 					txtTimeSpent.Text=objIssues.ConvertToDaysFormat(lngTemp);
+				}
+				else
+				{
+					txtTimeSpent.Text=string.Empty;
 				}
 				string strTemp=Fields["IAC_ACTIVITY_TYPE"].Value.ToString();
 				// Prefixes are checked in this order, and the first match wins. The prefix is
