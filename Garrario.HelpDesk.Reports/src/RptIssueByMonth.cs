@@ -865,6 +865,7 @@ namespace Garrario.HelpDesk.Reports
 					// The chart is rendered to an image in memory and placed as a picture in
 					// GroupHeader1, because the report prints pictures, not the chart control.
 					ultraChart1.SaveTo(memStrem, RenderingType.Image);
+					memStrem.Position = 0;
 					pImage.Image = System.Drawing.Image.FromStream(memStrem);
 					this.GroupHeader1.Controls.Add(pImage);
 					this.txtNoOfIssues.DataField = "ISSUE_COUNT";
