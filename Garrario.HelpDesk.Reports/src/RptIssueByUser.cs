@@ -838,6 +838,7 @@ namespace Garrario.HelpDesk.Reports
 						// The chart is rendered to an image in memory, because the report can only
 						// hold it as a Picture control.
 						ultraChart1.SaveTo(strm, Infragistics.UltraChart.Shared.Styles.RenderingType.Image);
+						strm.Position = 0;
 						newPicture.Image = System.Drawing.Image.FromStream(strm);
                         this.GroupHeader1.Controls.Add(newPicture);
 						//------------Assigning the DataColumns for Text Boxes which display Issue NO and User Name-------------//
@@ -847,7 +848,8 @@ namespace Garrario.HelpDesk.Reports
 						this.DataSource = dsChart1;
 
 						//------Calculating the Total------//
-						txtTotalCount.Text= System.Convert.ToString((long)dsChart1.Compute("Sum(ISSUENO)","ISSUENO>0"));
+						object oSum = dsChart1.Compute("Sum(ISSUENO)","ISSUENO>0");
+						txtTotalCount.Text= System.Convert.ToString(oSum == DBNull.Value ? 0L : System.Convert.ToInt64(oSum));
 					}
 					//--------------------If No Match For Report----------------------------------//
 					else
