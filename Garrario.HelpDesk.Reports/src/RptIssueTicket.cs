@@ -1781,9 +1781,8 @@ namespace Garrario.HelpDesk.Reports
 		}
 		
 		/// <summary>
-		/// Copies the issue row and its related lookups into the report controls. The empty catch
-		/// at the end swallows any exception, so a failure part way through leaves every later
-		/// field blank.
+		/// Copies the issue row and its related lookups into the report controls. Any exception
+		/// is passed on to the caller, so a failure part way through stops the report run.
 		/// </summary>
 		private void PopulateIssueInfo()
 		{
@@ -1927,11 +1926,11 @@ namespace Garrario.HelpDesk.Reports
 					if (drIssue["IS_CUSTOMER_ID"]!=System.DBNull.Value)
 					{
 						int intCustomerID		= Convert.ToInt32(drIssue["IS_CUSTOMER_ID"]);
-						// These three ids are converted without a DBNull check. If one of them is
-						// null, the conversion throws and the catch below ends the method.
-						int intCompanyID		= Convert.ToInt32(drIssue["IS_COMPANY_ID"]);
-						int intLocationID		= Convert.ToInt32(drIssue["IS_LOCATION_ID"]);
-						int intDepartmentID		= Convert.ToInt32(drIssue["IS_DEPARTMENT_ID"]);
+						// A null company, location or department id counts as none, so its lookup
+						// finds nothing and leaves the text box blank.
+						int intCompanyID		= drIssue["IS_COMPANY_ID"]!=System.DBNull.Value ? Convert.ToInt32(drIssue["IS_COMPANY_ID"]) : 0;
+						int intLocationID		= drIssue["IS_LOCATION_ID"]!=System.DBNull.Value ? Convert.ToInt32(drIssue["IS_LOCATION_ID"]) : 0;
+						int intDepartmentID		= drIssue["IS_DEPARTMENT_ID"]!=System.DBNull.Value ? Convert.ToInt32(drIssue["IS_DEPARTMENT_ID"]) : 0;
 											
 						if(intCustomerID!=0)
 						{					
@@ -2004,7 +2003,9 @@ namespace Garrario.HelpDesk.Reports
 				}
 			}
 			catch (Exception)
-			{}
+			{
+				throw;
+			}
 		}
 		
 		/// <summary>

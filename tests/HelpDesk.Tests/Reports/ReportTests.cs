@@ -127,6 +127,26 @@ namespace HelpDesk.Tests.Reports
 		}
 
 		[Fact]
+		public void IssueTicketOfACustomerWithNoDepartmentShowsTheCustomerAndActivities()
+		{
+			int customer = Customer("Tnd Dora", "Tnd Corp");
+			int no = Issue("Tnd disk full", "Open", customer, DateTime.Today);
+			Db.ExecuteSql("UPDATE ISSUES SET IS_DEPARTMENT_ID = NULL WHERE IS_ISSUE_NO = " + no);
+			new Garrario.HelpDeskBus.Issues.Issue().WriteSysActivityRecord(no, "NOTE", "Tnd cleared the temp files", customer, 15, 0, false, false);
+
+			RptIssueTicket ticket = new RptIssueTicket();
+			ticket.IssueID = no;
+			ticket.TotalIssueTime = "15";
+			ticket.Age = "0";
+			ticket.LogoSrc = "";
+			ticket.Run();
+			string texts = Texts(ticket.Document);
+			Assert.Contains("|Tnd Dora|", texts);
+			Assert.Contains("|Tnd Corp|", texts);
+			Assert.Contains("Tnd cleared the temp files", texts);
+		}
+
+		[Fact]
 		public void GraphReportDrawsItsChartOfTheCustomersIssues()
 		{
 			int dave = Customer("Gph Dave", "Gph Ltd");
