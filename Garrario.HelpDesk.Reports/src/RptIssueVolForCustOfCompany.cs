@@ -29,6 +29,8 @@ namespace Garrario.HelpDesk.Reports{
 		private int index;
 		private System.Data.DataTable dtIssueVolume;
 		private int TotalIssues;
+		private long RecentDateNumber;
+		private bool bHasRecentDate = false;
 		public static int Total = 0;
 		private string gDateFilter = "";
 		private string gStartDate = "";
@@ -118,6 +120,11 @@ namespace Garrario.HelpDesk.Reports{
 				{
 					// The stored number is replaced with 12-hour month/day/year text before the
 					// bound text box reads it. Empty values are left untouched.
+					long lDate = Convert.ToInt64(Fields["RECENTDATE"].Value);
+					if(!bHasRecentDate || lDate > RecentDateNumber) {
+						RecentDateNumber = lDate;
+						bHasRecentDate = true;
+					}
 					Fields["RECENTDATE"].Value = Convert.ToDateTime(objDateParser.GetDateFromNumber(Convert.ToInt64(Fields["RECENTDATE"].Value))).ToString("MM/dd/yyyy hh:mm tt");
 				}
 			}
@@ -439,12 +446,15 @@ namespace Garrario.HelpDesk.Reports{
 			// Runs before fetching, so a rerun starts again at the first row with a zero total.
 			index = -1;
 			TotalIssues = 0;
+			bHasRecentDate = false;
 		}
 
 		private void GroupFooter1_Format(object sender, EventArgs e)
 		{
 			// Formats after the detail rows, so this shows the sum of every fetched row.
 			txtTotIssues.Text = TotalIssues.ToString();
+			if(bHasRecentDate)
+				txtRecentDate.Text = Convert.ToDateTime(objDateParser.GetDateFromNumber(RecentDateNumber)).ToString("MM/dd/yyyy hh:mm tt");
 		}
 	}
 }

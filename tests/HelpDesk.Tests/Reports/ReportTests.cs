@@ -184,6 +184,25 @@ namespace HelpDesk.Tests.Reports
 		}
 
 		[Fact]
+		public void CompanyVolumeFooterShowsTheMostRecentIssueOfAllCustomers()
+		{
+			int gus = Customer("Vol Gus", "Vol Co");
+			int hal = Customer("Vol Hal", "", gus);
+			Issue("Vol one", "Open", gus, DateTime.Today);
+			Issue("Vol two", "Open", gus, DateTime.Today);
+			Issue("Vol three", "Open", hal, DateTime.Today.AddDays(-10));
+
+			RptIssueVolForCustOfCompany report = new RptIssueVolForCustOfCompany("AllDate", DateTime.Today.ToString(), DateTime.Today.ToString(), "All", "(ISSUES.IS_SUMMARY LIKE 'Vol %')", gus.ToString());
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|2|Vol Gus|", texts);
+			// Gus has the most issues and prints first; the footer's date is still the most
+			// recent of both customers, not the one of Hal, printed last.
+			Assert.Contains("|1|Vol Hal|3|" + DateTime.Today.ToString("MM/dd/yyyy hh:mm tt", System.Globalization.CultureInfo.InvariantCulture) + "|", texts);
+		}
+
+		[Fact]
 		public void DateFilterLeavesOutIssuesReceivedOutsideTheRange()
 		{
 			int customer = Customer("Dtf Fay", "Dtf Inc");
