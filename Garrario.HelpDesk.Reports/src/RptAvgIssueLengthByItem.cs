@@ -547,6 +547,7 @@ namespace Garrario.HelpDesk.Reports
 						objPicture.Location = new System.Drawing.PointF(-6.2F,-1.0F);
 						MemoryStream s = new MemoryStream();
 						ultraChart1.SaveTo(s,RenderingType.Image);
+						s.Position = 0;
 						objPicture.Image = System.Drawing.Image.FromStream(s);
 						this.GroupHeader1.Controls.Add(objPicture);
 

@@ -581,6 +581,7 @@ namespace Garrario.HelpDesk.Reports
             // InitializeComponent, so it runs after PageHeader_Format, which the designer code
             // also hooks to ReportStart and which is empty.
             this.ReportStart += new EventHandler(RptIssuesByCustomer_ReportStart);
+            this.Detail.Format += new EventHandler(Detail_Format);
         }
 
         #region Public Variables
@@ -871,9 +872,10 @@ namespace Garrario.HelpDesk.Reports
                     Pic1.Location = new PointF(-6.2f,-1);
 
                     System.IO.MemoryStream m = new System.IO.MemoryStream();
-                    // SaveTo writes to the stream without rewinding it. Image.FromStream reads the
-                    // stream as given.
+                    // SaveTo writes to the stream without rewinding it, so the stream is rewound
+                    // before Image.FromStream reads it.
                     ultraChart1.SaveTo(m, Infragistics.UltraChart.Shared.Styles.RenderingType.Image);
+                    m.Position = 0;
                     Pic1.Image = System.Drawing.Image.FromStream(m);
                     GroupHeader1.Controls.Add(Pic1);
 
@@ -980,12 +982,6 @@ namespace Garrario.HelpDesk.Reports
                     ++index;
                     if (dtIssues.Rows.Count > 0)
                     {
-                        // This adds the issue count currently in txtIssueNo to the customer
-                        // running total. An empty or null text adds nothing.
-                        if (txtIssueNo.Text != "" && txtIssueNo.Text != null)
-                        {
-                            intTotalIssues += Convert.ToInt32(txtIssueNo.Text);
-                        }
                         if (Fields["RECENT_RECEIVED"].Value.ToString() != "")
                         {
                             DateParser d = new DateParser();
@@ -1003,8 +999,20 @@ namespace Garrario.HelpDesk.Reports
             }
         }
         private int intTotalIssues = 0;
+
         /// <summary>
-        /// This shows the total gathered by FetchData for the customer group, then resets it to 0
+        /// This adds the issue count of the row just bound to txtIssueNo to the customer running
+        /// total, so the last row of each group is counted too. An empty or null text adds nothing.
+        /// </summary>
+        private void Detail_Format(object sender, System.EventArgs e)
+        {
+            if (txtIssueNo.Text != "" && txtIssueNo.Text != null)
+            {
+                intTotalIssues += Convert.ToInt32(txtIssueNo.Text);
+            }
+        }
+        /// <summary>
+        /// This shows the total gathered by Detail_Format for the customer group, then resets it to 0
         /// so the next group starts from zero.
         /// </summary>
         private void GroupFooter3_Format(object sender, System.EventArgs e)

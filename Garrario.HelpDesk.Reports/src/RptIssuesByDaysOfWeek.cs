@@ -887,6 +887,7 @@ namespace Garrario.HelpDesk.Reports
                     rptPicture.Location = new PointF(-6.2F, -1);
                     MemoryStream strchartstream = new MemoryStream();
                     ultraChart1.SaveTo(strchartstream, Infragistics.UltraChart.Shared.Styles.RenderingType.Image);
+                    strchartstream.Position = 0;
                     rptPicture.Image = Image.FromStream(strchartstream);
                     this.GroupHeader1.Controls.Add(rptPicture);                    
                     //End UltraChart

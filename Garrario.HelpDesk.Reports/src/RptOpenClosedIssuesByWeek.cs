@@ -473,6 +473,7 @@ namespace Garrario.HelpDesk.Reports
 					imgcht.Location =new PointF(-6.2f,-1f);	
 					System.IO.MemoryStream mem1=new System.IO.MemoryStream();
                     ultraChart1.SaveTo(mem1, RenderingType.Image);
+                    mem1.Position = 0;
 					imgcht.Image = System.Drawing.Image.FromStream(mem1);
 					GroupHeader1.Controls.Add(imgcht);
 

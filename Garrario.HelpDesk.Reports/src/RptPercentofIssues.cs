@@ -364,6 +364,7 @@ namespace Garrario.HelpDesk.Reports
                         // The chart is rendered to an image in memory and placed in the group
                         // header, because the report cannot hold the web chart control itself.
                         ultraChart1.SaveTo(s,Infragistics.UltraChart.Shared.Styles.RenderingType.Image);
+                        s.Position = 0;
 						picture.Image=System.Drawing.Image.FromStream(s);
 						this.ghPercentofIssues.Controls.Add(picture);
 

@@ -1643,6 +1643,7 @@ namespace Garrario.HelpDesk.Reports
                         System.IO.MemoryStream ms = new System.IO.MemoryStream();
                         //Saves the File in a Memory Stream.. The Size of the Memory Stream depends on the resolution of the Graph
                         ultraChart1.SaveTo(ms,RenderingType.Image);
+                        ms.Position = 0;
                         objPicture.Image = System.Drawing.Image.FromStream(ms);
 
 						this.ghIssueRatio.Controls.Add(objPicture);

@@ -181,6 +181,8 @@ namespace HelpDesk.Tests.Reports
 			string texts = Texts(report.Document);
 			Assert.Contains("|Gph Dave|", texts);
 			Assert.Contains("|Gph Erin|", texts);
+			// The company's total counts the issues of its last customer too.
+			Assert.Contains("|Total Issues :|3|", texts);
 		}
 
 		[Fact]
