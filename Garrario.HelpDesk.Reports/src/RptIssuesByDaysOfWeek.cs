@@ -733,7 +733,8 @@ namespace Garrario.HelpDesk.Reports
                     }
                 }
                 // FetchData reads this as the number of rows to add up. It counts every distinct
-                // day name, including "Unspecified", which the ordered table leaves out.
+                // day name here, and is set again below to the row count of the ordered table,
+                // which leaves out "Unspecified".
                 intRcount = dtbData.Rows.Count;//Variable is used in fetch event
                 if (intRcount > 0)
                 {
@@ -759,6 +760,7 @@ namespace Garrario.HelpDesk.Reports
                             }
                         }
                     }
+                    intRcount = dtbDataOrdered.Rows.Count;//Variable is used in fetch event
                     //Added For UltraChart start
                     if (vGraphType == "7" || vGraphType == "8")
                     {
