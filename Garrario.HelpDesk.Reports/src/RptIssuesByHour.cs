@@ -470,9 +470,9 @@ namespace Garrario.HelpDesk.Reports
 					string strColSUM;
 					string strColTOT;
 					string strColCOND;
-					strColSUM = "max(" + strCol + ")";
-					strColTOT = "Sum(" + strCol + ")";
-					strColCOND = strCol + ">0";
+					strColSUM = "max([" + strCol + "])";
+					strColTOT = "Sum([" + strCol + "])";
+					strColCOND = "[" + strCol + "]>0";
 
 					// Compute returns DBNull, which prints as an empty string, when no row
 					// matches. The total then falls back to 0.
@@ -560,10 +560,10 @@ namespace Garrario.HelpDesk.Reports
 							DataRow dr = dtWebData.NewRow();
 							dr[0] = StrArr[i].ToString();
 							strCol = "Col" +  StrArr[i].ToString();
-							dr[1] = dtReport.Compute("Sum("+ strCol +")","").ToString();
+							dr[1] = dtReport.Compute("Sum(["+ strCol +"])","").ToString();
 
 
-							dtReport.Compute("Sum("+ strCol +")","").ToString();
+							dtReport.Compute("Sum(["+ strCol +"])","").ToString();
 							dtWebData.Rows.Add(dr);
 						}
 
@@ -633,7 +633,7 @@ namespace Garrario.HelpDesk.Reports
 						// generated above
 						// in this trend chart we need to represent the values across the y axis, rather than across the 
 						// x axis/
-						for(m = 0;m < dv.Table.Rows.Count;m++)
+						for(m = 0;m < dv.Count;m++)
 						{
 							DataRow dtr  = dtTemp.NewRow();
 							for(int l = 0; l < dtTemp.Columns.Count;l++)
@@ -642,7 +642,7 @@ namespace Garrario.HelpDesk.Reports
 								{
 									// This copies by position, which works because dtTemp has the
 									// same column order as dtReport up to the added Title.
-									dtr[l] = dv.Table.Rows[m][l].ToString();
+									dtr[l] = dv[m][l].ToString();
 								}
 								else
 								{
@@ -667,7 +667,7 @@ namespace Garrario.HelpDesk.Reports
 						//lets sort the trend chart days and get the heighest number of issues
 						DataView dvTemp;
 						dvTemp = new DataView(dtTemp);
-						dvTemp.Sort="HOUR";
+						dvTemp.Sort="";
 						
 						
 						string strAA = string.Empty;
@@ -681,9 +681,9 @@ namespace Garrario.HelpDesk.Reports
 							if(dv.Table.Columns[i].ColumnName.Contains("Col"))
 							{
 								strAA = dv.Table.Columns[i].ColumnName.Replace("Col","");
-								if(dvTemp.Table.Compute("max("+strAA+")",strAA + " >= 1").ToString() != "")
+								if(dvTemp.Table.Compute("max(["+strAA+"])","["+strAA + "] >= 1").ToString() != "")
 								{
-									intMxValue=System.Convert.ToInt32(dvTemp.Table.Compute("max("+strAA+")",strAA + " >= 1"));
+									intMxValue=System.Convert.ToInt32(dvTemp.Table.Compute("max(["+strAA+"])","["+strAA + "] >= 1"));
 								}
 								else
 								{
@@ -821,6 +821,7 @@ namespace Garrario.HelpDesk.Reports
 			System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
 			ultraChart1.SaveTo((stream), ChartStyles.RenderingType.Image);
+			stream.Position = 0;
 			pic.Image = System.Drawing.Image.FromStream(stream);
 
 			GroupHeader1.Controls.Add(pic);
