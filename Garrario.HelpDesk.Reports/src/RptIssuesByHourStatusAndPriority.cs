@@ -565,6 +565,7 @@ namespace Garrario.HelpDesk.Reports {
 			// The chart must already be data-bound and configured here, because later changes to
 			// ultraChart1 do not reach the saved image.
 			this.ultraChart1.SaveTo(ChartPicture, Infragistics.UltraChart.Shared.Styles.RenderingType.Image);
+			ChartPicture.Position = 0;
 			ReportChart.Image = System.Drawing.Image.FromStream(ChartPicture);
 			this.GroupHeader1.Controls.Add(ReportChart);
 
