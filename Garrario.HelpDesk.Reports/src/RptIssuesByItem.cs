@@ -440,6 +440,7 @@ namespace Garrario.HelpDesk.Reports
 				    p.Location = new System.Drawing.PointF(-6.20f,-1.00f);
 				    System.IO.MemoryStream IOstream = new System.IO.MemoryStream();
 				    ultraChart1.SaveTo (IOstream,Infragistics.UltraChart.Shared.Styles.RenderingType.Png);
+				    IOstream.Position = 0;
 				    p.Image = System.Drawing.Image.FromStream(IOstream);  
 				    GroupHeader1.Controls.Add(p); 
 
@@ -451,7 +452,8 @@ namespace Garrario.HelpDesk.Reports
 
 					// This total is taken after filtering, so it can differ from lngTotalIssues,
 					// which the percentage test uses.
-					txtTotalCount.Text =  Convert.ToString((long)tblIssue.Compute("Sum(ISSUE_COUNT)","ISSUE_COUNT >0"));
+					string strTotal = tblIssue.Compute("Sum(ISSUE_COUNT)","ISSUE_COUNT >0").ToString();
+					txtTotalCount.Text = (strTotal == "") ? "0" : strTotal;
 				}
 				else
 				{
