@@ -162,14 +162,17 @@ namespace Garrario.HelpDesk.Reports
             {
                 if (dtArticles.Rows.Count > 0)
                 {
-                    // A stored value of "0" means no date. In that case txtChangedDate keeps
-                    // whatever text it had from the previous record and is not cleared, unlike the
-                    // last-used date below.
+                    // A stored value of "0" means no date. In that case the date text is cleared,
+                    // as with the last-used date below.
                     if (this.Fields["KBA_CHANGE_DATETIME"].Value.ToString() != "0")
                         txtChangedDate.Text = Convert.ToDateTime(objDateParser.GetDateFromNumber(Convert.ToInt64(this.Fields["KBA_CHANGE_DATETIME"].Value))).ToString("MM/dd/yyyy hh:mm tt");
+                    else
+                        txtChangedDate.Text = "";
 
                     if (this.Fields["KBA_CREATE_DATETIME"].Value.ToString() != "0")
                         txtCreatedDate.Text = Convert.ToDateTime(objDateParser.GetDateFromNumber(Convert.ToInt64(this.Fields["KBA_CREATE_DATETIME"].Value))).ToString("MM/dd/yyyy hh:mm tt");
+                    else
+                        txtCreatedDate.Text = "";
 
                     // The blank text is set explicitly so that a date from the previous record
                     // does not carry over.
@@ -226,12 +229,13 @@ namespace Garrario.HelpDesk.Reports
         /// copies the current Location of the slot being freed, so the order of assignments inside
         /// each block matters. A field must take its predecessor's position before that predecessor
         /// is itself moved. The audit rows (created, updated, counts, last used) always go to the
-        /// current status slot, with the count row 0.2 below. The Location changes persist across
-        /// records, because nothing resets them to the designer positions. Only Visible is set back
-        /// in the else branches.
+        /// current status slot, with the count row 0.2 below. Each call first puts the moved
+        /// controls back at their designer positions, so the Location changes do not carry over
+        /// between records. Visible is set back in the else branches.
         /// </summary>
         private void ReLocateControlPosition()
         {
+            ResetControlPositions();
             if (rchDescription.Text.Trim() == "")
             {
                 lblArticleDesc.Visible = false;
@@ -384,6 +388,19 @@ namespace Garrario.HelpDesk.Reports
             // The separator line is placed 0.4 below the read-count row so that it follows
             // wherever that row ends up.
             line1.Location = new PointF(0, txtReadCount.Location.Y + 0.4f);
+        }
+
+        private void ResetControlPositions()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(RptKBDetailsSub));
+            ARControl[] controls = new ARControl[] {
+                lblCreatedUser, txtCreatedUser, lblChangedUser, txtChangedUser,
+                lblReadCount, txtReadCount, lblFoundUseful, txtFoundUseful,
+                lblFoundNotFul, txtFoundNotUseFul, lblRecentDate, txtRecentDate,
+                lblStatus, txtStatus, lblFileList, txtFile, lblUrls, txtUrls,
+                lblResolution, txtResolution, lblCause, txtCause };
+            foreach (ARControl control in controls)
+                control.Location = (PointF)resources.GetObject(control.Name + ".Location");
         }
 
 		private void RptKBDetailsSub_FetchData(object sender, DataDynamics.ActiveReports.ActiveReport3.FetchEventArgs eArgs)

@@ -252,6 +252,26 @@ namespace HelpDesk.Tests.Reports
 		}
 
 		[Fact]
+		public void ArticleDetailsShowNoCreatedDateForAnArticleThatHasNone()
+		{
+			int author = ++nextId, category = ++nextId;
+			double created = new DateParser().GetNumberFromDate(new DateTime(2026, 3, 5, 10, 0, 0).ToString());
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + author + ", 'Kbd Writer', 'kbdwriter')");
+			Db.ExecuteSql("INSERT INTO KB_CATEGORIES (KBCG_CATEGORY_ID, KBCG_CATEGORY_NAME, KBCG_PARENT_CATEGORY_ID) VALUES (" + category + ", 'Kbd Printing', 0)");
+			foreach (string article in new string[] { "KBD1", "KBD2" })
+				Db.ExecuteSql("INSERT INTO KB_ARTICLES (KBA_RECORD_ID, KBA_ARTICLE_ID, KBA_TITLE, KBA_CATEGORY_ID, KBA_CREATE_USER_ID, KBA_CREATE_DATETIME, KBA_CHANGE_USER_ID, KBA_CHANGE_DATETIME, KBA_LAST_USED_DATE, KBA_INTERNAL) VALUES ("
+					+ (++nextId) + ", '" + article + "', 'Kbd " + article + "', " + category + ", " + author + ", " + (article == "KBD1" ? created : 0) + ", " + author + ", 0, 0, 0)");
+
+			RptKBDetailsSub report = new RptKBDetailsSub(category.ToString(), "Kbd Main");
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|KBD1|Kbd Writer, " + new DateTime(2026, 3, 5, 10, 0, 0).ToString("MM/dd/yyyy hh:mm tt") + "|", texts);
+			// The second article has no dates, so the first one's created date is not shown beside it.
+			Assert.Contains("|KBD2|Kbd Writer, |Kbd Writer, |", texts);
+		}
+
+		[Fact]
 		public void DepartmentListShowsTheActiveDepartmentsUnderTheirLabels()
 		{
 			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (" + (++nextId) + ", 'Dpt Accounts', 0, 0)");
