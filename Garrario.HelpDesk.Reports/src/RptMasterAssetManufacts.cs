@@ -63,9 +63,9 @@ namespace Garrario.HelpDesk.Reports
 		{
 			try
 			{
-				// Only an empty path skips the logo; a null path, never set through LogoSrc, still
-				// reaches Image.FromFile.
-				if (vLogoSrc != "")
+				// A null path, never set through LogoSrc, or an empty path skips the logo; any
+				// other path reaches Image.FromFile.
+				if (vLogoSrc != null && vLogoSrc != "")
 				{
 					pictLogo.Image = Image.FromFile(vLogoSrc);
 				}
