@@ -233,8 +233,8 @@ namespace Garrario.HelpDesk.Reports
             this.Line5.Name = "Line5";
             this.Line5.X1 = 0F;
             this.Line5.X2 = 7.875F;
-            this.Line5.Y1 = 3.4375F;
-            this.Line5.Y2 = 3.4375F;
+            this.Line5.Y1 = this.Detail.Height;
+            this.Line5.Y2 = this.Detail.Height;
             // 
             // txtIssueActivityType
             // 
