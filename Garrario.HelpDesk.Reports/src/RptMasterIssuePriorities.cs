@@ -262,8 +262,8 @@ namespace Garrario.HelpDesk.Reports
 			this.Line5.Name = "Line5";
 			this.Line5.X1 = 0.1979167F;
 			this.Line5.X2 = 8.072917F;
-			this.Line5.Y1 = 3.4375F;
-			this.Line5.Y2 = 3.4375F;
+			this.Line5.Y1 = 0.2F;
+			this.Line5.Y2 = 0.2F;
 			// 
 			// txtPriorities
 			// 
