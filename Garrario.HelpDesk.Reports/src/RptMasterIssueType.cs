@@ -353,8 +353,8 @@ namespace Garrario.HelpDesk.Reports
 			this.Line5.Name = "Line5";
 			this.Line5.X1 = 0.3229166F;
 			this.Line5.X2 = 8.197921F;
-			this.Line5.Y1 = 3.4375F;
-			this.Line5.Y2 = 3.4375F;
+			this.Line5.Y1 = 0.28125F;
+			this.Line5.Y2 = 0.28125F;
 			// 
 			// txtIssueType
 			// 
