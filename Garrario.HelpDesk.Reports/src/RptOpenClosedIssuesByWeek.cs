@@ -340,7 +340,7 @@ namespace Garrario.HelpDesk.Reports
 				
 				for (int i=0;i<issuesDataSource.Rows.Count;i++) 
 				{ 
-					// An empty value or "0" in the first column counts as day 0, which becomes
+					// An empty value or "0" in the first column counts as day -1, which becomes
 					// week 0, and week 0 is never placed in a bucket.
 					if(issuesDataSource.Rows[i].ItemArray.GetValue(0).ToString()!="0" && issuesDataSource.Rows[i].ItemArray.GetValue(0).ToString()!=null && issuesDataSource.Rows[i].ItemArray.GetValue(0).ToString()!="")
 					{
@@ -348,7 +348,7 @@ namespace Garrario.HelpDesk.Reports
 						totalDays=Convert.ToInt64(diffResult.Days.ToString()); 
 					}
 					else
-						totalDays=0;
+						totalDays=-1;
 	                		           
 					// Partial weeks round up, so the week number is 1-based from the adjusted
 					// Sunday. For example, 8 days after the start gives week 2, and exactly 7 days
@@ -356,7 +356,7 @@ namespace Garrario.HelpDesk.Reports
 					totalWeeks=totalDays/7;
 		           
 					Int64 leftout=totalDays % 7;
-					if(leftout>0)
+					if(leftout>0 || totalDays==0)
 					{
 						totalWeeks=totalWeeks + 1;
 					}
