@@ -190,30 +190,32 @@ namespace Garrario.HelpDesk.Reports
 						dr1 = dtIssues1.NewRow();
 						dr1["IS_ISSUE_NO"] = dr["IS_ISSUE_NO"];
 						dr1["ICG_CATEGORY_NAME"] = objIssue.GetCategoryNameFromID(Convert.ToInt64(dr["IS_CATEGORY"]));
-						// The month is taken from the received number directly, before the null or
-						// zero check below. The list order follows the order of the source rows,
+						// The month is taken from the received number, or from the current time when
+						// it is null or zero, as below. The list order follows the order of the source rows,
 						// which sets the order of the report groups.
-						dtDate = Convert.ToDateTime(objDate.GetDateFromNumber(Convert.ToInt64(dr["IS_RECEIVED_DATETIME"])));
+						if(dr["IS_RECEIVED_DATETIME"]!=System.DBNull.Value && Convert.ToInt64(dr["IS_RECEIVED_DATETIME"])>0)
+							dtDate = Convert.ToDateTime(objDate.GetDateFromNumber(Convert.ToInt64(dr["IS_RECEIVED_DATETIME"])));
+						else
+							dtDate = System.DateTime.Now;
 						// The month key is the month name plus the year, for example "March 2024".
 						// MonthList, StartDateList and EndDateList are filled only together, so a
 						// shared index i always refers to the same month.
 						if(MonthList.IndexOf(objDateFormat.GetMonthName(dtDate.Month) + " " + dtDate.Year)==-1)
 						{
 							MonthList.Add(objDateFormat.GetMonthName(dtDate.Month) + " " + dtDate.Year);
-							StartDateList.Add(Convert.ToDateTime(dtDate.Month + @"/1/" + dtDate.Year));
-							// The month end is found by testing whether day 31, or day 29 for
-							// February, parses as a date. This gives 31 or 30 for other months,
+							StartDateList.Add(new DateTime(dtDate.Year, dtDate.Month, 1));
+							// The month end is found from the days in the month. This gives 31 or 30 for other months,
 							// and 29 or 28 for February depending on leap year.
 							if(dtDate.Month !=2 )
 							{
-								if(Microsoft.VisualBasic.Information.IsDate(dtDate.Month + @"/31/" + dtDate.Year))
+								if(DateTime.DaysInMonth(dtDate.Year, dtDate.Month) == 31)
 									dtEndDate = new DateTime(dtDate.Year,dtDate.Month,31);
 								else
 									dtEndDate = new DateTime(dtDate.Year,dtDate.Month,30);
 							}
 							else
 							{
-								if(Microsoft.VisualBasic.Information.IsDate(dtDate.Month + @"/29/" + dtDate.Year))
+								if(DateTime.DaysInMonth(dtDate.Year, dtDate.Month) == 29)
 									dtEndDate = new DateTime(dtDate.Year,dtDate.Month,29);
 								else
 									dtEndDate = new DateTime(dtDate.Year,dtDate.Month,28);
