@@ -1457,12 +1457,12 @@ namespace Garrario.HelpDesk.Reports
 						// received divisor below non-zero.
 						if(dr2["ReceivedTotIssues"].ToString() != "0")
 						{
-							long lngSolvedIssues = System.Convert.ToInt64(dtIssues1.Compute("Count(IS_ISSUE_NO)","IS_CATEGORY=" + System.Convert.ToInt64(alCategory[i])));
+							long lngSolvedIssues = System.Convert.ToInt64(dtIssues1.Compute("Count(IS_ISSUE_NO)","IS_CATEGORY=" + System.Convert.ToInt64(alCategory[i]) + " AND IS_RESOLVED_DATETIME IS NOT NULL"));
 							lnggTotSolvedIssues = lnggTotSolvedIssues + lngSolvedIssues;
 							dr2["SolvedTotIssues"] = lngSolvedIssues;
 							if (dr2["SolvedTotIssues"].ToString() != "0")
 							{
-								DataRow[] drIssues = dtIssues1.Select("IS_CATEGORY=" + System.Convert.ToInt64(alCategory[i]),"IS_ISSUE_NO");
+								DataRow[] drIssues = dtIssues1.Select("IS_CATEGORY=" + System.Convert.ToInt64(alCategory[i]) + " AND IS_RESOLVED_DATETIME IS NOT NULL","IS_ISSUE_NO");
 								foreach(DataRow dr3 in drIssues)
 								{
 									// Each issue's minutes go into exactly one band: up to 30, 31
