@@ -168,6 +168,7 @@ namespace Garrario.HelpDesk.Reports
         {
             if (dtArticles.Rows.Count > 0)
             {
+                txtArticleId.Text = "";
                 if (Fields["KBRA_RECORD_ID_B"].Value.ToString() != "" && Fields["KBRA_RECORD_ID_B"].Value.ToString() != "0")
                 {
                     txtArticleId.Text = objKnowledgeBase.GetArticleIDByRecordID(Convert.ToInt64(Fields["KBRA_RECORD_ID_B"].Value));
