@@ -28,6 +28,7 @@ namespace Garrario.HelpDesk.Reports
 		private string vLogoSrc;
 		private int intSystemOption;
 		private double fIncrement;
+		private float fCategoryX;
 
 		#endregion
 
@@ -90,6 +91,9 @@ namespace Garrario.HelpDesk.Reports
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+
+			// Designer X position of the category box, used as the base for each row's indent.
+			fCategoryX = this.txtCategory.Location.X;
 
 			// The data is built in ReportStart, before any Detail row is formatted.
 			this.ReportStart +=new EventHandler(RptStatisticalCategoryDrillDown_ReportStart);
@@ -346,7 +350,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				// set the Xpos position dynamically
 				// based on the value returned from the dtCategories datatable recursive function
-				this.txtCategory.Location = new System.Drawing.PointF(this.txtCategory.Location.X + Convert.ToSingle(this.Fields["Increment"].Value), this.txtCategory.Location.Y);
+				this.txtCategory.Location = new System.Drawing.PointF(fCategoryX + Convert.ToSingle(this.Fields["Increment"].Value), this.txtCategory.Location.Y);
 
 				//compute the percentage of issues associate with each category
 				if(this.txtIssueNo.Text == "")
@@ -820,7 +824,7 @@ namespace Garrario.HelpDesk.Reports
 			this.txtTotIssues.Size = new System.Drawing.SizeF(0.625F, 0.1875F);
 			this.txtTotIssues.SummaryGroup = "ghGeneral";
 			this.txtTotIssues.SummaryRunning = DataDynamics.ActiveReports.SummaryRunning.Group;
-			this.txtTotIssues.SummaryType = DataDynamics.ActiveReports.SummaryType.PageTotal;
+			this.txtTotIssues.SummaryType = DataDynamics.ActiveReports.SummaryType.SubTotal;
 			this.txtTotIssues.Text = "Tot Issues";
 			this.txtTotIssues.WordWrap = false;
 			// 
