@@ -226,6 +226,16 @@ namespace Garrario.HelpDesk.Reports
                         txtOnTimePercentage.Text = Convert.ToString(System.Math.Round((double)((iOnTimeCount * 100f) / lngTotalCount), 2)) + " %";
                         txtBeyondTimePercentage.Text = Convert.ToString(System.Math.Round((double)((iBeyondTimeCount * 100f) / lngTotalCount), 2)) + " %";
                     }
+                    else
+                    {
+                        txtTotalTime.Text = "";
+                        txtHoursDue.Text = "";
+                        txtAverageTime.Text = "";
+                        txtOnTimeCount.Text = "";
+                        txtBeyondTimeCount.Text = "";
+                        txtOnTimePercentage.Text = "";
+                        txtBeyondTimePercentage.Text = "";
+                    }
                     // These averages come from the static totals of RptUserTimeSpent and
                     // RptUserTotalTimeOpenFor. The division is reached only when IssueCount is
                     // above zero, which avoids a divide by zero.
