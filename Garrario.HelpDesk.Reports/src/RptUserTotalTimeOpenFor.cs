@@ -59,7 +59,7 @@ namespace Garrario.HelpDesk.Reports
 					// end.
 					if ( dateClosed!="0" && dateClosed !="0.0" )
 					{
-						dateClosedVal = Convert.ToDateTime ( objDateParser.GetDateFromNumber ( Convert.ToInt64 ( dateClosed ) ) );
+						dateClosedVal = Convert.ToDateTime ( objDateParser.GetDateFromNumber ( Convert.ToInt64 ( Convert.ToDecimal ( dateClosed ) ) ) );
 					}
 				
 					int days = 0; 
