@@ -679,6 +679,10 @@ WHERE
 	AND	[ASSETS].[AT_ASSET_ID]			IN			(" + string.Join(", ", idList.ConvertAll<string>(Convert.ToString).ToArray()) + ")";
 				}
 					
+				str = str + @"
+ORDER BY
+	[ASSETS].[AT_ASSET_ID]";
+
 				return str;
 			}
         }
