@@ -266,13 +266,13 @@ namespace Garrario.HelpDesk.Reports
 			{
 				if(ParentId == 0)
 				{
-					// Top-level categories get no indent. Every deeper level gets 0.3, so a
-					// category's X position depends only on whether its parent is the root.
+					// Top-level categories get no indent. Every deeper level gets 0.3 more than
+					// its parent, so a category's X position shows its depth.
 					fIncrement = 0;		// when the parent node is reached do not spacein
 				}
 				else
 				{
-					fIncrement = 0.3;	// not the main node - so spacein by changing the Xpos by 0.3
+					fIncrement = Convert.ToDouble(dtNewCategories.Select("CategoryId=" + ParentId)[0]["Increment"]) + 0.3;	// not the main node - so spacein by changing the Xpos by 0.3
 				}
 
 				// create a new datarow and store the 

@@ -43,6 +43,7 @@ namespace Garrario.HelpDesk.Reports
         private int vInactive;
         private string vLogoSrc;
         private double fIncrement;
+        private float fCategoryBaseX;
 
 		public RptMasterCategoryDrillDown()
 		{
@@ -67,7 +68,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				// Shifts the category box right by the row's Increment, in report units. Only runs
 				// when there is data, since otherwise the Increment field does not exist.
-				txtCategory.Location = new System.Drawing.PointF(txtCategory.Location.X + System.Convert.ToSingle(Fields["Increment"].Value),txtCategory.Location.Y);				
+				txtCategory.Location = new System.Drawing.PointF(fCategoryBaseX + System.Convert.ToSingle(Fields["Increment"].Value),txtCategory.Location.Y);				
 			}
 		}
 
@@ -124,6 +125,7 @@ namespace Garrario.HelpDesk.Reports
 					this.txtMessage.Visible=false;
 					// The bound field name must match the column in dtNewCategories.
 					this.txtCategory.DataField = "Category";
+					fCategoryBaseX = this.txtCategory.Location.X;
 					this.DataSource = dtNewCategories;
 				}
 				else
@@ -163,7 +165,7 @@ namespace Garrario.HelpDesk.Reports
 				}
 				else
 				{
-					fIncrement =0.3;
+					fIncrement = Convert.ToDouble(dtNewCategories.Select("CategoryId=" + ParentId)[0]["Increment"]) + 0.3;
 				}
 				
 				// Finally add data to the datatable
