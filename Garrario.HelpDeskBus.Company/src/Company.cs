@@ -662,7 +662,7 @@ FROM
             // 5 rows are taken, which are rows 21 to 25.
             if (rowsToDrop > intTotalSize)
             {
-                intPageSize = intPageSize - (rowsToDrop - intTotalSize);
+                intPageSize = Math.Max(0, intPageSize - (rowsToDrop - intTotalSize));
             }
 
             // The inner TOP rowsToDrop takes the first n pages by name. The middle TOP pageSize,
