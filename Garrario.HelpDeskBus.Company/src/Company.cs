@@ -212,7 +212,7 @@ namespace Garrario.HelpDeskBus.Company
                 strSQLQuery = "DELETE FROM COMPANIES WHERE  CO_COMPANY_ID = " + lngCompanyID;
                 objDbClient.ExecuteSql(strSQLQuery);
                 objContract.DeleteAllCompanyContracts(lngCompanyID, blnDelete);
-                objProduct.DeleteAllCustomerProducts(lngCompanyID, blnDelete);
+                objDbClient.ExecuteSql("DELETE FROM CUSTOMER_PRODUCTS WHERE CP_COMPANY_ID = @p0", lngCompanyID);
                 objLocations.DeleteAllCompanyLocations(lngCompanyID);
             }
             else

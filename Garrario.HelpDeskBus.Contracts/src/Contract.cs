@@ -229,9 +229,20 @@ namespace Garrario.HelpDeskBus.Contracts
 		/// <returns>A Long with the number of contracts deleted</returns>
 		public long DeleteAllCompanyContracts(long lngDeleteCompanyID, bool blnDelete)
 		{
-			// This passes the ID on unchanged to the customer method, whose filter is on
-			// CC_CUSTOMER_ID.
-			return DeleteAllCustomerContracts(lngDeleteCompanyID, blnDelete);
+			// This works as the customer method, but its filter is on CC_COMPANY_ID.
+			string strSql;
+			if (blnDelete == true)
+			{
+				strSql = "DELETE FROM CUSTOMER_CONTRACTS " +
+					"WHERE  CC_COMPANY_ID = @p0";
+			}
+			else
+			{
+				strSql = "UPDATE CUSTOMER_CONTRACTS " +
+					"SET CC_INACTIVE = 1 " +
+					"WHERE CC_COMPANY_ID = @p0";
+			}
+			return objDbClient.ExecuteSql(strSql, lngDeleteCompanyID);
 		}
 		
 
@@ -727,7 +738,7 @@ namespace Garrario.HelpDeskBus.Contracts
 				sbCols.Append(",CTR_CONTRACT_DESC");
 				sbValues.Append(",'" + strContractDescription.Replace("'","''") + "'");
 				sbCols.Append(",CTR_STANDARD_COST");
-				sbValues.Append("," + dblCost);
+				sbValues.Append("," + dblCost.ToString(System.Globalization.CultureInfo.InvariantCulture));
 				sbCols.Append(",CTR_IS_WARRANTY");
 				sbValues.Append("," + lngIsWarranty);
 				sbCols.Append(",CTR_WARNING_PERCENTAGE");
@@ -853,7 +864,7 @@ namespace Garrario.HelpDeskBus.Contracts
 				sbCols.Append(",CC_END_DATE");
 				sbValues.Append("," + ToInt64OrZero(tblContracts.Rows[i]["CC_END_DATE"]));
 				sbCols.Append(",CC_COST");
-				sbValues.Append("," + ToDoubleOrZero(tblContracts.Rows[i]["CC_COST"]));
+				sbValues.Append("," + ToDoubleOrZero(tblContracts.Rows[i]["CC_COST"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
 				sbCols.Append(",CC_SERVICE_MINUTES");
 				sbValues.Append("," + ToInt64OrZero(tblContracts.Rows[i]["CC_SERVICE_MINUTES"]));
 				sbCols.Append(",CC_CONTRACT_ISSUES");
@@ -868,16 +879,21 @@ namespace Garrario.HelpDeskBus.Contracts
 				sbValues.Append("," + Convert.ToInt64(tblContracts.Rows[i]["CC_INACTIVE"]));
 				strSQL = "INSERT INTO CUSTOMER_CONTRACTS (" + sbCols + ") VALUES (" + sbValues + ")";
 				objDbClient.ExecuteSql(strSQL);
-				// This re-points issues and products from the old instance ID to the new one. It
+				// This re-points issues and products from the old instance ID to the negated new
+				// one; the sign is restored after the loop. It
 				// has to run after the insert, once per row, while lngOldContractInstanceID still
 				// holds this row's previous key.
-				strSQL = "UPDATE ISSUES SET IS_CONTRACT_INSTANCE_ID = " + lngNewContractInstanceID +
+				strSQL = "UPDATE ISSUES SET IS_CONTRACT_INSTANCE_ID = " + (-lngNewContractInstanceID) +
 					" WHERE IS_CONTRACT_INSTANCE_ID = " + lngOldContractInstanceID;
 				objDbClient.ExecuteSql(strSQL);
-				strSQL = "UPDATE CUSTOMER_PRODUCTS SET CP_CONTRACT_INSTANCE_ID = " + lngNewContractInstanceID +
+				strSQL = "UPDATE CUSTOMER_PRODUCTS SET CP_CONTRACT_INSTANCE_ID = " + (-lngNewContractInstanceID) +
 					" WHERE CP_CONTRACT_INSTANCE_ID = " + lngOldContractInstanceID;
 				objDbClient.ExecuteSql(strSQL);
 			}
+			strSQL = "UPDATE ISSUES SET IS_CONTRACT_INSTANCE_ID = -IS_CONTRACT_INSTANCE_ID WHERE IS_CONTRACT_INSTANCE_ID < 0";
+			objDbClient.ExecuteSql(strSQL);
+			strSQL = "UPDATE CUSTOMER_PRODUCTS SET CP_CONTRACT_INSTANCE_ID = -CP_CONTRACT_INSTANCE_ID WHERE CP_CONTRACT_INSTANCE_ID < 0";
+			objDbClient.ExecuteSql(strSQL);
 			// The return value is always 1, whatever number of rows was processed.
 			return 1;
 		}
@@ -946,7 +962,7 @@ namespace Garrario.HelpDeskBus.Contracts
 				sbCols.Append(",CC_END_DATE");
 				sbValues.Append("," + ToInt64OrZero(tblContracts.Rows[i]["CC_END_DATE"]));
 				sbCols.Append(",CC_COST");
-				sbValues.Append("," + ToDoubleOrZero(tblContracts.Rows[i]["CC_COST"]));
+				sbValues.Append("," + ToDoubleOrZero(tblContracts.Rows[i]["CC_COST"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
 				sbCols.Append(",CC_SERVICE_MINUTES");
 				sbValues.Append("," + ToInt64OrZero(tblContracts.Rows[i]["CC_SERVICE_MINUTES"]));
 				sbCols.Append(",CC_CONTRACT_ISSUES");
@@ -1002,7 +1018,7 @@ namespace Garrario.HelpDeskBus.Contracts
 				objDbClient) == false)
 			{
 				sbCols.Append("CTR_CONTRACT_DESC = '" + strContractDescription.Replace("'","''") + "'");
-				sbCols.Append(",CTR_STANDARD_COST = " + dblCost);
+				sbCols.Append(",CTR_STANDARD_COST = " + dblCost.ToString(System.Globalization.CultureInfo.InvariantCulture));
 				// All three limit columns are written whatever the type, and CTR_CONTRACT_TYPE
 				// itself is not updated here.
 				sbCols.Append(",CTR_DURATION_MINUTES= " + lngDurationMinutes);
@@ -1152,7 +1168,7 @@ namespace Garrario.HelpDeskBus.Contracts
 			sbCols.Append("CC_REF_NO = '" + strReferenceNo.Replace("'","''") + "'");
 			sbCols.Append(",CC_START_DATE = " + lngStartDate);
 			sbCols.Append(",CC_END_DATE = " + lngEndDate);
-			sbCols.Append(",CC_COST = " + dblCost);
+			sbCols.Append(",CC_COST = " + dblCost.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			sbCols.Append(",CC_SERVICE_MINUTES = " + lngServiceMinutes);
 			sbCols.Append(",CC_CONTRACT_ISSUES = " + lngContractIssues);
 			sbCols.Append(",CC_IS_WARRANTY = " + lngIsWarranty);

@@ -127,9 +127,21 @@ namespace HelpDesk.Tests.Business
 			Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT CO_INACTIVE FROM COMPANIES WHERE CO_COMPANY_ID = " + lngCompanyID)));
 			Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID)));
 
+			// Its contracts and products go with it; a customer's that share its number stay.
+			long lngCompanyContract = BusDb.NewId("CUSTOMER_CONTRACTS", "CC_CONTRACT_INSTANCE_ID");
+			BusDb.Exec("INSERT INTO CUSTOMER_CONTRACTS (CC_CONTRACT_INSTANCE_ID, CC_CUSTOMER_ID, CC_COMPANY_ID) VALUES (" + lngCompanyContract + ", 0, " + lngCompanyID + ")");
+			BusDb.Exec("INSERT INTO CUSTOMER_CONTRACTS (CC_CONTRACT_INSTANCE_ID, CC_CUSTOMER_ID, CC_COMPANY_ID) VALUES (" + (lngCompanyContract + 1) + ", " + lngCompanyID + ", 0)");
+			long lngCompanyProduct = BusDb.NewId("CUSTOMER_PRODUCTS", "CP_PRODUCT_INSTANCE_ID");
+			BusDb.Exec("INSERT INTO CUSTOMER_PRODUCTS (CP_PRODUCT_INSTANCE_ID, CP_CUSTOMER_ID, CP_COMPANY_ID) VALUES (" + lngCompanyProduct + ", 0, " + lngCompanyID + ")");
+			BusDb.Exec("INSERT INTO CUSTOMER_PRODUCTS (CP_PRODUCT_INSTANCE_ID, CP_CUSTOMER_ID, CP_COMPANY_ID) VALUES (" + (lngCompanyProduct + 1) + ", " + lngCompanyID + ", 0)");
+
 			objCompany.DeleteCompany(lngCompanyID, true);
 			Assert.Equal(0, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM COMPANIES WHERE CO_COMPANY_ID = " + lngCompanyID)));
 			Assert.Equal(0, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM LOCATIONS WHERE LC_COMPANY_ID = " + lngCompanyID)));
+			Assert.Equal(0, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM CUSTOMER_CONTRACTS WHERE CC_COMPANY_ID = " + lngCompanyID)));
+			Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM CUSTOMER_CONTRACTS WHERE CC_CUSTOMER_ID = " + lngCompanyID)));
+			Assert.Equal(0, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM CUSTOMER_PRODUCTS WHERE CP_COMPANY_ID = " + lngCompanyID)));
+			Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM CUSTOMER_PRODUCTS WHERE CP_CUSTOMER_ID = " + lngCompanyID)));
 		}
 
 		[Fact]
