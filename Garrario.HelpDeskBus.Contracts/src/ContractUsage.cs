@@ -534,9 +534,8 @@ namespace Garrario.HelpDeskBus.Contracts
 				dtmEDate = System.Convert.ToDateTime (dtParser.GetDateFromNumber (this.lngContractEndDate));
 			}
 
-			// If only one date is set, the other is DateTime.MinValue, so the total spans from
-			// year 1 and becomes very large or negative.
-			if (this.lngContractStartDate != 0 || this.lngContractEndDate != 0)
+			// The total is measured only when both dates are set; otherwise it is one day.
+			if (this.lngContractStartDate != 0 && this.lngContractEndDate != 0)
 			{	
 				TimeSpan ts2 = dtmEDate.Subtract (dtmSDate);
 				this.lngTotalQuantity = ts2.Days + 1;
