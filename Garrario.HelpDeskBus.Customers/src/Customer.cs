@@ -279,24 +279,25 @@ namespace Garrario.HelpDeskBus.Customers
 				PageSize -= intFirstRecord - TotalSize;
 			}
 
+			if(PageSize <= 0) PageSize = 1;
+
 			string strColumns	= " CM_FULL_NAME";
 			string strSort		= " ASC";
 
-			// An empty SortColumn keeps CM_FULL_NAME ascending and ignores SortAscending for the
-			// inner sort. The middle and outer ORDER BY clauses below still read SortAscending, so
-			// the three sorts must keep flipping direction together or the window picks the wrong
-			// rows.
+			// An empty SortColumn keeps CM_FULL_NAME as the sort column. The middle and outer
+			// ORDER BY clauses below also read SortAscending, so the three sorts must keep
+			// flipping direction together or the window picks the wrong rows.
 			if( 0 < SortColumn.Length )
 			{
 				// The sort column is concatenated into the SQL, so it must pass through
 				// GetSortColumn, which only returns names from a fixed list and throws on anything
 				// else.
 				strColumns	= GetSortColumn(SortColumn);
+			}
 
-				if( !SortAscending )
-				{
-					strSort	= " DESC";
-				}
+			if( !SortAscending )
+			{
+				strSort	= " DESC";
 			}
 
 			strSql	= new StringBuilder("\r\nSELECT \r\n\t* \r\nFROM\t(\r\n\t\t\tSELECT TOP " + PageSize + "\r\n\t\t\t\t* \r\n\t\t\tFROM\t(\r\n\t\t\t\t\t\tSELECT TOP ");
@@ -504,8 +505,8 @@ namespace Garrario.HelpDeskBus.Customers
 				// case depends on the database collation.
 				string strEmail				= Customer.CM_EMAIL.Replace("'", "''").ToLower().Trim();
 
-				// This block ends with "AND" followed by a line break, so the 4-character trim
-				// below can leave a trailing "AN" when e-mail is the last criterion.
+				// This block ends with " AND" like the other criteria, so the 4-character trim
+				// below removes it when e-mail is the last criterion.
 				strWhereCondition			=	strWhereCondition + 
 												"\r\n(" +
 												"\r\n\t\tREPLACE([CM_EMAIL], ' ', '')\tLIKE\t'" + strEmail + "'" + 
@@ -513,7 +514,7 @@ namespace Garrario.HelpDeskBus.Customers
 												"\r\n\tOR\tREPLACE([CM_EMAIL], ' ', '')\tLIKE\t'" + strEmail + ";%'" + 
 												"\r\n\tOR\tREPLACE([CM_EMAIL], ' ', '')\tLIKE\t'%;" + strEmail + ";%'" +
 												"\r\n)" +
-												"\r\nAND\r\n";
+												" AND";
 			}
 
 			if(Customer.CM_PRIMARY_PHONE != "")
@@ -576,10 +577,8 @@ namespace Garrario.HelpDeskBus.Customers
 				strSql = "select count(*) from customers left join companies on customers.cm_company_id = companies.co_company_id ";
 				strSql +=  strWhereCondition;
 
-				// On the Access path the inactive count is filtered only when ActiveOnly is set.
-				// Without it the second query counts every matching row, so InactiveExists becomes
-				// true whenever anything matches.
-				if(ActiveOnly)
+				// On the Access path the inactive count is likewise always limited to
+				// CM_INACTIVE = 1, whatever ActiveOnly is.
 				{
 					
 					if(strWhereCondition.Trim()!=string.Empty)

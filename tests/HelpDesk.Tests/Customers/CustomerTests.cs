@@ -58,5 +58,28 @@ namespace HelpDesk.Tests.Customers
 			Assert.True(customers.CheckLogonExists(false, "dgreen", 0));
 			Assert.False(customers.CheckLogonExists(true, "dgreen", id));
 		}
+
+		[Fact]
+		public void PagedSearchByEmailAloneFindsTheCustomer()
+		{
+			Customer customers = new Customer();
+			long id = customers.InsertCustomer(Row(0, "Erin Brown", "erin@example.test; ebrown@example.test", "ebrown"));
+
+			AssetDS search = Row(0, "", "ebrown@example.test", "");
+			AssetDS.CUSTOMERSRow row = search.CUSTOMERS[0];
+			row.CM_CUSTOMER_CODE = "";
+			row.CM_COMPANY_ID = 0;
+			row.CM_PRIMARY_PHONE = "";
+			row.CM_CITY = "";
+			row.CM_STATE = "";
+			row.CM_POSTAL_CODE = "";
+			row.CM_COUNTRY = "";
+			int total;
+			bool inactiveExists;
+			DataTable found = new DataTable();
+			found.Load(customers.GetCustomers(search, true, 1, 10, out total, "", true, out inactiveExists));
+			Assert.Equal(1, total);
+			Assert.Equal(id, System.Convert.ToInt64(found.Rows[0]["CM_CUSTOMER_ID"]));
+		}
 	}
 }
