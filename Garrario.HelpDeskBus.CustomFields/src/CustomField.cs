@@ -435,7 +435,7 @@ namespace Garrario.HelpDeskBus.CustomFields
             // into a whole number above and takes no length.
             if (prmCustomFields.CF_COLUMN_TYPE == DataTypes.Text)
             {
-                if (string.IsNullOrEmpty(prmCustomFields.CF_SELECTION_TABLE) || "" == prmCustomFields.CF_SELECTION_TABLE.Trim())
+                if (!isTable)
                 {
                     strSqlCF += "(" + prmCustomFields.CF_COLUMN_LENGTH + ")";
                 }
@@ -746,19 +746,18 @@ namespace Garrario.HelpDeskBus.CustomFields
 
             //  LOCAL VARIABLES
             CustomFieldDS.CUSTOM_FIELDSRow drTables = (CustomFieldDS.CUSTOM_FIELDSRow)dsCustomField.CUSTOM_FIELDS.Rows[0];
-            // The lookup is by column name only; the first match is taken if the same name exists
-            // on more than one table.
+            // The lookup is by table and column name.
             string strSql = "\r\nSELECT" +
                             "\r\n\t[CF_COLUMN_TYPE]" +
                             "\r\nFROM" +
                             "\r\n\t[CUSTOM_FIELDS]" +
                             "\r\nWHERE" +
-                            "\r\n\t[CF_COLUMN_NAME]\t=\t'" + SqlText(drTables.CF_COLUMN_NAME) + "'";
+                            "\r\n\t\t[CF_TABLE_NAME]\t\t=\t'" + SqlText(drTables.CF_TABLE_NAME) + "'" +
+                            "\r\n\tAND\t[CF_COLUMN_NAME]\t=\t'" + SqlText(drTables.CF_COLUMN_NAME) + "'";
 
             object objColumnType = objDbClient.ExecuteScalar(strSql);
 
-            // The column is only altered when the stored type differs; the length is not reapplied
-            // here.
+            // The column is only altered when the stored type differs.
             if (objColumnType.ToString() != drTables.CF_COLUMN_TYPE)
             {
 
@@ -768,12 +767,25 @@ namespace Garrario.HelpDeskBus.CustomFields
                     strTableName = TableNames.ASSETS;
                 }
 
+                string strNewType = drTables.CF_COLUMN_TYPE;
+                bool blnPickList = !drTables.IsCF_SELECTION_TABLENull() &&
+                                   "" != drTables.CF_SELECTION_TABLE.Trim();
+                if (strNewType == DataTypes.Text && blnPickList)
+                {
+                    strNewType = DataTypes.WholeNumber;
+                }
+
                 strSql = "\r\nALTER TABLE" +
                          "\r\n\t[" + SqlName(strTableName) + "]" +
                          "\r\nALTER COLUMN" +
                          "\r\n\t[" + SqlName(drTables.CF_COLUMN_NAME) + "] " +
-                         HelpDeskCommon.GetFieldDetails(drTables.CF_COLUMN_TYPE,
+                         HelpDeskCommon.GetFieldDetails(strNewType,
                                                         DataTypeReturnDetail.DATATYPE);
+
+                if (strNewType == DataTypes.Text && !drTables.IsCF_COLUMN_LENGTHNull())
+                {
+                    strSql += "(" + drTables.CF_COLUMN_LENGTH + ")";
+                }
 
                 objDbClient.ExecuteSql(strSql);
             }
@@ -852,7 +864,8 @@ namespace Garrario.HelpDeskBus.CustomFields
                      "\r\n\t[CUSTOM_FIELDS]" +
                      "\r\nSET" + "\r\n\t" + string.Join(",", arrList.ToArray()) +
                      "\r\nWHERE" +
-                     "\r\n\t[CF_COLUMN_NAME]\t=\t'" + SqlText(drTables.CF_COLUMN_NAME) + "'";
+                     "\r\n\t\t[CF_TABLE_NAME]\t\t=\t'" + SqlText(drTables.CF_TABLE_NAME) + "'" +
+                     "\r\n\tAND\t[CF_COLUMN_NAME]\t=\t'" + SqlText(drTables.CF_COLUMN_NAME) + "'";
 
             //
             //  UPDATE THE MODIFIED DATA
