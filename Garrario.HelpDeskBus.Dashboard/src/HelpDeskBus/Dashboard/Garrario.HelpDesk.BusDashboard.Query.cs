@@ -66,7 +66,7 @@ namespace Garrario.HelpDeskBus.Dashboard
             // The issue table list is widened here to cover any other issue tables the condition
             // names, so this must run on the condition before "WHERE" is prefixed.
             strTable = QueryGenerator.JoinMissingIssueTables(strTable, strWhereCondition);
-            strWhereCondition = "WHERE " + strWhereCondition;
+            strWhereCondition = (strWhereCondition != String.Empty) ? "WHERE " + strWhereCondition : String.Empty;
             strSql = strSql + strTable + strWhereCondition;
             tblResultIssues = objDbClient.GetDataTable(strSql);
             return tblResultIssues;
