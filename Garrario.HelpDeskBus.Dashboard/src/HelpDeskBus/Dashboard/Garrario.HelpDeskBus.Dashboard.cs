@@ -94,9 +94,8 @@ namespace Garrario.HelpDeskBus.Dashboard
             arQueryString[0] = "DELETE FROM WIDGET_LAYOUTS WHERE WGL_USER_ID=" + lngUserID;
             arQueryString[1] = "DELETE FROM DASHBOARD_LAYOUTS WHERE DBL_USER_ID=" + lngUserID;
             // The old rows are removed first so the inserts below never duplicate earlier entries.
-            // The inserts are not in this transaction, so a failure part way leaves the user with
-            // fewer or no widgets.
-            objDbClient.ExecuteSqlWithTransaction(arQueryString);
+            // The inserts run in the same transaction, so a failure part way keeps the old layout.
+            List<String> lstQueries = new List<String>(arQueryString);
             // New ids continue from the largest existing id across all users; for example a
             // maximum of 40 gives 41, 42 and so on. The table being empty yields 1.
             lngDashboardID = GetMaxDashboardID() + 1;
@@ -111,14 +110,15 @@ namespace Garrario.HelpDeskBus.Dashboard
                 strSql += "," + Convert.ToInt64(tblWidgets.Rows[index]["WGL_HEIGHT"]);
                 strSql += "," + Convert.ToInt64(tblWidgets.Rows[index]["WGL_WIDTH"]);
                 strSql += "," + Convert.ToInt64(tblWidgets.Rows[index]["WGL_SEQ_NO"]) + ")";
-                objDbClient.ExecuteSql(strSql);
+                lstQueries.Add(strSql);
                 lngDashboardID = lngDashboardID + 1;
             }
             // Only one layout row is written per user, holding the widgets-per-row count.
             lngDashboardLayoutID = GetMaxDashboardLayoutID() + 1;
             strSql = "INSERT INTO DASHBOARD_LAYOUTS(DBL_LAYOUT_ID,DBL_USER_ID,DBL_WIDGETS_PER_ROW)VALUES(";
             strSql = strSql + lngDashboardLayoutID + "," + lngUserID + "," + intWidgetsPerRow + ")";
-            objDbClient.ExecuteSql(strSql);
+            lstQueries.Add(strSql);
+            objDbClient.ExecuteSqlWithTransaction(lstQueries.ToArray());
             return 1;
         }
 
@@ -140,7 +140,7 @@ namespace Garrario.HelpDeskBus.Dashboard
             strIssueno = strIssueno.Remove(strIssueno.Length - 1);
             strSql = "SELECT ISS.IS_ISSUE_NO AS [Issue Number],ISS.IS_STATUS AS Status,ISS.IS_SUMMARY AS [Summary]," +
                      "US.US_LOGON_NAME AS [Assigned User] " +
-                     "FROM USERS US LEFT JOIN ISSUES ISS ON ISS.IS_ASSIGNED_USER_ID=US.US_USER_ID WHERE ISS.IS_ISSUE_NO IN (" + strIssueno + ")";
+                     "FROM ISSUES ISS LEFT JOIN USERS US ON ISS.IS_ASSIGNED_USER_ID=US.US_USER_ID WHERE ISS.IS_ISSUE_NO IN (" + strIssueno + ")";
 
             idbrList = objDbClient.GetDataReader(strSql);
             return (idbrList);
@@ -156,7 +156,12 @@ namespace Garrario.HelpDeskBus.Dashboard
             DataTable tblWidgets;
             String strSql;
             Boolean hasWidgets;
-            strSql = "SELECT COUNT(*) AS [Widgets Count] FROM WIDGETS WG,WIDGETS_CATEGORY WCG WHERE WCG.WCG_CATEGORY_ID= WG.WG_CATEGORY_ID AND WCG.WCG_USER_ID IN (" + DefaultUserID + "," + UserID + ") AND WG.WG_WIDGET_ID NOT IN (" + BuildIdList(WidgetsId) + ")";
+            String strIdList = BuildIdList(WidgetsId);
+            strSql = "SELECT COUNT(*) AS [Widgets Count] FROM WIDGETS WG,WIDGETS_CATEGORY WCG WHERE WCG.WCG_CATEGORY_ID= WG.WG_CATEGORY_ID AND WCG.WCG_USER_ID IN (" + DefaultUserID + "," + UserID + ")";
+            if (strIdList != "")
+            {
+                strSql += " AND WG.WG_WIDGET_ID NOT IN (" + strIdList + ")";
+            }
             tblWidgets = objDbClient.GetDataTable(strSql);            
             // COUNT(*) always returns a single row, so row 0 is always present.
             if (Convert.ToInt32(tblWidgets.Rows[0]["Widgets Count"]) > 0)
@@ -279,11 +284,15 @@ namespace Garrario.HelpDeskBus.Dashboard
                         issueNums.Add(dr["IS_ISSUE_NO"].ToString());
                     }
 
-                    // If the query matches no issues the filter is left empty, so the chart counts
-                    // all issues rather than none.
+                    // If the query matches no issues the filter matches nothing, so the chart
+                    // counts none.
                     if (0 < issueNums.Count)
                     {
                         queryFilter = "	[IS_ISSUE_NO]	IN	(" + string.Join(",", issueNums.ToArray()) + ")";
+                    }
+                    else
+                    {
+                        queryFilter = " 1 = 0";
                     }
                 }
             }
@@ -447,8 +456,8 @@ namespace Garrario.HelpDeskBus.Dashboard
 
         /// <summary>
         /// Picks the fields to group on. When one axis is the issue number it only gives the count,
-        /// so the other axis and the optional Z axis are used; otherwise Y and Z are both used,
-        /// even if Z is empty.
+        /// so the other axis and the optional Z axis are used; otherwise Y and the optional Z
+        /// axis are used.
         /// </summary>
         private ArrayList GetIssueFields(string XAxis, string YAxis, string ZAxis)
         {
@@ -472,7 +481,10 @@ namespace Garrario.HelpDeskBus.Dashboard
             else
             {
                 arIssueFields.Add(YAxis);
-                arIssueFields.Add(ZAxis);
+                if (ZAxis != "")
+                {
+                    arIssueFields.Add(ZAxis);
+                }
             }
             return arIssueFields;
         }
@@ -522,7 +534,12 @@ namespace Garrario.HelpDeskBus.Dashboard
         {
             IDataReader idbrWidgets;
             String strSql;
-            strSql = "SELECT WG.WG_WIDGET_ID AS ID,WG.WG_WIDGET_TITLE AS Widgets,WG_WIDGET_TYPE AS WidgetType FROM WIDGETS WG,WIDGETS_CATEGORY WCG WHERE WCG.WCG_CATEGORY_ID= WG.WG_CATEGORY_ID AND WCG.WCG_USER_ID IN (" + DefaultUserID + "," + UserID + ")  AND WG.WG_WIDGET_ID NOT IN (" + BuildIdList(WidgetsId) + ")";
+            String strIdList = BuildIdList(WidgetsId);
+            strSql = "SELECT WG.WG_WIDGET_ID AS ID,WG.WG_WIDGET_TITLE AS Widgets,WG_WIDGET_TYPE AS WidgetType FROM WIDGETS WG,WIDGETS_CATEGORY WCG WHERE WCG.WCG_CATEGORY_ID= WG.WG_CATEGORY_ID AND WCG.WCG_USER_ID IN (" + DefaultUserID + "," + UserID + ")";
+            if (strIdList != "")
+            {
+                strSql += "  AND WG.WG_WIDGET_ID NOT IN (" + strIdList + ")";
+            }
             idbrWidgets = objDbClient.GetDataReader(strSql);
             return idbrWidgets;
         }
