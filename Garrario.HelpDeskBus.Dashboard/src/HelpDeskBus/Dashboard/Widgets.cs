@@ -318,6 +318,7 @@ WHERE
             this.lngFromDate = Convert.ToInt64(objDT.Rows[0]["WGR_ISSUE_FROM_DATE"]);
             this.lngToDate = Convert.ToInt64(objDT.Rows[0]["WGR_ISSUE_TO_DATE"]);
             this.strGraphType = objDT.Rows[0]["WGR_GRAPH_TYPE"].ToString();
+            this.bIs3DGraph = Convert.ToInt32(objDT.Rows[0]["WGR_IS_3D"]) != 0;
             this.lngQueryID = Convert.ToInt32(objDT.Rows[0]["WGR_QUERY_ID"]);
             this.intNeedAxisRotation = Convert.ToInt32(objDT.Rows[0]["WGR_NEED_AXIS_ROTATION"]);
         }
