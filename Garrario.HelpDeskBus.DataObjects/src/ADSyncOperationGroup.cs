@@ -120,6 +120,7 @@ namespace Garrario.HelpDeskBus.DataObjects
         /// </summary>
         public void MoveOperationDown(int OperationPosition)
         {
+            this.IsModified = true;
             SortedList<int, ADSyncOperation> tempOperations = new SortedList<int, ADSyncOperation>();
             lock (this.opLock)
             {
@@ -127,7 +128,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                 // during the swap do not clash with the current list.
                 for (int i = 1; i <= this.operations.Count; i++)
                 {
-                    if (i == OperationPosition)
+                    if (i == OperationPosition && i < this.operations.Count)
                     {
                         //This operation is the one moved, move it down
                         tempOperations.Add(i + 1, this.operations[i]);
@@ -152,12 +153,13 @@ namespace Garrario.HelpDeskBus.DataObjects
         /// </summary>
         public void MoveOperationUp(int OperationPosition)
         {
+            this.IsModified = true;
             SortedList<int, ADSyncOperation> tempOperations = new SortedList<int, ADSyncOperation>();
             lock (this.opLock)
             {
                 for (int i = 1; i <= this.operations.Count; i++)
                 {
-                    if (i == OperationPosition)
+                    if (i == OperationPosition && i > 1)
                     {
                         //This operation is the one moved, move it up
                         tempOperations.Add(i - 1, this.operations[i]);
