@@ -35,9 +35,13 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                // This setter stores the value without comparing it and without setting
-                // IsModified. The same is true of Address2, City, Country, PostalCode and State.
-                this.address1 = value;
+                // This setter stores the value and sets IsModified only when it differs.
+                // The same is true of Address2, City, Country, PostalCode and State.
+                if (value != this.address1)
+                {
+                    base.IsModified = true;
+                    this.address1 = value;
+                }
             }
         }
 
@@ -49,7 +53,11 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                this.address2 = value;
+                if (value != this.address2)
+                {
+                    base.IsModified = true;
+                    this.address2 = value;
+                }
             }
         }
 
@@ -61,7 +69,11 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                this.city = value;
+                if (value != this.city)
+                {
+                    base.IsModified = true;
+                    this.city = value;
+                }
             }
         }
 
@@ -73,7 +85,7 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                // Only CompanyID and IsDefault take part in change tracking on this class.
+                // CompanyID, IsDefault and the address fields take part in change tracking on this class.
                 if (value != this.companyID)
                 {
                     base.IsModified = true;
@@ -90,7 +102,11 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                this.country = value;
+                if (value != this.country)
+                {
+                    base.IsModified = true;
+                    this.country = value;
+                }
             }
         }
 
@@ -120,7 +136,11 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                this.postalCode = value;
+                if (value != this.postalCode)
+                {
+                    base.IsModified = true;
+                    this.postalCode = value;
+                }
             }
         }
 
@@ -132,7 +152,11 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
             set
             {
-                this.state = value;
+                if (value != this.state)
+                {
+                    base.IsModified = true;
+                    this.state = value;
+                }
             }
         }
 
