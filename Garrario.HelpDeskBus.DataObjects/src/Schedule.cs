@@ -30,6 +30,7 @@ namespace Garrario.HelpDeskBus.DataObjects
         public Schedule(string ScheduleName, bool Inactive)
             : base(ScheduleName, Inactive)
         {
+            set = new List<int>();
         }
 
         #endregion Constructors
@@ -259,13 +260,14 @@ namespace Garrario.HelpDeskBus.DataObjects
                         //loop the set and find the first month after current date
                         foreach (int month in set)
                         {
+                            weekOccurrence = occurrence - 1;
                             //if month is before the current date's month, look at next year
                             if (month < FromDateTime.Month)
                             {
                                 //get the day of the week of the first of the month
                                 int nextMonthFirstOfMonthsDayAsInt = (int)new DateTime(FromDateTime.Year + 1, month, 1).DayOfWeek;
                                 int nextMonthTotalDays = DateTime.DaysInMonth(FromDateTime.Year + 1, month);
-                                int currentDateDayOfWeekAsInt = (int)FromDateTime.DayOfWeek;
+                                int currentDateDayOfWeekAsInt = (int)ConvertToDayOfWeek(this.Specifier);
 
                                 // check the max occurrance of the day in a month ahead and if the specified occurrence is the last
                                 // subtract 7 from the counter for occurence to get run day. 
@@ -302,13 +304,13 @@ namespace Garrario.HelpDeskBus.DataObjects
                                     continue;
                                 }
 
-                                if (daysToNth > currentDateDayOfWeekAsInt ||
-                                    (daysToNth == (int)currentDateDayOfWeekAsInt && (this.startTime.TimeOfDay > FromDateTime.TimeOfDay)))
+                                if (1 == yearToRun && (daysToNth > currentDateDayOfWeekAsInt ||
+                                    (daysToNth == (int)currentDateDayOfWeekAsInt && (this.startTime.TimeOfDay > FromDateTime.TimeOfDay))))
                                 {
                                     yearToRun = FromDateTime.Year + 1;
                                     dayToUse = daysToNth + currentDateDayOfWeekAsInt;
                                     monthToUse = month;
-                                    break;
+                                    continue;
                                 }
                             }
                             else
@@ -316,7 +318,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                                 //get the day of the week of the first of the month
                                 int currentMonthFirstOfMonthsDayAsInt = (int)new DateTime(FromDateTime.Year, month, 1).DayOfWeek;
                                 int currentMonthTotalDays = DateTime.DaysInMonth(FromDateTime.Year, month);
-                                int currentDateDayOfWeekAsInt = (int)FromDateTime.DayOfWeek;
+                                int currentDateDayOfWeekAsInt = (int)ConvertToDayOfWeek(this.Specifier);
 
                                 // check the max occurrance of the day in a month ahead and if the specified occurrence is the last
                                 // subtract 7 from the counter for occurence to get run day. 
@@ -361,6 +363,18 @@ namespace Garrario.HelpDeskBus.DataObjects
                         DateTime nextRunDateTime = new DateTime(yearToRun, monthToUse, dayToUse, startTime.Hour, startTime.Minute, startTime.Second, startTime.Millisecond);
                         runIn = nextRunDateTime.Subtract(FromDateTime);
                     }
+                }
+                else if (ScheduleType.Yearly == this.Type)
+                {
+                    // The next run is the start time plus the first whole multiple of occurrence
+                    // years that lies ahead.
+                    int yearsToAdd = (FromDateTime.Year - startTime.Year) / occurrence * occurrence;
+                    DateTime nextYearlyRun = startTime.AddYears(yearsToAdd);
+                    if (nextYearlyRun <= FromDateTime)
+                    {
+                        nextYearlyRun = nextYearlyRun.AddYears(occurrence);
+                    }
+                    runIn = nextYearlyRun.Subtract(FromDateTime);
                 }
             }
 
@@ -446,7 +460,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                 }
                 else
                 {
-                    text = ((Ordinal)occurrence).ToString() +" "+ System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetDayName((System.DayOfWeek)specifier) + " of month(s) {" + months2 + "} starting " + startTime.ToString("g");
+                    text = ((Ordinal)occurrence).ToString() +" "+ System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(ConvertToDayOfWeek((SpecifierValue)specifier)) + " of month(s) {" + months2 + "} starting " + startTime.ToString("g");
                }
             }
             else if (ScheduleType.Yearly == this.type)
@@ -502,7 +516,8 @@ namespace Garrario.HelpDeskBus.DataObjects
             }
 
             int calculatedDaysOfWeek = daysOfWeek;
-            if (daysOfWeek < currentDayOfWeek)
+            if (daysOfWeek < currentDayOfWeek ||
+                (daysOfWeek == currentDayOfWeek && scheduleStartDateTime.TimeOfDay <= asOfDateTime.TimeOfDay))
             {
                 calculatedDaysOfWeek += (occurrenceInWeeks * 7) - (weeksSinceSchedule);
             }
