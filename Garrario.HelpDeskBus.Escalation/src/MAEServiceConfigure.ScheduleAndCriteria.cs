@@ -269,12 +269,12 @@ namespace Garrario.HelpDeskBus.Escalation
 					}
 					else
 					{
-						// Adds 12 minus the target month to the current month, then moves to the
-						// first of that month. If that does not land on the target month, the
+						// Adds the months up to the next target month (twelve if it is the current
+						// month), then moves to the first of that month. If that does not land on the target month, the
 						// target month count is added again.
-						int intCntMonth=12-Convert.ToInt32(dtblSchedule.Rows[0]["NS_MONTH_OPTION"]);  
+						int intCntMonth=(Convert.ToInt32(dtblSchedule.Rows[0]["NS_MONTH_OPTION"]) - DateTime.Now.Month + 11) % 12 + 1;  
 						DateTime dtActualDate= System.DateTime.Now.AddMonths(intCntMonth);					
-						dtActualDate = dtActualDate.AddDays(-DateTime.Now.Day + 1);
+						dtActualDate = dtActualDate.AddDays(-dtActualDate.Day + 1);
 						if (dtActualDate.Month != Convert.ToInt32(dtblSchedule.Rows[0]["NS_MONTH_OPTION"]))
 							dtActualDate = dtActualDate.AddMonths(Convert.ToInt32(dtblSchedule.Rows[0]["NS_MONTH_OPTION"]));
 						int intDaysInMonth = DateTime.DaysInMonth(dtActualDate.Year,dtActualDate.Month);
