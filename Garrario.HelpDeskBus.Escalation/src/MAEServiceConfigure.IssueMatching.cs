@@ -301,7 +301,7 @@ namespace Garrario.HelpDeskBus.Escalation
 												{
 													//That time difference should deducted during the calculation of the remaining days
 													long minBeforeIssueReceivedOnSameDay = (RcvdDateNumSDD - DueDateSDD_Start)/60;
-													minuteDiff = System.Math.Abs(minuteDiff - minBeforeIssueReceivedOnSameDay);
+													minuteDiff = System.Math.Max(0L, minuteDiff - minBeforeIssueReceivedOnSameDay);
 													DueDateSDD_Start = DueDateSDD_Start + minBeforeIssueReceivedOnSameDay * 60;
 
 												}
