@@ -656,7 +656,7 @@ namespace Garrario.HelpDeskBus.Escalation
                                 DataTable trCompany = objBusCommon.GetDataTable(strCheckingSQL2);
                                 // AE_CONTACT_EMAIL is treated as a single address, with the same
                                 // limit rules and log key scheme as the other recipients.
-                                if (dtNotUsers.Rows[iRow]["NU_CONTACT_OR_USER"].ToString() == "AE_CONTACT_EMAIL")
+                                if (dtNotUsers.Rows[iRow]["NU_CONTACT_OR_USER"].ToString() == "AE_CONTACT_EMAIL" && trCompany.Rows.Count > 0)
                                 {
                                     if (trCompany.Rows[0]["AE_CONTACT_EMAIL"].ToString() != string.Empty)
                                     {
@@ -715,7 +715,7 @@ namespace Garrario.HelpDeskBus.Escalation
 
                                 // This separate if allows both contact types to be checked for the
                                 // same company.
-                                if (dtNotUsers.Rows[iRow]["NU_CONTACT_OR_USER"].ToString() == "SALESREP_EMAIL")
+                                if (dtNotUsers.Rows[iRow]["NU_CONTACT_OR_USER"].ToString() == "SALESREP_EMAIL" && trCompany.Rows.Count > 0)
                                 {
                                     if (trCompany.Rows[0]["SALESREP_EMAIL"].ToString() != Convert.ToString(string.Empty))
                                     {
