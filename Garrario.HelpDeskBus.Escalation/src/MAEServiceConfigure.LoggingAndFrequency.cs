@@ -113,6 +113,7 @@ namespace Garrario.HelpDeskBus.Escalation
                             htHistory.Add(idhtHistory.Key, idhtHistory.Value);
                         }
                         int intFieldChangeCheck = 0;
+                        bool[] blnFieldMatched = new bool[objDataTable.Rows.Count];
                        
                         //if their is any history of change field action, then skip it
                         if (htHistory.Count > 0 && htHistory.Count >= objDataTable.Rows.Count)
@@ -131,7 +132,11 @@ namespace Garrario.HelpDeskBus.Escalation
                                     // which equals the row count, so the issue is removed.
                                     if (("BAECHG_" + strArrKeyFields[i]) == strIssueActivityArr[0])
                                     {
-                                        intFieldChangeCheck++;
+                                        if (!blnFieldMatched[i])
+                                        {
+                                            blnFieldMatched[i] = true;
+                                            intFieldChangeCheck++;
+                                        }
                                         break;
                                     }
                                 }
