@@ -7,7 +7,7 @@ using System.Data;
 namespace Garrario.HelpDeskBus.Escalation
 {	
     /// <summary>
-    /// Finds notification rules that are due and runs them one at a time, logging the first failure
+    /// Finds notification rules that are due and runs them one at a time, logging each failure
     /// together with the rule it happened on.
     /// </summary>
     public class RunRuleMain
@@ -61,9 +61,8 @@ namespace Garrario.HelpDeskBus.Escalation
 
                         DateTime dLastRun, dNextRun;
 
-                        // A zero last run means the rule has never run. Convert.ToInt64 throws on
-                        // a DBNull value, so a null column aborts the whole scan.
-                        if (Convert.ToString(Convert.ToInt64(dtDetails.Rows[i]["NR_LAST_RUN"])) != "0" && Convert.ToString(Convert.ToInt64(dtDetails.Rows[i]["NR_LAST_RUN"])) != "")
+                        // A zero or null last run means the rule has never run.
+                        if (dtDetails.Rows[i]["NR_LAST_RUN"].ToString() != "" && Convert.ToInt64(dtDetails.Rows[i]["NR_LAST_RUN"]) != 0)
                             dLastRun = Convert.ToDateTime(objDateEngine.GetDateFromNumber(Convert.ToInt64(dtDetails.Rows[i]["NR_LAST_RUN"])));
                         else
                         {
@@ -77,7 +76,7 @@ namespace Garrario.HelpDeskBus.Escalation
 
                         // Same fallback for the next run. A zero value makes any schedule type due
                         // immediately.
-                        if (Convert.ToString(Convert.ToInt64(dtDetails.Rows[i]["NR_NEXT_RUN"])) != "0")
+                        if (dtDetails.Rows[i]["NR_NEXT_RUN"].ToString() != "" && Convert.ToInt64(dtDetails.Rows[i]["NR_NEXT_RUN"]) != 0)
                             dNextRun = Convert.ToDateTime(objDateEngine.GetDateFromNumber(Convert.ToInt64(dtDetails.Rows[i]["NR_NEXT_RUN"].ToString() != "" ? dtDetails.Rows[i]["NR_NEXT_RUN"].ToString() : "0")));
                         else
                         {
@@ -99,7 +98,7 @@ namespace Garrario.HelpDeskBus.Escalation
                                 // A rule that has run before is due once the interval since its
                                 // last run has passed. A rule that has never run falls back to its
                                 // stored next run time.
-                                if (long.Parse(dtDetails.Rows[i]["NR_LAST_RUN"].ToString()) > 0)
+                                if (dtDetails.Rows[i]["NR_LAST_RUN"].ToString() != "" && long.Parse(dtDetails.Rows[i]["NR_LAST_RUN"].ToString()) > 0)
                                 {
                                     DateTime dTempDate = DateTime.Now;
                                     ts = dTempDate.Subtract(dLastRun);
@@ -182,11 +181,24 @@ namespace Garrario.HelpDeskBus.Escalation
                         htTempRuleDetail.Add(enumRule.Key, enumRule.Value);
                         // Last run is stamped before processing, so a rule that fails part way is
                         // not seen as never-run on the next pass.
-                        objConfigure.UpdateLastRunDate(Convert.ToInt32(strRuleID));
-                        objConfigure.ProcessRule(htTempRuleDetail, strRuleID, strRuleName);
-                        // The next run is scheduled only after ProcessRule returns. If it throws,
-                        // this rule is left unscheduled and the rules after it are skipped.
-                        objConfigure.UpdateLastandNextDateTimeSchedule(Convert.ToInt32(strRuleID));
+                        try
+                        {
+                            objConfigure.UpdateLastRunDate(Convert.ToInt32(strRuleID));
+                            try
+                            {
+                                objConfigure.ProcessRule(htTempRuleDetail, strRuleID, strRuleName);
+                            }
+                            finally
+                            {
+                                // The next run is scheduled even if ProcessRule throws.
+                                objConfigure.UpdateLastandNextDateTimeSchedule(Convert.ToInt32(strRuleID));
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            // A failure is logged for this rule and the remaining rules still run.
+                            objLogFile.ErrorLog (ex.Message, strRuleID, strRuleName);
+                        }
                     }
                 }
 
@@ -194,8 +206,7 @@ namespace Garrario.HelpDeskBus.Escalation
             }
             catch (Exception e)
             {
-                 // One catch covers the whole loop, so the first exception stops processing of
-                 // every rule still pending.
+                 // Catches failures outside the per-rule processing, such as reading the rule list.
                  objLogFile.ErrorLog (e.Message, strRuleID, strRuleName);
             }
         }

@@ -107,6 +107,19 @@ namespace HelpDesk.Tests.Mail
 		}
 
 		[Fact]
+		public void RuleWithNoLastOrNextRunStoredStillRuns()
+		{
+			int no = IssueTests.NewIssue("Projector bulb blown", "Open");
+			int rule = NewRule("Blown bulbs", "bulb blown", "facilities@example.test");
+			new DbClient().ExecuteSql("UPDATE NOTIFICATION_RULES SET NR_LAST_RUN = NULL, NR_NEXT_RUN = NULL WHERE NR_RULE_ID = " + rule);
+
+			RunService();
+
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM NOTIFICATION_LOG WHERE NL_RULEID = " + rule + " AND NL_ISSUE_NO = " + no + " AND NL_EMAIL_ID = 'facilities@example.test'"));
+			Assert.Equal(1, Count("SELECT COUNT(*) FROM NOTIFICATION_RULES WHERE NR_RULE_ID = " + rule + " AND NR_LAST_RUN > 0"));
+		}
+
+		[Fact]
 		public void RuleThatMatchesNothingSendsNothing()
 		{
 			int rule = NewRule("Melting servers", "server melted", "director@example.test");
