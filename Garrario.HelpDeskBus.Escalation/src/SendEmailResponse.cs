@@ -111,8 +111,8 @@ namespace Garrario.HelpDeskBus.Escalation
         {
             string [] htFormattedEmailText=new string[2];
             
-            string strSubject=null;
-            string strBody=null;
+            string strSubject="";
+            string strBody="";
             string strColumValue="";
             string strColumValue1="";
             string strFieldAlias="";
@@ -145,7 +145,7 @@ namespace Garrario.HelpDeskBus.Escalation
                 }
 
                 // strSubject is filled only by one of the two product cases above, and in the
-                // second case only when the rule row exists. In every other case it is still null
+                // second case only when the rule row exists. In every other case it is still empty
                 // here.
                 strSubject=strSubject.Replace("<@Issue No>",IssueNo.ToString());
             }
