@@ -82,12 +82,11 @@ SELECT
                 }
                 else
                 {
-                    // SQL Server cuts five characters, not four. For "2400 mhz" the result is
-                    // "240", so this only fits values that carry one more trailing character than
-                    // the Access branch expects.
+                    // SQL Server cuts four characters, as the Access branch does. For "2400 mhz"
+                    // the result is "2400".
                     sbSQL.Append(
                         @"
-	,CAST(LEFT([HDW_CAPACITY], LEN([HDW_CAPACITY])-5)	AS	FLOAT)	AS	[CAPACITY]"
+	,CAST(LEFT([HDW_CAPACITY], LEN([HDW_CAPACITY])-4)	AS	FLOAT)	AS	[CAPACITY]"
                         ); //Remove the ' mhz' at the end and convert to Float.
                 }
             }
@@ -203,7 +202,7 @@ SELECT
                 {
                     sbSQL.Append(
                         @"
-	,CAST(LEFT([HDW_CAPACITY], LEN([HDW_CAPACITY])-5)	AS	FLOAT)	AS	[CAPACITY]"
+	,CAST(LEFT([HDW_CAPACITY], LEN([HDW_CAPACITY])-4)	AS	FLOAT)	AS	[CAPACITY]"
                         ); //Remove the ' mhz' at the end and convert to Float.
                 }
             }
