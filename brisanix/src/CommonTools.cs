@@ -10,8 +10,13 @@ namespace Garrario.HelpDeskBus.CommonTools
         private const Int64 X_RES = 0;
         private const Int64 Y_RES = 1;
 
-        [DllImport("User32.dll")]
-        public static extern Int32 GetSystemMetrics(Int64 lngIndex);
+        [DllImport("User32.dll", EntryPoint = "GetSystemMetrics")]
+        private static extern Int32 NativeGetSystemMetrics(Int32 nIndex);
+
+        public static Int32 GetSystemMetrics(Int64 lngIndex)
+        {
+            return NativeGetSystemMetrics((Int32)lngIndex);
+        }
 
         public Display()
         {
