@@ -119,7 +119,7 @@ namespace Garrario.HelpDesk.Reports
             try
             {
                 //  Load the logo image
-                if (vLogoSrc != "")
+                if (vLogoSrc != null && vLogoSrc != "")
                 {
                     pictLogo.Image = System.Drawing.Image.FromFile(vLogoSrc);
                 }
@@ -225,6 +225,16 @@ namespace Garrario.HelpDesk.Reports
                         // loaded in ReportStart. For example, 3 on time out of 8 gives 37.5 %.
                         txtOnTimePercentage.Text = Convert.ToString(System.Math.Round((double)((iOnTimeCount * 100f) / lngTotalCount), 2)) + " %";
                         txtBeyondTimePercentage.Text = Convert.ToString(System.Math.Round((double)((iBeyondTimeCount * 100f) / lngTotalCount), 2)) + " %";
+                    }
+                    else
+                    {
+                        txtTotalTime.Text = "";
+                        txtHoursDue.Text = "";
+                        txtAverageTime.Text = "";
+                        txtOnTimeCount.Text = "";
+                        txtBeyondTimeCount.Text = "";
+                        txtOnTimePercentage.Text = "";
+                        txtBeyondTimePercentage.Text = "";
                     }
                     // These averages come from the static totals of RptUserTimeSpent and
                     // RptUserTotalTimeOpenFor. The division is reached only when IssueCount is

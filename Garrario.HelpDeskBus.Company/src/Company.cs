@@ -212,7 +212,7 @@ namespace Garrario.HelpDeskBus.Company
                 strSQLQuery = "DELETE FROM COMPANIES WHERE  CO_COMPANY_ID = " + lngCompanyID;
                 objDbClient.ExecuteSql(strSQLQuery);
                 objContract.DeleteAllCompanyContracts(lngCompanyID, blnDelete);
-                objProduct.DeleteAllCustomerProducts(lngCompanyID, blnDelete);
+                objDbClient.ExecuteSql("DELETE FROM CUSTOMER_PRODUCTS WHERE CP_COMPANY_ID = @p0", lngCompanyID);
                 objLocations.DeleteAllCompanyLocations(lngCompanyID);
             }
             else
@@ -662,7 +662,7 @@ FROM
             // 5 rows are taken, which are rows 21 to 25.
             if (rowsToDrop > intTotalSize)
             {
-                intPageSize = intPageSize - (rowsToDrop - intTotalSize);
+                intPageSize = Math.Max(0, intPageSize - (rowsToDrop - intTotalSize));
             }
 
             // The inner TOP rowsToDrop takes the first n pages by name. The middle TOP pageSize,

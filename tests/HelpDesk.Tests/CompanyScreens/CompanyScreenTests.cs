@@ -127,6 +127,18 @@ namespace HelpDesk.Tests.CompanyScreens
 			foreach (global::Infragistics.Win.UltraWinGrid.UltraGridRow row in Ui.Field<KSDataGrid>(companies, "grdList").Rows)
 				listed |= row.Cells["CO_COMPANY_NAME"].Text == "Cst Harbour Freight";
 			Assert.True(listed);
+
+			// The customer's company picker closed without a pick: the customer keeps its company.
+			Garrario.HelpDesk.Customers.frmCustomer customers = Open<Garrario.HelpDesk.Customers.frmCustomer>("menusetupcustomers");
+			Pick(customers, "CM_FULL_NAME", "Cst Ada Quill");
+			Ui.Click(customers, "btnModify");
+			Garrario.HelpDesk.Customers.frmCustomerPopup customer = Child<Garrario.HelpDesk.Customers.frmCustomerPopup>();
+			Ui.When<frmCompany>(delegate(frmCompany f) { Ui.Click(f, "btnClose"); });
+			Ui.ClickLink(customer, "lnkCompany");
+			Ui.Type(customer, "txtEmail", "ada@quay.example");
+			Ui.Click(customer, "btnOk");
+			Assert.Equal("ada@quay.example", Scalar("SELECT CM_EMAIL FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Ada Quill'"));
+			Assert.Equal(company, Convert.ToInt64(Scalar("SELECT CM_COMPANY_ID FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Ada Quill'")));
 		}
 
 		/// <summary>Picks the row of a list window whose name column holds the text.</summary>
@@ -175,6 +187,17 @@ namespace HelpDesk.Tests.CompanyScreens
 			Ui.Type(reset, "txtConfirmPassword", "second-Secret");
 			Ui.Click(reset, "btnOK");
 			Assert.True(reset.IsDisposed);
+			// Active Directory login ticked and unticked again, self-service toggled each time:
+			// the logon name can be typed again.
+			CheckBox activeDirectory = Ui.Field<CheckBox>(popup, "chkActiveDirectoryLogin");
+			selfService = Ui.Field<CheckBox>(popup, "chkGrantSelfService");
+			activeDirectory.Checked = true;
+			selfService.Checked = false;
+			selfService.Checked = true;
+			activeDirectory.Checked = false;
+			selfService.Checked = false;
+			selfService.Checked = true;
+			Assert.True(Ui.Field<Control>(popup, "txtLogonName").Enabled);
 			Ui.Click(popup, "btnOk");
 
 			Assert.Equal(hash.GetHashValue("second-Secret").ToString(), Scalar("SELECT CM_PASSWORD_HASH FROM CUSTOMERS WHERE CM_FULL_NAME = 'Cst Rex Ledger'").ToString());
@@ -506,6 +529,40 @@ namespace HelpDesk.Tests.CompanyScreens
 		}
 
 		[Fact]
+		public void AnEditInTheLayoutPropertiesDialogIsNotedAndKeepsItOpen()
+		{
+			Ui.Call(main, "LaunchModules", "menucustomizewindow");
+			Garrario.HelpDesk.Setup.Customization.CustomizationManager editor = Ui.Open<Garrario.HelpDesk.Setup.Customization.CustomizationManager>();
+			Garrario.HelpDesk.Setup.Customization.frmCustomizationList list = Ui.Open<Garrario.HelpDesk.Setup.Customization.frmCustomizationList>();
+			TreeView layouts = Ui.Field<TreeView>(list, "tvLayouts");
+			foreach (TreeNode node in layouts.Nodes)
+				if (node.Text == "Company")
+					layouts.SelectedNode = node;
+			Ui.Click(list, "btnNew");
+			frmCompanyPopup layoutWindow = Ui.Open<frmCompanyPopup>();
+
+			// The company name's preview is picked and its properties opened.
+			Control name = Ui.Field<Control>(layoutWindow, "txtCompanyName");
+			Ui.Field<Garrario.HelpDesk.Setup.Customization.ControlSelector>(layoutWindow, "controlSelector1").SelectedControl =
+				Ui.Field<System.Collections.Generic.Dictionary<Control, Garrario.HelpDesk.Setup.Customization.DesignerControl>>(layoutWindow, "dictPreviewsByControl")[name];
+			bool open = false;
+			bool changed = false;
+			Ui.When<Garrario.HelpDesk.Setup.Customization.frmCustomizationProperties>(delegate(Garrario.HelpDesk.Setup.Customization.frmCustomizationProperties f)
+			{
+				Ui.Field<KSCheckBox>(Ui.Field<Control>(f, "propertiesEditorControl1"), "chkReadOnly").Checked = true;
+				Ui.Pump();
+				open = f.Visible;
+				changed = (bool)typeof(ControlParser).GetProperty("IsFormChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f, null);
+				// What its Cancel button does.
+				f.CancelForm();
+			});
+			Ui.Call(layoutWindow, "PropertiesToolClick", null, null);
+			Assert.True(open);
+			Assert.True(changed);
+			editor.Close();
+		}
+
+		[Fact]
 		public void AnAddressAttachedToACompanyIsKeptInTheAttachmentFolder()
 		{
 			// The attachment folder, as Setup, System Options, Directories sets it.
@@ -540,6 +597,58 @@ namespace HelpDesk.Tests.CompanyScreens
 				Ui.Click(companies, "btnModify");
 				popup = Child<frmCompanyPopup>();
 				Assert.Equal("Cst tide table.url", Ui.Field<ListView>(Ui.Field<UserControl>(popup, "ucAttachments"), "lvwAttachment").Items[0].Text);
+				Ui.Click(popup, "btnCancel");
+			}
+			finally
+			{
+				new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("attachdir", 1, "");
+				System.IO.Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void DeletingAnAttachmentKeepsAnotherWhoseFileIsMissing()
+		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cst-attach-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(folder);
+			new Garrario.HelpDesk.BusCommon.SysParms().SaveSystemParm("attachdir", 1, folder);
+			try
+			{
+				frmCompany companies = Open<frmCompany>("menusetupcompanies");
+				Ui.Click(companies, "btnAdd");
+				frmCompanyPopup popup = Child<frmCompanyPopup>();
+				Ui.Type(popup, "txtCompanyName", "Cst Quay Riggers");
+				UserControl attachments = Ui.Field<UserControl>(popup, "ucAttachments");
+				foreach (string description in new string[] { "Cst quay chart", "Cst quay rota" })
+				{
+					Ui.When<Garrario.HelpDesk.UserControls.AttachURL>(delegate(Garrario.HelpDesk.UserControls.AttachURL f)
+					{
+						Ui.Type(f, "txtURL", "http://quay.example/" + description.Replace(" ", ""));
+						Ui.Type(f, "txtURLDesc", description);
+						Ui.Click(f, "btnOK");
+					});
+					Ui.Click(attachments, "btnAttachURL");
+				}
+				Ui.Click(popup, "btnOK");
+				long company = Convert.ToInt64(Scalar("SELECT CO_COMPANY_ID FROM COMPANIES WHERE CO_COMPANY_NAME = 'Cst Quay Riggers'"));
+
+				// The chart's file is gone from the folder, so only the rota is listed; the rota
+				// is deleted.
+				System.IO.File.Delete(System.IO.Path.Combine(folder, "Cst quay chart.url"));
+				Pick(companies, "CO_COMPANY_NAME", "Cst Quay Riggers");
+				Ui.Click(companies, "btnModify");
+				popup = Child<frmCompanyPopup>();
+				attachments = Ui.Field<UserControl>(popup, "ucAttachments");
+				ListView list = Ui.Field<ListView>(attachments, "lvwAttachment");
+				Assert.Equal(1, list.Items.Count);
+				Assert.Equal("Cst quay rota.url", list.Items[0].Text);
+				list.Items[0].Selected = true;
+				Ui.Pump();
+				Ui.Click(attachments, "btnDelete");
+
+				// The chart's row stays stored.
+				Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FILE_ATTACHMENTS WHERE FA_RECORD_TYPE = '6' AND FA_RECORD_IDENTIFIER_1 = '" + company + "'")));
+				Assert.Equal("Cst quay chart.url", Scalar("SELECT FA_FILE_NAME FROM FILE_ATTACHMENTS WHERE FA_RECORD_TYPE = '6' AND FA_RECORD_IDENTIFIER_1 = '" + company + "'"));
 				Ui.Click(popup, "btnCancel");
 			}
 			finally

@@ -127,6 +127,26 @@ namespace HelpDesk.Tests.Reports
 		}
 
 		[Fact]
+		public void IssueTicketOfACustomerWithNoDepartmentShowsTheCustomerAndActivities()
+		{
+			int customer = Customer("Tnd Dora", "Tnd Corp");
+			int no = Issue("Tnd disk full", "Open", customer, DateTime.Today);
+			Db.ExecuteSql("UPDATE ISSUES SET IS_DEPARTMENT_ID = NULL WHERE IS_ISSUE_NO = " + no);
+			new Garrario.HelpDeskBus.Issues.Issue().WriteSysActivityRecord(no, "NOTE", "Tnd cleared the temp files", customer, 15, 0, false, false);
+
+			RptIssueTicket ticket = new RptIssueTicket();
+			ticket.IssueID = no;
+			ticket.TotalIssueTime = "15";
+			ticket.Age = "0";
+			ticket.LogoSrc = "";
+			ticket.Run();
+			string texts = Texts(ticket.Document);
+			Assert.Contains("|Tnd Dora|", texts);
+			Assert.Contains("|Tnd Corp|", texts);
+			Assert.Contains("Tnd cleared the temp files", texts);
+		}
+
+		[Fact]
 		public void GraphReportDrawsItsChartOfTheCustomersIssues()
 		{
 			int dave = Customer("Gph Dave", "Gph Ltd");
@@ -161,6 +181,27 @@ namespace HelpDesk.Tests.Reports
 			string texts = Texts(report.Document);
 			Assert.Contains("|Gph Dave|", texts);
 			Assert.Contains("|Gph Erin|", texts);
+			// The company's total counts the issues of its last customer too.
+			Assert.Contains("|Total Issues :|3|", texts);
+		}
+
+		[Fact]
+		public void CompanyVolumeFooterShowsTheMostRecentIssueOfAllCustomers()
+		{
+			int gus = Customer("Vol Gus", "Vol Co");
+			int hal = Customer("Vol Hal", "", gus);
+			Issue("Vol one", "Open", gus, DateTime.Today);
+			Issue("Vol two", "Open", gus, DateTime.Today);
+			Issue("Vol three", "Open", hal, DateTime.Today.AddDays(-10));
+
+			RptIssueVolForCustOfCompany report = new RptIssueVolForCustOfCompany("AllDate", DateTime.Today.ToString(), DateTime.Today.ToString(), "All", "(ISSUES.IS_SUMMARY LIKE 'Vol %')", gus.ToString());
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|2|Vol Gus|", texts);
+			// Gus has the most issues and prints first; the footer's date is still the most
+			// recent of both customers, not the one of Hal, printed last.
+			Assert.Contains("|1|Vol Hal|3|" + DateTime.Today.ToString("MM/dd/yyyy hh:mm tt", System.Globalization.CultureInfo.InvariantCulture) + "|", texts);
 		}
 
 		[Fact]
@@ -211,6 +252,26 @@ namespace HelpDesk.Tests.Reports
 		}
 
 		[Fact]
+		public void ArticleDetailsShowNoCreatedDateForAnArticleThatHasNone()
+		{
+			int author = ++nextId, category = ++nextId;
+			double created = new DateParser().GetNumberFromDate(new DateTime(2026, 3, 5, 10, 0, 0).ToString());
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + author + ", 'Kbd Writer', 'kbdwriter')");
+			Db.ExecuteSql("INSERT INTO KB_CATEGORIES (KBCG_CATEGORY_ID, KBCG_CATEGORY_NAME, KBCG_PARENT_CATEGORY_ID) VALUES (" + category + ", 'Kbd Printing', 0)");
+			foreach (string article in new string[] { "KBD1", "KBD2" })
+				Db.ExecuteSql("INSERT INTO KB_ARTICLES (KBA_RECORD_ID, KBA_ARTICLE_ID, KBA_TITLE, KBA_CATEGORY_ID, KBA_CREATE_USER_ID, KBA_CREATE_DATETIME, KBA_CHANGE_USER_ID, KBA_CHANGE_DATETIME, KBA_LAST_USED_DATE, KBA_INTERNAL) VALUES ("
+					+ (++nextId) + ", '" + article + "', 'Kbd " + article + "', " + category + ", " + author + ", " + (article == "KBD1" ? created : 0) + ", " + author + ", 0, 0, 0)");
+
+			RptKBDetailsSub report = new RptKBDetailsSub(category.ToString(), "Kbd Main");
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|KBD1|Kbd Writer, " + new DateTime(2026, 3, 5, 10, 0, 0).ToString("MM/dd/yyyy hh:mm tt") + "|", texts);
+			// The second article has no dates, so the first one's created date is not shown beside it.
+			Assert.Contains("|KBD2|Kbd Writer, |Kbd Writer, |", texts);
+		}
+
+		[Fact]
 		public void DepartmentListShowsTheActiveDepartmentsUnderTheirLabels()
 		{
 			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (" + (++nextId) + ", 'Dpt Accounts', 0, 0)");
@@ -255,6 +316,53 @@ namespace HelpDesk.Tests.Reports
 			Assert.Contains("|Chg OS 5|Chg OS 6|Operating System", texts);
 			Assert.DoesNotContain("RAM", texts);
 			Assert.DoesNotContain("Chg Gil", texts);
+		}
+
+		[Fact]
+		public void FullCategoryInstallsListOnlyTheComputersHoldingEveryApp()
+		{
+			int category = ++nextId, word = ++nextId, sheet = ++nextId, full = ++nextId, part = ++nextId;
+			double audit = 20260101100000;
+			Db.ExecuteSql("INSERT INTO CI_APP_CATEGORIES (ACG_CATEGORY_ID, ACG_DESCRIPTION) VALUES (" + category + ", 'Acf Office')");
+			Db.ExecuteSql("INSERT INTO CI_APP_CATEGORY_LINK (ACL_APP_ID, ACL_CATEGORY_ID) VALUES (" + word + ", " + category + ")");
+			Db.ExecuteSql("INSERT INTO CI_APP_CATEGORY_LINK (ACL_APP_ID, ACL_CATEGORY_ID) VALUES (" + sheet + ", " + category + ")");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_ASSET_TYPE_ID) VALUES (" + full + ", 'ACF-FULL', -1)");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_ASSET_TYPE_ID) VALUES (" + part + ", 'ACF-PART', -1)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + full + ", " + word + ", " + audit + ", 0)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + full + ", " + sheet + ", " + audit + ", 0)");
+			Db.ExecuteSql("INSERT INTO CI_WKS_APP_LINK (WAL_WKS_ID, WAL_APP_ID, WAL_DATE_IN, WAL_DATE_OUT) VALUES (" + part + ", " + word + ", " + audit + ", 0)");
+
+			ApplicationCategoryFullInstallations report = new ApplicationCategoryFullInstallations();
+			report.Run();
+
+			string texts = Texts(report.Document);
+			Assert.Contains("|Acf Office|", texts);
+			Assert.Contains("ACF-FULL", texts);
+			Assert.DoesNotContain("ACF-PART", texts);
+		}
+
+		[Fact]
+		public void CallsByUsersSummaryShowsActivityAndIssueTimesInTheirColumns()
+		{
+			int customer = Customer("Cbu Hal", "Cbu Co");
+			int no = Issue("Cbu printer offline", "Open", customer, DateTime.Today);
+			Db.ExecuteSql("INSERT INTO USERS (US_USER_ID, US_FULL_NAME, US_LOGON_NAME) VALUES (" + customer + ", 'Cbu Tech', 'cbutech')");
+			Db.ExecuteSql("UPDATE ISSUES SET IS_ASSIGNED_USER_ID = " + customer + ", IS_ISSUE_TIME = 90 WHERE IS_ISSUE_NO = " + no);
+			new Garrario.HelpDeskBus.Issues.Issue().WriteSysActivityRecord(no, "NOTE", "Cbu checked the cable", customer, 30, 0, false, false);
+
+			RptCallsByUsersSummary report = new RptCallsByUsersSummary();
+			report.QueryText = "(ISSUES.IS_SUMMARY LIKE 'Cbu %')";
+			report.DateFilter = "AllDate";
+			report.StartDate = DateTime.Today.ToString();
+			report.EndDate = DateTime.Today.ToString();
+			report.MainStatus = "All";
+			report.LogoSrc = "";
+			report.Run();
+
+			Assert.Contains("Cbu printer offline", Texts(report.Document));
+			ControlCollection detail = report.Sections["Detail"].Controls;
+			Assert.Equal("000:00:30", ((TextBox)detail["txtActivityTime"]).Text);
+			Assert.Equal("000:01:30", ((TextBox)detail["txtIssueTime"]).Text);
 		}
 	}
 }

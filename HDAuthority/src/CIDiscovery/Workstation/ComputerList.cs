@@ -186,7 +186,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
                     DataRow dRow = dt.NewRow();
                     for (int i = 0; i < intTotalFields; i++)
                     {
-                        if (arrTableInfo[i, 2] == "System.DateTime")
+                        if (arrTableInfo[i, 2] == "System.DateTime" && drWorkstations[arrTableInfo[i, 0]] != DBNull.Value)
                         {
                             // Last-audit values arrive as a number and are turned into a DateTime
                             // by the date parser, because the column was created with type
@@ -210,8 +210,9 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
                 // names, widths and types stay aligned.
                 dgWorkstations.FormatDataGrid(arrTableInfo, gstrFormName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "DisplayWorkstations");
             }
         }
 
@@ -332,8 +333,8 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
             catch (Exception ex)
             {
-                // Print failures are logged and shown in a message box. Failures in loading the
-                // grid or opening the asset are caught with no message.
+                // Print failures are logged and shown in a message box. Failures in opening the
+                // asset are caught with no message.
                 LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "PrintWorkstationList");
             }
         }
