@@ -822,16 +822,9 @@ namespace Garrario.HelpDesk.IssueTables
 
 		private void HolidaysList_Activated(object sender, System.EventArgs e)
 		{
-            // Each activation reloads using the past-holidays setting. This picks up changes made in the detail
-            // windows.
-            if (!chkHolidayList.Checked)
-            {
-                BuildList(System.DateTime.Now.Date.ToString());
-            }
-            else
-            {
-                BuildList("01/01/1901");
-            }
+            // Each activation reloads using the past-holidays setting, as ticking the box does.
+            // This picks up changes made in the detail windows.
+            chkHolidayList_CheckedChanged(sender, e);
 			// The grid is formatted with the same field table that built its columns.
 			grdHoidayList .FormatDataGrid (arrTableInfo, gstrFormName);
 		}

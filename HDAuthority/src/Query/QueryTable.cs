@@ -857,7 +857,7 @@ namespace Garrario.HelpDesk.Query
 		}
 
 		// quotes and wildcard characters are taken literally in the LIKE filter
-		private static string EscapeLikeValue(string value)
+		internal static string EscapeLikeValue(string value)
 		{
 			StringBuilder sb = new StringBuilder();
 			foreach (char c in value)

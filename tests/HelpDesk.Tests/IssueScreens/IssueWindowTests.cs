@@ -30,6 +30,18 @@ namespace HelpDesk.Tests.IssueScreens
 			return Desk.Db.ExecuteScalar(sql, values);
 		}
 
+		/// <summary>Adds a priority through its list's Add window; its id.</summary>
+		int AddPriority(string name, string dueHours)
+		{
+			desk.Launch("menusetupissuepriorities");
+			Desk.Click(desk.Window<Garrario.HelpDesk.IssueTables.PriorityList>(), "btnAdd");
+			Garrario.HelpDesk.IssueTables.Priority priority = desk.Window<Garrario.HelpDesk.IssueTables.Priority>();
+			Desk.Field<Control>(priority, "txtPriority").Text = name;
+			Desk.Field<Control>(priority, "txtDueHours").Text = dueHours;
+			Desk.Click(priority, "btnOK");
+			return Convert.ToInt32(Scalar("SELECT IP_PRIORITY_ID FROM ISSUE_PRIORITIES WHERE IP_PRIORITY_NAME = @p0", name));
+		}
+
 		[Fact]
 		public void TemplateGeneratesAnIssueWithItsActivityAndOpensIt()
 		{
@@ -57,13 +69,7 @@ namespace HelpDesk.Tests.IssueScreens
 		[Fact]
 		public void TemplateWithADuePriorityGeneratesAnIssueWithADueDate()
 		{
-			desk.Launch("menusetupissuepriorities");
-			Desk.Click(desk.Window<Garrario.HelpDesk.IssueTables.PriorityList>(), "btnAdd");
-			Garrario.HelpDesk.IssueTables.Priority priority = desk.Window<Garrario.HelpDesk.IssueTables.Priority>();
-			Desk.Field<Control>(priority, "txtPriority").Text = "Tpl pri two hours";
-			Desk.Field<Control>(priority, "txtDueHours").Text = "2";
-			Desk.Click(priority, "btnOK");
-			int id = Convert.ToInt32(Scalar("SELECT IP_PRIORITY_ID FROM ISSUE_PRIORITIES WHERE IP_PRIORITY_NAME = 'Tpl pri two hours'"));
+			int id = AddPriority("Tpl pri two hours", "2");
 
 			desk.Launch("menuIssueTemplate");
 			IssueTemplateList list = desk.Window<IssueTemplateList>();
@@ -246,13 +252,7 @@ namespace HelpDesk.Tests.IssueScreens
 			// window stores them).
 			new Garrario.HelpDeskBus.IssueTables.OperatingHour().CheckOperatingHoursTableForRecords();
 			Desk.Db.ExecuteSql("UPDATE OPERATING_HOURS SET OH_START_TIME = 540, OH_END_TIME = 1020 WHERE OH_DAY_OF_WEEK NOT IN ('Saturday', 'Sunday')");
-			desk.Launch("menusetupissuepriorities");
-			Desk.Click(desk.Window<Garrario.HelpDesk.IssueTables.PriorityList>(), "btnAdd");
-			Garrario.HelpDesk.IssueTables.Priority priority = desk.Window<Garrario.HelpDesk.IssueTables.Priority>();
-			Desk.Field<Control>(priority, "txtPriority").Text = "Pri twelve hours";
-			Desk.Field<Control>(priority, "txtDueHours").Text = "12";
-			Desk.Click(priority, "btnOK");
-			int id = Convert.ToInt32(Scalar("SELECT IP_PRIORITY_ID FROM ISSUE_PRIORITIES WHERE IP_PRIORITY_NAME = 'Pri twelve hours'"));
+			int id = AddPriority("Pri twelve hours", "12");
 
 			// Received on a Friday (the window shows dates only): eight hours that day, the weekend
 			// closed, four more on Monday.

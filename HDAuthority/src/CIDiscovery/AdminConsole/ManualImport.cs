@@ -512,12 +512,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                this.BeginInvoke(new MethodInvoker(delegate() {
                   this.pbImportProgress.IncrementValue(1);
                   if(this.pbImportProgress.Value == this.pbImportProgress.Maximum) {
-                     this.txtFolder.Enabled = true;
-                     this.btnBrowse.Enabled = true;
-                     this.btnImport.Enabled = true;
-                     this.pbImportProgress.Text = "Imports Complete";
-                     this.pbImportProgress.Visible = true;
-                     this.pbImportProgress.Enabled = false;
+                     ShowImportsComplete();
                   }
                }));
             }
@@ -632,12 +627,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                // therefore sets the maximum before any worker's progress increment runs.
                this.BeginInvoke(new MethodInvoker(delegate() {
                   if(0 == updateCount) {
-                     this.txtFolder.Enabled = true;
-                     this.btnBrowse.Enabled = true;
-                     this.btnImport.Enabled = true;
-                     this.pbImportProgress.Text = "Imports Complete";
-                     this.pbImportProgress.Visible = true;
-                     this.pbImportProgress.Enabled = false;
+                     ShowImportsComplete();
                      return;
                   }
                   this.pbImportProgress.Maximum = updateCount;
@@ -755,6 +745,16 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
       /// Every text change restarts file discovery on the starter thread and interrupts any scan in
       /// progress. Import stays disabled until ReadFiles finishes.
       /// </summary>
+      // Re-enables the folder box, Browse and Import once no import is left to run.
+      private void ShowImportsComplete() {
+         this.txtFolder.Enabled = true;
+         this.btnBrowse.Enabled = true;
+         this.btnImport.Enabled = true;
+         this.pbImportProgress.Text = "Imports Complete";
+         this.pbImportProgress.Visible = true;
+         this.pbImportProgress.Enabled = false;
+      }
+
       private void txtFolder_TextChanged(object sender, EventArgs e) {
          this.btnBrowse.Enabled = false;
          this.btnImport.Enabled = false;

@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Garrario.HelpDeskBus.WorkstationMisc;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.CIDiscovery.Common;
+using Garrario.HelpDesk.Query;
 using Garrario.Common.Utilities.CryptTools;
 using Garrario.Common.RegistryEditor;
 using System.DirectoryServices;
@@ -823,11 +824,12 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 
 			string strFilterType;
 			// Single quotes are doubled so that user text cannot end the string literal in the
-			// DataTable.Select expression. An empty box gives LIKE '%%', which matches any value
+			// DataTable.Select expression, and wildcards and brackets are taken literally, as the
+			// query lookup search does. An empty box gives LIKE '%%', which matches any value
 			// that is not null.
-			strFilterType = "WAD_COMPUTER_NAME LIKE '%" + EscapeLikeValue(txtComputerName.Text.Trim()) +"%' AND ";
-			strFilterType = strFilterType + " USER LIKE '%" + EscapeLikeValue(txtUserProfile.Text.Trim()) +"%' AND ";
-			strFilterType = strFilterType + " SCREEN_SAVER LIKE '%" + EscapeLikeValue(txtScreenSaverName.Text.Trim()) +"%'  ";
+			strFilterType = "WAD_COMPUTER_NAME LIKE '%" + QueryTable.EscapeLikeValue(txtComputerName.Text.Trim()) +"%' AND ";
+			strFilterType = strFilterType + " USER LIKE '%" + QueryTable.EscapeLikeValue(txtUserProfile.Text.Trim()) +"%' AND ";
+			strFilterType = strFilterType + " SCREEN_SAVER LIKE '%" + QueryTable.EscapeLikeValue(txtScreenSaverName.Text.Trim()) +"%'  ";
 			
 			if(cboProtection.SelectedIndex == 1)
 			{
@@ -875,30 +877,6 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 				
 			dgScreenSavers.DataSource = dtSearchResults;
 			dgScreenSavers.DataBind();
-		}
-
-		private static string EscapeLikeValue(string value)
-		{
-			StringBuilder sb = new StringBuilder(value.Length);
-			foreach (char c in value)
-			{
-				switch (c)
-				{
-					case '[':
-					case ']':
-					case '%':
-					case '*':
-						sb.Append('[').Append(c).Append(']');
-						break;
-					case '\'':
-						sb.Append("''");
-						break;
-					default:
-						sb.Append(c);
-						break;
-				}
-			}
-			return sb.ToString();
 		}
 
 		private void btnReset_Click(object sender, System.EventArgs e)
