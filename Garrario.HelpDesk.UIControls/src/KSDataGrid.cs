@@ -208,7 +208,7 @@ namespace Garrario.HelpDesk.UIControls
         #endregion
         /// <summary>
         /// Returns "" on success and "Error" on any failure; callers test only for "". An empty
-        /// saved value returns "" without changing any widths.
+        /// saved value returns "Error" without changing any widths.
         /// </summary>
         private String RestoreControlMetrics(String FormName, int intGridColumnCount)
         {
@@ -250,6 +250,8 @@ namespace Garrario.HelpDesk.UIControls
                     myValue = myValue.Replace(",Level1:0", "");
                 }
 
+
+                if (myValue == "") return "Error";
 
                 if (myValue != "")
                 {
