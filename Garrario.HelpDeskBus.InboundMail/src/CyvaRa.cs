@@ -180,7 +180,7 @@ namespace Garrario.HelpDeskBus.InboundMail
 											string strFileName = attItem.Filename;
 											FileInfo fi = new FileInfo(strFileName);
 											// Only attache the right kind of file
-											if(!FilteredExtensions.Contains(fi.Extension))
+											if(!FilteredExtensions.Exists(delegate(string ext) { return String.Equals(ext, fi.Extension, StringComparison.OrdinalIgnoreCase); }))
 											{
 												// Handles names like: test.123.swf
 												// This only extracts FileName because we only need it for 

@@ -165,7 +165,7 @@ namespace Garrario.HelpDeskBus.InboundMail
                                                         // The Extension includes the leading dot, for
                                                         // example ".exe", so entries in FilteredExtensions
                                                         // must use the same form to match.
-                                                        if (!lstFilteredExt.Contains(objFile.Extension))
+                                                        if (!lstFilteredExt.Exists(delegate(string ext) { return String.Equals(ext, objFile.Extension, StringComparison.OrdinalIgnoreCase); }))
                                                         {
                                                             // The stored name comes from ObjEmailHandling, and
                                                             // only its file-name part is kept, so the save stays

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDeskBus.InboundMail;
@@ -93,6 +96,47 @@ namespace HelpDesk.Tests.Mail
 			RunJob("POP3", "pop3desk", "Y");
 
 			Assert.Equal(1, Convert.ToInt32(new DbClient().ExecuteScalar("SELECT COUNT(*) FROM ISSUES WHERE IS_SUMMARY = 'Keyboard missing keys'")));
+		}
+
+		[Theory]
+		[InlineData("POP3", "pop3desk")]
+		[InlineData("IMAP", "imapdesk")]
+		public void AttachmentOfAnExcludedTypeIsDroppedWhateverTheCaseOfItsExtension(string protocol, string mailbox)
+		{
+			// Attachments are kept, except zip files (as the mail setup stores its excluded types).
+			string folder = Path.Combine(Path.GetTempPath(), "hd-inbound-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(Path.Combine(folder, "mail"));
+			System.IO.Directory.CreateDirectory(Path.Combine(folder, "issues"));
+			SysParms parms = new SysParms();
+			parms.SaveSystemParm("SP_IsProcessAttachment", 1, "Y");
+			parms.SaveSystemParm("SP_Attachment_Path", 1, Path.Combine(folder, "mail"));
+			parms.SaveSystemParm("attachdir", 1, Path.Combine(folder, "issues"));
+			parms.SaveSystemParm("SP_BRV_Excluded_Extn", 1, ".zip");
+			try
+			{
+				string summary = "Door hinge broken (" + protocol + ")";
+				MimeMessage message = Message(summary, "");
+				BodyBuilder body = new BodyBuilder { TextBody = "Photos of the hinge are attached." };
+				body.Attachments.Add("Hinge.ZIP", new byte[] { 80, 75, 5, 6 });
+				body.Attachments.Add("Hinge.txt", Encoding.ASCII.GetBytes("The left hinge is cracked."));
+				message.Body = body.ToMessageBody();
+				servers.Deliver(mailbox, message);
+				RunJob(protocol, mailbox);
+
+				Assert.NotEqual(0, IssueNumber(summary));
+				List<string> stored = new List<string>();
+				foreach (string file in System.IO.Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+					stored.Add(Path.GetFileName(file));
+				Assert.Equal(new[] { "Hinge.txt" }, stored.ToArray());
+			}
+			finally
+			{
+				parms.SaveSystemParm("SP_IsProcessAttachment", 1, "");
+				parms.SaveSystemParm("SP_Attachment_Path", 1, "");
+				parms.SaveSystemParm("attachdir", 1, "");
+				parms.SaveSystemParm("SP_BRV_Excluded_Extn", 1, "");
+				System.IO.Directory.Delete(folder, true);
+			}
 		}
 	}
 }
