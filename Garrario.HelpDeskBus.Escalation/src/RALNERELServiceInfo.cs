@@ -2,8 +2,9 @@ using System.ServiceProcess;
 namespace Garrario.HelpDeskBus.Escalation
 {
     /// <summary>
-    /// Wraps one Windows service by name. Every member swallows all exceptions, so failures show up
-    /// only as false, an empty string or a call that returns without effect.
+    /// Wraps one Windows service by name. Every member but StartService and StopService swallows all
+    /// exceptions, so failures show up only as false, an empty string or a call that returns without
+    /// effect; those two throw when a start or stop fails.
     /// </summary>
     public class RALNERELServiceInfo
     {
@@ -250,6 +251,9 @@ namespace Garrario.HelpDeskBus.Escalation
             }
             catch
             {
+                // A failed start of a stopped service is passed on to the caller.
+                if (objServices == null || ServiceControllerStatus.Stopped == objServices.Status)
+                    throw;
             }
         }
 
@@ -280,6 +284,9 @@ namespace Garrario.HelpDeskBus.Escalation
             }
             catch
             {
+                // A failed stop of a running service is passed on to the caller.
+                if (objServices == null || ServiceControllerStatus.Running == objServices.Status)
+                    throw;
             }
         }
     }

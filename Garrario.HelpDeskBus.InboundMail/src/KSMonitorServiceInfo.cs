@@ -218,7 +218,7 @@ namespace Garrario.HelpDeskBus.InboundMail
             }
             catch
             {
-                //do nothing
+                throw;
             }
         }
 
@@ -247,7 +247,7 @@ namespace Garrario.HelpDeskBus.InboundMail
             }
             catch
             {
-                //do nothing
+                throw;
             }
         }
     }
