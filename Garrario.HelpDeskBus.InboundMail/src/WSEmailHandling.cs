@@ -674,8 +674,7 @@ namespace Garrario.HelpDeskBus.InboundMail
             }
             else
             {
-                this.EnterEmailQueueItem(FromAddress, Subject, MessageDateTime, MessageBody, Attachments, FromName, CC);
-                Succeeded = true;
+                Succeeded = 0 < this.EnterEmailQueueItem(FromAddress, Subject, MessageDateTime, MessageBody, Attachments, FromName, CC);
             }
             #endregion
 
@@ -1630,7 +1629,7 @@ namespace Garrario.HelpDeskBus.InboundMail
                                                             {
                                                                 //This could be either 12 hrs or say 7 hrs 45 mins (Regardless hours will be less than 13
                                                                 start = startTime / 60;
-                                                                AMPM = "AM";
+                                                                AMPM = (start == 12) ? "PM" : "AM";
                                                             }
                                                             string temp = "";
                                                             string minutes = Convert.ToString(startTime % 60);
@@ -1653,7 +1652,7 @@ namespace Garrario.HelpDeskBus.InboundMail
                                                             {
                                                                 //This could be either 12 hrs or say 7 hrs 45 mins (Regardless hours will be less than 13
                                                                 start = endTime / 60;
-                                                                AMPM = "AM";
+                                                                AMPM = (start == 12) ? "PM" : "AM";
                                                             }
                                                             temp = "";
                                                             minutes = Convert.ToString(endTime % 60);
@@ -1701,7 +1700,7 @@ namespace Garrario.HelpDeskBus.InboundMail
                                                         if (issueDateInNumberAfterHr > DateInNumberWdHr)
                                                         {
                                                             long timeFromAfterHrsToWdHr = ((issueDateInNumberAfterHr - DateInNumberWdHr) / 60);
-                                                            timeInHours = Math.Abs(timeInHours - timeFromAfterHrsToWdHr);
+                                                            timeInHours = Math.Max(0, timeInHours - timeFromAfterHrsToWdHr);
 
                                                             DateInNumberWdHr += (timeFromAfterHrsToWdHr * 60);
 

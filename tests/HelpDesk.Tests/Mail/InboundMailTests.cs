@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Text;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDeskBus.InboundMail;
+using Garrario.HelpDeskBus.IssueTables;
+using HelpDesk.Tests.Business;
 using MimeKit;
 using Xunit;
 
@@ -136,6 +139,49 @@ namespace HelpDesk.Tests.Mail
 				parms.SaveSystemParm("attachdir", 1, "");
 				parms.SaveSystemParm("SP_BRV_Excluded_Extn", 1, "");
 				System.IO.Directory.Delete(folder, true);
+			}
+		}
+
+		static long DueDate(string summary)
+		{
+			return Convert.ToInt64(new DbClient().ExecuteScalar("SELECT IS_DUE_DATE FROM ISSUES WHERE IS_SUMMARY = @p0", summary));
+		}
+
+		[Fact]
+		public void MailGetsItsDueDateWithinOperatingHoursThatEndAtHalfPastTwelve()
+		{
+			// Open Monday and Tuesday 8:00 to 12:30 (minutes after midnight, as the Operating Hours
+			// window stores them); new mail gets a priority due in two hours.
+			new OperatingHour().CheckOperatingHoursTableForRecords();
+			DataTable hours = new DbClient().GetDataTable("SELECT OH_DAY_OF_WEEK, OH_START_TIME, OH_END_TIME FROM OPERATING_HOURS WHERE OH_DAY_OF_WEEK IN ('Monday', 'Tuesday')");
+			new DbClient().ExecuteSql("UPDATE OPERATING_HOURS SET OH_START_TIME = @p0, OH_END_TIME = @p1 WHERE OH_DAY_OF_WEEK IN ('Monday', 'Tuesday')", 480, 750);
+			DataRow priority = BusDb.NewRow("SELECT IP_PRIORITY_ID, IP_PRIORITY_NAME, IP_DUE_DAYS, IP_DUE_HOURS, IP_DUE_MINUTES, IP_HOURS_OVERRIDE, IP_INACTIVE FROM ISSUE_PRIORITIES");
+			priority.ItemArray = new object[] { 0, "Mail two hours", 0, 2, 0, 0, 0 };
+			Assert.True(new Priority().UpdatePriority(priority, "Add"));
+			object id = new DbClient().ExecuteScalar("SELECT IP_PRIORITY_ID FROM ISSUE_PRIORITIES WHERE IP_PRIORITY_NAME = @p0", "Mail two hours");
+			SysParms parms = new SysParms();
+			parms.SaveSystemParm("SP_BRVDFLT_IS_PRIORITY_ID", 1, id.ToString());
+			try
+			{
+				// Monday 14 December 2026: one mail at 11:00, one after closing.
+				MimeMessage morning = Message("Fax line dead", "No dial tone on the fax.");
+				morning.Date = new DateTimeOffset(new DateTime(2026, 12, 14, 11, 0, 0));
+				MimeMessage evening = Message("Badge reader offline", "The badge reader shows no light.");
+				evening.Date = new DateTimeOffset(new DateTime(2026, 12, 14, 18, 0, 0));
+				servers.Deliver("pop3desk", morning);
+				servers.Deliver("pop3desk", evening);
+				RunJob("POP3", "pop3desk");
+
+				// 90 minutes are left on Monday and the last 30 fall on Tuesday; the evening mail's
+				// two hours are all Tuesday's.
+				Assert.Equal(20261215083000, DueDate("Fax line dead"));
+				Assert.Equal(20261215100000, DueDate("Badge reader offline"));
+			}
+			finally
+			{
+				parms.SaveSystemParm("SP_BRVDFLT_IS_PRIORITY_ID", 1, "");
+				foreach (DataRow day in hours.Rows)
+					new DbClient().ExecuteSql("UPDATE OPERATING_HOURS SET OH_START_TIME = @p0, OH_END_TIME = @p1 WHERE OH_DAY_OF_WEEK = @p2", day["OH_START_TIME"], day["OH_END_TIME"], day["OH_DAY_OF_WEEK"]);
 			}
 		}
 	}
