@@ -88,8 +88,8 @@ namespace Garrario.HelpDeskBus.InitData
 		{
 			// Clearing has to come first: every insert below adds rows without checking for
 			// existing ones. Only the tables listed in ClearTables are emptied.
-			// SAVED_QUERY_CATEGORY, ASSET_TYPE and the QUERY_MODEL_* tables keep their current
-			// rows, so a second run adds to them or fails on their keys.
+			// SAVED_QUERY_CATEGORY, ASSET_TYPE and the QUERY_MODEL_* tables are among them, so a
+			// second run starts from empty tables.
 			ClearTables();
 			
 			Insert_LAYOUT_DETAILS();
@@ -181,6 +181,16 @@ namespace Garrario.HelpDeskBus.InitData
 			ClearTable(TableNames.SEC_USER_GROUP);
 			ClearTable(TableNames.USERS);
 			ClearTable(TableNames.LETTER_TEMPLATE_FIELDS);
+			ClearTable(TableNames.SAVED_QUERY_CATEGORY);
+			ClearTable(TableNames.QUERY_MODEL_CONTEXT_VIEW_COLUMNS);
+			ClearTable(TableNames.QUERY_MODEL_CONTEXT_VIEWS);
+			ClearTable(TableNames.QUERY_MODEL_CONTEXTS);
+			ClearTable(TableNames.QUERY_MODEL_RELATIONS);
+			ClearTable(TableNames.QUERY_MODEL_INSTANCE_OPERATIONS);
+			ClearTable(TableNames.QUERY_MODEL_INSTANCE_EXPRESSIONS);
+			ClearTable(TableNames.QUERY_MODEL_COLUMNS);
+			ClearTable(TableNames.QUERY_MODEL_TABLES);
+			ClearTable(TableNames.ASSET_TYPE);
 		}
 
 

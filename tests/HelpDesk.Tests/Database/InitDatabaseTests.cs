@@ -26,5 +26,17 @@ namespace HelpDesk.Tests.Database
 			Assert.True(init.IsDataInitialized());
 			Assert.True(init.IsCIDiscoveryDataInitialized());
 		}
+
+		[Fact]
+		public void InitializeDatabaseRunsAgainOnADatabaseItFilledBefore()
+		{
+			string connectionString = DatabaseFixture.NewDatabase(fixture.ConnectionString, "HDInitDatabaseAgain");
+
+			InitDatabase init = new InitDatabase(connectionString, "Microsoft SQL Server");
+			init.InitializeDatabase();
+			init.InitializeDatabase();
+			Assert.True(init.IsDataInitialized());
+			Assert.True(init.IsCIDiscoveryDataInitialized());
+		}
 	}
 }
