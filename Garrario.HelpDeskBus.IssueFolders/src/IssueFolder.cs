@@ -310,12 +310,13 @@ namespace Garrario.HelpDeskBus.IssueFolders
 		}
 
 		/// <summary>
-		/// Copies a folder and its whole subtree under DestFolderID. bolCheck makes only the first
-		/// call on this instance copy the top folder; after that it stays false, so a later
-		/// top-level call on the same instance skips copying its root.
+		/// Copies a folder and its whole subtree under DestFolderID. bolCheck makes only the
+		/// top-level call copy the top folder; it is false during the nested calls and is set
+		/// back to true when the top-level call finishes.
 		/// </summary>
 		public void RecursivelyCopyIssueFolder(long DestFolderID,long NewFolderID,long Userid)
 		{			
+			bool bolTopLevel=bolCheck;
 			if(bolCheck)
 			{
 				lngCopyFolderId=CopyIssueFolder(DestFolderID,NewFolderID,Userid);
@@ -333,6 +334,10 @@ namespace Garrario.HelpDeskBus.IssueFolders
 				lngCopyFolderId=CopyIssueFolder(lngParentCopyId,Convert.ToInt64(dr["IFL_FOLDER_ID"]),Userid);
 				RecursivelyCopyIssueFolder(lngCopyFolderId,Convert.ToInt64(dr["IFL_FOLDER_ID"]),Userid);
 
+			}
+			if(bolTopLevel)
+			{
+				bolCheck=true;
 			}
 		}
 
@@ -401,12 +406,12 @@ namespace Garrario.HelpDeskBus.IssueFolders
 				if (mstrDbType=="microsoft access")
 				{
 					// Character 12 is where the number starts after "New Folder " (11 characters),
-					// so "New Folder 3" yields 3. A non-numeric suffix makes the cast fail.
-					strNewFolderCheck ="SELECT MAX(CINT(MID(IFL_DESCRIPTION,12))) FROM ISSUE_FOLDERS WHERE IFL_DESCRIPTION LIKE 'New Folder %' AND IFL_PARENT_ID="+ParentId + " AND IFL_USER_ID=" + Userid;
+					// so "New Folder 3" yields 3. Names with a non-numeric suffix are skipped.
+					strNewFolderCheck ="SELECT MAX(CINT(MID(IFL_DESCRIPTION,12))) FROM ISSUE_FOLDERS WHERE IFL_DESCRIPTION LIKE 'New Folder %' AND ISNUMERIC(MID(IFL_DESCRIPTION,12)) AND IFL_PARENT_ID="+ParentId + " AND IFL_USER_ID=" + Userid;
 				}
 				else
 				{
-					strNewFolderCheck ="SELECT MAX(CAST(SUBSTRING(IFL_DESCRIPTION,12,len(IFL_DESCRIPTION)) AS INT)) FROM ISSUE_FOLDERS WHERE IFL_DESCRIPTION LIKE 'New Folder %' AND IFL_PARENT_ID="+ParentId + " AND IFL_USER_ID=" + Userid;
+					strNewFolderCheck ="SELECT MAX(CASE WHEN IFL_DESCRIPTION NOT LIKE 'New Folder %[^0-9]%' THEN CAST(SUBSTRING(IFL_DESCRIPTION,12,len(IFL_DESCRIPTION)) AS INT) END) FROM ISSUE_FOLDERS WHERE IFL_DESCRIPTION LIKE 'New Folder %' AND IFL_PARENT_ID="+ParentId + " AND IFL_USER_ID=" + Userid;
 				}
 				objNewFolderCheck = objDbClient.ExecuteScalar(strNewFolderCheck);
 				if (objNewFolderCheck is DBNull)
