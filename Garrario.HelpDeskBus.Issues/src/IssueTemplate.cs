@@ -213,7 +213,7 @@ namespace Garrario.HelpDeskBus.Issues
             try
             {
                 string strsql =
-                    "SELECT IT_TEMPLATE_ID, IT_PARENT_TEMPLATE_NO, IT_DEPENDENT_ON_PARENT, IT_ASSIGNED_USER_ID, IT_PRIORITY_ID, IT_CATEGORY, IT_ISSUE_TYPE_ID, IT_CUSTOMER_ID, IT_COMPANY_ID,IT_ASSIGNED_GROUP_ID, IT_SUMMARY, IT_GENERATE_ISSUE_ON_RECURRING_SCHEDULE, ITT_TEMPLATE_NO, ITT_TEMPLATE_TEXT_TYPE, ITT_TEMPLATE_TEXT_SEQ, ITT_ISSUE_TEXT FROM ISSUE_TEMPLATES LEFT JOIN ISSUE_TEMPLATE_TEXT ON ISSUE_TEMPLATES.IT_TEMPLATE_ID = ISSUE_TEMPLATE_TEXT.ITT_TEMPLATE_NO";
+                    "SELECT IT_TEMPLATE_ID, IT_PARENT_TEMPLATE_NO, IT_DEPENDENT_ON_PARENT, IT_ASSIGNED_USER_ID, IT_PRIORITY_ID, IT_CATEGORY, IT_ISSUE_TYPE_ID, IT_CUSTOMER_ID, IT_COMPANY_ID,IT_ASSIGNED_GROUP_ID, IT_SUMMARY, IT_GENERATE_ISSUE_ON_RECURRING_SCHEDULE, ITT_TEMPLATE_NO, ITT_TEMPLATE_TEXT_TYPE, ITT_TEMPLATE_TEXT_SEQ, ITT_ISSUE_TEXT FROM ISSUE_TEMPLATES LEFT JOIN ISSUE_TEMPLATE_TEXT ON ISSUE_TEMPLATES.IT_TEMPLATE_ID = ISSUE_TEMPLATE_TEXT.ITT_TEMPLATE_NO WHERE IT_TEMPLATE_ID = " + TemplateNo;
 
                 DataTable dt = objBusCommon.GetDataTable(strsql);
 			
@@ -257,10 +257,10 @@ namespace Garrario.HelpDeskBus.Issues
                 {
                     case "ADD":
                         int i = 0;
-                        Sqls = new String[drDataRowIssueTempText.Length + 1];
+                        Sqls = new String[(drDataRowIssueTempText != null ? drDataRowIssueTempText.Length : 0) + 1];
 
-                        // A given template id must not exist yet. When an id is given, the case
-                        // breaks here before building any statement, leaving Sqls unassigned.
+                        // A given template id must not exist yet; when it is free, the template
+                        // is inserted with that id.
                         if (drDataRowIssueTemp[0]["IT_TEMPLATE_ID"].ToString() != "")
                         {
                             strsql = "Select IT_TEMPLATE_ID from ISSUE_TEMPLATES where IT_TEMPLATE_ID = " + drDataRowIssueTemp[0]["IT_TEMPLATE_ID"];
@@ -271,7 +271,6 @@ namespace Garrario.HelpDeskBus.Issues
                                 strError = "MSG_DUPLICATE";
                                 return false;
                             }
-                            break;
                         }
                         else
                         {
@@ -294,7 +293,8 @@ namespace Garrario.HelpDeskBus.Issues
                                     // For the very first template the text rows are tagged with
                                     // the new id here; the loop below tags every text row again
                                     // from IT_TEMPLATE_ID.
-                                    drDataRowIssueTempText[0]["ITT_TEMPLATE_NO"] = intTemplateID;
+                                    if (drDataRowIssueTempText != null && drDataRowIssueTempText.Length > 0)
+                                        drDataRowIssueTempText[0]["ITT_TEMPLATE_NO"] = intTemplateID;
                                 }
                                 else
                                 {
@@ -330,8 +330,8 @@ namespace Garrario.HelpDeskBus.Issues
 
                         if (drDataRowIssueTempText != null)
                         {
-                            // Statement slots: the template updates come first, slot 1 holds the
-                            // delete of old text, and the remaining slots hold the text inserts.
+                            // Statement slots: the template updates come first, the next slot holds
+                            // the delete of old text, and the remaining slots hold the text inserts.
                             Sqls = new String[drDataRowIssueTempText.Length + drDataRowIssueTemp.Length + 1];
                         }
                         else
@@ -359,16 +359,15 @@ namespace Garrario.HelpDeskBus.Issues
                             }
                             if (drDataRowIssueTempText != null)
                             {
-                                // Slot 1 is overwritten by the text delete, so the layout assumes
-                                // exactly one template row in MODIFY; old text is deleted and
-                                // reinserted in full.
-                                Sqls[1] = objSqlBusCommon.GenerateDeleteExpression("ISSUE_TEMPLATE_TEXT", "ITT_TEMPLATE_NO = " + drDataRowIssueTemp[0]["IT_TEMPLATE_ID"]);
+                                // The text delete follows the template updates; old text is
+                                // deleted and reinserted in full.
+                                Sqls[drDataRowIssueTemp.Length] = objSqlBusCommon.GenerateDeleteExpression("ISSUE_TEMPLATE_TEXT", "ITT_TEMPLATE_NO = " + drDataRowIssueTemp[0]["IT_TEMPLATE_ID"]);
                                 if (drDataRowIssueTempText.Length > 0)
                                 {
-                                    for (m = 2; m < Sqls.Length; m++)
+                                    for (m = drDataRowIssueTemp.Length + 1; m < Sqls.Length; m++)
                                     {
-                                        drDataRowIssueTempText[m - 2]["ITT_TEMPLATE_NO"] = drDataRowIssueTemp[0]["IT_TEMPLATE_ID"];
-                                        Sqls[m] = objSqlBusCommon.GenerateInsertExpression("ISSUE_TEMPLATE_TEXT", drDataRowIssueTempText[m - 2]);
+                                        drDataRowIssueTempText[m - drDataRowIssueTemp.Length - 1]["ITT_TEMPLATE_NO"] = drDataRowIssueTemp[0]["IT_TEMPLATE_ID"];
+                                        Sqls[m] = objSqlBusCommon.GenerateInsertExpression("ISSUE_TEMPLATE_TEXT", drDataRowIssueTempText[m - drDataRowIssueTemp.Length - 1]);
                                     }
                                 }
                             }
@@ -401,7 +400,7 @@ namespace Garrario.HelpDeskBus.Issues
                         int l;
                         // INSERT writes the new template, repoints rows 1..n to it as their
                         // parent, and inserts its text rows after those updates.
-                        Sqls = new String[drDataRowIssueTempText.Length + drDataRowIssueTemp.Length];
+                        Sqls = new String[(drDataRowIssueTempText != null ? drDataRowIssueTempText.Length : 0) + drDataRowIssueTemp.Length];
 
                         if (drDataRowIssueTemp[0]["IT_TEMPLATE_ID"].ToString() != "")
                         {
@@ -414,7 +413,6 @@ namespace Garrario.HelpDeskBus.Issues
                                
                                 return false;
                             }
-                            break;
                         }
                         else
                         {
@@ -432,7 +430,8 @@ namespace Garrario.HelpDeskBus.Issues
                                 {
                                     drDataRowIssueTemp[0][0] = 1;
                                     intTemplateID = 1;
-                                    drDataRowIssueTempText[0]["ITT_TEMPLATE_NO"] = intTemplateID;
+                                    if (drDataRowIssueTempText != null && drDataRowIssueTempText.Length > 0)
+                                        drDataRowIssueTempText[0]["ITT_TEMPLATE_NO"] = intTemplateID;
                                 }
                                 else
                                 {
@@ -1426,9 +1425,8 @@ namespace Garrario.HelpDeskBus.Issues
             lngCounter = 0;
             for (DateTime dt = dtmStartDate; dt <= dtmEndDate; dt = dt.AddYears(1))
             {
-                // The weekday position is worked out for dt's own month, not for intMonth, so the
-                // day number can belong to a different month than the one it is placed in.
-                intDayOfMonth = GetDateOfMonth(dt, intSelectedWeekNo, intSelectedDay);
+                // The weekday position is worked out for intMonth in dt's year.
+                intDayOfMonth = GetDateOfMonth(new DateTime(dt.Year, intMonth, 1), intSelectedWeekNo, intSelectedDay);
                 DateTime dtDate = new DateTime(dt.Year, intMonth, intDayOfMonth);
                 if (dtDate >= dt && dtDate <= dtmEndDate)
                 {

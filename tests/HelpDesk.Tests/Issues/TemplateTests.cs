@@ -101,6 +101,21 @@ namespace HelpDesk.Tests.Issues
 			Assert.Equal(3, Created(automatic));
 		}
 
+		[Fact]
+		public void YearlyNthWeekdayIsTakenInTheChosenMonth()
+		{
+			// The second Tuesday of March, starting on 15 January.
+			Hashtable recurrence = new Hashtable();
+			recurrence["RecurringType"] = "YEARLY";
+			recurrence["SubOption"] = 2;
+			recurrence["cboWeekNo"] = 1;
+			recurrence["cboWeek"] = 3;
+			recurrence["cboMonth"] = 2;
+			recurrence["Occurrences"] = -1;
+			ArrayList dates = new IssueTemplate().GetRecurringDates(new DateTime(2030, 1, 15), new DateTime(2031, 12, 31), recurrence);
+			Assert.Equal(new ArrayList { new DateTime(2030, 3, 12), new DateTime(2031, 3, 11) }, dates);
+		}
+
 		static int Created(int templateID)
 		{
 			return Convert.ToInt32(new DbClient().ExecuteScalar("SELECT COUNT(*) FROM ISSUES WHERE IS_TEMPLATE_ID = " + templateID + " AND IS_STATUS = 'Open' AND IS_RECEIVED_DATETIME > 0"));
