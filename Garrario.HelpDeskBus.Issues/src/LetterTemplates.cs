@@ -784,7 +784,7 @@ namespace Garrario.HelpDeskBus.Issues
 				}
 
 				sql = "INSERT INTO FILE_ATTACHMENTS(FA_RECORD_TYPE, FA_RECORD_SEQUENCE, FA_RECORD_IDENTIFIER_1, FA_FILE_NAME)" +
-						"VALUES(1, " + MaxFileNo + ", '" + EscapeSql(IssueNo) + "', '" + EscapeSql(FileName) + "')";
+						"VALUES('" + EscapeSql(RecordType) + "', " + MaxFileNo + ", '" + EscapeSql(IssueNo) + "', '" + EscapeSql(FileName) + "')";
 
 				return objDbClient.ExecuteSql(sql);
 			}
@@ -960,7 +960,7 @@ namespace Garrario.HelpDeskBus.Issues
 				// added at the front match them.
 				strFrom = strFrom + strSQL;
 
-				if(intQueryID == 0)
+				if(QueryID == 0)
 				{
 					// With no saved query, the result is limited to the single issue given.
 					strWhere= strWhere + " IS_ISSUE_NO =" + IssueNo;

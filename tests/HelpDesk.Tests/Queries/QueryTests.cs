@@ -23,6 +23,21 @@ namespace HelpDesk.Tests.Queries
 					+ " VALUES ('" + column + "','','" + type + "','ISSUES','" + type + "','" + column + "','','','')");
 		}
 
+		/// <summary>Search criteria as the query dialog saves them: one row on an issue column.</summary>
+		internal static DataTable Criteria(string filterTag, string filterType, string value)
+		{
+			DataTable criteria = new AdHocQuery().CreateAdHocQueryTable();
+			DataRow row = criteria.NewRow();
+			foreach (DataColumn column in criteria.Columns)
+				row[column] = "";
+			row["FilterTag"] = filterTag;
+			row["FilterType"] = filterType;
+			row["ListIndex"] = "1";
+			row["SQD_STRING_VALUE1"] = value;
+			criteria.Rows.Add(row);
+			return criteria;
+		}
+
 		static List<int> Numbers(DataTable dt)
 		{
 			List<int> numbers = new List<int>();

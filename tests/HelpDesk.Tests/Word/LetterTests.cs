@@ -2,8 +2,10 @@ using System;
 using System.Data;
 using System.IO;
 using Garrario.Common.NativeData;
+using Garrario.HelpDesk.QueryManager;
 using Garrario.HelpDeskBus.Issues;
 using HelpDesk.Tests.Issues;
+using HelpDesk.Tests.Queries;
 using Microsoft.Office.Interop.Word;
 using Xunit;
 
@@ -89,6 +91,24 @@ namespace HelpDesk.Tests.Word
 			{
 				System.IO.Directory.Delete(strDir, true);
 			}
+		}
+
+		[Fact]
+		public void ATemplatesSavedQueryGivesTheIssuesOfItsLetters()
+		{
+			QueryTests.EnsureFilter("IS_SUMMARY", "text");
+			int no = IssueTests.NewIssue("Ltrq toner low", "Open");
+			int other = IssueTests.NewIssue("Ltrq toner empty", "Open");
+			DataTable criteria = QueryTests.Criteria("IS_SUMMARY", "text", "Ltrq");
+			SavedQuery query = new SavedQuery();
+			query.UserId = 1;
+			int queryID = query.SaveQuery(QueryCategory.Save(1, "Toner letters").ToString(), "Toner issues", criteria, true);
+
+			DataTable dtMapping = Mapping();
+			dtMapping.Rows.Add("SUMMARY", "ISSUES", "IS_SUMMARY", "", "0", "");
+			DataTable dtIssue = new LetterTemplates().GetIssueDetails(queryID, no, dtMapping);
+			Assert.Equal(2, dtIssue.Rows.Count);
+			Assert.Single(dtIssue.Select("IS_ISSUE_NO = " + other));
 		}
 
 		[Fact]
