@@ -221,6 +221,15 @@ namespace Garrario.HelpDeskBus.MarqueeControl
         /// rows adds its own Tick handler, and StopMarquee on any instance disables it for all.
         /// </summary>
         private static System.Windows.Forms.Timer objTimer=new System.Windows.Forms.Timer();
+
+        protected override void Dispose(bool disposing)
+        {
+            if(disposing)
+            {
+                objTimer.Tick -= new EventHandler(Timer1_Tick);
+            }
+            base.Dispose(disposing);
+        }
         /// <summary>
         /// Raised at the specified interval.
         /// Displays News.
