@@ -305,7 +305,7 @@ namespace Garrario.HelpDeskBus.MessageBoard
 				{
 					if(MessageId!=null) MessageId = SqlReplace(MessageId);
 					string sqlStr = "SELECT MB_TEXT FROM MESSAGE_BOARD_MSGS WHERE MB_MESSAGE_ID='" + MessageId + "'";
-					return(objDbClient.ExecuteScalar(sqlStr).ToString());
+					return(Convert.ToString(objDbClient.ExecuteScalar(sqlStr)));
 				}//end try
 				catch(Exception exp)
 				{
@@ -347,7 +347,7 @@ namespace Garrario.HelpDeskBus.MessageBoard
 				{
 					if(MessageId!=null) MessageId = SqlReplace(MessageId);
 					string sqlStr = "SELECT MB_SYSTEM FROM MESSAGE_BOARD_MSGS WHERE MB_MESSAGE_ID='" + MessageId + "'";
-					string CurrentViewOption = objDbClient.ExecuteScalar(sqlStr).ToString();
+					string CurrentViewOption = Convert.ToString(objDbClient.ExecuteScalar(sqlStr));
 					long rowsAffected;
 					DateParser objDateParser = new DateParser();
 					

@@ -60,5 +60,20 @@ namespace HelpDesk.Tests.Business
 			Assert.Equal(0, objBoard.TitleExists("Bus1 Server patching", "3"));
 			Assert.Single(objBoard.GetBridgeAccessMessages().Rows);
 		}
+
+		[Fact]
+		public void ADeletedMessageReadsEmptyAndItsEditAddsNothing()
+		{
+			MessageBoard objBoard = Board();
+			string strYesterday = DateTime.Now.AddDays(-1).ToString();
+			string strNextWeek = DateTime.Now.AddDays(7).ToString();
+			objBoard.AddMessage("Bus1 Withdrawn", "Gone soon.", DateTime.Now.ToString(), "1", strYesterday, strNextWeek);
+			string strId = IdOf(objBoard.GetBridgeTrakMessages(), "Bus1 Withdrawn");
+			objBoard.DeleteMessage(strId);
+
+			Assert.Equal("", objBoard.GetMessageFromMessageId(strId));
+			Assert.Equal(0, objBoard.EditMessageDetails("Bus1 Withdrawn", "Back again.", "3", strId, strYesterday, strNextWeek));
+			Assert.Equal(0, objBoard.TitleExists("Bus1 Withdrawn", "3"));
+		}
 	}
 }
