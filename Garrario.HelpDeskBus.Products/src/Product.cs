@@ -637,6 +637,7 @@ namespace Garrario.HelpDeskBus.Products
 			System.Text.StringBuilder strInsertValuesClause		= new System.Text.StringBuilder();
 
 			long	lngNewId = 0;
+			long	lngFirstNewId = 0;
 
 			//FIRST DELETE ALL THE PRODUCTS OF THAT ENTITY(CUSTOMER OR COMPANY)
 			if(strModule == Modules.COMPANY)
@@ -661,6 +662,7 @@ namespace Garrario.HelpDeskBus.Products
 					// A new id is fetched once per call, and later rows take consecutive values
 					// from it. This assumes no concurrent inserts into CUSTOMER_PRODUCTS.
 					lngNewId = HelpDeskCommon.GetNewID("CP_PRODUCT_INSTANCE_ID", TableNames.CUSTOMER_PRODUCTS, this.objDbClient);
+					lngFirstNewId = lngNewId;
 				}
 				else
 				{
@@ -718,13 +720,24 @@ namespace Garrario.HelpDeskBus.Products
 				// that pointed at an instance's previous CP_PRODUCT_INSTANCE_ID are re-pointed to
 				// the new id. This relies on each input row still carrying its old id. If that id
 				// is DBNull, the condition becomes "= NULL", which matches no rows.
+				// The new id is stored negated until the loop ends, and values already negated are
+				// left out, so later rows cannot match it, even one new in the screen whose old id
+				// is negative.
 				strSQL = "UPDATE ISSUES SET IS_PRODUCT_INSTANCE_ID"
-                            + " = "	+ lngNewId
+                            + " = "	+ (-lngNewId)
 							+ " WHERE " 
-							+ "IS_PRODUCT_INSTANCE_ID = " + FormatIdValue(dtCustomerProducts.Rows[i]["CP_PRODUCT_INSTANCE_ID"]);
+							+ "IS_PRODUCT_INSTANCE_ID = " + FormatIdValue(dtCustomerProducts.Rows[i]["CP_PRODUCT_INSTANCE_ID"])
+							+ " AND IS_PRODUCT_INSTANCE_ID > " + (-lngFirstNewId);
 				this.objDbClient.ExecuteSql(strSQL);
 
 				strInsertValuesClause.Length = 0;
+			}
+
+			if(dtCustomerProducts.Rows.Count > 0)
+			{
+				strSQL = "UPDATE ISSUES SET IS_PRODUCT_INSTANCE_ID = -IS_PRODUCT_INSTANCE_ID"
+							+ " WHERE IS_PRODUCT_INSTANCE_ID BETWEEN @p0 AND @p1";
+				this.objDbClient.ExecuteSql(strSQL, -lngNewId, -lngFirstNewId);
 			}
 			
 			return 0;

@@ -107,5 +107,41 @@ namespace HelpDesk.Tests.Business
 			Assert.Equal(1, objProduct.GetProductUseInCompanies(lngProductID));
 			Assert.Equal(2, objProduct.GetProductUse(lngProductID));
 		}
+
+		static string InstanceOf(long lngCompanyID, string RefNo)
+		{
+			DataTable dtSaved = new DataTable();
+			dtSaved.Load(new Product().GetCompanyProducts(lngCompanyID));
+			return dtSaved.Select("CP_REF_NO = '" + RefNo + "'")[0]["CP_PRODUCT_INSTANCE_ID"].ToString();
+		}
+
+		[Fact]
+		public void SavedProductsKeepTheirIssuesWhenANewOneIsListedFirst()
+		{
+			Product objProduct = new Product();
+			objProduct.ProductName = "Bus1 Switch";
+			long lngProductID = objProduct.InsertProduct();
+			long lngCompanyID = AddCompany("Bus1 Switch Owner");
+			DataTable dtProducts = BusDb.NewRow("SELECT CP_PRODUCT_INSTANCE_ID, CP_CONTRACT_INSTANCE_ID, CP_PRODUCT_ID, CP_REF_NO, CP_PO_NO, CP_COMMENTS, CP_INACTIVE FROM CUSTOMER_PRODUCTS").Table;
+			dtProducts.Rows.Add(-1, 0, lngProductID, "Bus1-S1", "", "", 0);
+			dtProducts.Rows.Add(-2, 0, lngProductID, "Bus1-S2", "", "", 0);
+			new Product { CompanyID = lngCompanyID }.InsertCustomerProducts(dtProducts, Modules.COMPANY);
+			string strFirst = InstanceOf(lngCompanyID, "Bus1-S1");
+			string strSecond = InstanceOf(lngCompanyID, "Bus1-S2");
+			long lngFirstIssue = BusDb.NewId("ISSUES", "IS_ISSUE_NO");
+			BusDb.Exec("INSERT INTO ISSUES (IS_ISSUE_NO, IS_PRODUCT_INSTANCE_ID) VALUES (" + lngFirstIssue + ", " + strFirst + ")");
+			long lngSecondIssue = BusDb.NewId("ISSUES", "IS_ISSUE_NO");
+			BusDb.Exec("INSERT INTO ISSUES (IS_ISSUE_NO, IS_PRODUCT_INSTANCE_ID) VALUES (" + lngSecondIssue + ", " + strSecond + ")");
+
+			// A product added in the screen, with the screen's own key, listed before the saved ones.
+			dtProducts.Clear();
+			dtProducts.Rows.Add(-3, 0, lngProductID, "Bus1-S3", "", "", 0);
+			dtProducts.Rows.Add(strFirst, 0, lngProductID, "Bus1-S1", "", "", 0);
+			dtProducts.Rows.Add(strSecond, 0, lngProductID, "Bus1-S2", "", "", 0);
+			new Product { CompanyID = lngCompanyID }.InsertCustomerProducts(dtProducts, Modules.COMPANY);
+
+			Assert.Equal(InstanceOf(lngCompanyID, "Bus1-S1"), BusDb.Scalar("SELECT IS_PRODUCT_INSTANCE_ID FROM ISSUES WHERE IS_ISSUE_NO = " + lngFirstIssue).ToString());
+			Assert.Equal(InstanceOf(lngCompanyID, "Bus1-S2"), BusDb.Scalar("SELECT IS_PRODUCT_INSTANCE_ID FROM ISSUES WHERE IS_ISSUE_NO = " + lngSecondIssue).ToString());
+		}
 	}
 }
