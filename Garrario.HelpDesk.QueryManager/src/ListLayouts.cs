@@ -249,7 +249,8 @@ namespace Garrario.HelpDesk.QueryManager
 		{
 			sql="SELECT LL_LAYOUT_ID FROM LIST_LAYOUTS WHERE LL_USER_ID = "+userId+" AND LL_PROFILE_TITLE = '"+profileTitle+"'";
 			
-			IDataReader dr = GetDbClient().GetDataReader(sql);
+			using (IDataReader dr = GetDbClient().GetDataReader(sql))
+			{
 			if (dr.Read())
 			{
 				int intLayoutID;
@@ -262,6 +263,7 @@ namespace Garrario.HelpDesk.QueryManager
 				// Make sure that no users have this layout as their default.  If they do set them to the new one.
 				sql = "UPDATE USERS SET US_LAYOUT_ID = " + intNewLayoutID + " WHERE US_LAYOUT_ID = " + intLayoutID;
 				GetDbClient().ExecuteSql(sql);
+			}
 			}
 
 		}
