@@ -788,7 +788,7 @@ namespace Garrario.HelpDesk.QueryManager
 							strBuildSql.Append("(");
 						}
 
-						strBuildSql.Append("IS_SUBSTATUS_ID = " + dtrRow[i]["SQD_STRING_VALUE2"].ToString() + " ");
+						strBuildSql.Append("IS_SUBSTATUS_ID = " + Convert.ToInt32(dtrRow[i]["SQD_STRING_VALUE2"].ToString()) + " ");
 						
 						if( "0" == dtrRow[i]["SQD_STRING_VALUE2"].ToString())
 						{
@@ -1089,7 +1089,7 @@ namespace Garrario.HelpDesk.QueryManager
 		public static DateTime GetNextWeekFromDate()
 		{
 			DateTime dteCurrent = DateTime.Now;
-			double intWeekDay=(int) dteCurrent.DayOfWeek + 7;
+			double intWeekDay=7 - (int) dteCurrent.DayOfWeek;
 			return dteCurrent.AddDays(intWeekDay);
 		}
 
@@ -1159,6 +1159,7 @@ namespace Garrario.HelpDesk.QueryManager
 				strAddWhere = strAddWhere +  Convert.ToInt64(idataReader["IFI_ISSUE_NO"]);
 				strAddWhere = strAddWhere + ") OR";
 			}
+			idataReader.Close();
 			if(strAddWhere != null)
 			{
 				int intLen = strAddWhere.Length;
@@ -1209,6 +1210,7 @@ namespace Garrario.HelpDesk.QueryManager
 				strAddWhere = strAddWhere +  Convert.ToInt64(idataReader["IFI_ISSUE_NO"]);
 				strAddWhere = strAddWhere + ") OR";
 			}
+			idataReader.Close();
 			if(strAddWhere != null)
 			{
 				int intLen = strAddWhere.Length;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using Garrario.Common.DateEngine;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.QueryManager;
 using Garrario.HelpDeskBus.InitData;
@@ -105,6 +106,22 @@ namespace HelpDesk.Tests.Queries
 			Assert.Equal(new List<int> { inFolder }, Numbers(list));
 			Assert.Equal("Filed away", list.Rows[0]["IS_SUMMARY"]);
 			Assert.Empty(generator.Execute(generator.BuildIssueListSQLString(folders.AddIssueFolder("Empty", 0, 3), 3, "Mine", "")).Rows);
+		}
+
+		[Fact]
+		public void NextWeekStartsOnTheComingSunday()
+		{
+			EnsureFilter("IS_DUE_DATE", "DateTime");
+			DateTime sunday = DateTime.Today.AddDays(1);
+			while (DayOfWeek.Sunday != sunday.DayOfWeek)
+				sunday = sunday.AddDays(1);
+			int due = IssueTests.NewIssue("Due next Sunday", "Open");
+			new DbClient().ExecuteSql("UPDATE ISSUES SET IS_DUE_DATE = @p0 WHERE IS_ISSUE_NO = @p1", new DateParser().GetNumberFromDate(sunday.AddHours(12).ToString()), due);
+
+			DataTable criteria = Criteria("IS_DUE_DATE", "DateTime", "12:Next Week");
+			criteria.Rows[0]["SQD_OPERATOR"] = "=";
+			QueryGenerator generator = new QueryGenerator();
+			Assert.Contains(due, Numbers(generator.Execute(generator.BuildQueryString(new DataView(criteria), ""))));
 		}
 
 		internal static QueryContext WorkstationContext()
