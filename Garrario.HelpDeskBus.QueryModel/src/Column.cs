@@ -67,8 +67,8 @@ namespace Garrario.HelpDeskBus.QueryModel
 		// On-demand column (column info retrieved when first needed.)
 		public Column(int id, IColumnRetriever columnRetriever)
 		{
-			// Name, table and type stay unset until the first DisplayName read fills them from the
-			// retriever.
+			// Name, table and type stay unset until the first DisplayName read or AppendTo call fills
+			// them from the retriever.
 			bOnDemand = true;
 			this.id = id;
 			this.columnRetriever = columnRetriever;
@@ -94,6 +94,7 @@ namespace Garrario.HelpDeskBus.QueryModel
 		{
 			// Writes the table's text followed by the bracketed name, e.g. name Priority appends
 			// ".[Priority]".
+			OnDemandCheck();
 			table.AppendTo(target);
 			target.Append(".[");
 			target.Append(name);
@@ -189,7 +190,7 @@ namespace Garrario.HelpDeskBus.QueryModel
 
 		/// <summary>
 		/// Runs the retrieval at most once: clearing the flag makes later reads use the cached
-		/// fields. Only the DisplayName getter calls this, so Name, Table, Type and AppendTo see
+		/// fields. Only the DisplayName getter and AppendTo call this, so Name, Table and Type see
 		/// the fields as they stand.
 		/// </summary>
 		private void OnDemandCheck()
@@ -198,7 +199,7 @@ namespace Garrario.HelpDeskBus.QueryModel
 			{   // Retrieve column on-demand
 				Column c = columnRetriever.RetrieveColumn(this.id);
 				this.name = c.name;
-				this.displayName = c.name;
+				this.displayName = c.displayName;
 				this.table = c.Table;
 				this.type = c.type;
 				this.bOnDemand = false;
