@@ -224,8 +224,10 @@ namespace Garrario.HelpDeskBus.QueryModel
 			{
 				NodeData node = queue[0];
 				queue.RemoveAt(0);
-				// A table reached through two paths can be queued twice, and then this Add throws
-				// on the duplicate key.
+				// A table reached through two paths can be queued twice, and then only its first
+				// dequeue is used.
+				if (visited.ContainsKey(node.Data))
+					continue;
 				visited.Add(node.Data, node);
 
 				foreach (Relation relation in node.Data.Relations)

@@ -198,5 +198,24 @@ namespace HelpDesk.Tests.Queries
 			new Query(new List<Column> { ColumnNamed(context, "ATTY_ASSET_TYPE_NAME") }, context, null).AppendTo(sql);
 			Assert.Equal("SELECT [ASSET_TYPE].[ATTY_ASSET_TYPE_NAME] FROM ([ASSETS] LEFT OUTER JOIN [ASSET_TYPE] ON [ASSETS].[AT_ASSET_TYPE_ID] = [ASSET_TYPE].[ATTY_ASSET_TYPE_ID]) WHERE [ASSETS].[AT_ASSET_TYPE_ID] = -1", sql.ToString());
 		}
+
+		[Fact]
+		public void TableReachedThroughTwoPathsIsJoinedOnce()
+		{
+			// A joins B and C, both join D, and D leads through F to E.
+			Dictionary<string, Column> id = new Dictionary<string, Column>();
+			foreach (string name in new[] { "A", "B", "C", "D", "F", "E" })
+				id[name] = new Column(980 + id.Count, new Table(990 + id.Count, name, new Relation[0]), ColumnType.WholeNumber, name + "_ID", name);
+			foreach (string pair in new[] { "AB", "AC", "BD", "CD", "DF", "FE" })
+			{
+				Relation relation = new Relation(id[pair.Substring(0, 1)], id[pair.Substring(1)]);
+				foreach (Column column in new[] { relation.PrimaryColumn, relation.ForeignColumn })
+					column.Table.Relations = new List<Relation>(column.Table.Relations) { relation }.ToArray();
+			}
+
+			StringBuilder sql = new StringBuilder();
+			new Query(new List<Column> { id["E"] }, new QueryContext("Paths", id["A"].Table, null, null), null).AppendTo(sql);
+			Assert.Equal("SELECT [E].[E_ID] FROM (((([A] LEFT OUTER JOIN [B] ON [A].[A_ID] = [B].[B_ID]) LEFT OUTER JOIN [D] ON [B].[B_ID] = [D].[D_ID]) LEFT OUTER JOIN [F] ON [D].[D_ID] = [F].[F_ID]) LEFT OUTER JOIN [E] ON [F].[F_ID] = [E].[E_ID])", sql.ToString());
+		}
 	}
 }
