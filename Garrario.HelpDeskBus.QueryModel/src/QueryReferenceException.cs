@@ -5,6 +5,7 @@ using System.Text;
 
 namespace Garrario.HelpDeskBus.QueryModel
 {
+	[Serializable]
 	public class QueryReferenceException : DataException
 	{
 		/// <summary>
@@ -47,7 +48,7 @@ namespace Garrario.HelpDeskBus.QueryModel
 			// Splits the stored text on plain commas, the separator written by Init. Commas inside
 			// each entry were escaped as "&comma;" so that this split works.
 			this.queries = Array.ConvertAll<string, BasicQueryData>(
-				info.GetString("BasicQueryData").Split(','),
+				((string)this.Data["BasicQueryData"]).Split(','),
 				new Converter<string, BasicQueryData>(ConvertToBasicQueryData));
 		}
 
