@@ -119,7 +119,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                         RelativeDateTimeType rdt = (RelativeDateTimeType)row.Cells[0].Value;
                         if (rdt == relativeValue.Value)
                         {
-                            row.Selected = true;
+                            cboRelativeDate.SelectedRow = row;
                             break;
                         }
                     }

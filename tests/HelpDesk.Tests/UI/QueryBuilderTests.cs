@@ -46,5 +46,17 @@ namespace HelpDesk.Tests.UI
 			Assert.Equal("SELECT [ISSUES].[IS_ISSUE_NO],[ISSUES].[IS_STATUS] FROM [ISSUES] WHERE ([ISSUES].[IS_STATUS] = 'Open'"
 				+ " AND ([ISSUES].[IS_PRIORITY] >= 2 OR [ISSUES].[IS_ISSUE_NO] IN (1,2)) AND [ISSUES].[IS_STATUS] = '')", sql.ToString());
 		}
+
+		[Fact]
+		public void ARelativeDateLoadsIntoTheDateEditorAsSaved()
+		{
+			DateTimeOperationValueEditor editor = new DateTimeOperationValueEditor();
+			editor.LoadOperationValue(new RelativeDateTimeOperationValue(RelativeDateTimeType.YesterdayStart));
+
+			Assert.Equal("YesterdayStart", editor.Controls.Find("cboRelativeDate", true)[0].Text);
+			Assert.Equal(RelativeDateTimeType.YesterdayStart, ((RelativeDateTimeOperationValue)editor.CreateOperationValue()).Value);
+			Assert.False(editor.IsDirty);
+		}
+
 	}
 }
