@@ -37,6 +37,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
         private SelectableExpressionEditor selectionEnd;
         private ReferenceOperationValueEditorControlProvider referenceEditorProvider;
         private StringOperationValueEditorControlProvider stringEditorProvider;
+        private IntPtr dragCursorHandle;
 
         #endregion // Fields
 
@@ -516,7 +517,10 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                     // A single child is returned unwrapped, without IsGrouped, so this group's
                     // negation is folded into the child's with XOR. Example: a negated child
                     // inside a negated group becomes not negated.
-                    ret.IsNegated = ret.IsNegated ^ this.IsNegated;
+                    if (null != ret)
+                    {
+                        ret.IsNegated = ret.IsNegated ^ this.IsNegated;
+                    }
                 }
                 else
                 {
@@ -983,6 +987,11 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                 // Disposing the drag data makes SetControlCursor skip a late cursor update.
                 dragData.Dispose();
                 owner.Cursor = oldCursor;
+                if (IntPtr.Zero != this.dragCursorHandle)
+                {
+                    DestroyIcon(this.dragCursorHandle);
+                    this.dragCursorHandle = IntPtr.Zero;
+                }
             }
         }
 
@@ -1422,8 +1431,8 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
                 dragData.Cursor = newCursor;
                 ctrl.Cursor = newCursor;
                 // Cursor(IntPtr) does not take ownership of the handle, so the icon from GetHicon
-                // is destroyed here.
-                DestroyIcon(ptr);
+                // is kept and destroyed once the drag ends.
+                this.dragCursorHandle = ptr;
                 bmp.Dispose();
             }
         }

@@ -58,5 +58,21 @@ namespace HelpDesk.Tests.UI
 			Assert.False(editor.IsDirty);
 		}
 
+		[Fact]
+		public void AGroupLeftWithOnlyAnEmptyGroupAddsNothingToTheCondition()
+		{
+			QueryFilterEditor editor = new QueryFilterEditor();
+			editor.AvailableFields = new Column[] { Status };
+			editor.LoadQueryCondition(new SimpleComparisonOperation(Status, ComparisonType.Equal, new StringOperationValue("Open")));
+
+			// A group whose only child is a group that all its conditions were dragged out of.
+			GroupedExpressionEditor group = new GroupedExpressionEditor();
+			group.AddChildEditor(new GroupedExpressionEditor());
+			((GroupedExpressionEditor)editor.Controls.Find("groupedExpressionEditor1", true)[0]).AddChildEditor(group);
+
+			StringBuilder sql = new StringBuilder();
+			editor.CreateQueryCondition().AppendTo(new QueryStringBuilderWrapper(sql));
+			Assert.Equal("([ISSUES].[IS_STATUS] = 'Open')", sql.ToString());
+		}
 	}
 }
