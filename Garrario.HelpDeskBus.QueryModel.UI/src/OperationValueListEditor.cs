@@ -259,8 +259,8 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 
         /// <summary>
         /// ValueCount grows or shrinks the editors to match first. The loop then indexes values by
-        /// editor position, which assumes values.Count stays at or above MinimumValueCount: if it
-        /// is lower the shrink is skipped and values[i] overruns. Null entries leave their editor
+        /// editor position. If values.Count is below MinimumValueCount the shrink is skipped and
+        /// the extra editors are left as they are. Null entries leave their editor
         /// as it is.
         /// </summary>
         public void LoadOperationValues(List<IOperationValue> values)
@@ -269,7 +269,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
             int i = 0;
             foreach (OperationValueEditor editor in this.editors)
             {
-                if (values[i] != null)
+                if (i < values.Count && values[i] != null)
                 {
                     editor.LoadOperationValue(values[i]);
                     editor.IsInEditMode = this.IsInEditMode;
@@ -620,7 +620,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
             this.pnlNewItem.Visible = displayNewValueArea;
             // Remove buttons are made lazily for rows that lack one, so turning adding on after
             // rows exist still gives each row a button.
-            for (int i = 0; i < this.tlpValues.RowCount; i++)
+            for (int i = 0; i < this.editors.Count; i++)
             {
                 Control removeButton = this.tlpValues.GetControlFromPosition(2, i);
                 if ((removeButton == null) && displayNewValueArea)
