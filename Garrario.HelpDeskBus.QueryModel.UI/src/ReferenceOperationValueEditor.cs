@@ -171,13 +171,9 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 			// Detach from an editor provider that we may have obtained
 			if ( null != this.editorProvider )
 			{
-				// Unsubscribing only happens when the provider is attached here, so a detached
-				// editor stays subscribed to the provider's events.
-				if ( this == this.editorProvider.AttachedTo )
-				{
-					this.editorProvider.AfterAttachmentChange -= new EventHandler( editorProvider_AfterAttachmentChanged );
-					this.editorProvider.BeforeAttachmentChange -= new EventHandler( editorProvider_BeforeAttachmentChanged );
-				}
+				// Unsubscribing happens whether or not the provider is attached here.
+				this.editorProvider.AfterAttachmentChange -= new EventHandler( editorProvider_AfterAttachmentChanged );
+				this.editorProvider.BeforeAttachmentChange -= new EventHandler( editorProvider_BeforeAttachmentChanged );
 			}
 
 			if( disposing && null != components )
@@ -268,10 +264,12 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 
 		/// <summary>
 		/// Click and DoubleClick both lead here; attaching first makes PerformClick open the popup
-		/// for this editor. This assumes a provider has been set.
+		/// for this editor. Nothing happens until a provider has been set.
 		/// </summary>
 		private void pbxMirage_Click(object sender, EventArgs e)
 		{
+			if ( null == this.editorProvider )
+				return;
 			// hack the mouse double-click so a single click triggers the search grid popup
 			this.editorProvider.AttachTo( this );
 			this.editorProvider.PerformClick();

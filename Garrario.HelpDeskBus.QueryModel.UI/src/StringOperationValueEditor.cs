@@ -183,6 +183,10 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
         /// </summary>
         private void pbxMirage_Click(object sender, EventArgs e)
         {
+            if (editorProvider == null)
+            {
+                return;
+            }
             this.editorProvider.AttachTo(this);
             this.editorProvider.PerformClick();
         }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Garrario.HelpDesk.UIControls;
@@ -45,6 +47,32 @@ namespace HelpDesk.Tests.UI
 			new Query(context.StockView.Columns, context, editor.CreateQueryCondition()).AppendTo(sql);
 			Assert.Equal("SELECT [ISSUES].[IS_ISSUE_NO],[ISSUES].[IS_STATUS] FROM [ISSUES] WHERE ([ISSUES].[IS_STATUS] = 'Open'"
 				+ " AND ([ISSUES].[IS_PRIORITY] >= 2 OR [ISSUES].[IS_ISSUE_NO] IN (1,2)) AND [ISSUES].[IS_STATUS] = '')", sql.ToString());
+		}
+
+		[Fact]
+		public void ClickingAValueWithNoSearchControlLeavesTheConditionAsLoaded()
+		{
+			Column customer = new Column(4, Issues, ColumnType.ReferenceID, "IS_CUSTOMER_ID", "Customer");
+			QueryFilterEditor editor = new QueryFilterEditor();
+			editor.AvailableFields = new Column[] { Status, customer };
+			editor.LoadQueryCondition(new CompoundExpression(
+				new SimpleComparisonOperation(Status, ComparisonType.Equal, new StringOperationValue("Open")), ConnectorType.And,
+				new SimpleComparisonOperation(customer, ComparisonType.Equal, new WholeNumberOperationValue(5))));
+			editor.IsInEditMode = true;
+
+			// No search controls are handed to the editor; a click on a text or a reference value does nothing.
+			Control[] values = editor.Controls.Find("pbxMirage", true);
+			Assert.Equal(2, values.Length);
+			MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+			foreach (Control value in values)
+			{
+				onClick.Invoke(value, new object[] { EventArgs.Empty });
+			}
+
+			Assert.False(editor.IsDirty);
+			StringBuilder sql = new StringBuilder();
+			editor.CreateQueryCondition().AppendTo(new QueryStringBuilderWrapper(sql));
+			Assert.Equal("([ISSUES].[IS_STATUS] = 'Open' AND [ISSUES].[IS_CUSTOMER_ID] = 5)", sql.ToString());
 		}
 
 		[Fact]
