@@ -99,9 +99,8 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 			{
 				Column	foreignColumn = null;
 
-				// Relations are always looked up on the starting column's table, not on the table
-				// reached by the previous step.
-				foreach( Relation relation in referenceIDColumn.Table.Relations )
+				// Relations are looked up on the table of the column reached by the previous step.
+				foreach( Relation relation in referenceColumn.Table.Relations )
 				{
 					if( relation.ForeignColumn.Equals( referenceColumn ) )
 					{
