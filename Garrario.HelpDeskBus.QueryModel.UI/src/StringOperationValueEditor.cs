@@ -135,11 +135,14 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 
         protected override void Dispose(bool disposing)
         {
-            // Event handlers are removed only when this editor still owns the provider; otherwise
-            // they stay subscribed.
-            if ((!(this.editorProvider == null)) && (object.ReferenceEquals(this, this.editorProvider.AttachedTo)))
+            // The provider is detached only when this editor still owns it; the event handlers are
+            // always removed.
+            if (!(this.editorProvider == null))
             {
-                this.editorProvider.Detach();
+                if (object.ReferenceEquals(this, this.editorProvider.AttachedTo))
+                {
+                    this.editorProvider.Detach();
+                }
                 editorProvider.AfterAttachmentChange -= new EventHandler(editorProvider_AfterAttachmentChanged);
                 editorProvider.BeforeAttachmentChange -= new EventHandler(editorProvider_BeforeAttachmentChanged);
             }
@@ -197,7 +200,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
         {
             // Throws if value or value.Value is null.
             this.editorValue = value.Value.ToString();
-            if (editorProvider != null)
+            if ((editorProvider != null) && (object.ReferenceEquals(this, editorProvider.AttachedTo)))
             {
                 this.editorProvider.SearchText = this.editorValue;
             }
