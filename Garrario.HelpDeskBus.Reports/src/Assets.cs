@@ -83,8 +83,8 @@ namespace Garrario.HelpDeskBus.Reports
 				// With both ids set, assets matching either the company or the customer are
 				// returned, not only those matching both.
 				sbrQuery=	sbrQuery+
-							"\r\nWHERE\r\n\t\tASSETS.AT_COMPANY_ID\t=\t"+CompanyID
-							+			"\r\n\tOR\tASSETS.AT_CUSTOMER_ID\t=\t"+CustomerID;
+							"\r\nWHERE\r\n\t\t(ASSETS.AT_COMPANY_ID\t=\t"+CompanyID
+							+			"\r\n\tOR\tASSETS.AT_CUSTOMER_ID\t=\t"+CustomerID+")";
 			}
 			// The Inactive clause must go after any id filter: it opens WHERE only when neither id
 			// was given, and otherwise is appended with AND.
@@ -92,8 +92,8 @@ namespace Garrario.HelpDeskBus.Reports
 			{
 				if(CompanyID==0  && CustomerID==0)
 				{
-					// After an OR filter the appended AND binds tighter, so the Inactive flag
-					// limits only the customer match.
+					// The OR filter is bracketed, so the appended AND makes the Inactive flag
+					// limit both the company and the customer match.
 					sbrQuery=sbrQuery+"\r\nWHERE\r\n\t";
 				}
 				else

@@ -33,6 +33,19 @@ namespace HelpDesk.Tests.Queries
 		}
 
 		[Fact]
+		public void AssetsOfACompanyAndCustomerFilterBothOnTheInactiveFlag()
+		{
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9221, 'Rpt company pc', 9221, 0, 0)");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9222, 'Rpt retired pc', 9221, 0, 1)");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9223, 'Rpt customer pc', 0, 9222, 0)");
+			Garrario.HelpDeskBus.Reports.Assets assets = new Garrario.HelpDeskBus.Reports.Assets(Db.ConnectionString, Db.Dbtype);
+
+			DataTable active = assets.GetAssetsForCompanyCustomer(9221, 9222, 0);
+			Assert.Equal(2, active.Select("AT_ASSET_ID >= 9221 AND AT_ASSET_ID <= 9223").Length);
+			Assert.Empty(active.Select("AT_ASSET_ID = 9222"));
+		}
+
+		[Fact]
 		public void MasterListsFilterOnTheInactiveFlag()
 		{
 			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (9201, 'Rpt active', 0, 0)");
