@@ -54,7 +54,7 @@ namespace Garrario.HelpDeskBus.Reports
 		}
 		public DataTable GetCategoriesId(string CategoryName)
 		{
-			return objDbClient.GetDataTable("\r\nSELECT\r\n\tRC_CATEGORY_NAME\r\nFROM\r\n\tREPORT_CATEGORIES\r\nWHERE\r\n\tRC_CATEGORY_NAME\t=\t'"
+			return objDbClient.GetDataTable("\r\nSELECT\r\n\tRC_CATEGORY_ID\r\n\t,RC_CATEGORY_NAME\r\nFROM\r\n\tREPORT_CATEGORIES\r\nWHERE\r\n\tRC_CATEGORY_NAME\t=\t'"
 										+	SqlText(CategoryName)	+	"'"
 										);
 		}
