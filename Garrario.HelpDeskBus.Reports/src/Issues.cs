@@ -2545,20 +2545,22 @@ namespace Garrario.HelpDeskBus.Reports
 					" FROM ISSUES, CUSTOMERS,COMPANIES WHERE ISSUES.IS_CUSTOMER_ID=CUSTOMERS.CM_CUSTOMER_ID" +
 					" AND COMPANIES.CO_COMPANY_ID=CUSTOMERS.CM_COMPANY_ID AND IS_RECEIVED_DATETIME > 0";
 
+				string strDateFilter="";
+				if(DateFilter!="AllDate")
+				{
+					strDateFilter=" AND  ISSUES."+DateFilter+">="+lngStartDate+" AND  ISSUES."+DateFilter+"<="+lngEndDate;
+				}
+
 					if(Inactive==2)
 					{
 						if(Status=="All")
 						{
-							strCommand=strCommand+ " AND  ISSUES."
-								+DateFilter+">="+lngStartDate+
-								" AND  ISSUES."+DateFilter+"<="+lngEndDate+"" +
+							strCommand=strCommand+ strDateFilter +
 								"  GROUP BY ISSUES.IS_CUSTOMER_ID, CUSTOMERS.CM_FULL_NAME,CUSTOMERS.CM_ADDRESS_1,CUSTOMERS.CM_ADDRESS_2,CUSTOMERS.CM_CITY,CUSTOMERS.CM_STATE,CUSTOMERS.CM_POSTAL_CODE,COMPANIES.CO_COMPANY_NAME ORDER BY COMPANIES.CO_COMPANY_NAME";
 						}
 						else
 						{
-							strCommand=strCommand+ " AND  ISSUES."
-								+DateFilter+">="+lngStartDate+
-								" AND  ISSUES."+DateFilter+"<="+lngEndDate+"" +
+							strCommand=strCommand+ strDateFilter +
 								" AND ISSUES.IS_STATUS='" + Status +"' " +
 								" GROUP BY ISSUES.IS_CUSTOMER_ID, CUSTOMERS.CM_FULL_NAME,CUSTOMERS.CM_ADDRESS_1,CUSTOMERS.CM_ADDRESS_2,CUSTOMERS.CM_CITY,CUSTOMERS.CM_STATE,CUSTOMERS.CM_POSTAL_CODE,COMPANIES.CO_COMPANY_NAME ORDER BY COMPANIES.CO_COMPANY_NAME";
 						}
@@ -2567,15 +2569,13 @@ namespace Garrario.HelpDeskBus.Reports
 					{
 						if(Status=="All")
 						{
-							strCommand=strCommand+ " AND  ISSUES."+DateFilter+">="+lngStartDate+" " +
-								"AND  ISSUES."+DateFilter+"<="+lngEndDate+"" +
+							strCommand=strCommand+ strDateFilter +
 								" AND CUSTOMERS.CM_INACTIVE="+Inactive +
 								"  GROUP BY ISSUES.IS_CUSTOMER_ID, CUSTOMERS.CM_FULL_NAME,CUSTOMERS.CM_ADDRESS_1,CUSTOMERS.CM_ADDRESS_2,CUSTOMERS.CM_CITY,CUSTOMERS.CM_STATE,CUSTOMERS.CM_POSTAL_CODE,COMPANIES.CO_COMPANY_NAME ORDER BY COMPANIES.CO_COMPANY_NAME";
 						}
 						else
 						{
-							strCommand=strCommand+ " AND  ISSUES."+DateFilter+">="+lngStartDate+" " +
-								"AND  ISSUES."+DateFilter+"<="+lngEndDate+"" +
+							strCommand=strCommand+ strDateFilter +
 								" AND CUSTOMERS.CM_INACTIVE="+Inactive +
 								" AND ISSUES.IS_STATUS='" + Status +"'" +
 								" GROUP BY ISSUES.IS_CUSTOMER_ID, CUSTOMERS.CM_FULL_NAME,CUSTOMERS.CM_ADDRESS_1,CUSTOMERS.CM_ADDRESS_2,CUSTOMERS.CM_CITY,CUSTOMERS.CM_STATE,CUSTOMERS.CM_POSTAL_CODE,COMPANIES.CO_COMPANY_NAME ORDER BY COMPANIES.CO_COMPANY_NAME";
@@ -3231,6 +3231,7 @@ namespace Garrario.HelpDeskBus.Reports
 				long lngRetVal;
 				string strCommand="";
 				strCommand="SELECT COUNT(ISSUES.IS_ISSUE_NO) AS RECEIVEDISSUECOUNT FROM ISSUES WHERE IS_CATEGORY=" + CategoryId +
+					" AND ISSUES.IS_RECEIVED_DATETIME>=" + lngStartDate + " AND ISSUES.IS_RECEIVED_DATETIME<=" + lngEndDate +
 					" AND IS_RECEIVED_DATETIME > 0" +
 					" GROUP BY IS_CATEGORY";
 

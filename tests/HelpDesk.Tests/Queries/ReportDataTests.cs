@@ -33,6 +33,20 @@ namespace HelpDesk.Tests.Queries
 		}
 
 		[Fact]
+		public void CustomerVolumeOverAllDatesCountsTheCustomersIssues()
+		{
+			Db.ExecuteSql("INSERT INTO COMPANIES (CO_COMPANY_ID, CO_COMPANY_NAME) VALUES (9211, 'Rpt Vol Co')");
+			Db.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME, CM_COMPANY_ID, CM_INACTIVE) VALUES (9211, 'Rpt Vol Vera', 9211, 0)");
+			int first = IssueTests.NewIssue("Rpt vol one", "Open");
+			int second = IssueTests.NewIssue("Rpt vol two", "Closed");
+			Db.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = 9211 WHERE IS_ISSUE_NO IN (" + first + ", " + second + ")");
+			Garrario.HelpDeskBus.Reports.Issues issues = new Garrario.HelpDeskBus.Reports.Issues(Db.ConnectionString, Db.Dbtype);
+
+			DataTable volume = issues.GetIssueVolbyCustomer("(1=1)", "AllDate", Today, Today, 2, "All");
+			Assert.Equal(2, Convert.ToInt32(volume.Select("CM_FULL_NAME = 'Rpt Vol Vera'")[0]["ISSUECOUNT"]));
+		}
+
+		[Fact]
 		public void AssetsOfACompanyAndCustomerFilterBothOnTheInactiveFlag()
 		{
 			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9221, 'Rpt company pc', 9221, 0, 0)");
