@@ -57,8 +57,7 @@ namespace Garrario.HelpDeskBus.Reports
 				strQuery=strQuery+"FROM (( (CUSTOMER_PRODUCTS LEFT JOIN  COMPANIES ON CUSTOMER_PRODUCTS.CP_COMPANY_ID=COMPANIES.CO_COMPANY_ID) ";
 				strQuery=strQuery+"LEFT JOIN  CUSTOMERS ON CUSTOMER_PRODUCTS.CP_CUSTOMER_ID=CUSTOMERS.CM_CUSTOMER_ID) ";
 				strQuery=strQuery+"LEFT JOIN  PRODUCT_MASTER ON CUSTOMER_PRODUCTS.CP_PRODUCT_ID=PRODUCT_MASTER.PM_PRODUCT_ID)";
-				// A nonzero CustomerId with CompanyId 0 adds no WHERE, so the later branch appends
-				// " AND ..." straight after the joins.
+				// A nonzero CustomerId with CompanyId 0 filters on the customer alone.
 				if(CompanyId!=0 && CustomerId==0)
 				{
 					strQuery=strQuery+" WHERE CUSTOMER_PRODUCTS.CP_COMPANY_ID="+ CompanyId ;
@@ -67,8 +66,12 @@ namespace Garrario.HelpDeskBus.Reports
 				{
 					strQuery=strQuery+" WHERE CUSTOMER_PRODUCTS.CP_COMPANY_ID="+ CompanyId +" AND CUSTOMER_PRODUCTS.CP_CUSTOMER_ID=" + CustomerId ;
 				}
+				else if(CompanyId==0 && CustomerId!=0)
+				{
+					strQuery=strQuery+" WHERE CUSTOMER_PRODUCTS.CP_CUSTOMER_ID=" + CustomerId ;
+				}
 				// Only when both ids are 0 does the Inactive filter open its own WHERE; otherwise
-				// it is joined to the company filter with AND.
+				// it is joined to the company or customer filter with AND.
 				if(CompanyId==0 && CustomerId==0)
 				{
 					if (Inactive==0||Inactive==1)

@@ -60,6 +60,19 @@ namespace HelpDesk.Tests.Queries
 		}
 
 		[Fact]
+		public void ProductsOfACustomerWithNoCompanyListOnlyThatCustomersProducts()
+		{
+			Db.ExecuteSql("INSERT INTO PRODUCT_MASTER (PM_PRODUCT_ID, PM_PRODUCT_NAME, PM_INACTIVE) VALUES (9231, 'Rpt Ledger', 0)");
+			Db.ExecuteSql("INSERT INTO CUSTOMER_PRODUCTS (CP_PRODUCT_INSTANCE_ID, CP_PRODUCT_ID, CP_CUSTOMER_ID, CP_COMPANY_ID, CP_REF_NO) VALUES (9231, 9231, 9231, 0, 'Rpt mine')");
+			Db.ExecuteSql("INSERT INTO CUSTOMER_PRODUCTS (CP_PRODUCT_INSTANCE_ID, CP_PRODUCT_ID, CP_CUSTOMER_ID, CP_COMPANY_ID, CP_REF_NO) VALUES (9232, 9231, 9232, 0, 'Rpt theirs')");
+			Products products = new Products(Db.ConnectionString, Db.Dbtype);
+
+			DataTable mine = products.GetProductsByCompanyCustomer(0, 9231, 0);
+			Assert.Single(mine.Rows);
+			Assert.Equal("Rpt mine", mine.Rows[0]["CP_REF_NO"]);
+		}
+
+		[Fact]
 		public void MasterListsFilterOnTheInactiveFlag()
 		{
 			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (9201, 'Rpt active', 0, 0)");
