@@ -4,6 +4,7 @@ using System.Configuration;
 using Garrario.Common.NativeData;
 using Garrario.HelpDeskBus.Resources;
 using Garrario.HelpDeskBus.BusCommon;
+using Garrario.HelpDesk.BusCommon;
 
 namespace Garrario.HelpDeskBus.Reports
 {
@@ -64,23 +65,17 @@ namespace Garrario.HelpDeskBus.Reports
 		/// <returns></returns>
 		public long AddReportDescription(string Description, long CategoryId, long UserId, string Path)
 		{
-			object lngNextReportId;
-			long lngReportId = 0;
-			// The next id is MAX(RD_DESCRIPTION_ID) + 1, read before the insert in a separate
-			// statement; an empty table gives DBNull, so the first id is 1. Example: ids 3 and 7
-			// present gives 8.
-			lngNextReportId = objDbClient.ExecuteScalar("\r\nSELECT \r\n\tMAX(RD_DESCRIPTION_ID) \r\nFROM \r\n\tREPORT_DESCRIPTION");
-			if(lngNextReportId is DBNull)
+			// The next id is MAX(RD_DESCRIPTION_ID) + 1, read by the insert itself, not in a
+			// statement of its own before it; an empty table gives 1. Example: ids 3 and 7 present
+			// gives 8.
+			string strMaxReportId = "ISNULL(MAX(RD_DESCRIPTION_ID), 0)";
+			if(HelpDeskGlobal.IsMSAccess())
 			{
-				lngReportId = 1; 
-			}
-			else
-			{
-				lngReportId = Convert.ToInt64(lngNextReportId) + 1;
+				strMaxReportId = "IIF(MAX(RD_DESCRIPTION_ID) IS NULL, 0, MAX(RD_DESCRIPTION_ID))";
 			}
 			// New entries made here always get RD_RIGHTS = 1 and leave RC_QUERY_ELIGIBLE unset,
 			// unlike InsertReportRecord, which takes both from the caller.
-			return objDbClient.ExecuteSql("\r\nINSERT INTO \r\n\tREPORT_DESCRIPTION\t(RD_DESCRIPTION_ID, RD_CATEGORY_ID, RD_REPORT_DESCRIPTION, RD_USER_ID, RD_LOCATION, RD_RIGHTS)\r\n\tVALUES (" + lngReportId + "," + CategoryId + ",'" + EscapeSql(Description) + "'," + UserId + ",'" + EscapeSql(Path) + "',1)");
+			return objDbClient.ExecuteSql("\r\nINSERT INTO \r\n\tREPORT_DESCRIPTION\t(RD_DESCRIPTION_ID, RD_CATEGORY_ID, RD_REPORT_DESCRIPTION, RD_USER_ID, RD_LOCATION, RD_RIGHTS)\r\nSELECT \r\n\t" + strMaxReportId + " + 1, @p0, @p1, @p2, @p3, 1\r\nFROM \r\n\tREPORT_DESCRIPTION", CategoryId, Description, UserId, Path);
 		}
 
         /// <summary>
