@@ -158,9 +158,15 @@ namespace Garrario.HelpDeskBus.Security
 				{
 					return dt.Rows.Count;
 				}
-				strSql = "SELECT IS_ISSUE_NO,IT_TEMPLATE_ID from ISSUES,ISSUE_TEMPLATES " + 
-						" WHERE IS_ASSIGNED_GROUP_ID = " + GroupID + "  OR" + 
-						" IT_ASSIGNED_GROUP_ID = " + GroupID; 
+				strSql = "SELECT IS_ISSUE_NO from ISSUES " + 
+						" WHERE IS_ASSIGNED_GROUP_ID = " + GroupID; 
+				dt = objBusCommon.GetDataTable(strSql);
+				if(dt.Rows.Count > 0)
+				{
+					return dt.Rows.Count;
+				}
+				strSql = "SELECT IT_TEMPLATE_ID from ISSUE_TEMPLATES " + 
+						" WHERE IT_ASSIGNED_GROUP_ID = " + GroupID; 
 				dt = objBusCommon.GetDataTable(strSql);
 				if(dt.Rows.Count > 0)
 				{

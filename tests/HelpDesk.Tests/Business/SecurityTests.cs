@@ -1,9 +1,11 @@
 using System;
+using System.Configuration;
 using System.Data;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDeskBus.DataObjects;
 using Garrario.HelpDeskBus.LicenseManager;
 using Garrario.HelpDeskBus.Security;
+using HelpDesk.Tests.Database;
 using Xunit;
 
 namespace HelpDesk.Tests.Business
@@ -26,6 +28,24 @@ namespace HelpDesk.Tests.Business
 			{
 				Assert.True(dr.Read());
 				return Convert.ToInt64(dr["US_PASSWORD_HASH"]);
+			}
+		}
+
+		/// <summary>
+		/// Runs the test against a help desk database of its own, made from hdsql81.sql: no issue
+		/// and no issue template in it but those the test adds.
+		/// </summary>
+		static void InOwnDatabase(string Name, Action Test)
+		{
+			string strPrevious = ConfigurationManager.AppSettings["ConnectionString"];
+			DatabaseFixture.SetSetting("ConnectionString", DatabaseFixture.NewDatabase(strPrevious, Name));
+			try
+			{
+				Test();
+			}
+			finally
+			{
+				DatabaseFixture.SetSetting("ConnectionString", strPrevious);
 			}
 		}
 
@@ -116,6 +136,22 @@ namespace HelpDesk.Tests.Business
 					}
 				}
 			}
+		}
+
+		[Fact]
+		public void GroupAnIssueIsAssignedToIsNotDeleted()
+		{
+			InOwnDatabase("HDSecurityGroupDelete", delegate
+			{
+				Groups objGroups = new Groups();
+				DataRow drGroup = Group("Bus1 Dispatch");
+				Assert.True(objGroups.UpdateGroup(drGroup, "ADD"));
+				BusDb.Exec("INSERT INTO ISSUES (IS_ISSUE_NO, IS_ASSIGNED_GROUP_ID) VALUES (" + BusDb.NewId("ISSUES", "IS_ISSUE_NO") + ", " + drGroup[0] + ")");
+
+				Assert.False(objGroups.UpdateGroup(drGroup, "DELETE"));
+				Assert.Equal("MSG_DEPENDENCY", objGroups.strErrorKey);
+				Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM SEC_GROUPS WHERE SG_GROUP_ID = " + drGroup[0])));
+			});
 		}
 	}
 }
