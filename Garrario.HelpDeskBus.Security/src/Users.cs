@@ -402,7 +402,7 @@ namespace Garrario.HelpDeskBus.Security
                 string strSQL = "Select SP_PRIV_ID,SP_PRIV_NAME "
                     + "FROM SEC_PRIV where SP_PRIV_ID in "
                     + "(Select SUP_PRIV_ID FROM SEC_USER_PRIV "
-                    + "WHERE SUP_USER_ID=" + UserID + " and SUP_PRIV_OVERRIDE=0) ";
+                    + "WHERE SUP_USER_ID=" + UserID + " and SUP_PRIV_OVERRIDE=1) ";
 				dtPrivileges = objBusCommon.GetDataTable(strSQL);
 				return dtPrivileges;
 			}
@@ -420,7 +420,7 @@ namespace Garrario.HelpDeskBus.Security
 					"FROM SEC_PRIV "+
 					"where  SP_PRIV_ID in "+
                     "(Select SUP_PRIV_ID FROM SEC_USER_PRIV "+
-                    "WHERE SUP_USER_ID="+UserID+" and SUP_PRIV_OVERRIDE=1) " ;
+                    "WHERE SUP_USER_ID="+UserID+" and SUP_PRIV_OVERRIDE=0) " ;
 				dtPrivileges = objBusCommon.GetDataTable(strSQL);
 				return dtPrivileges;
 			}
@@ -903,11 +903,11 @@ namespace Garrario.HelpDeskBus.Security
 			int intExistencePlaces;
 			try
 			{
-				// The two tables are joined with no join condition, so the result is a cross
-				// product; the returned count is only useful as zero versus more than zero.
-				strSQL = "SELECT IS_ISSUE_NO,IT_TEMPLATE_ID from ISSUES,ISSUE_TEMPLATES "+
+				// Each table is checked on its own and the matching rows are combined; the
+				// returned count is only useful as zero versus more than zero.
+				strSQL = "SELECT 1 AS DEP_ROW from ISSUES "+
                     " WHERE IS_ASSIGNED_USER_ID = "+UserID+
-					"  OR IT_ASSIGNED_USER_ID = "+UserID;
+					" UNION ALL SELECT 1 AS DEP_ROW from ISSUE_TEMPLATES WHERE IT_ASSIGNED_USER_ID = "+UserID;
 				dtTmp = objBusCommon.GetDataTable(strSQL);
 				if (dtTmp.Rows.Count >0)
 					intExistencePlaces =dtTmp.Rows.Count;

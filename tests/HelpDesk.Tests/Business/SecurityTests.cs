@@ -153,5 +153,24 @@ namespace HelpDesk.Tests.Business
 				Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM SEC_GROUPS WHERE SG_GROUP_ID = " + drGroup[0])));
 			});
 		}
+
+		[Fact]
+		public void UserAnIssueIsAssignedToIsNotDeleted()
+		{
+			InOwnDatabase("HDSecurityUserDelete", delegate
+			{
+				long lngUserID = BusDb.NewId("USERS", "US_USER_ID");
+				BusDb.Exec("INSERT INTO USERS (US_USER_ID, US_LOGON_NAME, US_FULL_NAME, US_APP_ACCESS, US_INACTIVE, US_ACCT_LOCKED) VALUES ("
+					+ lngUserID + ", 'bus1assignee', 'Bus1 Assignee', 'WIN', 0, 0)");
+				BusDb.Exec("INSERT INTO ISSUES (IS_ISSUE_NO, IS_ASSIGNED_USER_ID) VALUES (" + BusDb.NewId("ISSUES", "IS_ISSUE_NO") + ", " + lngUserID + ")");
+				DataRow drUser = BusDb.NewRow("SELECT US_USER_ID FROM USERS");
+				drUser[0] = lngUserID;
+
+				Users objUsers = new Users();
+				Assert.False(objUsers.UpdateUsers(drUser, "Delete"));
+				Assert.Equal("MSG_DEPENDENCY", objUsers.strErrorKey);
+				Assert.Equal(1, Convert.ToInt32(BusDb.Scalar("SELECT COUNT(*) FROM USERS WHERE US_USER_ID = " + lngUserID)));
+			});
+		}
 	}
 }
