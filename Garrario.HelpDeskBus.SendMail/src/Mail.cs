@@ -181,6 +181,7 @@ namespace Garrario.HelpDeskBus.SendMail
 					}
 					CustomerInfo.Append( System.Environment.NewLine );
 				}
+				companyReader.Close();
 			}
 
 			//
@@ -507,6 +508,7 @@ namespace Garrario.HelpDeskBus.SendMail
 				ReturnRow[1] = TemplateReader.GetString(1);
 				ReturnTable.Rows.Add(ReturnRow);
 			}
+			TemplateReader.Close();
 			return ReturnTable;
 		}//			END GetEmailTemplates
 
