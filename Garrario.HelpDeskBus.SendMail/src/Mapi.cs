@@ -17,7 +17,7 @@ namespace Garrario.HelpDeskBus.SendMail
 		private const string cnstMODULE_NAME = "SendMail";
 
 		/// <summary>
-		/// Both fields are set to null by MapiLogOn and Dispose, and no method here creates them
+		/// Both fields are set to null by a failed MapiLogOn and Dispose, and no method here creates them
 		/// again.
 		/// </summary>
 		private msoutl9.Application objOutlookApp;
@@ -259,7 +259,7 @@ namespace Garrario.HelpDeskBus.SendMail
 		}
 
 		/// <summary>
-		/// The finally block drops the Outlook objects even when logon succeeds. After this call,
+		/// A failed logon drops the Outlook objects. After such a failure,
 		/// any other instance method on this object will dereference null.
 		/// </summary>
 		public void MapiLogOn(string Profile, string Password)
@@ -271,9 +271,10 @@ namespace Garrario.HelpDeskBus.SendMail
 				// NewSession = true.
 				objMapiNamespace.Logon(Profile, Password, false, true);
 			}
-			finally
+			catch
 			{
 				DisposeObjects();
+				throw;
 			}
 		}
 
