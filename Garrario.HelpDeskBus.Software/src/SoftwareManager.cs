@@ -316,6 +316,17 @@ namespace Garrario.HelpDeskBus.Software
             // row, and the indexer throws before anything is written.
             string SourceCategoryName = Convert.ToString(dtSourceCategoryInfo.Rows[0][2]);
 
+            // A category cannot be copied into itself or into one of its own descendants.
+            for (int AncestorID = TargetCategoryID; AncestorID != 0; )
+            {
+                if (AncestorID == SourceCategoryID)
+                    throw new ArgumentException("The target category lies inside the source category.");
+                DataTable dtAncestor = RetrieveCategoryInfo(AncestorID);
+                if (dtAncestor.Rows.Count == 0 || dtAncestor.Rows[0][1] == DBNull.Value)
+                    break;
+                AncestorID = Convert.ToInt32(dtAncestor.Rows[0][1]);
+            }
+
             // The 30 second scope covers the whole recursive copy. Every nested call passes
             // Required, so it joins this same transaction, and the copy commits only once the
             // outermost scope completes.
@@ -330,8 +341,6 @@ namespace Garrario.HelpDeskBus.Software
                 {
                     int ChildCategoryID = Convert.ToInt32(drow[0]);
                     // Children are copied beneath the new id, which reproduces the subtree.
-                    // Copying a category into its own descendant would also re-read the copies it
-                    // has just made.
                     CopyCategory(NewCategoryID, ChildCategoryID);
                 }
 
@@ -904,6 +913,8 @@ namespace Garrario.HelpDeskBus.Software
             "\t[WAL_APP_ID] IN" +
             "\t(" + ApplicationString + ")" +
             "\r\n" +
+            "\tAND\t[WAL_DATE_OUT]\t=\t0" +
+            "\r\n" +
             "GROUP BY" +
             "\r\n" +
             "\t[WAL_WKS_ID]" +
@@ -951,7 +962,9 @@ namespace Garrario.HelpDeskBus.Software
             "WHERE" +
             "\r\n" +
             "\t[WAL_APP_ID]\tIN" +
-            "\t(" + ApplicationString + ")";
+            "\t(" + ApplicationString + ")" +
+            "\r\n" +
+            "\tAND\t[WAL_DATE_OUT]\t=\t0";
 
 
             dtWorkstation = this.objDbClient.GetDataTable(SQLStatement);
@@ -1276,8 +1289,8 @@ namespace Garrario.HelpDeskBus.Software
                 DataTable dtResult = this.objDbClient.GetDataTable(SQLStatement);
 
                 //ASSERTION:
-                // * DataTable returned from objDbClient.GetDataTable is scalar (1 rows)
-                if (dtResult.Rows[0][0] != DBNull.Value)
+                // * DataTable returned from objDbClient.GetDataTable holds at most 1 row
+                if (0 < dtResult.Rows.Count && dtResult.Rows[0][0] != DBNull.Value)
                 {
                     string Name = Convert.ToString(dtResult.Rows[0][1]);
                     int ParentCategoryID = Convert.ToInt32(dtResult.Rows[0][0]);
@@ -1433,8 +1446,8 @@ namespace Garrario.HelpDeskBus.Software
             DataTable dtResult = this.objDbClient.GetDataTable(SQLStatement);
 
             //ASSERTION:
-            // * DataTable returned from objDbClient.GetDataTable is scalar (1 rows)
-            if (dtResult.Rows[0][0] != DBNull.Value)
+            // * DataTable returned from objDbClient.GetDataTable holds at most 1 row
+            if (0 < dtResult.Rows.Count && dtResult.Rows[0][0] != DBNull.Value)
             {
                 string Name = Convert.ToString(dtResult.Rows[0][1]);
                 int CategoryID = Convert.ToInt32(dtResult.Rows[0][0]);

@@ -69,6 +69,16 @@ namespace HelpDesk.Tests.Business
 		}
 
 		[Fact]
+		public void DeletedLicenceGroupHasNoPath()
+		{
+			// Applications keep the id of a deleted licence group, and the software list asks for its path.
+			SoftwareManager objSoftware = new SoftwareManager();
+			int intGroup = objSoftware.CreateLicenseGroup(objSoftware.CreateCategory(0, "Bus1 Retired"), "Bus1 Old Seats", 5);
+			Assert.Equal(1, objSoftware.DeleteLicenseGroup(intGroup));
+			Assert.Equal("", objSoftware.RetrieveLicenseGroupPath(intGroup));
+		}
+
+		[Fact]
 		public void WorkstationSummaryReportsTheLastAudit()
 		{
 			long lngAssetID = CIData.AddWorkstation("BUS1-SUM", "BUS1");
