@@ -73,6 +73,11 @@ namespace Garrario.HelpDeskBus.Workstation
 				{
 					intFieldCount++;
 
+					if(!IsSafeSqlName(strField, false))
+					{
+						throw new ArgumentException("Invalid search field name.", "alSearchField");
+					}
+
 					string strNdatatype = GetFieldType(strField);
 
 					if(intFieldCount>1)
@@ -127,6 +132,10 @@ namespace Garrario.HelpDeskBus.Workstation
 			strSql.Append("     FROM AD_WKS_AUDIT C ");
 			strSql.Append("     WHERE C.AD_WKS_ID = A.AD_WKS_ID) ");
 
+			if(!IsSafeSqlName(strOrderBy, true))
+			{
+				throw new ArgumentException("Invalid sort expression.", "strOrderBy");
+			}
 			strSql.Append("ORDER BY " + strOrderBy);
 
 
@@ -230,6 +239,21 @@ namespace Garrario.HelpDeskBus.Workstation
 
 			return iCount;
 
+		}
+
+		private static bool IsSafeSqlName(string strText, bool blnAllowList)
+		{
+			if(strText == null)
+				return false;
+			foreach(char c in strText)
+			{
+				if(char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '[' || c == ']')
+					continue;
+				if(blnAllowList && (c == ',' || c == ' '))
+					continue;
+				return false;
+			}
+			return true;
 		}
 
 		private string GetAppSetting(string AppKey)
