@@ -98,6 +98,18 @@ namespace HelpDesk.Tests.Programs
 			System.IO.Directory.Delete(root, true);
 		}
 
+		[Fact]
+		public void DeletingAProfileSkipsAProductWhoseConfigWasRemoved()
+		{
+			// The App Paths key still names the program's folder, but its config file is gone.
+			string config = Path.Combine(Path.GetTempPath(), "helpdesk-configeditor-" + Guid.NewGuid().ToString("N"), "HDAuthority.exe.config");
+			using (frmMain form = new frmMain())
+			{
+				form.GetType().GetMethod("DeleteProfileFromProductConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "Gone", config });
+			}
+			Assert.False(File.Exists(config));
+		}
+
 		static object SetAppPath(string app, object path)
 		{
 			RegistryKey key = Registry.LocalMachine.CreateSubKey(AppPaths + app);

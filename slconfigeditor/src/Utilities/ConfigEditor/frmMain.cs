@@ -3155,6 +3155,11 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 				LorvaTro.LogError(ex.ToString(), "ConfigEditorMain", "DeleteProfileFromProductConfig");
 				return;
 			}
+			catch (IOException ex)
+			{
+				LorvaTro.LogError(ex.ToString(), "ConfigEditorMain", "DeleteProfileFromProductConfig");
+				return;
+			}
 			XmlNode appSettingsNode = xmlDoc.SelectSingleNode("//appSettings");
 
 			if (appSettingsNode != null)
@@ -3318,8 +3323,9 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 		{
 			switch (ApplicationTitle)
 			{
-				case CONST_HDAUTHORITYWEB_KEY:
-				case CONST_HDACCESS_KEY:
+				case CONST_HDAUTHORITYWEB_PRODUCT_NAME:
+				case CONST_HDACCESS_PRODUCT_NAME:
+				case CONST_IPHONE_WEBSERVICE_PRODUCT_NAME:
 					MessageBox.Show("Web applications can not be launched from here.", "Help Desk Authority Configuration Editor");
 					return;
 				default:
