@@ -135,11 +135,14 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 
         protected override void Dispose(bool disposing)
         {
-            // Event handlers are removed only when this editor still owns the provider; otherwise
-            // they stay subscribed.
-            if ((!(this.editorProvider == null)) && (object.ReferenceEquals(this, this.editorProvider.AttachedTo)))
+            // The provider is detached only when this editor still owns it; the event handlers are
+            // always removed.
+            if (!(this.editorProvider == null))
             {
-                this.editorProvider.Detach();
+                if (object.ReferenceEquals(this, this.editorProvider.AttachedTo))
+                {
+                    this.editorProvider.Detach();
+                }
                 editorProvider.AfterAttachmentChange -= new EventHandler(editorProvider_AfterAttachmentChanged);
                 editorProvider.BeforeAttachmentChange -= new EventHandler(editorProvider_BeforeAttachmentChanged);
             }
@@ -183,6 +186,10 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
         /// </summary>
         private void pbxMirage_Click(object sender, EventArgs e)
         {
+            if (editorProvider == null)
+            {
+                return;
+            }
             this.editorProvider.AttachTo(this);
             this.editorProvider.PerformClick();
         }
@@ -193,7 +200,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
         {
             // Throws if value or value.Value is null.
             this.editorValue = value.Value.ToString();
-            if (editorProvider != null)
+            if ((editorProvider != null) && (object.ReferenceEquals(this, editorProvider.AttachedTo)))
             {
                 this.editorProvider.SearchText = this.editorValue;
             }

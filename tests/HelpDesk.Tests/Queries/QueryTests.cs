@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using Garrario.Common.DateEngine;
 using Garrario.Common.NativeData;
 using Garrario.HelpDesk.QueryManager;
 using Garrario.HelpDeskBus.InitData;
@@ -21,6 +22,21 @@ namespace HelpDesk.Tests.Queries
 			if (0 == Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(*) FROM QUERY_FILTER WHERE QF_DATA_COLUMN = '" + column + "'")))
 				db.ExecuteSql("INSERT INTO QUERY_FILTER (QF_DATA_COLUMN,QF_DATA_LABEL,QF_FILTER_TYPE,QF_DATA_TABLE,QF_DATA_TYPE,QF_PICK_LIST_COL,QF_PICK_LIST_VALUE_COL,QF_PICK_LIST_TABLE,QF_PICK_LIST_WHERE)"
 					+ " VALUES ('" + column + "','','" + type + "','ISSUES','" + type + "','" + column + "','','','')");
+		}
+
+		/// <summary>Search criteria as the query dialog saves them: one row on an issue column.</summary>
+		internal static DataTable Criteria(string filterTag, string filterType, string value)
+		{
+			DataTable criteria = new AdHocQuery().CreateAdHocQueryTable();
+			DataRow row = criteria.NewRow();
+			foreach (DataColumn column in criteria.Columns)
+				row[column] = "";
+			row["FilterTag"] = filterTag;
+			row["FilterType"] = filterType;
+			row["ListIndex"] = "1";
+			row["SQD_STRING_VALUE1"] = value;
+			criteria.Rows.Add(row);
+			return criteria;
 		}
 
 		static List<int> Numbers(DataTable dt)
@@ -90,6 +106,22 @@ namespace HelpDesk.Tests.Queries
 			Assert.Equal(new List<int> { inFolder }, Numbers(list));
 			Assert.Equal("Filed away", list.Rows[0]["IS_SUMMARY"]);
 			Assert.Empty(generator.Execute(generator.BuildIssueListSQLString(folders.AddIssueFolder("Empty", 0, 3), 3, "Mine", "")).Rows);
+		}
+
+		[Fact]
+		public void NextWeekStartsOnTheComingSunday()
+		{
+			EnsureFilter("IS_DUE_DATE", "DateTime");
+			DateTime sunday = DateTime.Today.AddDays(1);
+			while (DayOfWeek.Sunday != sunday.DayOfWeek)
+				sunday = sunday.AddDays(1);
+			int due = IssueTests.NewIssue("Due next Sunday", "Open");
+			new DbClient().ExecuteSql("UPDATE ISSUES SET IS_DUE_DATE = @p0 WHERE IS_ISSUE_NO = @p1", new DateParser().GetNumberFromDate(sunday.AddHours(12).ToString()), due);
+
+			DataTable criteria = Criteria("IS_DUE_DATE", "DateTime", "12:Next Week");
+			criteria.Rows[0]["SQD_OPERATOR"] = "=";
+			QueryGenerator generator = new QueryGenerator();
+			Assert.Contains(due, Numbers(generator.Execute(generator.BuildQueryString(new DataView(criteria), ""))));
 		}
 
 		internal static QueryContext WorkstationContext()
@@ -165,6 +197,25 @@ namespace HelpDesk.Tests.Queries
 			StringBuilder sql = new StringBuilder();
 			new Query(new List<Column> { ColumnNamed(context, "ATTY_ASSET_TYPE_NAME") }, context, null).AppendTo(sql);
 			Assert.Equal("SELECT [ASSET_TYPE].[ATTY_ASSET_TYPE_NAME] FROM ([ASSETS] LEFT OUTER JOIN [ASSET_TYPE] ON [ASSETS].[AT_ASSET_TYPE_ID] = [ASSET_TYPE].[ATTY_ASSET_TYPE_ID]) WHERE [ASSETS].[AT_ASSET_TYPE_ID] = -1", sql.ToString());
+		}
+
+		[Fact]
+		public void TableReachedThroughTwoPathsIsJoinedOnce()
+		{
+			// A joins B and C, both join D, and D leads through F to E.
+			Dictionary<string, Column> id = new Dictionary<string, Column>();
+			foreach (string name in new[] { "A", "B", "C", "D", "F", "E" })
+				id[name] = new Column(980 + id.Count, new Table(990 + id.Count, name, new Relation[0]), ColumnType.WholeNumber, name + "_ID", name);
+			foreach (string pair in new[] { "AB", "AC", "BD", "CD", "DF", "FE" })
+			{
+				Relation relation = new Relation(id[pair.Substring(0, 1)], id[pair.Substring(1)]);
+				foreach (Column column in new[] { relation.PrimaryColumn, relation.ForeignColumn })
+					column.Table.Relations = new List<Relation>(column.Table.Relations) { relation }.ToArray();
+			}
+
+			StringBuilder sql = new StringBuilder();
+			new Query(new List<Column> { id["E"] }, new QueryContext("Paths", id["A"].Table, null, null), null).AppendTo(sql);
+			Assert.Equal("SELECT [E].[E_ID] FROM (((([A] LEFT OUTER JOIN [B] ON [A].[A_ID] = [B].[B_ID]) LEFT OUTER JOIN [D] ON [B].[B_ID] = [D].[D_ID]) LEFT OUTER JOIN [F] ON [D].[D_ID] = [F].[F_ID]) LEFT OUTER JOIN [E] ON [F].[F_ID] = [E].[E_ID])", sql.ToString());
 		}
 	}
 }

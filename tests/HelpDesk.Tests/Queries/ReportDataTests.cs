@@ -33,6 +33,46 @@ namespace HelpDesk.Tests.Queries
 		}
 
 		[Fact]
+		public void CustomerVolumeOverAllDatesCountsTheCustomersIssues()
+		{
+			Db.ExecuteSql("INSERT INTO COMPANIES (CO_COMPANY_ID, CO_COMPANY_NAME) VALUES (9211, 'Rpt Vol Co')");
+			Db.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME, CM_COMPANY_ID, CM_INACTIVE) VALUES (9211, 'Rpt Vol Vera', 9211, 0)");
+			int first = IssueTests.NewIssue("Rpt vol one", "Open");
+			int second = IssueTests.NewIssue("Rpt vol two", "Closed");
+			Db.ExecuteSql("UPDATE ISSUES SET IS_CUSTOMER_ID = 9211 WHERE IS_ISSUE_NO IN (" + first + ", " + second + ")");
+			Garrario.HelpDeskBus.Reports.Issues issues = new Garrario.HelpDeskBus.Reports.Issues(Db.ConnectionString, Db.Dbtype);
+
+			DataTable volume = issues.GetIssueVolbyCustomer("(1=1)", "AllDate", Today, Today, 2, "All");
+			Assert.Equal(2, Convert.ToInt32(volume.Select("CM_FULL_NAME = 'Rpt Vol Vera'")[0]["ISSUECOUNT"]));
+		}
+
+		[Fact]
+		public void AssetsOfACompanyAndCustomerFilterBothOnTheInactiveFlag()
+		{
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9221, 'Rpt company pc', 9221, 0, 0)");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9222, 'Rpt retired pc', 9221, 0, 1)");
+			Db.ExecuteSql("INSERT INTO ASSETS (AT_ASSET_ID, AT_ASSET_DESC, AT_COMPANY_ID, AT_CUSTOMER_ID, AT_INACTIVE) VALUES (9223, 'Rpt customer pc', 0, 9222, 0)");
+			Garrario.HelpDeskBus.Reports.Assets assets = new Garrario.HelpDeskBus.Reports.Assets(Db.ConnectionString, Db.Dbtype);
+
+			DataTable active = assets.GetAssetsForCompanyCustomer(9221, 9222, 0);
+			Assert.Equal(2, active.Select("AT_ASSET_ID >= 9221 AND AT_ASSET_ID <= 9223").Length);
+			Assert.Empty(active.Select("AT_ASSET_ID = 9222"));
+		}
+
+		[Fact]
+		public void ProductsOfACustomerWithNoCompanyListOnlyThatCustomersProducts()
+		{
+			Db.ExecuteSql("INSERT INTO PRODUCT_MASTER (PM_PRODUCT_ID, PM_PRODUCT_NAME, PM_INACTIVE) VALUES (9231, 'Rpt Ledger', 0)");
+			Db.ExecuteSql("INSERT INTO CUSTOMER_PRODUCTS (CP_PRODUCT_INSTANCE_ID, CP_PRODUCT_ID, CP_CUSTOMER_ID, CP_COMPANY_ID, CP_REF_NO) VALUES (9231, 9231, 9231, 0, 'Rpt mine')");
+			Db.ExecuteSql("INSERT INTO CUSTOMER_PRODUCTS (CP_PRODUCT_INSTANCE_ID, CP_PRODUCT_ID, CP_CUSTOMER_ID, CP_COMPANY_ID, CP_REF_NO) VALUES (9232, 9231, 9232, 0, 'Rpt theirs')");
+			Products products = new Products(Db.ConnectionString, Db.Dbtype);
+
+			DataTable mine = products.GetProductsByCompanyCustomer(0, 9231, 0);
+			Assert.Single(mine.Rows);
+			Assert.Equal("Rpt mine", mine.Rows[0]["CP_REF_NO"]);
+		}
+
+		[Fact]
 		public void MasterListsFilterOnTheInactiveFlag()
 		{
 			Db.ExecuteSql("INSERT INTO DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME, DP_COMPANY_ID, DP_INACTIVE) VALUES (9201, 'Rpt active', 0, 0)");
