@@ -251,8 +251,6 @@ namespace Garrario.HelpDesk.UIControls
                 }
 
 
-                if (myValue == "") return "Error";
-
                 if (myValue != "")
                 {
                     String[] columns = myValue.Split(',');
@@ -279,6 +277,10 @@ namespace Garrario.HelpDesk.UIControls
                             myBand.Columns[tmpCol].Hidden = true;
                         }
                     }
+                }
+                else
+                {
+                    return "Error";
                 }
 
                 return "";
