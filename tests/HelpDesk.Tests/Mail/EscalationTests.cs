@@ -35,15 +35,7 @@ namespace HelpDesk.Tests.Mail
 		static int NewRule(string name, string word, string address)
 		{
 			QueryTests.EnsureFilter("IS_SUMMARY", "text");
-			DataTable criteria = new AdHocQuery().CreateAdHocQueryTable();
-			DataRow row = criteria.NewRow();
-			foreach (DataColumn column in criteria.Columns)
-				row[column] = "";
-			row["FilterTag"] = "IS_SUMMARY";
-			row["FilterType"] = "text";
-			row["ListIndex"] = "1";
-			row["SQD_STRING_VALUE1"] = word;
-			criteria.Rows.Add(row);
+			DataTable criteria = QueryTests.Criteria("IS_SUMMARY", "text", word);
 			SavedQuery query = new SavedQuery();
 			query.UserId = 1;
 			int queryID = query.SaveQuery(QueryCategory.Save(1, name).ToString(), name, criteria, true);

@@ -150,15 +150,7 @@ namespace HelpDesk.Tests.Main
 				QueryTests.EnsureFilter("IS_SUMMARY", "text");
 				IssueTests.NewIssue("Zebra printer jammed", "Open");
 				IssueTests.NewIssue("Mouse broken", "Open");
-				DataTable criteria = new AdHocQuery().CreateAdHocQueryTable();
-				DataRow row = criteria.NewRow();
-				foreach (DataColumn column in criteria.Columns)
-					row[column] = "";
-				row["FilterTag"] = "IS_SUMMARY";
-				row["FilterType"] = "text";
-				row["ListIndex"] = "1";
-				row["SQD_STRING_VALUE1"] = "Zebra";
-				criteria.Rows.Add(row);
+				DataTable criteria = QueryTests.Criteria("IS_SUMMARY", "text", "Zebra");
 				SavedQuery query = new SavedQuery();
 				query.UserId = 1;
 				long category = QueryCategory.Save(1, "Mine");

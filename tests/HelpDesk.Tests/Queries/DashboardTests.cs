@@ -27,15 +27,7 @@ namespace HelpDesk.Tests.Queries
 			QueryTests.EnsureFilter("IS_SUMMARY", "text");
 			int gauge = IssueTests.NewIssue("Gauge me", "Open");
 			int other = IssueTests.NewIssue("Leave me", "Open");
-			DataTable criteria = new AdHocQuery().CreateAdHocQueryTable();
-			DataRow row = criteria.NewRow();
-			foreach (DataColumn column in criteria.Columns)
-				row[column] = "";
-			row["FilterTag"] = "IS_SUMMARY";
-			row["FilterType"] = "text";
-			row["ListIndex"] = "1";
-			row["SQD_STRING_VALUE1"] = "Gauge";
-			criteria.Rows.Add(row);
+			DataTable criteria = QueryTests.Criteria("IS_SUMMARY", "text", "Gauge");
 			SavedQuery saved = new SavedQuery();
 			saved.UserId = 1;
 			int queryID = saved.SaveQuery(QueryCategory.Save(1, "Gauges").ToString(), "Gauge issues", criteria, true);

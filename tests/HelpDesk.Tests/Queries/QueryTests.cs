@@ -54,15 +54,7 @@ namespace HelpDesk.Tests.Queries
 			int zebra = IssueTests.NewIssue("Zebra scanner offline", "Open");
 			int laptop = IssueTests.NewIssue("Laptop slow", "Open");
 
-			DataTable criteria = new AdHocQuery().CreateAdHocQueryTable();
-			DataRow row = criteria.NewRow();
-			foreach (DataColumn column in criteria.Columns)
-				row[column] = "";
-			row["FilterTag"] = "IS_SUMMARY";
-			row["FilterType"] = "text";
-			row["ListIndex"] = "1";
-			row["SQD_STRING_VALUE1"] = "Zebra";
-			criteria.Rows.Add(row);
+			DataTable criteria = Criteria("IS_SUMMARY", "text", "Zebra");
 
 			long category = QueryCategory.Save(1, "Scanner's queries");
 			SavedQuery query = new SavedQuery();
