@@ -168,7 +168,7 @@ namespace BridgeTrak.Installation
                 // Every failure ends up as false. The caller reads the reason through
                 // GetLastErrorMessage.
                 lastErrorMessageValue = e.Message;
-                LorvaTro.LogError(e.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.SetupDatabase()");
+                ErrorLogger.LogError(e.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.SetupDatabase()");
                 return false;
             }
             
@@ -218,7 +218,7 @@ namespace BridgeTrak.Installation
             catch (Exception e)
             {
                 lastErrorMessageValue = e.Message;
-                LorvaTro.LogError(e.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.GetValidDatabaseList()");
+                ErrorLogger.LogError(e.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.GetValidDatabaseList()");
                 return new string[0];
             }
             finally
@@ -432,7 +432,7 @@ namespace BridgeTrak.Installation
             catch (Exception ex)
             {
                 lastErrorMessageValue = ex.Message;
-                LorvaTro.LogError(ex.ToString() + 
+                ErrorLogger.LogError(ex.ToString() + 
                     "\n configFile=" + configFile + 
                     "\n connectionString=" + HidePassword(connectionString, password), 
                     "HDAuthority8.1 Installer", 
@@ -472,7 +472,7 @@ namespace BridgeTrak.Installation
             catch (Exception ex)
             {
                 lastErrorMessageValue = ex.Message;
-                LorvaTro.LogError(ex.ToString() +
+                ErrorLogger.LogError(ex.ToString() +
                     "\n configFile=" + configFile +
                     "\n connectionString=" + connectionString,
                     "HDAuthority.1 Installer",
@@ -621,7 +621,7 @@ namespace BridgeTrak.Installation
             }
             catch (ManagementException ex)
             {
-                LorvaTro.LogError(ex.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.IsSQLServerInstalled()");
+                ErrorLogger.LogError(ex.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.IsSQLServerInstalled()");
                 return false;
             }
         }
@@ -644,7 +644,7 @@ namespace BridgeTrak.Installation
             }
             catch (ManagementException ex)
             {
-                LorvaTro.LogError(ex.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.Is64BitProcessor()");
+                ErrorLogger.LogError(ex.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.Is64BitProcessor()");
                 iResultVal = false;
             }
 
@@ -672,7 +672,7 @@ namespace BridgeTrak.Installation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError("Error While replacing " + FindString + " With " + ReplaceString + " In " + ConfigFilePath + "\n" + ex.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.ReplaceValueInConfigFile()");
+                ErrorLogger.LogError("Error While replacing " + FindString + " With " + ReplaceString + " In " + ConfigFilePath + "\n" + ex.ToString(), "HDAuthority8.1 Installer", "BTInstallationUtilities.ReplaceValueInConfigFile()");
                 return false;
             }
         }

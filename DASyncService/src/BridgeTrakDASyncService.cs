@@ -158,7 +158,7 @@ using Garrario.Common.NativeData;
             if (!brlServiceScheduled)
             {
                 // stop the execution
-                LorvaTro.LogError("DA Integration Service is diabled.", "DASyncService", "Onstart");
+                ErrorLogger.LogError("DA Integration Service is diabled.", "DASyncService", "Onstart");
                 Stop();
                 return;
             }
@@ -166,7 +166,7 @@ using Garrario.Common.NativeData;
             if (System.Environment.MachineName.ToUpper() != strServiceMachine.ToUpper())
             {
                 // stop the execution
-                LorvaTro.LogError("DA Integration Service failed to start on this machine because it is running on '" +
+                ErrorLogger.LogError("DA Integration Service failed to start on this machine because it is running on '" +
                 strServiceMachine + "'.", "DASyncService", "Onstart");
                 Stop();
                 return;
@@ -198,7 +198,7 @@ using Garrario.Common.NativeData;
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.ToString(), "DASyncService", "onstop");
+                ErrorLogger.LogError(ex.ToString(), "DASyncService", "onstop");
             }
             objSysParms = null;
         }
@@ -303,7 +303,7 @@ using Garrario.Common.NativeData;
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.ToString(), "DASyncService", "ValidateBTDAConnection");
+                ErrorLogger.LogError(ex.ToString(), "DASyncService", "ValidateBTDAConnection");
                 return false;
             }
             return true;
@@ -643,7 +643,7 @@ using Garrario.Common.NativeData;
             if (bolBusy == true)
             {
                 System.DateTime dt1 = System.DateTime.Now;
-                LorvaTro.LogError(dt1 + ": Synchronization can not be started because" +
+                ErrorLogger.LogError(dt1 + ": Synchronization can not be started because" +
                         " the previous one is running. ", "DASyncService", 
                         "tmHourlyTimer_Elapsed");
                 return;
@@ -685,14 +685,14 @@ using Garrario.Common.NativeData;
                     }
                     else
                     {
-                        LorvaTro.LogError("Connection between Help Desk Authority and " +
+                        ErrorLogger.LogError("Connection between Help Desk Authority and " +
                             "Desktop Authority could not be established. Synchronization failed. ", "DASyncService", 
                             "tmHourlyTimer_Elapsed");
                     }
                 }
                 catch (Exception exp)
                 {
-                    LorvaTro.LogError(exp.ToString(), "HDDASyncServiceService", "tmHourlyTimer_Elapsed");                    
+                    ErrorLogger.LogError(exp.ToString(), "HDDASyncServiceService", "tmHourlyTimer_Elapsed");                    
                     objSysParms.SaveSystemParm(SERVICE_BUSY, 1,"false");
                 }
                 finally

@@ -140,7 +140,7 @@ namespace Garrario.HelpDesk.Reports
             {
                 // The error is logged and swallowed, so the report still renders with whatever
                 // fields were set before the failure.
-                LorvaTro.LogError(ex.ToString(), "DalbeVia", "RptDAAssets_ReportStart");
+                ErrorLogger.LogError(ex.ToString(), "DalbeVia", "RptDAAssets_ReportStart");
             }
         }
         private void detail_Format(object sender, System.EventArgs e)

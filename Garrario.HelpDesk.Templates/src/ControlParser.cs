@@ -239,7 +239,7 @@ namespace Garrario.HelpDesk
 			catch(Exception e)
 			{
 				MessageBox.Show("An Error occurred while displaying KSMessageBox",this.Name);
-				LorvaTro.LogError(e.ToString(), this.Name, "KSMessageBox()");
+				ErrorLogger.LogError(e.ToString(), this.Name, "KSMessageBox()");
 			}
 			return retbtn;
 		}
@@ -274,7 +274,7 @@ namespace Garrario.HelpDesk
 			catch(Exception e)
 			{
 				MessageBox.Show("An Error occurred while displaying KSMessageBox",this.Name);
-				LorvaTro.LogError(e.ToString(), this.Name, "KSMessageBox()");
+				ErrorLogger.LogError(e.ToString(), this.Name, "KSMessageBox()");
 			}
 			return retbtn;
 		}
@@ -325,7 +325,7 @@ namespace Garrario.HelpDesk
 			catch(Exception e)
 			{
 				MessageBox.Show("An Error occurred while displaying KSMessageBox",this.Name);
-				LorvaTro.LogError(e.ToString(), this.Name, "KSMessageBox()");
+				ErrorLogger.LogError(e.ToString(), this.Name, "KSMessageBox()");
 			}
 			return retbtn;
 		}
@@ -369,7 +369,7 @@ namespace Garrario.HelpDesk
 			catch(Exception e)
 			{
 				MessageBox.Show("An Error occurred while displaying KSMessageBox",this.Name);
-				LorvaTro.LogError(e.ToString(), this.Name, "KSMessageBox()");
+				ErrorLogger.LogError(e.ToString(), this.Name, "KSMessageBox()");
 			}
 			return retbtn;
 		}
@@ -429,7 +429,7 @@ namespace Garrario.HelpDesk
 			}
 			catch(Exception e) 
 			{						
-				LorvaTro.LogError(e.ToString(), "Control Parser", "RestoreFormDimensions()");
+				ErrorLogger.LogError(e.ToString(), "Control Parser", "RestoreFormDimensions()");
 			}
 		}
 		/// <summary>
@@ -488,7 +488,7 @@ namespace Garrario.HelpDesk
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError(e.ToString(), "Control Parser", "SaveControlDimensions()");
+				ErrorLogger.LogError(e.ToString(), "Control Parser", "SaveControlDimensions()");
 			}
 		}
 		private void CloseForm()
@@ -618,7 +618,7 @@ namespace Garrario.HelpDesk
 			}
 			catch(Exception e) 
 			{
-				LorvaTro.LogError(e.ToString(), "Control Parser", "StoreWindowDimensions()");
+				ErrorLogger.LogError(e.ToString(), "Control Parser", "StoreWindowDimensions()");
 			}
 		}
 		public virtual void UpdateOpenWindowListBar(string strMode, int iWindowHandle, Form objOpenWindow, string strWindowName)

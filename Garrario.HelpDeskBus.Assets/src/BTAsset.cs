@@ -436,7 +436,7 @@ namespace Garrario.HelpDeskBus.Assets
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.ToString() + "\n" + strSql,"da integration","child tables");
+                ErrorLogger.LogError(ex.ToString() + "\n" + strSql,"da integration","child tables");
                 strAssetManufacturer = strOldManufacturer;
                 intAssetManufacturerID = intOldManufacturerID;
                 strAssetModel = strOldModel;

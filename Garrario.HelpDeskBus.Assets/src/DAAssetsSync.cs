@@ -132,7 +132,7 @@ namespace Garrario.HelpDeskBus.Assets
 			catch(Exception e)
 			{
 				// Errors are logged and reported as false rather than thrown.
-				LorvaTro.LogError(e.ToString(), "DAAssetsSync", "ValidateDADatabase()");
+				ErrorLogger.LogError(e.ToString(), "DAAssetsSync", "ValidateDADatabase()");
 			}
 
 			return bValid;
@@ -452,7 +452,7 @@ namespace Garrario.HelpDeskBus.Assets
 			{	
 				// A failure outside one asset's sync, such as the query or loading an asset, stops
 				// this phase; the remaining phases still run.
-				LorvaTro.LogError(e.ToString() + "\r\n" 
+				ErrorLogger.LogError(e.ToString() + "\r\n" 
 					+ (objHDAsset == null ? "" : objHDAsset.ToString()) + "\r\n" 
 					+ (objDAAsset == null ? "" : objDAAsset.ToString()) ,
 					"DAAssetsSync", "UpdateExistingDAAssets()");
@@ -513,7 +513,7 @@ namespace Garrario.HelpDeskBus.Assets
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError(e.ToString() + "\r\n" 
+				ErrorLogger.LogError(e.ToString() + "\r\n" 
 					+ (objHDAsset == null ? "" : objHDAsset.ToString()) + "\r\n" 
 					+ (objDAAsset == null ? "" : objDAAsset.ToString()) ,
 					"DAAssetsSync", "InsertNewDAAssets()");
@@ -547,7 +547,7 @@ namespace Garrario.HelpDeskBus.Assets
 			catch(Exception e)
 			{
 				objDASyncLogFile.MessageLog("Synchronization failed to delete non-existing computers");
-				LorvaTro.LogError(e.ToString(), "DAAssetsSync", "DeleteRemovedAssets()");
+				ErrorLogger.LogError(e.ToString(), "DAAssetsSync", "DeleteRemovedAssets()");
 			}
 		}
 	}

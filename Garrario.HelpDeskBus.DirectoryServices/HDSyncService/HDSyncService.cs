@@ -52,7 +52,7 @@ namespace Garrario.HelpDesk.HDSyncService
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "HDSyncService", "tmCheckTimer_Elapsed");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "HDSyncService", "tmCheckTimer_Elapsed");
             }
             dtLastCheck = dtNow;
             tmCheckTimer.Enabled = true;

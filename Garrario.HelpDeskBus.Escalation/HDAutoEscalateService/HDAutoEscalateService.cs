@@ -39,7 +39,7 @@ namespace Garrario.HelpDesk.HDAutoEscalateService
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "HDAutoEscalateService", "tmCheckTimer_Elapsed");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "HDAutoEscalateService", "tmCheckTimer_Elapsed");
             }
             tmCheckTimer.Enabled = true;
         }

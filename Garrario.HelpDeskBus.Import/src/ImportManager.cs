@@ -59,7 +59,7 @@ namespace Garrario.HelpDeskBus.Import
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogError(exception.ToString(), "ImportManager", "ImportWorkstationDetail");
+				ErrorLogger.LogError(exception.ToString(), "ImportManager", "ImportWorkstationDetail");
 				return new ImportResult(false, xmlFilePath, exception.ToString());
 			}
 		}

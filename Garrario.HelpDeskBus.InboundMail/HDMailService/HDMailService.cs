@@ -54,7 +54,7 @@ namespace Garrario.HelpDesk.HDMailService
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "HDMailService", "tmPollTimer_Elapsed");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "HDMailService", "tmPollTimer_Elapsed");
             }
             tmPollTimer.Interval = TimeSpan.FromMinutes(intInterval).TotalMilliseconds;
             tmPollTimer.Enabled = true;

@@ -280,7 +280,7 @@ namespace BTAuditService
                             {
                                 string errorString = auditContext.AuditManager.MachineName + System.Environment.NewLine + this.GetDBLabelText("AUDIT_STATUS_" + Garrario.HelpDeskBus.Audit.AuditStatus.AUDIT_STATUS_FAILED_IMPORT.ToString()) + System.Environment.NewLine + importResult.Exception;
                                 logger.WriteEntry(errorString);
-                                LorvaTro.LogError(errorString, "AuditScheduleRunner", "Audit");
+                                ErrorLogger.LogError(errorString, "AuditScheduleRunner", "Audit");
                             }
                         }
                         catch (ThreadInterruptedException)
@@ -295,7 +295,7 @@ namespace BTAuditService
                         {
                             string errorString = auditContext.AuditManager.MachineName + System.Environment.NewLine + this.GetDBLabelText("AUDIT_STATUS_" + Garrario.HelpDeskBus.Audit.AuditStatus.AUDIT_STATUS_FAILED_IMPORT.ToString()) + System.Environment.NewLine + exception.ToString();
                             logger.WriteEntry(errorString);
-                            LorvaTro.LogError(errorString, "AuditScheduleRunner", "Audit");
+                            ErrorLogger.LogError(errorString, "AuditScheduleRunner", "Audit");
                         }
                         
 
@@ -304,7 +304,7 @@ namespace BTAuditService
                     {
                         String errorString = auditContext.AuditManager.MachineName + System.Environment.NewLine + this.GetDBLabelText("AUDIT_STATUS_" + auditContext.AuditManager.LastAuditStatus.ToString()) + ": " + System.Environment.NewLine + this.GetDBLabelText("AUDIT_ERROR_" + auditContext.AuditManager.LastErrorCode.ToString()) + System.Environment.NewLine + auditContext.AuditManager.LastAuditStatusData.ToString();
                         logger.WriteEntry(errorString);
-                        LorvaTro.LogError(errorString, "AuditScheduleRunner", "Audit");
+                        ErrorLogger.LogError(errorString, "AuditScheduleRunner", "Audit");
                     }                    
                 }
                 catch (ThreadInterruptedException)
@@ -319,7 +319,7 @@ namespace BTAuditService
                 {
                     string errorString = auditContext.AuditManager.MachineName + System.Environment.NewLine + this.GetDBLabelText("AUDIT_STATUS_" + Garrario.HelpDeskBus.Audit.AuditStatus.AUDIT_STATUS_FAILED_TO_AUDIT.ToString()) + System.Environment.NewLine + auditContext.AuditManager.exceptionstring;
                     logger.WriteEntry(errorString);
-                    LorvaTro.LogError(errorString, "AuditScheduleRunner", "Audit");
+                    ErrorLogger.LogError(errorString, "AuditScheduleRunner", "Audit");
                 }
                 finally
                 {
@@ -346,7 +346,7 @@ namespace BTAuditService
             {
                 string errorString = "While attempting to audit: " + name + System.Environment.NewLine + exception.ToString();
                 logger.WriteEntry(errorString);
-                LorvaTro.LogError(errorString, "AuditScheduleRunner", "Audit");
+                ErrorLogger.LogError(errorString, "AuditScheduleRunner", "Audit");
             }
         }
 
@@ -394,7 +394,7 @@ namespace BTAuditService
             catch (System.Exception exception)
             {
                 logger.WriteEntry("Device reading encountered an error while queuing " + e.Device.Name + "; check the windows event log for details");
-                LorvaTro.LogError(exception.ToString(), "AuditScheduleRunner", "deviceReader_DeviceRead");
+                ErrorLogger.LogError(exception.ToString(), "AuditScheduleRunner", "deviceReader_DeviceRead");
             }
         }
 
@@ -407,7 +407,7 @@ namespace BTAuditService
             try
             {
                 logger.WriteEntry("Error reading devices from domain " + this.domainDeviceReader.SourceDomain + "; check the windows event log for details");
-                LorvaTro.LogError(e.ErrorText + System.Environment.NewLine + e.ScanException.ToString(),
+                ErrorLogger.LogError(e.ErrorText + System.Environment.NewLine + e.ScanException.ToString(),
                     "AuditScheduleRunner",
                     "deviceReader_DeviceReadingEnded");
             }
@@ -419,7 +419,7 @@ namespace BTAuditService
             {
                 String err = error.ToString();
                 logger.WriteEntry(err);
-                LorvaTro.LogError(err,
+                ErrorLogger.LogError(err,
                     "AuditScheduleRunner",
                     "domainDeviceReader_Error");
             }
@@ -457,7 +457,7 @@ namespace BTAuditService
             try
             {
                 logger.WriteEntry("Error reading devices in the IP range " + this.ipRangeDeviceReader.FromIP.ToString() + " - " + this.ipRangeDeviceReader.ToIP.ToString() + "; check the windows event log for details");
-                LorvaTro.LogError(e.ErrorText + System.Environment.NewLine + e.ScanException.ToString(),
+                ErrorLogger.LogError(e.ErrorText + System.Environment.NewLine + e.ScanException.ToString(),
                     "AuditScheduleRunner",
                     "deviceReader_DeviceReadingEnded");
             }
@@ -467,7 +467,7 @@ namespace BTAuditService
             { throw; }
             catch (Exception error)
             {
-                LorvaTro.LogError(error.ToString(),
+                ErrorLogger.LogError(error.ToString(),
                     "AuditScheduleRunner",
                     "IPDeviceReader_Error");
             }
@@ -665,7 +665,7 @@ namespace BTAuditService
             catch (Exception error)
             {
                 logger.WriteEntry("An unhandled exception is forcing the schedule checking thread to stop; check the windows event log for details");
-                LorvaTro.LogError(error.ToString(), "AuditScheduleRunner", "Run");
+                ErrorLogger.LogError(error.ToString(), "AuditScheduleRunner", "Run");
                 // Clearing the thread after an unexpected failure means a later Stop will not try
                 // to abort it.
                 this.schedulerThread = null;

@@ -453,7 +453,7 @@ namespace Garrario.HelpDesk
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "BTMain", "CheckAlert");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "BTMain", "CheckAlert");
             }
         }
 		/// <summary>

@@ -402,7 +402,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "HelpDeskMain", "kslnklblMsg_LinkClicked");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "HelpDeskMain", "kslnklblMsg_LinkClicked");
 			}
 		}
 
@@ -420,7 +420,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "HDMain", "niAlertNotificationIcon_MouseDoubleClick");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "HDMain", "niAlertNotificationIcon_MouseDoubleClick");
 			}
 		}
 
@@ -467,7 +467,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "HelpDeskMain", "objMq_TextChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "HelpDeskMain", "objMq_TextChanged");
 			}
 		}
 
@@ -523,7 +523,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(), "HelpDeskMain", "timerOISI_Tick");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(), "HelpDeskMain", "timerOISI_Tick");
 			}
 		}
 		#endregion Garrario Form

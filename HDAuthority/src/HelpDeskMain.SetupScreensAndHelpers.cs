@@ -681,7 +681,7 @@ namespace Garrario.HelpDesk
 			}
 			catch(System.Exception err)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(err.ToString(), "BTMain", "ShowDesktopNotification");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(err.ToString(), "BTMain", "ShowDesktopNotification");
 			}
 
 		}
@@ -824,7 +824,7 @@ namespace Garrario.HelpDesk
 			}
 			catch(System.Exception Err)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(Err.ToString(), "HelpDeskMain", "ShowMessageBoard");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "HelpDeskMain", "ShowMessageBoard");
 			}
 
 		}
@@ -843,7 +843,7 @@ namespace Garrario.HelpDesk
             }
             catch (System.Exception err)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err.ToString(), "HDMain", "StartAlertDelegate");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err.ToString(), "HDMain", "StartAlertDelegate");
             }
 		}
 

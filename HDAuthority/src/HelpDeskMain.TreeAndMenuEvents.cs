@@ -745,7 +745,7 @@ namespace Garrario.HelpDesk
 			catch(Exception ex)
 			{
 				string strError = ex.Message;
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strError, "HDMain", "ultraToolbarMenu_AfterToolActivate");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strError, "HDMain", "ultraToolbarMenu_AfterToolActivate");
 			}
 		}
 
@@ -768,7 +768,7 @@ namespace Garrario.HelpDesk
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.Message, "KelpdeskMain", "toolExternalApps_ToolClick");
+                ErrorLogger.LogErrorWithMsgBox(exc.Message, "KelpdeskMain", "toolExternalApps_ToolClick");
             }
         }
 	

@@ -226,7 +226,7 @@ namespace Garrario.HelpDesk.BusCommon
             catch(Exception ex)
             {
                 ex.ToString();
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString() , "",""); 
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString() , "",""); 
             }
         
             // Closes the shared DAO database even after a failure, so later calls on this instance
@@ -249,7 +249,7 @@ namespace Garrario.HelpDesk.BusCommon
             }
             catch(Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError("Error While Setting Allow Zero Length Property to 'True' " + FieldName + " On " + TableName + "..." + System.DateTime.Now.ToString()  + ":" + ex.ToString(),"DorneRio.StartupTasks","UpdateAllowZeroLengthProperty()" );
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("Error While Setting Allow Zero Length Property to 'True' " + FieldName + " On " + TableName + "..." + System.DateTime.Now.ToString()  + ":" + ex.ToString(),"DorneRio.StartupTasks","UpdateAllowZeroLengthProperty()" );
             }
         }
 

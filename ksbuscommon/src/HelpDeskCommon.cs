@@ -324,7 +324,7 @@ namespace Garrario.HelpDesk.BusCommon {
 				blnRet = true;
 			}
 			catch (Exception ex) {
-				LorvaTro.LogError(ex.ToString(), "HelpDeskCommon", "IsDBUpToDate");
+				ErrorLogger.LogError(ex.ToString(), "HelpDeskCommon", "IsDBUpToDate");
 			}
 			return blnRet;
 		}

@@ -293,7 +293,7 @@ namespace Garrario.HelpDesk.BusCommon
 					refDbDetails = get_MSSqlSvrDetails(strCon);
 				}
 
-				LorvaTro.LogError(ex.ToString(), "KSBusCommon.StartupTasks","TestConnection") ;
+				ErrorLogger.LogError(ex.ToString(), "KSBusCommon.StartupTasks","TestConnection") ;
 			
 				return false;
 			}			
@@ -341,7 +341,7 @@ namespace Garrario.HelpDesk.BusCommon
 			// unchanged.
 			if (strOpt == "")
 			{
-				LorvaTro.LogError("Could Not Get the Constraint Name for NAL_NOTIFICATION_DATETIME Field", "KSBusCommon.StartupTasks","Check_NOTIFICATION_LOGTable()")   ;				
+				ErrorLogger.LogError("Could Not Get the Constraint Name for NAL_NOTIFICATION_DATETIME Field", "KSBusCommon.StartupTasks","Check_NOTIFICATION_LOGTable()")   ;				
 				return;
 			}
 
@@ -357,11 +357,11 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to ALTER the Column NAL_NOTIFICATION_DATETIME. \n" + e.ToString(), "KSBusCommon.StartupTasks","Check_NOTIFICATION_LOGTable()")   ;			
+				ErrorLogger.LogError("An Error occurred while trying to ALTER the Column NAL_NOTIFICATION_DATETIME. \n" + e.ToString(), "KSBusCommon.StartupTasks","Check_NOTIFICATION_LOGTable()")   ;			
 				return;
 			}
 
-			LorvaTro.LogError("NAL_NOTIFICATION_DATETIME was successfully altered.", "KSBusCommon.StartupTasks","Check_NOTIFICATION_LOGTable()")   ;
+			ErrorLogger.LogError("NAL_NOTIFICATION_DATETIME was successfully altered.", "KSBusCommon.StartupTasks","Check_NOTIFICATION_LOGTable()")   ;
 		}
 
 		/// <summary>
@@ -476,7 +476,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to create the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
+				ErrorLogger.LogError("An Error occurred while trying to create the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
 			}
 
 			try
@@ -485,7 +485,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to alter length of the Column EQ_EMAIL_FROM. \n" + e.ToString() , "HDMail.MdiMain", "MdiMain_Load()");
+				ErrorLogger.LogError("An Error occurred while trying to alter length of the Column EQ_EMAIL_FROM. \n" + e.ToString() , "HDMail.MdiMain", "MdiMain_Load()");
 			}
 
 			try
@@ -494,7 +494,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to alter length of the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString() , "HDMail.MdiMain", "MdiMain_Load()");
+				ErrorLogger.LogError("An Error occurred while trying to alter length of the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString() , "HDMail.MdiMain", "MdiMain_Load()");
 			}
 
 			try
@@ -503,7 +503,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to alter length of the Column EQ_EMAIL_SUBJECT. \n" + e.ToString() , "HDMail.MdiMain", "MdiMain_Load()");
+				ErrorLogger.LogError("An Error occurred while trying to alter length of the Column EQ_EMAIL_SUBJECT. \n" + e.ToString() , "HDMail.MdiMain", "MdiMain_Load()");
 			}
 
 			try 
@@ -512,7 +512,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to create the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
+				ErrorLogger.LogError("An Error occurred while trying to create the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
 			}
 
 			try 
@@ -521,7 +521,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to create the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
+				ErrorLogger.LogError("An Error occurred while trying to create the Column EQ_EMAIL_FROM_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
 			}
 
 			try
@@ -530,7 +530,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to convert existing Date Numbers to new Format \n" + e.ToString(), "KSBusCommon.StartupTasks","ConvertDateFieldValues()")   ;			
+				ErrorLogger.LogError("An Error occurred while trying to convert existing Date Numbers to new Format \n" + e.ToString(), "KSBusCommon.StartupTasks","ConvertDateFieldValues()")   ;			
 			}
 
 			try
@@ -539,7 +539,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to alter length of the Column AT_ASSET_DESC. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An Error occurred while trying to alter length of the Column AT_ASSET_DESC. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
 			try
@@ -548,7 +548,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to alter length of the Column AML_MODEL_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An Error occurred while trying to alter length of the Column AML_MODEL_NAME. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 			
 			try
@@ -557,7 +557,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch (Exception e)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError("An Error occurred while trying to populate KBA_CREATE_USER_ID. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("An Error occurred while trying to populate KBA_CREATE_USER_ID. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
 			try
@@ -571,7 +571,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch (Exception e)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError("An Error occurred while trying to change datatype on issue_activity_types.iat_cost. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("An Error occurred while trying to change datatype on issue_activity_types.iat_cost. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
 			try
@@ -580,7 +580,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch (Exception e)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError("An Error occurred while trying to change datatype on issue_activity_types.iat_cost. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("An Error occurred while trying to change datatype on issue_activity_types.iat_cost. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 			try 
 			{
@@ -588,7 +588,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to create the Column CP_PO_NO. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
+				ErrorLogger.LogError("An Error occurred while trying to create the Column CP_PO_NO. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
 			}
 			
 			try
@@ -597,7 +597,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying insert default issue ticket.\n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
+				ErrorLogger.LogError("An Error occurred while trying insert default issue ticket.\n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
 			}
 
 			try 
@@ -606,7 +606,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to create the Column EQ_EMAIL_CC. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
+				ErrorLogger.LogError("An Error occurred while trying to create the Column EQ_EMAIL_CC. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()")   ;
 			}
 
 			/* - Make KBA_ARTICLE_ID Field in KB_ARTICLES Table longer and limit KBPrefix values */
@@ -623,7 +623,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to alter length of the Column " + "KBA_ARTICLE_ID"  + " on Table " + strReference + ". \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An Error occurred while trying to alter length of the Column " + "KBA_ARTICLE_ID"  + " on Table " + strReference + ". \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
 			// truncate data to proper length.
@@ -640,7 +640,7 @@ namespace Garrario.HelpDesk.BusCommon
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to truncate " + strFieldName + " values which are longer than " + intColumnLength + " characters. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An Error occurred while trying to truncate " + strFieldName + " values which are longer than " + intColumnLength + " characters. \n" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
 			/* - Add New fields to EMAIL_UIDL */
@@ -691,7 +691,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 			}
 			catch
 			{
-				LorvaTro.LogError("An error occurred while attempting to add new fields to EMAIL_UIDL table", "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An error occurred while attempting to add new fields to EMAIL_UIDL table", "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
             // clear orphan rows in issue activities table
@@ -702,7 +702,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An error occurred while attempting to clear redundant Issue Activity Rows" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An error occurred while attempting to clear redundant Issue Activity Rows" + e.ToString(), "KSBusCommon.StartupTasks","SynchronizeDataModelChanges()");
 			}
 
 			// add the asset workstation and operating system
@@ -713,7 +713,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An Error occurred while trying to create the Columns AT_DA_WORKSTATION_ID and AT_OPERATING_SYSTEM. " + Environment.NewLine + e.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An Error occurred while trying to create the Columns AT_DA_WORKSTATION_ID and AT_OPERATING_SYSTEM. " + Environment.NewLine + e.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
 			}
 
 			// create query model field QMT_ALIAS
@@ -723,7 +723,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An error occurred while trying to create the column QMT_ALIAS. " + Environment.NewLine + e.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An error occurred while trying to create the column QMT_ALIAS. " + Environment.NewLine + e.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
 			}
 
 			// create the new Query Model Field - QMX_PREFILTER_EXPRESSION_ID
@@ -733,7 +733,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("An error occurred while trying to create the column QMX_PREFILTER_EXPRESSION." + Environment.NewLine + e.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
+				ErrorLogger.LogError("An error occurred while trying to create the column QMX_PREFILTER_EXPRESSION." + Environment.NewLine + e.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
 			}
 
 			// Stamps the sync date so the threshold check above can skip later startups.
@@ -1125,7 +1125,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogError("Check for 8.1 database objects failed.\n" + e.ToString(), "KSBusCommon.StartupTasks", "IsValid81Database()");
+				ErrorLogger.LogError("Check for 8.1 database objects failed.\n" + e.ToString(), "KSBusCommon.StartupTasks", "IsValid81Database()");
 				valid = false;
 			}
 
@@ -1174,7 +1174,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 				}
 				catch (Exception ex)
 				{
-					LorvaTro.LogError("An Error running script for creating HDAsset related tables.\n" + ex.ToString(), "KSBusCommon.StartupTasks", "Create81Tables()");
+					ErrorLogger.LogError("An Error running script for creating HDAsset related tables.\n" + ex.ToString(), "KSBusCommon.StartupTasks", "Create81Tables()");
 					success = false;
 				}
 				finally 
@@ -1196,7 +1196,7 @@ ALTER TABLE [EMAIL_UIDL]	ADD	[EU_EXPIRY_BEGIN]	[float]	NOT NULL	CONSTRAINT	[DF_E
 					}
 					catch (Exception ex)
 					{
-						LorvaTro.LogError("An Error initializing HDAsset related tables.\n" + ex.ToString(), "KSBusCommon.StartupTasks", "Create81Tables()");
+						ErrorLogger.LogError("An Error initializing HDAsset related tables.\n" + ex.ToString(), "KSBusCommon.StartupTasks", "Create81Tables()");
 						success = false;
 					}
 				}

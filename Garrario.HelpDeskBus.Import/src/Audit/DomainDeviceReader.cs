@@ -210,7 +210,7 @@ namespace Garrario.HelpDeskBus.Audit
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogError(exception.ToString(), "DomainSearcher", "SearchDomains");
+				ErrorLogger.LogError(exception.ToString(), "DomainSearcher", "SearchDomains");
 			}
 			finally
 			{

@@ -127,7 +127,7 @@ namespace Garrario.HelpDeskBus.CICommon
 					}
 					catch (Exception exception)
 					{
-						LorvaTro.LogError(exception.ToString(), name, "Work");
+						ErrorLogger.LogError(exception.ToString(), name, "Work");
 					}
 					finally
 					{

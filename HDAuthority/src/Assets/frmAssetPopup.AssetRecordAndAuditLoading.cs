@@ -176,7 +176,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadCIAuditDetails");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadCIAuditDetails");
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadDomainLogonList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadDomainLogonList");
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadFileDetailList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadFileDetailList");
 			}
 		}
 
@@ -261,7 +261,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadHotfixList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "LoadHotfixList");
 			}
 		}
 
@@ -301,7 +301,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "frmAssetPopup", "LaunchKBURL");
+				ErrorLogger.LogError(ex.ToString(), "frmAssetPopup", "LaunchKBURL");
 			}
 		}
 
@@ -333,7 +333,7 @@ namespace Garrario.HelpDesk.Assets
 			{
 				strErrorMessage = ex.InnerException.Message;
 			}
-			LorvaTro.LogErrorWithMsgBox(strErrorMessage, "Asset Popup", strMethodName);
+			ErrorLogger.LogErrorWithMsgBox(strErrorMessage, "Asset Popup", strMethodName);
 		}
 
 		#endregion

@@ -191,7 +191,7 @@ namespace Garrario.HelpDesk.Assets
             {
                 // Errors are logged and shown, and the grid keeps whatever it held before the
                 // failure.
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplayProductKeyList");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplayProductKeyList");
             }
         }
         private void LoadScreenSaverList(long ComputerID)
@@ -232,7 +232,7 @@ namespace Garrario.HelpDesk.Assets
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplayScreenSaverList");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplayScreenSaverList");
             }
         }
         private void LoadSoftwareTree()
@@ -291,7 +291,7 @@ namespace Garrario.HelpDesk.Assets
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplaySystemAccountList");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplaySystemAccountList");
             }
         }
         private void LoadSystemInfoTree()
@@ -406,7 +406,7 @@ namespace Garrario.HelpDesk.Assets
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplayUserAccountList");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "DisplayUserAccountList");
             }
         }
         private void PerformSecurityPrivChecks()
@@ -619,7 +619,7 @@ namespace Garrario.HelpDesk.Assets
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "SaveLeaseTabInfo");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmAssetPopup", "SaveLeaseTabInfo");
             }
         }
         private Bitmap SetImgOpacity(Image imgPic, float bmpOpacity)

@@ -461,7 +461,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception Ex)
 			{
-				LorvaTro.LogError(Ex.ToString(), "HDAsset", "BuildSoftwareTree");
+				ErrorLogger.LogError(Ex.ToString(), "HDAsset", "BuildSoftwareTree");
 				this.KSMessageBox("MSG_BUILD_SOFTWARE_TREE", this.Text, MessageBoxButtons.OK);
 			}
 

@@ -397,7 +397,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger
 					.LogErrorWithMsgBox(exc.ToString(), "frmAssetPopup", "GetApplication");
 			}
 			return dt;
@@ -543,7 +543,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger
 					.LogErrorWithMsgBox(exc.ToString(), "frmAssetPopup", "GetHardware");
 			}
 			return dt;
@@ -620,7 +620,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception exc)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger
 					.LogErrorWithMsgBox(exc.ToString(), "frmAssetPopup", "GetSystemInformation");
 			}
 			return dt;

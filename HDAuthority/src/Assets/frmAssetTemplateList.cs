@@ -416,7 +416,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception etException)
 			{
-				LorvaTro.LogErrorWithMsgBox(etException.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(etException.ToString(),
 					"frmAssetTemplateList","BuildList");
 			}
 		}
@@ -430,7 +430,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception etException)
 			{
-				LorvaTro.LogErrorWithMsgBox(etException.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(etException.ToString(),
 					"frmAssetTemplateList","ErrorHandling_Load");
 			}
 		}
@@ -571,7 +571,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception etException)
 			{
-				LorvaTro.LogErrorWithMsgBox(etException.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(etException.ToString(),
 					"frmAssetTemplateList","btnAdd_Click");
 			}
 			finally
@@ -621,7 +621,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception etException)
 			{
-				LorvaTro.LogErrorWithMsgBox(etException.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(etException.ToString(),
 					"frmAssetTemplateList","ErrorHandling_Load");
 			}
 
@@ -654,7 +654,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception etException)
 			{
-				LorvaTro.LogErrorWithMsgBox(etException.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(etException.ToString(),
 					"frmAssetTemplateList","ErrorHandling_Load");
 			}
 		}
@@ -807,7 +807,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch(Exception etException)
 			{
-				LorvaTro.LogErrorWithMsgBox(etException.ToString(), "frmAssetTemplateList", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(etException.ToString(), "frmAssetTemplateList", "ErrorHandling_Load");
 			}
 		}
 

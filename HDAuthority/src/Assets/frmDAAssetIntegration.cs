@@ -113,7 +113,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "frmDAAssetIntegration", "btnTest_Click");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "frmDAAssetIntegration", "btnTest_Click");
 				KSMessageBox("MSG_DA_CONNECTION_FAILED", this.Text);
 			}
 		}
@@ -128,7 +128,7 @@ namespace Garrario.HelpDesk.Assets
 			}
 			catch (Exception ex)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmDAAssetIntegration", "btnSynchronize_Click");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmDAAssetIntegration", "btnSynchronize_Click");
 			}
 			finally
 			{

@@ -644,7 +644,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "HDSearch", "SearchRequest_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "HDSearch", "SearchRequest_Load");
             }
         }
 
@@ -715,7 +715,7 @@ namespace Garrario.HelpDesk.BridgeSearch
         {
             DialogResult Result;
 
-            LorvaTro.LogError(ExceptionMessage, "HDSearch", "HDSearch");
+            ErrorLogger.LogError(ExceptionMessage, "HDSearch", "HDSearch");
 
             // The download offered depends on whether the processor is 64-bit.
             if (HelpDeskGlobal.Is64BitProcessor())
@@ -858,7 +858,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "HDSearch", "GetIndexLocation");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "HDSearch", "GetIndexLocation");
             }
         }
 
@@ -969,7 +969,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "HDSearch", "Search");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "HDSearch", "Search");
             }
         }
 
@@ -1196,7 +1196,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "HDSearch", "ShowFieldsName");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "HDSearch", "ShowFieldsName");
             }
         }
       
@@ -1248,7 +1248,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "HDSearch", "FillCombo");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "HDSearch", "FillCombo");
             }
         }
 
@@ -1277,7 +1277,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.Message, "HDSearch", "ReadSearchHistory");
+                ErrorLogger.LogError(ex.Message, "HDSearch", "ReadSearchHistory");
                 return null;
             }
         }
@@ -1315,7 +1315,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.Message, "HDSearch", "WriteSearchHistory");
+                ErrorLogger.LogError(ex.Message, "HDSearch", "WriteSearchHistory");
                 intSearchHistoryCount = 20;
             }
             #endregion
@@ -1342,7 +1342,7 @@ namespace Garrario.HelpDesk.BridgeSearch
                 // request, with serial number 1.
                 WriteXMLSearchHistory(FileName, Value);
 
-                LorvaTro.LogError(ex.Message, "HDSearch", "WriteSearchHistory");
+                ErrorLogger.LogError(ex.Message, "HDSearch", "WriteSearchHistory");
 
                 return;
             }

@@ -866,7 +866,7 @@ namespace Garrario.HelpDesk.BridgeSearch
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "HDSearch", "SearchResult_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "HDSearch", "SearchResult_Load");
             }
         }
 

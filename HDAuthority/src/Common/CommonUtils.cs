@@ -209,7 +209,7 @@ namespace Garrario.HelpDesk.Common
             catch(Exception ex)
             {
                 // On any failure this logs with a message box and the method returns false.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
             }
             return false;
         }
@@ -747,7 +747,7 @@ namespace Garrario.HelpDesk.Common
                 ErrorMessage = ex.Message;
             else
                 ErrorMessage = ex.InnerException.Message;
-            LorvaTro.LogErrorWithMsgBox(ErrorMessage, strFormName, strMethodName);
+            ErrorLogger.LogErrorWithMsgBox(ErrorMessage, strFormName, strMethodName);
 
         }
 

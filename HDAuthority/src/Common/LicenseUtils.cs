@@ -537,7 +537,7 @@ namespace Garrario.HelpDesk.Common
             catch (Exception e)
             {
                 retVal = -1;
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(e.ToString(), "LicenseUtils", "GetLicenseOptions()");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(e.ToString(), "LicenseUtils", "GetLicenseOptions()");
             }
 
             return retVal;

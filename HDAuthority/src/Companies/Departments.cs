@@ -163,7 +163,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Departments", "Departments_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Departments", "Departments_Load");
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Departments", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Departments", "SaveForm");
 			}
 		}
 

@@ -203,7 +203,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Locations", "Locations_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Locations", "Locations_Load");
 			}
 		}
 
@@ -274,7 +274,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Locations", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Locations", "SaveForm");
 			}
 		}
 

@@ -205,7 +205,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "RecordEditor", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "RecordEditor", "SaveForm");
 			}
 		}
 

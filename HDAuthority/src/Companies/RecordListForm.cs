@@ -282,7 +282,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Name, "RefreshList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Name, "RefreshList");
 			}
 		}
 
@@ -428,7 +428,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Name, "btnAdd_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Name, "btnAdd_Click");
 			}
 		}
 
@@ -441,7 +441,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Name, "btnModify_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Name, "btnModify_Click");
 			}
 		}
 
@@ -459,7 +459,7 @@ namespace Garrario.HelpDesk
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Name, "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Name, "btnDelete_Click");
 			}
 		}
 

@@ -388,7 +388,7 @@ namespace Garrario.HelpDesk.Companies
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -431,7 +431,7 @@ namespace Garrario.HelpDesk.Companies
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }          
         }
 
@@ -527,7 +527,7 @@ namespace Garrario.HelpDesk.Companies
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
 
         }
@@ -605,7 +605,7 @@ namespace Garrario.HelpDesk.Companies
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
         
@@ -684,7 +684,7 @@ namespace Garrario.HelpDesk.Companies
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -714,7 +714,7 @@ namespace Garrario.HelpDesk.Companies
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 

@@ -342,7 +342,7 @@ namespace Garrario.HelpDesk.Companies
 			{
 				strErrorMessage = ex.InnerException.Message;
 			}
-			LorvaTro.LogErrorWithMsgBox(strErrorMessage, "Company Popup", strMethodName);
+			ErrorLogger.LogErrorWithMsgBox(strErrorMessage, "Company Popup", strMethodName);
 		}
 
 		#endregion

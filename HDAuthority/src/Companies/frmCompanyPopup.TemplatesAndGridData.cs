@@ -293,7 +293,7 @@ namespace Garrario.HelpDesk.Companies
           
             catch (System.Exception e)
             {
-            	LorvaTro.LogErrorWithMsgBox(e.ToString(), "Customer Popup", "CreateTemplateIssueWindow");
+            	ErrorLogger.LogErrorWithMsgBox(e.ToString(), "Customer Popup", "CreateTemplateIssueWindow");
                 return null;
             }
           

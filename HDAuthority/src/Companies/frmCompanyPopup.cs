@@ -668,7 +668,7 @@ namespace Garrario.HelpDesk.Companies {
                 return returnValue;
             }
             catch (Exception ex) {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString() , "Customer Popup" , "CalculateDefaultDate");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString() , "Customer Popup" , "CalculateDefaultDate");
                 return 0;
             }
         }

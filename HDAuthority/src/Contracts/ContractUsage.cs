@@ -606,7 +606,7 @@ namespace Garrario.HelpDesk.Contracts
 			{
 				// Errors from parsing the ID or from the contract lookup end up here and are
 				// logged with a message box, so one bad entry does not close the screen.
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(),"ContractUsage","btnGetContractUsageDetails_Click");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(),"ContractUsage","btnGetContractUsageDetails_Click");
 			}
 		}
 
@@ -619,7 +619,7 @@ namespace Garrario.HelpDesk.Contracts
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(),"ContractUsage","btnCancel_Click");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(),"ContractUsage","btnCancel_Click");
 			}
 		}
 		#endregion

@@ -255,7 +255,7 @@ namespace Garrario.HelpDesk.Customers
 			{
 				strErrorMessage = ex.InnerException.Message;
 			}
-			LorvaTro.LogErrorWithMsgBox(strErrorMessage, "Customer Popup", strMethodName);
+			ErrorLogger.LogErrorWithMsgBox(strErrorMessage, "Customer Popup", strMethodName);
 		}
 
 		#endregion

@@ -234,7 +234,7 @@ namespace Garrario.HelpDesk.Customers
 			}
 			catch (Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "frmCustomerPopup", "GetIssueTemplates");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "frmCustomerPopup", "GetIssueTemplates");
 			}
 			return tblIssueTemplate;
 		}

@@ -429,7 +429,7 @@ namespace Garrario.HelpDesk.Customers
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Customer Popup", "CalculateDefaultDate");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Customer Popup", "CalculateDefaultDate");
 				return 0;
 			}
 		}
@@ -803,7 +803,7 @@ namespace Garrario.HelpDesk.Customers
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Customer Popup", "CreateTemplateIssueWindow");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Customer Popup", "CreateTemplateIssueWindow");
 				return null;
 			}
 

@@ -946,7 +946,7 @@ namespace Garrario.HelpDesk.Customers
 
             catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 

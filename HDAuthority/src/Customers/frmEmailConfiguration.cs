@@ -107,7 +107,7 @@ namespace Garrario.HelpDesk.Customers
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmEmailConfiguration", "frmEmailConfiguration_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmEmailConfiguration", "frmEmailConfiguration_Load");
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace Garrario.HelpDesk.Customers
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "frmEmailConfiguration", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "frmEmailConfiguration", "SaveForm");
 			}
 		}
 

@@ -476,7 +476,7 @@ namespace Garrario.HelpDesk.Customers
 			{
 				strErrorMessage = ex.InnerException.Message;
 			}
-			LorvaTro.LogErrorWithMsgBox(strErrorMessage, "Custom Field Value", strMethodName);
+			ErrorLogger.LogErrorWithMsgBox(strErrorMessage, "Custom Field Value", strMethodName);
 		}
 		#endregion Methods
 

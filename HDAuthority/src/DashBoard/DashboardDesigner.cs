@@ -111,7 +111,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DashboardDesigner");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DashboardDesigner");
             }
         }
         #endregion
@@ -151,7 +151,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnPreview_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnPreview_Click");
             }
         }
         #endregion
@@ -169,7 +169,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnCancel_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnCancel_Click");
 
             }
 
@@ -190,7 +190,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnAddGraph_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnAddGraph_Click");
             }
         }
         #endregion
@@ -246,7 +246,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnResetToDefault_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnResetToDefault_Click");
             }
         }
         #endregion
@@ -296,7 +296,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "lstGraphs_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "lstGraphs_SelectedIndexChanged");
             }
         }
         #endregion
@@ -323,7 +323,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DashboardDesigner_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DashboardDesigner_Load");
             }
         }
        
@@ -343,7 +343,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnMoveGraphUp_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnMoveGraphUp_Click");
             }
         }
         #endregion
@@ -362,7 +362,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnMoveGraphDown_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnMoveGraphDown_Click");
             }
         }
         #endregion
@@ -381,7 +381,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnRemoveGraph_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnRemoveGraph_Click");
             }
         }
         #endregion
@@ -408,7 +408,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "txtHeight_TextChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "txtHeight_TextChanged");
             }
         }
         #endregion
@@ -435,7 +435,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "txtWidth_TextChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "txtWidth_TextChanged");
             }
         }
         #endregion
@@ -456,7 +456,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "chkGraphAxisRotation_CheckedChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "chkGraphAxisRotation_CheckedChanged");
             }
         }
         #endregion
@@ -475,7 +475,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "btnOK_Click");
             }
         }
         #endregion
@@ -504,7 +504,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "CheckNumericOnly");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "CheckNumericOnly");
             }
         }
         #endregion
@@ -525,7 +525,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "txtNoOfGraphssAcross_TextChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "txtNoOfGraphssAcross_TextChanged");
             }
         }
         #endregion
@@ -578,7 +578,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadWidgets");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadWidgets");
             }
         }
         #endregion 
@@ -633,7 +633,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadWidgetsByUserID");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadWidgetsByUserID");
             }
         }
         #endregion
@@ -685,7 +685,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DisplayProperties");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DisplayProperties");
 
             }
 
@@ -726,7 +726,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "UpdateWidgetToDataTable");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "UpdateWidgetToDataTable");
             }
         }
         #endregion
@@ -762,7 +762,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadTextFromResourceFiles");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadTextFromResourceFiles");
             }
         }
         #endregion
@@ -788,7 +788,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DeleteRow");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "DeleteRow");
             }
         }
         #endregion
@@ -855,7 +855,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadAddedItem");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadAddedItem");
             }
         }
         #endregion
@@ -896,7 +896,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "ChangeSeqNo");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "ChangeSeqNo");
 
             }
         }
@@ -918,7 +918,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadLayoutDetails");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "LoadLayoutDetails");
             }
 
         }
@@ -945,7 +945,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "TrackFormChanges");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "TrackFormChanges");
             }
         }
         #endregion
@@ -1041,7 +1041,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "SaveForm");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "SaveForm");
             }
         }
         #endregion
@@ -1553,7 +1553,7 @@ namespace Garrario.HelpDesk.DashBoard
             catch (Exception ex)
             {
                 bResult = false;
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "Validation");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "Validation");
             }
             return bResult;
         }
@@ -1639,7 +1639,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "AddListItem");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "AddListItem");
             }
         }
         #endregion
@@ -1686,7 +1686,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "MoveListItemUp");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "MoveListItemUp");
             }
         }
         #endregion
@@ -1729,7 +1729,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "MoveListItemDown");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "MoveListItemDown");
             }
         }
         #endregion
@@ -1791,7 +1791,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "RemoveListItem");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DashboardDesigner", "RemoveListItem");
             }
         }
         #endregion 

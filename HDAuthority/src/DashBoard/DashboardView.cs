@@ -109,7 +109,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch(Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "DashboardView");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "DashboardView");
             }
         }
         
@@ -229,7 +229,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch(Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "frmDashboardView_Load");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "frmDashboardView_Load");
             }
         }
 
@@ -259,7 +259,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "btnCancel_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "btnCancel_Click");
             }
         }
         
@@ -287,7 +287,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.Message, "DashboardView", "Dashboardview_KeyUp");
+                ErrorLogger.LogErrorWithMsgBox(exc.Message, "DashboardView", "Dashboardview_KeyUp");
             }
         }
 
@@ -306,7 +306,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.Message, "DashboardView", "DashboardView_FormClosed");
+                ErrorLogger.LogErrorWithMsgBox(exc.Message, "DashboardView", "DashboardView_FormClosed");
             }
         }
 
@@ -386,7 +386,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "LoadWidgets");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "LoadWidgets");
             }
         }
 
@@ -466,7 +466,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "LoadWidgetsDetails");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "LoadWidgetsDetails");
             }
 
             // Returns null when the type is neither Graph nor Gauge, or when creation throws.
@@ -498,7 +498,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "LoadTextFromResourceFiles");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "DashboardView", "LoadTextFromResourceFiles");
             }
         }
 

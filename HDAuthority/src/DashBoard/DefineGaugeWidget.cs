@@ -247,7 +247,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGaugeWidget", "DefineGaugeWidget_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGaugeWidget", "DefineGaugeWidget_Load");
             }
         }
 
@@ -361,7 +361,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGaugeWidget", "btnPreview_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGaugeWidget", "btnPreview_Click");
             }
         }
 
@@ -391,7 +391,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGaugeWidget", "SaveForm");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGaugeWidget", "SaveForm");
             }
         }
 

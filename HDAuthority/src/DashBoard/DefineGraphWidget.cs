@@ -147,7 +147,7 @@ namespace Garrario.HelpDesk.DashBoard
             {
                 // The error is shown, but construction goes on, so the form can open with only
                 // part of its state loaded.
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "DefineGraphWidget");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "DefineGraphWidget");
             }
 
         }
@@ -239,7 +239,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "btnPreviewGraph_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "btnPreviewGraph_Click");
             }
         }
 
@@ -273,7 +273,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "chkHasDateFiltering_CheckedChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "chkHasDateFiltering_CheckedChanged");
             }
         }
 
@@ -300,7 +300,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "rdoAllIssues_CheckedChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "rdoAllIssues_CheckedChanged");
             }
         }
 
@@ -319,7 +319,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "btnCloseGraph_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "btnCloseGraph_Click");
             }
         }
 
@@ -357,7 +357,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "frmDefineGraphWidget_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "frmDefineGraphWidget_Load");
             }
         }
 
@@ -381,7 +381,7 @@ namespace Garrario.HelpDesk.DashBoard
             catch (Exception ex)
             {
 
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "ZAxizEnapleChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "ZAxizEnapleChanged");
             }
         
         }
@@ -398,7 +398,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "btnOKGraph_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "btnOKGraph_Click");
             }
         }
 
@@ -416,7 +416,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "txtGraphTitle_TextChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "txtGraphTitle_TextChanged");
             }
         }
 
@@ -434,7 +434,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboXAxis_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboXAxis_SelectedIndexChanged");
             }
         }
 
@@ -452,7 +452,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboYAxis_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboYAxis_SelectedIndexChanged");
             }
         }
 
@@ -470,7 +470,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboZAxis_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboZAxis_SelectedIndexChanged");
             }
         }
 
@@ -488,7 +488,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "chkGraphAxisRotation_CheckedChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "chkGraphAxisRotation_CheckedChanged");
             }
         }
 
@@ -511,7 +511,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboGraphType_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboGraphType_SelectedIndexChanged");
             }
         }
 
@@ -529,7 +529,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "calFromDate_BeforeDropDown");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "calFromDate_BeforeDropDown");
             }
         }
 
@@ -547,7 +547,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "calToDate_BeforeDropDown");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "calToDate_BeforeDropDown");
             }
         }
 
@@ -566,7 +566,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "rdoFilterQuery_CheckedChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "rdoFilterQuery_CheckedChanged");
             }
         }
 
@@ -584,7 +584,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboQuery_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "cboQuery_SelectedIndexChanged");
             }
         }
 
@@ -606,7 +606,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckFromDateonlyNumber");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckFromDateonlyNumber");
             }
         }
 
@@ -626,7 +626,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckDataOnlyNumeric");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckDataOnlyNumeric");
             }
         }
 
@@ -652,7 +652,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "DefineGraphWidget_KeyDown");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "DefineGraphWidget_KeyDown");
             }
         }
 
@@ -674,7 +674,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "rdoAllIssues_Leave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "rdoAllIssues_Leave");
             }
                     
         }
@@ -696,7 +696,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "grpSelectCreteria_Enter");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "grpSelectCreteria_Enter");
             }
         }
 
@@ -713,7 +713,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboQuery_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboQuery_MouseHover");
             }
         }
 
@@ -732,7 +732,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboQuery_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboQuery_MouseLeave");
             }
         }
 
@@ -749,7 +749,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboGraphType_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboGraphType_MouseHover");
             }
         }
 
@@ -766,7 +766,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboGraphType_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboGraphType_MouseLeave");
             }        
         }
 
@@ -784,7 +784,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboXAxis_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboXAxis_MouseHover");
             }
         }
 
@@ -801,7 +801,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboXAxis_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboXAxis_MouseLeave");
             }    
         }
 
@@ -818,7 +818,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboYAxis_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboYAxis_MouseHover");
             }      
         }
 
@@ -835,7 +835,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboYAxis_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboYAxis_MouseLeave");
             }    
         }
 
@@ -852,7 +852,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboZAxis_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboZAxis_MouseHover");
             }   
         }
 
@@ -869,7 +869,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboZAxis_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "cboZAxis_MouseLeave");
             }    
         }
 
@@ -886,7 +886,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calFromDate_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calFromDate_MouseHover");
             }  
         }
 
@@ -903,7 +903,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calFromDate_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calFromDate_MouseLeave");
             }    
         }
 
@@ -920,7 +920,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseHover");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseHover");
             }          
         }
 
@@ -937,7 +937,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseLeave");
             }      
         }
 
@@ -955,7 +955,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseLeave");
             }   
         }
 
@@ -972,7 +972,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseLeave");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "DefineGraphWidgets", "calToDate_MouseLeave");
             }   
         }
 
@@ -1025,7 +1025,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadAxis");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadAxis");
             }
         }
 
@@ -1051,7 +1051,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadWidgetProperties");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadWidgetProperties");
             }
         }
 
@@ -1193,7 +1193,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadGraphTypes");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadGraphTypes");
             }
         }
 
@@ -1240,7 +1240,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadQuery");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadQuery");
             }
         }
 
@@ -1273,7 +1273,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadTextFromResourceFiles");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadTextFromResourceFiles");
             }
         }
 
@@ -1297,7 +1297,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "SaveGraph");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "SaveGraph");
             }
         }
 
@@ -1321,7 +1321,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "UpdateGraph");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "UpdateGraph");
             }
 
         }
@@ -1402,7 +1402,7 @@ namespace Garrario.HelpDesk.DashBoard
              }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadGraph");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadGraph");
             }
         }
 
@@ -1444,7 +1444,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckIs3DGraph");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckIs3DGraph");
             }
         }
 
@@ -1503,7 +1503,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckIssuesAxis");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckIssuesAxis");
             }
         }
 
@@ -1583,7 +1583,7 @@ namespace Garrario.HelpDesk.DashBoard
             catch (Exception ex)
             {
                 // After an exception has been logged, execution falls through to return true.
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "ValidateFields");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "ValidateFields");
             }
             return true;
 
@@ -1626,7 +1626,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch(Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "TrackFormChanges");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "TrackFormChanges");
             }
         }
 
@@ -1652,7 +1652,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckAxisAddRotation");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "CheckAxisAddRotation");
             }
         }
 
@@ -1670,7 +1670,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadDropdown");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "LoadDropdown");
             }
         }
 
@@ -1781,7 +1781,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "SaveForm");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "DefineGraphWidget", "SaveForm");
             }
         }
 

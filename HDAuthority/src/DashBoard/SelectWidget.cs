@@ -53,7 +53,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception e)
             {
-                LorvaTro.LogErrorWithMsgBox(e.Message, "SelectWidgets", "SelectWidget");
+                ErrorLogger.LogErrorWithMsgBox(e.Message, "SelectWidgets", "SelectWidget");
             }
         }
 
@@ -70,7 +70,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "frmSelectWidget_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "frmSelectWidget_Load");
             }
         }
 
@@ -82,7 +82,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "btnOK_Click");
             }
         }
 
@@ -98,7 +98,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "btnCancel_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "btnCancel_Click");
             }
         }
 
@@ -121,7 +121,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "SelectWidgets_KeyDown");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "SelectWidgets_KeyDown");
             }
         }
 
@@ -146,7 +146,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "LoadTextFromResourceFiles");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "LoadTextFromResourceFiles");
             }
         }
 
@@ -225,7 +225,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "BuildList");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "BuildList");
             }
         }
 
@@ -254,7 +254,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "InitializeGridvalues");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "InitializeGridvalues");
             }
         }
 
@@ -322,7 +322,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (System.Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "FormatDataGrid");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "FormatDataGrid");
             }
         }
 
@@ -351,7 +351,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "LoadSelectedItem");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "LoadSelectedItem");
             }
         }
 

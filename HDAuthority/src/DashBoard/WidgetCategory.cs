@@ -145,7 +145,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCategory", "WidgetCategory_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCategory", "WidgetCategory_Load");
             }
         }
 
@@ -178,7 +178,7 @@ namespace Garrario.HelpDesk.DashBoard
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCategory", "SaveForm");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCategory", "SaveForm");
             }
         }
 

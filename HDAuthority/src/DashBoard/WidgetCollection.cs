@@ -440,7 +440,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "WidgetCollection");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "WidgetCollection");
 				return;
 			}
 		}
@@ -459,7 +459,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnCloseWidget_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnCloseWidget_Click");
 				return;
 			}
 		}
@@ -517,7 +517,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnAddWidget_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnAddWidget_Click");
 				return;
 			}
 		}
@@ -569,7 +569,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnDeleteCategory_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnDeleteCategory_Click");
 				return;
 			}
 		}
@@ -639,7 +639,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnDeleteWidget_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnDeleteWidget_Click");
 				return;
 			}
 		}
@@ -661,7 +661,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "WidgetCollection_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "WidgetCollection_Load");
 				return;
 			}
 		}
@@ -761,7 +761,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "tvwWidgets_AfterSelect");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "tvwWidgets_AfterSelect");
 				return;
 			}
 		}
@@ -803,7 +803,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnAddCategory_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnAddCategory_Click");
 				return;
 			}
 		}
@@ -841,7 +841,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "tvwWidgets_DoubleClick");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "tvwWidgets_DoubleClick");
 				return;
 			}
 		}
@@ -863,7 +863,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "LoadTreeViewNodes");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "LoadTreeViewNodes");
 				return;
 			}
 		}
@@ -946,7 +946,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "LoadNodes");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "LoadNodes");
 				return;
 			}
 		}
@@ -964,7 +964,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "EnableCategory");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "EnableCategory");
 				return;
 			}
 		}
@@ -983,7 +983,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "EnableWidgets");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "EnableWidgets");
 				return;
 			}
 		}
@@ -1011,7 +1011,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "LoadTextFromResourceFiles");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "LoadTextFromResourceFiles");
 				return;
 			}
 		}
@@ -1041,7 +1041,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WidgetCollection", "SetNodeAppearence");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WidgetCollection", "SetNodeAppearence");
 				return;
 			}
 		}
@@ -1060,7 +1060,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WidgetCollection", "ReloadWidgets");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WidgetCollection", "ReloadWidgets");
 				return;
 			}
 		}
@@ -1103,7 +1103,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnEditCategory_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnEditCategory_Click");
 				return;
 			}
 		}
@@ -1168,7 +1168,7 @@ namespace Garrario.HelpDesk.DashBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnEditWidget_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetCollection", "btnEditWidget_Click");
 				return;
 			}
 		}

@@ -53,7 +53,7 @@ namespace Garrario.HelpDesk.DashBoard
                 DestroyIcon(hIcon); //(from DashboardBaseForm) cleans up unmanaged Window resources.
 
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "frmWidgetPreview"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "frmWidgetPreview"); }
         }
 
         #endregion
@@ -71,7 +71,7 @@ namespace Garrario.HelpDesk.DashBoard
             {
                 this.CancelForm();
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "btnClose_Click"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "btnClose_Click"); }
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace Garrario.HelpDesk.DashBoard
             {
                 LoadTextFromResourceFiles();
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "frmWidgetPreview_Load"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "frmWidgetPreview_Load"); }
         }       
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace Garrario.HelpDesk.DashBoard
                     this.CancelForm();
                 }
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "WidgetPreview_KeyUp"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.Message, "WidgetPreview", "WidgetPreview_KeyUp"); }
         }
 
         #endregion
@@ -161,7 +161,7 @@ namespace Garrario.HelpDesk.DashBoard
                     LoadGauge();
                 }
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WidgetPreview", "LoadWidget()"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WidgetPreview", "LoadWidget()"); }
         }
 
         private void LoadGraph()
@@ -194,7 +194,7 @@ namespace Garrario.HelpDesk.DashBoard
                 this.MinimumSize = new Size(this.Width, this.Height); //width , Height
                 this.MaximumSize = new Size(this.Width, this.Height);
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WidgetPreview", "LoadGraph()"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WidgetPreview", "LoadGraph()"); }
         }
        
         private void LoadGauge()
@@ -271,7 +271,7 @@ namespace Garrario.HelpDesk.DashBoard
                 objGauge.Top = 10;
                 panGauges.Controls.Add(objGauge);
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WidgetPreview", "LoadGauge()"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WidgetPreview", "LoadGauge()"); }
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace Garrario.HelpDesk.DashBoard
                 grpPreview.Text = GetStaticLabelText("GRP_PREVIEW");
                 btnClose.Text = GetStaticLabelText("BTN_CLOSE");
             }
-            catch (Exception ex) { LorvaTro.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "LoadTextFromResourceFiles"); }
+            catch (Exception ex) { ErrorLogger.LogErrorWithMsgBox(ex.Message, "SelectWidgets", "LoadTextFromResourceFiles"); }
         }
 
         /// <summary>

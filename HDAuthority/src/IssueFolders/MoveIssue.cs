@@ -250,7 +250,7 @@ namespace Garrario.HelpDesk.IssueFolders {
             }
             catch (Exception ErrorMessage) {
 
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ErrorMessage.ToString(), "MoveIssue", "MoveIssue_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ErrorMessage.ToString(), "MoveIssue", "MoveIssue_Load");
                 return;
             }
         }
@@ -493,7 +493,7 @@ namespace Garrario.HelpDesk.IssueFolders {
 
             }
             catch (Exception ErrorMessage) {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ErrorMessage.ToString(), "MoveIssue", "MoveIssue_Closing");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ErrorMessage.ToString(), "MoveIssue", "MoveIssue_Closing");
                 return;
             }
 

@@ -642,7 +642,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}//try ends
 			catch(Exception err)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}//catch ends
 		}
 		bool bIsEdit = false;
@@ -713,7 +713,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}//try ends
 			catch(Exception err)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 				return false;
 			}//catch ends
 		}//SaveHolidays ends

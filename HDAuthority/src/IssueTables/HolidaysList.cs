@@ -433,7 +433,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox (ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox (ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion
@@ -504,7 +504,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox (ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox (ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion
@@ -646,7 +646,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox (ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox (ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		
 		}
@@ -807,7 +807,7 @@ namespace Garrario.HelpDesk.IssueTables
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 		#region EnableButtons

@@ -308,7 +308,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(),
 					"ErrorHandlingSample",
 					"ErrorHandling_Load");
 			}
@@ -346,7 +346,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(),
 					"ErrorHandlingSample",
 					"ErrorHandling_Load");
 			}
@@ -450,7 +450,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(),
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(),
 					"ErrorHandlingSample",
 					"ErrorHandling_Load");
 

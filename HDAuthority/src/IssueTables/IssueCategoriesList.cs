@@ -296,7 +296,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "IssueCategoriesList", "BuildTree");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "IssueCategoriesList", "BuildTree");
 			}
 		}
 
@@ -381,7 +381,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueCategoriesList", "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueCategoriesList", "btnDelete_Click");
 			}
 		}
 

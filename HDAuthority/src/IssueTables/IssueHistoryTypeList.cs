@@ -218,7 +218,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "IssueHistoryTypeList", "BuildList");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "IssueHistoryTypeList", "BuildList");
 			}
 		}
 
@@ -280,7 +280,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueHistoryTypeList", "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueHistoryTypeList", "btnDelete_Click");
 			}
 		}
 

@@ -506,7 +506,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion Form Events
@@ -767,7 +767,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion Form Action Buttons
@@ -943,7 +943,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 				return false;
 			}
 		}

@@ -224,7 +224,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueSubStatus", "IssueSubStatus_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueSubStatus", "IssueSubStatus_Load");
 			}
 		}
 
@@ -263,7 +263,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueSubStatus", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueSubStatus", "SaveForm");
 			}
 		}
 

@@ -438,7 +438,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -559,7 +559,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}		
 
@@ -583,7 +583,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion
@@ -627,7 +627,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 
 		}
@@ -649,7 +649,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -691,7 +691,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -742,7 +742,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		private void btnClose_Click(object sender, System.EventArgs e)
@@ -837,7 +837,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		//Tracks form changes..(Enabled state for buttons..)
@@ -961,7 +961,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion

@@ -263,7 +263,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "IssueTypeList", "BuildList");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "IssueTypeList", "BuildList");
 			}
 		}
 
@@ -329,7 +329,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueTypeList", "btnSave_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueTypeList", "btnSave_Click");
 			}
 		}
 
@@ -356,7 +356,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueTypeList", "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueTypeList", "btnDelete_Click");
 			}
 		}
 

@@ -373,7 +373,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(),"OperatingHour","SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(),"OperatingHour","SaveForm");
 			}
 		}
 		#endregion Public Methods

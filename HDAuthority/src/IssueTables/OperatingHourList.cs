@@ -178,7 +178,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "OperatingHourList", "BuildList");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "OperatingHourList", "BuildList");
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "OperatingHourList", "btnModify_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "OperatingHourList", "btnModify_Click");
 			}
 		}
 

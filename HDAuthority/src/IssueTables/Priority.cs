@@ -507,7 +507,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception errException)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(errException.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(errException.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}            			
 		}
 		
@@ -598,7 +598,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch (Exception errException)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(errException.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(errException.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 				return false;
 			}
 		}

@@ -445,7 +445,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}
@@ -635,7 +635,7 @@ namespace Garrario.HelpDesk.IssueTables
 			
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -707,7 +707,7 @@ namespace Garrario.HelpDesk.IssueTables
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		#endregion Functions & Procedures
@@ -751,7 +751,7 @@ namespace Garrario.HelpDesk.IssueTables
 
 			catch(Exception objError)
 			{
-				LorvaTro.LogErrorWithMsgBox(objError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(objError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -781,7 +781,7 @@ namespace Garrario.HelpDesk.IssueTables
 
 			catch(Exception objError)
 			{
-				LorvaTro.LogErrorWithMsgBox(objError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(objError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -838,7 +838,7 @@ namespace Garrario.HelpDesk.IssueTables
 
 			catch(Exception objError)
 			{
-				LorvaTro.LogErrorWithMsgBox(objError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(objError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}	
 		}
 

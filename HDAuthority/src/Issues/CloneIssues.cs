@@ -106,7 +106,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "CloneIssues", "btnCreateDue_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "CloneIssues", "btnCreateDue_Click");
 			}
 		}
 

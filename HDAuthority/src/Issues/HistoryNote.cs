@@ -784,7 +784,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch(Exception oError)
             {
-                LorvaTro.LogErrorWithMsgBox(oError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(oError.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
             }
         }
         #endregion
@@ -1196,7 +1196,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception oError)
             {
-                LorvaTro.LogErrorWithMsgBox(oError.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(oError.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
         #endregion

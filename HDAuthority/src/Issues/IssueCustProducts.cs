@@ -205,7 +205,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueCustProducts", "ShowProducts");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueCustProducts", "ShowProducts");
 			}
 		}
 

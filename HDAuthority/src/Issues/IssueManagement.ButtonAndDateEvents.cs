@@ -334,7 +334,7 @@ namespace Garrario.HelpDesk.Issues
             catch (Exception error)
             {
                 // Any error from saving is logged and shown, and the form stays open.
-                LorvaTro.LogErrorWithMsgBox(error.ToString(), "Issue Management Window", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(error.ToString(), "Issue Management Window", "btnOK_Click");
             }
         }
 
@@ -398,7 +398,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch(Exception error)
             {
-                LorvaTro.LogErrorWithMsgBox(error.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(error.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -557,7 +557,7 @@ namespace Garrario.HelpDesk.Issues
            catch(Exception error)
            {
 			    // catch any errors that occur
-                LorvaTro.LogErrorWithMsgBox(error.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(error.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
            }
         }
 

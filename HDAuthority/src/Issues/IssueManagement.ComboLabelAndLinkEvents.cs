@@ -422,7 +422,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -471,7 +471,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -548,7 +548,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -811,7 +811,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -854,7 +854,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -886,7 +886,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "Issue Management Window", "lnkAssignedTo_LinkClicked");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "Issue Management Window", "lnkAssignedTo_LinkClicked");
             }
         }
 
@@ -920,7 +920,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "Issue Management Window", "lnkCustomer_LinkClicked");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "Issue Management Window", "lnkCustomer_LinkClicked");
             }
         }
 
@@ -975,7 +975,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception caught)
             {
-                LorvaTro.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(caught.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 

@@ -350,7 +350,7 @@ namespace Garrario.HelpDesk.Issues
 					}
 					catch (System.Exception err)
 					{
-						LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "AssetID");
+						ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "AssetID");
 						this.intAssetID = origInt;
 					}
 					// This runs after the try block, so the tab images are refreshed even when the
@@ -398,7 +398,7 @@ namespace Garrario.HelpDesk.Issues
 					}
 					catch (System.Exception err)
 					{
-						LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "AssignedUserID");
+						ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "AssignedUserID");
 						this.intAssignedUserID = origInt;
 					}
 				}
@@ -531,7 +531,7 @@ namespace Garrario.HelpDesk.Issues
                         }
                         catch (System.Exception err)
                         {
-                            LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "CompanyID");
+                            ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "CompanyID");
                             this.intCompanyID = this.intOldCompanyID;
                         }
                     }
@@ -584,7 +584,7 @@ namespace Garrario.HelpDesk.Issues
 						}
 						catch (System.Exception err)
 						{
-							LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "DepartmentID");
+							ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "DepartmentID");
 							this.intDepartmentID = this.intOldDepartmentID;
 						}
 					}
@@ -635,7 +635,7 @@ namespace Garrario.HelpDesk.Issues
 					}
 					catch (System.Exception err)
 					{
-						LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "IssueTypeID");
+						ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "IssueTypeID");
 						this.intIssueTypeID = origInt;
 					}
 				}
@@ -699,7 +699,7 @@ namespace Garrario.HelpDesk.Issues
 						}
 						catch (System.Exception err)
 						{
-							LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "LocationID");
+							ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "LocationID");
 							this.intLocationID = this.intOldLocationID;
 						}
 					}
@@ -761,7 +761,7 @@ namespace Garrario.HelpDesk.Issues
 					}
 					catch (System.Exception err)
 					{
-						LorvaTro.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "PriorityID");
+						ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Issue Management Window", "PriorityID");
 						this.intPriorityID = origInt;
 					}
 				}

@@ -513,7 +513,7 @@ namespace Garrario.HelpDesk.Issues
             catch (Exception exLo)
             {
                 // The error is logged and shown here, and the form is not closed.
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exLo.ToString(), "Issue Management Window", "FormLoadEvent()");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exLo.ToString(), "Issue Management Window", "FormLoadEvent()");
             }
 		}
 

@@ -159,7 +159,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -764,7 +764,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (System.Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "SaveForm()");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "SaveForm()");
             }
         }
 

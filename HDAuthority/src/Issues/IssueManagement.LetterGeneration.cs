@@ -103,7 +103,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "GenerateLetter");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "GenerateLetter");
 			}
 		}
 	}

@@ -52,7 +52,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -84,7 +84,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateResolutionUsers()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateResolutionUsers()");
             }
         }
 
@@ -115,7 +115,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateSecurityGroups()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateSecurityGroups()");
             }
         }
 
@@ -165,7 +165,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateStatuses()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateStatuses()");
             }
         }
 
@@ -195,7 +195,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateSubStatus(int)");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateSubStatus(int)");
             }
         }
 
@@ -312,7 +312,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateUsers(int)");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "PopulateUsers(int)");
             }
         }
 
@@ -623,7 +623,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "SaveIssue()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "SaveIssue()");
 
                 return false;
             }
@@ -724,7 +724,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 
                 return false;
             }
@@ -1090,7 +1090,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "SetDefaultDate(int)");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "SetDefaultDate(int)");
             }
         }
         #endregion

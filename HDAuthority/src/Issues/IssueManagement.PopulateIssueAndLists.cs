@@ -229,7 +229,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception error_ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(error_ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(error_ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}		
 
@@ -288,7 +288,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception error_ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(error_ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(error_ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace Garrario.HelpDesk.Issues
 				}
 				catch (Exception e)
 				{
-					LorvaTro.LogErrorWithMsgBox(e.ToString(), "Issue Management Window", System.Reflection.MethodBase.GetCurrentMethod().Name);
+					ErrorLogger.LogErrorWithMsgBox(e.ToString(), "Issue Management Window", System.Reflection.MethodBase.GetCurrentMethod().Name);
 				}
 			}
 		}
@@ -449,7 +449,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception error_ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(error_ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(error_ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -784,7 +784,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception error_ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(error_ex.ToString(), "Issue Management Window", "PopulateIssueInfo()");
+				ErrorLogger.LogErrorWithMsgBox(error_ex.ToString(), "Issue Management Window", "PopulateIssueInfo()");
 			}
 		}
 
@@ -806,7 +806,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception error_ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(error_ex.ToString(), "Issue Management Window", "PopulateIssueTypes()");
+				ErrorLogger.LogErrorWithMsgBox(error_ex.ToString(), "Issue Management Window", "PopulateIssueTypes()");
 			}
 		}
 
@@ -869,7 +869,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception error_ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(error_ex.ToString(), "Issue Management Window", "PopulatePriorities()");
+				ErrorLogger.LogErrorWithMsgBox(error_ex.ToString(), "Issue Management Window", "PopulatePriorities()");
 			}
 		}
 	}

@@ -176,7 +176,7 @@ namespace Garrario.HelpDesk.Issues {
 					}
 					catch(Exception general)
 					{
-						LorvaTro.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "CustomerID");
+						ErrorLogger.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "CustomerID");
 						intCustomerID = intOldCustomerID;
 					}
 					// Tab images are reloaded for every change, including one that failed and was
@@ -217,7 +217,7 @@ namespace Garrario.HelpDesk.Issues {
 					}
 					catch(Exception general)
 					{
-						LorvaTro.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "ResolvedUserID");
+						ErrorLogger.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "ResolvedUserID");
 						intResolvedUserID = intOldResolvedUserID;
 					}				
 				}
@@ -279,7 +279,7 @@ namespace Garrario.HelpDesk.Issues {
 					}
 					catch(Exception general)
 					{
-						Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "SecurityGroupID");
+						Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "SecurityGroupID");
 						intSecurityGroupID = intOldSecurityGroupID;
 					}
 				}
@@ -337,7 +337,7 @@ namespace Garrario.HelpDesk.Issues {
 					}
 					catch(Exception general)
 					{
-						Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "StatusID");
+						Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "StatusID");
 						intStatusID = intOldStatusID;
 					}				
 				}
@@ -394,7 +394,7 @@ namespace Garrario.HelpDesk.Issues {
 					}
 					catch(Exception general)
 					{
-						Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "SubStatusID");
+						Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(general.ToString() , "Issue Management Window", "SubStatusID");
 						intSubStatusID = intOldSubStatusID;
 					}
 				}
@@ -691,7 +691,7 @@ namespace Garrario.HelpDesk.Issues {
 			}
 			catch(Exception general)
 			{
-				LorvaTro.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
 				return false;
 			}
 		}
@@ -717,7 +717,7 @@ namespace Garrario.HelpDesk.Issues {
 			}
 			catch(Exception general)
 			{
-				LorvaTro.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
 				return null;
 			}
 		}
@@ -765,7 +765,7 @@ namespace Garrario.HelpDesk.Issues {
 			}
 			catch(Exception general)
 			{
-				LorvaTro.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
 				return -1;
 			}
 		}
@@ -780,7 +780,7 @@ namespace Garrario.HelpDesk.Issues {
 			}
 			catch(Exception general)
 			{
-				LorvaTro.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(general.ToString() , "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 		#endregion

@@ -431,7 +431,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Text, "objfrmAssetPopup_Disposed");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Text, "objfrmAssetPopup_Disposed");
             }
         }
         #endregion
@@ -452,7 +452,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Text, "objComposeMail_Disposed");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Text, "objComposeMail_Disposed");
             }
         }
         #endregion
@@ -486,7 +486,7 @@ namespace Garrario.HelpDesk.Issues
                 {
                     strException = ex.Message;
                 }
-                LorvaTro.LogErrorWithMsgBox(strException, "Issue", "oWord_DocumentBeforeSave");
+                ErrorLogger.LogErrorWithMsgBox(strException, "Issue", "oWord_DocumentBeforeSave");
             }
         }
 
@@ -909,7 +909,7 @@ namespace Garrario.HelpDesk.Issues
             catch (Exception ex)
             {
                 // This handler reports itself under the asset popup's name in the error log.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Text, "objfrmAssetPopup_Disposed");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Text, "objfrmAssetPopup_Disposed");
             }
         }
         #endregion

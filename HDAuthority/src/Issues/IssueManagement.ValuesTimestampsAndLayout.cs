@@ -173,7 +173,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch( Exception ex )
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "GetIssueValues()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "GetIssueValues()");
                 // Callers get null on any failure and must check for it before saving.
                 return null;
             }
@@ -218,7 +218,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "IssueManagement", "GetTextValues");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "IssueManagement", "GetTextValues");
             }
 
             // Any failure returns null instead of a partial array.
@@ -470,7 +470,7 @@ namespace Garrario.HelpDesk.Issues
                 MethodBase mb = MethodBase.GetCurrentMethod();
 
                 // Layout failures are logged without a message box, so the window still opens.
-                LorvaTro.LogError(ex.ToString(), mb.Module.Name, mb.Name);
+                ErrorLogger.LogError(ex.ToString(), mb.Module.Name, mb.Name);
             }
         }
 
@@ -650,7 +650,7 @@ namespace Garrario.HelpDesk.Issues
             {
                 // A failed label lookup stops the remaining labels and the base call; the labels
                 // set before it keep their text.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "LoadTextFromResourceFiles()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Issue Management Window", "LoadTextFromResourceFiles()");
             }
         }
 

@@ -105,7 +105,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -206,7 +206,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -247,7 +247,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -283,7 +283,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -335,7 +335,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         } 
 
@@ -352,7 +352,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), this.Text, "winRelatedTemplates_Disposed");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), this.Text, "winRelatedTemplates_Disposed");
             }
         }
 
@@ -462,7 +462,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 

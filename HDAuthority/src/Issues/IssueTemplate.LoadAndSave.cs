@@ -185,7 +185,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch(Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
             }
         }
 
@@ -245,7 +245,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
             }
         }
         #endregion
@@ -321,7 +321,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -366,7 +366,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
 
         }
@@ -436,7 +436,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -623,7 +623,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample","ErrorHandling_Load");	
 			}
 
 		}

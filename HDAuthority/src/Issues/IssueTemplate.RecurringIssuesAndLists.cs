@@ -480,7 +480,7 @@ namespace Garrario.HelpDesk.Issues
 			catch(Exception e)
 			{
 				// Any failure while building rows returns null instead of a partial array.
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
 				return null;
 			}
 		}
@@ -537,7 +537,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
 			}
 		}
 
@@ -587,7 +587,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
 			}
 		}
 
@@ -636,7 +636,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
 			}
 		}
 
@@ -707,7 +707,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
 			}
 		}
 
@@ -755,7 +755,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample","ErrorHandling_Load");				
 			}
 		}
 

@@ -502,7 +502,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 	
@@ -581,7 +581,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 				return -1;
 			}
 		}
@@ -662,7 +662,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 				return null;
 			}        
 		}
@@ -707,7 +707,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -762,7 +762,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		
@@ -817,7 +817,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		/// <summary>
@@ -868,7 +868,7 @@ namespace Garrario.HelpDesk.Issues
 			}	
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 				return 0;
 			}
 		}
@@ -1083,7 +1083,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		
@@ -1173,7 +1173,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1203,7 +1203,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1234,7 +1234,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1520,7 +1520,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		#endregion button events
@@ -1558,7 +1558,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch(Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(),"IssueTemplateList","lblDefineRecurringIssueUsers_LinkClicked");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(),"IssueTemplateList","lblDefineRecurringIssueUsers_LinkClicked");
 			}
 		}
 		#endregion issue template list events

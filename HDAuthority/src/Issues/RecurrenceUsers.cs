@@ -455,7 +455,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(), "frmGroupsAndPrivileges", "OK ServerClick");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(), "frmGroupsAndPrivileges", "OK ServerClick");
                 throw;
             }
         }
@@ -574,7 +574,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnAddUser_Click");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnAddUser_Click");
             }
         }
         /// <summary>
@@ -589,7 +589,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnAddAllUsers_Click");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnAddAllUsers_Click");
             }
         }
         /// <summary>
@@ -604,7 +604,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnRemoveUser_Click");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnRemoveUser_Click");
             }
         }
         /// <summary>
@@ -619,7 +619,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnRemoveAllUsers_Click");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnRemoveAllUsers_Click");
             }
         }
         /// <summary>
@@ -641,7 +641,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "RecurringIssuesUserMapping_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "RecurringIssuesUserMapping_Load");
             }
         }
         /// <summary>
@@ -657,7 +657,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnOK_Click");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnOK_Click");
             }
         }
         /// <summary>
@@ -671,7 +671,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnCancel_Click");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "btnCancel_Click");
             }
         }
         /// <summary>
@@ -685,7 +685,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstAvailableUsers_SelectedIndexChanged");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstAvailableUsers_SelectedIndexChanged");
             }
         }
         /// <summary>
@@ -699,7 +699,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstSelectedUsers_SelectedIndexChanged");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstSelectedUsers_SelectedIndexChanged");
             }
         }
         /// <summary>
@@ -714,7 +714,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstAvailableUsers_DoubleClick");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstAvailableUsers_DoubleClick");
             }
         }
         /// <summary>
@@ -728,7 +728,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstSelectedUsers_DoubleClick");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RecurringIssuesUserMapping", "lstSelectedUsers_DoubleClick");
             }
         }
 

@@ -453,7 +453,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "BuildList");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "BuildList");
             }
         }
 
@@ -485,7 +485,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "DeleteRelationship");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "DeleteRelationship");
             }
         }
 
@@ -545,7 +545,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "FindRootParent");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "FindRootParent");
             }
 
             return intRootParent;
@@ -666,7 +666,7 @@ namespace Garrario.HelpDesk.Issues
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "CreateHierarchicalDataSet");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "CreateHierarchicalDataSet");
             }
 
             return ds;
@@ -777,7 +777,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "IssueExists");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "IssueExists");
             }
             return bExists;
         }
@@ -831,7 +831,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "SetModifyRow");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "SetModifyRow");
             }
         }
 
@@ -867,7 +867,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnAddExisting_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnAddExisting_Click");
             }
         }
 
@@ -908,7 +908,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnAddNew_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnAddNew_Click");
             }
         }
 
@@ -955,7 +955,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnDelete_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnDelete_Click");
             }
 
         }
@@ -998,7 +998,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnInsertExisting_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnInsertExisting_Click");
             }
         }
 
@@ -1037,7 +1037,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnInsertNew_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnInsertNew_Click");
             }
         }
 
@@ -1079,7 +1079,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnModify_Click");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "btnModify_Click");
             }
         }
 
@@ -1202,7 +1202,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(), "RelatedIssues", "grdRelatedIssues_InitializeRow");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "RelatedIssues", "grdRelatedIssues_InitializeRow");
             }
         }
 
@@ -1257,7 +1257,7 @@ WHERE
             }
             catch (Exception exc)
             {
-                LorvaTro.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "grdRelatedIssues_MouseDown");
+                ErrorLogger.LogErrorWithMsgBox(exc.ToString(),  "RelatedIssues", "grdRelatedIssues_MouseDown");
             }
         }
 

@@ -535,7 +535,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		private System.Data.DataTable CreateOriginalDataTable()
@@ -556,7 +556,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 				return null;
 			}//catch
 		}
@@ -626,7 +626,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 				return -1;
 			}//catch
 		}
@@ -735,7 +735,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 				return null;
 			}//catch
 		}
@@ -829,7 +829,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		/// <summary>
@@ -869,7 +869,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 				return 0;
 			}//catch
 		}
@@ -903,7 +903,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
         
@@ -944,7 +944,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 
@@ -1009,7 +1009,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 
@@ -1024,7 +1024,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 
@@ -1093,7 +1093,7 @@ namespace Garrario.HelpDesk.Issues
 			}	//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 
@@ -1124,7 +1124,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		private void btnInsertNew_Click(object sender, System.EventArgs e)
@@ -1138,7 +1138,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		private void btnAddExisting_Click(object sender, System.EventArgs e)
@@ -1157,7 +1157,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		private void btnInsertExisting_Click(object sender, System.EventArgs e)
@@ -1176,7 +1176,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		private void btnModify_Click(object sender, System.EventArgs e)
@@ -1190,7 +1190,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		
@@ -1229,7 +1229,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 
@@ -1255,7 +1255,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 		#endregion
@@ -1295,7 +1295,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 
@@ -1325,7 +1325,7 @@ namespace Garrario.HelpDesk.Issues
 			}//try
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample" ,"ErrorHandling_Load");	
 			}//catch
 		}
 

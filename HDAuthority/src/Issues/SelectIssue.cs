@@ -180,7 +180,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectIssue", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectIssue", "btnOK_Click");
 			}
 		}
 	}

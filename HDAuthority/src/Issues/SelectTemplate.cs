@@ -141,7 +141,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectTemplate", "SelectTemplate_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectTemplate", "SelectTemplate_Load");
 			}
 		}
 
@@ -179,7 +179,7 @@ namespace Garrario.HelpDesk.Issues
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectTemplate", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectTemplate", "btnOK_Click");
 			}
 		}
 	}

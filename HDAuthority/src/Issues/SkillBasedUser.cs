@@ -504,7 +504,7 @@ namespace Garrario.HelpDesk.Issues
 			catch(Exception ex)
 			{
 				//log error to txt file
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}		
 		/// <summary>
@@ -736,7 +736,7 @@ namespace Garrario.HelpDesk.Issues
 			catch(Exception ex)
 			{
 				//log error to txt file
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 

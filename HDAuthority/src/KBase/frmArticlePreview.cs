@@ -59,7 +59,7 @@ namespace Garrario.HelpDesk.KBase
 			}
 			catch (Exception ex)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Article Preview", "frmArticlePreview_Load");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Article Preview", "frmArticlePreview_Load");
 			}
 		}
 	}

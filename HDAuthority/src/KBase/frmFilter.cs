@@ -508,7 +508,7 @@ namespace Garrario.HelpDesk.KBase
 				strException = ex.InnerException.Message;
 
 			// The title shows "Custom Field Value" for every error raised in this dialog.
-			Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strException, "Custom Field Value", strMethodName);
+			Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strException, "Custom Field Value", strMethodName);
 		}
 
         /// <summary>

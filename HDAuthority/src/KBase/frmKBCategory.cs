@@ -396,7 +396,7 @@ namespace Garrario.HelpDesk.KBase
 		private void LogError(Exception ex, string strMethodName)
 		{
 			string strErrorMsg = (ex.InnerException == null) ? ex.Message : ex.InnerException.Message;
-			Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strErrorMsg, "Knowledge Base Category", strMethodName);
+			Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strErrorMsg, "Knowledge Base Category", strMethodName);
 		}
 	}
 }

@@ -148,7 +148,7 @@ namespace Garrario.HelpDesk.KBase
 			}
 			catch (Exception ex)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Send Article", "btnSend_Click");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Send Article", "btnSend_Click");
 			}
 		}
 

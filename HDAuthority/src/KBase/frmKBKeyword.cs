@@ -362,7 +362,7 @@ namespace Garrario.HelpDesk.KBase
                 strMessage = ex.InnerException.Message;
             }
 
-            HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMessage, "Custom Field Value", strMethodName);
+            HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMessage, "Custom Field Value", strMethodName);
         }
 
         private void frmKBKeyword_KeyDown(object sender, KeyEventArgs e)

@@ -503,7 +503,7 @@ namespace Garrario.HelpDesk.KBase
 			{
 				strErrorMsg = ex.InnerException.Message;
 			}
-			Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strErrorMsg, "Asset Customer", strMethodName);
+			Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strErrorMsg, "Asset Customer", strMethodName);
         }
         #region SearchKnowledge Base
 

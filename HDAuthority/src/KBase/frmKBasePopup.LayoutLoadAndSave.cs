@@ -1300,7 +1300,7 @@ namespace Garrario.HelpDesk.KBase
 			{
 				strErrorMsg = ex.InnerException.Message;
 			}
-			Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strErrorMsg, "Knowledge Base Article", strMethodName);
+			Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strErrorMsg, "Knowledge Base Article", strMethodName);
 		}
 
 		#endregion

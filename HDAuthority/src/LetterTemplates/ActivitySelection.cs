@@ -103,7 +103,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 {
                     err = oExc.Message;
                 }
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err, "Issue", "btnAdd_Click");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err, "Issue", "btnAdd_Click");
                 // oWord is made by GenerateLetter, so an error before the first letter finds it
                 // unset here.
                 oWord.Quit(ref saveChanges, ref origFormat, ref routeDoc);
@@ -132,7 +132,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 {
                     err = exc.Message;
                 }
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err, "Issue", "IssueWindow_Load");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err, "Issue", "IssueWindow_Load");
             }
         }
 
@@ -380,7 +380,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 {
                     err = exc.Message;
                 }
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err, "Issue", "oWord_DocumentBeforeSave");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err, "Issue", "oWord_DocumentBeforeSave");
             }
         }
 
@@ -411,7 +411,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 {
                     err = exc.Message;
                 }
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err, "Issue", "txtIssueNo_TextChanged");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err, "Issue", "txtIssueNo_TextChanged");
             }
         }
 
@@ -443,7 +443,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 {
                     err = exc.Message;
                 }
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err, "Issue", "txtIssueNo_KeyPress");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err, "Issue", "txtIssueNo_KeyPress");
             }
         }
 

@@ -90,7 +90,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     errorMessage = Ex.InnerException.Message;
                 else
                     errorMessage = Ex.Message;
-                LorvaTro.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "AssociatedCustomers_Load");
+                ErrorLogger.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "AssociatedCustomers_Load");
             }
 
         }
@@ -183,7 +183,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     errorMessage = Ex.InnerException.Message;
                 else
                     errorMessage = Ex.Message;
-                LorvaTro.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "FormatDataGrid");
+                ErrorLogger.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "FormatDataGrid");
             }
         }
 
@@ -289,7 +289,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     errorMessage = Ex.InnerException.Message;
                 else
                     errorMessage = Ex.Message;
-                LorvaTro.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "btnOK_Click");
             }
         }
 
@@ -359,7 +359,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     errorMessage = Ex.InnerException.Message;
                 else
                     errorMessage = Ex.Message;
-                LorvaTro.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "grdAssociatedCustomers_InitializeLayout");
+                ErrorLogger.LogErrorWithMsgBox(errorMessage, "AssociatedCustomers", "grdAssociatedCustomers_InitializeLayout");
             }
         }
 

@@ -548,7 +548,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "frmAddTemplate_Add");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "frmAddTemplate_Add");
 			}
 		}
 		
@@ -580,7 +580,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "btnBrowse_Click");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "btnBrowse_Click");
 			}
 		}
 
@@ -598,7 +598,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "btnOk_Click");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "btnOk_Click");
 			}
 		}
 		
@@ -616,7 +616,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "btnCancel_Click");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "btnCancel_Click");
 			}
 		}
 
@@ -651,7 +651,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoQuery_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoQuery_CheckedChanged");
 			}
 		}
 		
@@ -684,7 +684,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoIssue_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoIssue_CheckedChanged");
 			}
 		}
 
@@ -702,7 +702,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "txtTemplateName_TextChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "txtTemplateName_TextChanged");
 			}
 		}
 
@@ -720,7 +720,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "txtTemplatePath_TextChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "txtTemplatePath_TextChanged");
 			}
 		}
 
@@ -738,7 +738,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "cboActivityType_SelectedIndexChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "cboActivityType_SelectedIndexChanged");
 			}
 		}
 
@@ -756,7 +756,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "cboQuery_SelectedIndexChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "cboQuery_SelectedIndexChanged");
 			}
 		}
 
@@ -774,7 +774,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoRecordPerFile_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoRecordPerFile_CheckedChanged");
 			}
 		}
 
@@ -792,7 +792,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoPageBreak_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoPageBreak_CheckedChanged");
 			}
 		}
 
@@ -810,7 +810,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoLineBreak_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "rdoLineBreak_CheckedChanged");
 			}
 		}		
 
@@ -828,7 +828,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "chkDate_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "chkDate_CheckedChanged");
 			}
 		}
 
@@ -846,7 +846,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "chkDay_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "chkDay_CheckedChanged");
 			}
 		}
 
@@ -864,7 +864,7 @@ public LetterTemplate(long LetterTemplateID)
 				else
 					strMsg = ex.Message;
 				
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strMsg, "LetterTemplate", "chkTime_CheckedChanged");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strMsg, "LetterTemplate", "chkTime_CheckedChanged");
 			}
 		}
 		

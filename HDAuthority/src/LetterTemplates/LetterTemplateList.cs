@@ -41,8 +41,8 @@ namespace Garrario.HelpDesk.LetterTemplates
         private const string TEMPLATE_ISSUE_TYPE = "Issue";
         private const string TEMPLATE_QUERY_TYPE = "Query";
         private const string GENERATE_LETTER = "Generate Letter";
-        private const string FORM_NAME = "LetterTemplateList"; //form name for lorvatro logging
-        private const string ISSUE_FORM_NAME = "ISSUE"; //form name for lorvatro logging
+        private const string FORM_NAME = "LetterTemplateList"; //form name for error logging
+        private const string ISSUE_FORM_NAME = "ISSUE"; //form name for error logging
 
         private const string TEMPLATE_DIR = "LetterTemplateDir"; //key that holds the templates path from database
         private const string ATTACH_DIR = "attachdir"; //key that holds the attachdir from database
@@ -120,7 +120,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "frmTemplates_Load");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "frmTemplates_Load");
             }
         }
 
@@ -146,7 +146,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnAdd_Click");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnAdd_Click");
             }
         }
         
@@ -168,7 +168,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnEdit_Click");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnEdit_Click");
             }
         }
         
@@ -212,7 +212,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnDelete_Click");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnDelete_Click");
             }
         }
         
@@ -232,7 +232,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnClose_Click");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "btnClose_Click");
             }
         }
 
@@ -275,7 +275,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "DeleteFileFromFolder");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "DeleteFileFromFolder");
             }
         }
 
@@ -507,7 +507,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_InitializeLayout");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_InitializeLayout");
             }
         }
 
@@ -547,7 +547,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_DoubleClickRow");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_DoubleClickRow");
             }
         }
 
@@ -569,7 +569,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_AfterCellActivate");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_AfterCellActivate");
             }
         }
 
@@ -599,7 +599,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_AfterRowActivate");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_AfterRowActivate");
             }
         }
 
@@ -650,7 +650,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_AfterCellActivate");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "grdTemplates_AfterCellActivate");
 
                 // Word is closed without saving so that a failed generation leaves no open
                 // instance or half-written document.
@@ -675,7 +675,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                 else
                     strErrMsg = ex.Message;
 
-                LorvaTro.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "objWord_DocumentBeforeSave");
+                ErrorLogger.LogErrorWithMsgBox(strErrMsg, FORM_NAME, "objWord_DocumentBeforeSave");
             }
         }
 

@@ -71,7 +71,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     strError = th.InnerException.Message;
                 else
                     strError = th.Message;
-                LorvaTro.LogErrorWithMsgBox(strError, "Mapping", "frmMapping_Load");
+                ErrorLogger.LogErrorWithMsgBox(strError, "Mapping", "frmMapping_Load");
             }
         }
         /// <summary>
@@ -90,7 +90,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     strError = th.InnerException.Message;
                 else
                     strError = th.Message;
-                LorvaTro.LogErrorWithMsgBox(strError, "Mapping", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(strError, "Mapping", "btnOK_Click");
             }
         }
         /// <summary>
@@ -116,7 +116,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     strError = th.InnerException.Message;
                 else
                     strError = th.Message;
-                LorvaTro.LogErrorWithMsgBox(strError, "Mapping", "grdMapping_InitializeLayout");
+                ErrorLogger.LogErrorWithMsgBox(strError, "Mapping", "grdMapping_InitializeLayout");
             }
         }
 
@@ -204,7 +204,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     strError = th.InnerException.Message;
                 else
                     strError = th.Message;
-                LorvaTro.LogErrorWithMsgBox(strError, "Mapping", "grdMapping_CellListSelect");
+                ErrorLogger.LogErrorWithMsgBox(strError, "Mapping", "grdMapping_CellListSelect");
             }
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     strError = th.InnerException.Message;
                 else
                     strError = th.Message;
-                LorvaTro.LogErrorWithMsgBox(strError, "Mapping", "btnCancel_Click");
+                ErrorLogger.LogErrorWithMsgBox(strError, "Mapping", "btnCancel_Click");
             }
         }
         #endregion
@@ -329,7 +329,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                     strError = th.InnerException.Message;
                 else
                     strError = th.Message;
-                LorvaTro.LogErrorWithMsgBox(strError, "Mapping", "FormatDataGrid");
+                ErrorLogger.LogErrorWithMsgBox(strError, "Mapping", "FormatDataGrid");
             }
         }
         /// <summary>
@@ -517,7 +517,7 @@ namespace Garrario.HelpDesk.LetterTemplates
                         }
                         catch (Exception th)
                         {
-                            LorvaTro.LogError(th.ToString(), "LetterTemplates.Mapping", "LoadMappingDetails()");
+                            ErrorLogger.LogError(th.ToString(), "LetterTemplates.Mapping", "LoadMappingDetails()");
                         }
                     }
                 }

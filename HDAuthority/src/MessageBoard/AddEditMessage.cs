@@ -296,7 +296,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception objE)
 			{
-				LorvaTro.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","SaveForm");
 			}
 		}
 		#endregion OVERRIDE METHODS
@@ -433,7 +433,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception objE)
 			{
-				LorvaTro.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","AddEditMessage_Load");
+				ErrorLogger.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","AddEditMessage_Load");
 			}
 		}
 		//Cancel Button
@@ -538,7 +538,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception objE)
 			{
-				LorvaTro.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","calEndDate_AfterPerformAction");
+				ErrorLogger.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","calEndDate_AfterPerformAction");
 			}
 		}
 		//End DateTime Leave Event
@@ -647,7 +647,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception objE)
 			{
-				LorvaTro.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","calStartDate_AfterPerformAction");
+				ErrorLogger.LogErrorWithMsgBox(objE.ToString(),"AddEditMessage","calStartDate_AfterPerformAction");
 			}
 		}
 		//Start DateTime Leave Event

@@ -622,7 +622,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","Form1_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","Form1_Load");
 			}
 		}
 		#endregion
@@ -655,7 +655,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","LoadTextFromResourceFiles");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","LoadTextFromResourceFiles");
 			}
 		}
 		#endregion
@@ -760,7 +760,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","BuildBridgeTrakList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","BuildBridgeTrakList");
 			}
 		}
 		#endregion
@@ -861,7 +861,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","BuildBridgeAccessList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","BuildBridgeAccessList");
 			}
 		}
 		#endregion
@@ -889,7 +889,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_InitializeLayout");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_InitializeLayout");
 			}
 		}
 		#endregion
@@ -955,7 +955,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBTRowUp_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBTRowUp_Click");
 			}
 			
 		}
@@ -1058,7 +1058,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBTRowDown_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBTRowDown_Click");
 			}
 			
 		}
@@ -1089,7 +1089,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_Click");
 			}
 		}
 		#endregion
@@ -1117,7 +1117,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_Click");
 			}
 		}
 		#endregion
@@ -1141,7 +1141,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_InitializeLayout");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_InitializeLayout");
 			}
 		}
 		#endregion
@@ -1203,7 +1203,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBARowUp_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBARowUp_Click");
 			}
 
 		}
@@ -1264,7 +1264,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBARowDown_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","btnBARowDown_Click");
 			}
 		}
 		#endregion
@@ -1308,7 +1308,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception Err)
 			{
-				LorvaTro.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","SaveForm");
 			}
 		}
 
@@ -1350,7 +1350,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception Err)
 			{
-				LorvaTro.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","SaveTest");
+				ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","SaveTest");
 			}
 		}
 		#endregion
@@ -1428,7 +1428,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception Err)
 			{
-				LorvaTro.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBTDisplayDate_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBTDisplayDate_CheckedChanged");
 			}
 		}
 		#endregion
@@ -1493,7 +1493,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception Err)
 			{
-				LorvaTro.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBTDisplayDescDate_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBTDisplayDescDate_CheckedChanged");
 			}
 		}
 		#endregion
@@ -1555,7 +1555,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception Err)
 			{
-				LorvaTro.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBADisplayDate_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBADisplayDate_CheckedChanged");
 			}
 		}
 		#endregion
@@ -1670,7 +1670,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_KeyUp");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_KeyUp");
 			}
 		}
 		#endregion
@@ -1751,7 +1751,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_KeyUp");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_KeyUp");
 			}
 		}
 		#endregion
@@ -1813,7 +1813,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception Err)
 			{
-				LorvaTro.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBADisplayDescDate_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(Err.ToString(), "ChangeSequence","kschkBADisplayDescDate_CheckedChanged");
 			}
 		}
 		#endregion
@@ -1867,7 +1867,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_MouseUp");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeTrak_MouseUp");
 			}
 		}
 		#endregion
@@ -1908,7 +1908,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_MouseUp");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeSequence","grdBridgeAccess_MouseUp");
 			}
 		}
 		#endregion

@@ -150,7 +150,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MessageDisplay", "LoadMessage");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MessageDisplay", "LoadMessage");
 			}
 		}
 

@@ -289,7 +289,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "Form1_Load");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "Form1_Load");
 			}
 		}
 
@@ -375,7 +375,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "BuildList");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "BuildList");
 			}
 		}
 
@@ -392,7 +392,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_InitializeLayout");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_InitializeLayout");
 			}
 		}
 
@@ -425,7 +425,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnModify_Click");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnModify_Click");
 			}
 		}
 
@@ -449,7 +449,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnModify_Click");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnModify_Click");
 			}
 		}
 
@@ -466,7 +466,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "objAddMsg_Disposed");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "objAddMsg_Disposed");
 			}
 		}
 
@@ -482,7 +482,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnDelete_Click");
 			}
 		}
 
@@ -517,7 +517,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "DeleteMessage");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "DeleteMessage");
 			}
 		}
 
@@ -534,7 +534,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_AfterSelectChange");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_AfterSelectChange");
 			}
 		}
 
@@ -551,7 +551,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnAdd_Click");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnAdd_Click");
 			}
 		}
 
@@ -566,7 +566,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnDefSeq_Click");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "btnDefSeq_Click");
 			}
 		}
 
@@ -591,7 +591,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_DoubleClick");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_DoubleClick");
 			}
 		}
 
@@ -620,7 +620,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_MouseUp");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_MouseUp");
 			}
 		}
 
@@ -642,7 +642,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_BeforeRowsDeleted");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "grdMessages_BeforeRowsDeleted");
 			}
 		}
 
@@ -660,7 +660,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			}
 			catch (Exception exception)
 			{
-				LorvaTro.LogErrorWithMsgBox(exception.ToString(), "MessageList", "MessageList_Paint");
+				ErrorLogger.LogErrorWithMsgBox(exception.ToString(), "MessageList", "MessageList_Paint");
 			}
 		}
 

@@ -803,7 +803,7 @@ namespace Garrario.HelpDesk.Query {
 							}
 						}
 					} catch (Exception ex) {
-						LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+						ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 					}
 				}
 			} else {

@@ -104,7 +104,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (System.IO.FileNotFoundException exc)
             {//When Crystal Reports engine is not installed we wish to display helpful error message to the user.
-                LorvaTro.LogError(exc.ToString(), "Reports.CrystalViewer", "CrystalViewer()");
+                ErrorLogger.LogError(exc.ToString(), "Reports.CrystalViewer", "CrystalViewer()");
 
                 string msg = this.GetDBLabelText("CRYSTAL_NOT_FOUND_MESSAGE");
                 string linkTxt = this.GetDBLabelText("CRYSTAL_DOWNLOAD_MESSAGE");

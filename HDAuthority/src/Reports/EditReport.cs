@@ -157,7 +157,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "EditReport", "SaveTest");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "EditReport", "SaveTest");
             }
         }
         private void TrackFormChanges()
@@ -224,7 +224,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "EditReport", "EditReport_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "EditReport", "EditReport_Load");
             }
         }
 

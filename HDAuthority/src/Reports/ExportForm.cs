@@ -90,7 +90,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ExportForm", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ExportForm", "btnOK_Click");
 			}
 		}
 

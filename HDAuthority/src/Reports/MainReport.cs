@@ -294,7 +294,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "MainReport_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "MainReport_Load");
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnView_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnView_Click");
 			}
 		}
 
@@ -351,7 +351,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnQuery_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnQuery_Click");
 			}
 		}
 
@@ -387,7 +387,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnAdd_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnAdd_Click");
 			}
 		}
 
@@ -421,7 +421,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnEdit_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnEdit_Click");
 			}
 		}
 
@@ -450,7 +450,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnDelete_Click");
 			}
 		}
 
@@ -475,7 +475,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnDesign_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnDesign_Click");
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnAddCategory_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "MainReport", "btnAddCategory_Click");
 			}
 		}
 

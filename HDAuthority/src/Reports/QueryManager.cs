@@ -184,7 +184,7 @@ namespace Garrario.HelpDesk.Reports
             {
                 // On failure the error is logged and the tree stays partly built; the dialog still
                 // opens.
-                LorvaTro.LogErrorWithMsgBox(loadError.ToString(), "QueryManager", "BuildQueryTree");
+                ErrorLogger.LogErrorWithMsgBox(loadError.ToString(), "QueryManager", "BuildQueryTree");
                 return;
             }
         }
@@ -277,7 +277,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (Exception error)
             {
-                LorvaTro.LogErrorWithMsgBox(error.ToString(), "QueryManager", "btnSelect_Click");
+                ErrorLogger.LogErrorWithMsgBox(error.ToString(), "QueryManager", "btnSelect_Click");
             }
         }
 

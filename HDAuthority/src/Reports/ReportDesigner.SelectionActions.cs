@@ -136,7 +136,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuEditDeleteSec_Click");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuEditDeleteSec_Click");
 			}
 		}
 	}

@@ -2177,7 +2177,7 @@ namespace Garrario.HelpDesk.Reports
 			catch (ReportException e)
 			{
 
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "NewReport");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "NewReport");
 				// Only ReportException is caught, and the caller then gets null instead of a
 				// report.
 				return null;
@@ -2199,7 +2199,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (ReportException e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "CurrentReport");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "CurrentReport");
 				return null;
 			}
 		}
@@ -2237,7 +2237,7 @@ namespace Garrario.HelpDesk.Reports
 			{
 				// Only ReportException is caught in this handler. Other exceptions from the layout
 				// action reach the caller.
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "tbAlign_ButtonClick");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "tbAlign_ButtonClick");
 			}
 		}
         #endregion
@@ -2334,7 +2334,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "tbStandard_ButtonClick");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "tbStandard_ButtonClick");
 			}
 			
 		}
@@ -2378,7 +2378,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a) 
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "tbToolbox_ButtonClick");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "tbToolbox_ButtonClick");
 			}
 		}
         #endregion
@@ -2424,7 +2424,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_Load");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_Load");
 			}
 
 		}
@@ -2468,7 +2468,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a) 
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_StatusChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_StatusChanged");
 			}
 		}
         
@@ -2527,7 +2527,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_LayoutChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_LayoutChanged");
 			}
 		}
 
@@ -2552,7 +2552,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "arPropertyGrid_PropertyValueChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "arPropertyGrid_PropertyValueChanged");
 			}
 		}
 
@@ -2597,7 +2597,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_SelectionChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ardMain_SelectionChanged");
 			}
 		}
         #endregion
@@ -2630,7 +2630,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboFormatFonts_SelectedIndexChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboFormatFonts_SelectedIndexChanged");
 			}
 		}
 
@@ -2663,7 +2663,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboFormatFontSize_SelectedIndexChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboFormatFontSize_SelectedIndexChanged");
 			}
 		}
        
@@ -2692,7 +2692,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboClassName_SelectedIndexChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboClassName_SelectedIndexChanged");
 			}
 		}
 
@@ -2713,7 +2713,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboPropList_SelectedIndexChanged");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboPropList_SelectedIndexChanged");
 			}
 		}
 
@@ -2737,7 +2737,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboPropList_DropDown");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "cboPropList_DropDown");
 			}
 		}
         #endregion
@@ -2814,7 +2814,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "SaveReportFile");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "SaveReportFile");
 			}
 		}
 
@@ -2874,7 +2874,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "SaveAsReportFile");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "SaveAsReportFile");
 			}
 		}
 
@@ -2900,7 +2900,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ResetToolbox");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "ResetToolbox");
 			}
 		}
         #endregion
@@ -2951,7 +2951,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "FillFonts");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "FillFonts");
 			}
 		}
 
@@ -3036,7 +3036,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (System.IO.IOException e)
             {
-                LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "OpenReportFileFromTree");
+                ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "OpenReportFileFromTree");
             }
 		}
 
@@ -3090,7 +3090,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (System.IO.IOException e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "OpenReportFile");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "OpenReportFile");
 			}
 		}
         #endregion
@@ -3140,7 +3140,7 @@ namespace Garrario.HelpDesk.Reports
 			}
             catch (Exception e)
             {
-                LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "FillCombo");
+                ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "FillCombo");
             }
 		}
 
@@ -3178,7 +3178,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateProperties");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateProperties");
 			}
 		}
         #endregion
@@ -3211,7 +3211,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "HideProperties");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "HideProperties");
 			}
 		}
 
@@ -3239,7 +3239,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "SetStatus");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "SetStatus");
 			}
 		}
 
@@ -3424,7 +3424,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "StatusStandardToolbar");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "StatusStandardToolbar");
 			}
 		}
 
@@ -3466,7 +3466,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateViewMenu");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateViewMenu");
 			}
 		}
 
@@ -3511,7 +3511,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateFormatMenus");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateFormatMenus");
 			}
 		}
 
@@ -3532,7 +3532,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateFormatToolbar");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "UpdateFormatToolbar");
 			}
 		}
 
@@ -3633,14 +3633,14 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (System.IO.IOException e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "PrintPreview");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "PrintPreview");
 				// For IO and report failures the preview tab stays selected, and only the status
 				// text shows the failure.
 				this.sb.Text="Report Failed";
 			}
 			catch (ReportException e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "PrintPreview");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "PrintPreview");
 				this.sb.Text="Report Failed";
 			}
 			catch (System.ArgumentException) 
@@ -3650,7 +3650,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "PrintPreview");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "PrintPreview");
 			}
 			
 		}
@@ -3722,12 +3722,12 @@ namespace Garrario.HelpDesk.Reports
 			} 
 			catch (System.IO.IOException e) 
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "CallDialog");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "CallDialog");
 				return false;
 			}
 			catch (ReportException e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "CallDialog");	
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "CallDialog");	
 				return false;
 			}
 
@@ -3745,7 +3745,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (ReportException e) 
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "OpenReport");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "ReportDesigner", "OpenReport");
 				// If loading fails, the designer falls back to an empty report. _savedPath and
 				// _alreadySaved are not changed here.
 				this.ardMain.NewReport();
@@ -3847,7 +3847,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (Exception a)
             {
-                LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuViewToolbox_Click");
+                ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuViewToolbox_Click");
             }
         }
 
@@ -3918,7 +3918,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (Exception a)
             {
-                LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuViewFieldsList_Click");
+                ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuViewFieldsList_Click");
             }
         }
 
@@ -4476,7 +4476,7 @@ namespace Garrario.HelpDesk.Reports
 			}
             catch (Exception a)
             {
-                LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuTools_Popup");
+                ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuTools_Popup");
             }
 		}
 
@@ -4521,7 +4521,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (ReportException a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuFileNew_Click");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuFileNew_Click");
 			}
 		}
 
@@ -4577,7 +4577,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuFilePrint_Click");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuFilePrint_Click");
 			}
 		}
 
@@ -4615,7 +4615,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuFileReportProperties_Click");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "mnuFileReportProperties_Click");
 			}
 		}
 
@@ -4739,7 +4739,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception a)
 			{
-				LorvaTro.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "DiamondReportsForm_Load");
+				ErrorLogger.LogErrorWithMsgBox(a.ToString(), "ReportDesigner", "DiamondReportsForm_Load");
 			}
 		}
 

@@ -63,7 +63,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ReportView", "LoadReport");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ReportView", "LoadReport");
 			}
 		}
 

@@ -289,7 +289,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ReportView", "ReportView_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ReportView", "ReportView_Load");
 			}
 		}
 		#endregion
@@ -371,7 +371,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ReportView", "ulttoolManReport_ToolClick");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ReportView", "ulttoolManReport_ToolClick");
 			}
 			
 		}

@@ -751,7 +751,7 @@ namespace Garrario.HelpDesk.Reports
 			catch (Exception excep)
 			{
 				//Writes to log and Displays error message in a messagebox
-				LorvaTro.LogErrorWithMsgBox(excep.ToString(),"SelectActivitiesAndTechnicians","LoadTextFromResourceFiles");
+				ErrorLogger.LogErrorWithMsgBox(excep.ToString(),"SelectActivitiesAndTechnicians","LoadTextFromResourceFiles");
 			}
 		}//method ends
 		#endregion LoadTextFromResourceFiles()
@@ -987,7 +987,7 @@ namespace Garrario.HelpDesk.Reports
 			catch(Exception excep)
 			{
 				//Writes to log and Displays error message in a message box
-				LorvaTro.LogErrorWithMsgBox(excep.ToString(),"SelectActivitiesAndTechnicians","btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(excep.ToString(),"SelectActivitiesAndTechnicians","btnOK_Click");
 			}//catch ends
 		}//method ends
 		#endregion btnOK_Click()
@@ -1209,7 +1209,7 @@ namespace Garrario.HelpDesk.Reports
 			catch (Exception excep)
 			{
 				//Writes to log and shows error message in a messagebox
-				LorvaTro.LogErrorWithMsgBox(excep.ToString(),"SelectActivitiesAndTechnicians","SelectActivitiesAndTechnicians_Load");
+				ErrorLogger.LogErrorWithMsgBox(excep.ToString(),"SelectActivitiesAndTechnicians","SelectActivitiesAndTechnicians_Load");
 			}//catch ends
 		}//method ends
 		#endregion SelectActivitiesAndTechnicians_Load()

@@ -287,7 +287,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "LoadTextFromResourceFiles");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "LoadTextFromResourceFiles");
 			}
 		}
 
@@ -448,7 +448,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "btnOK_Click");
 			}
 		}
 		
@@ -507,7 +507,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "cboCompany_SelectedIndexChanged");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "cboCompany_SelectedIndexChanged");
 			}
 		}
         private void SelectCompanyCustomer_Load(object sender, System.EventArgs e)
@@ -672,7 +672,7 @@ namespace Garrario.HelpDesk.Reports
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "SelectCompanyCustomer_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectCompanyCustomer", "SelectCompanyCustomer_Load");
             }
         }
 		#endregion

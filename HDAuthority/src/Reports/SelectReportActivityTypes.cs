@@ -580,7 +580,7 @@ namespace Garrario.HelpDesk.Reports {
             {
                 // Any failure is logged and shown in a message box. The dialog stays open with its
                 // DialogResult unchanged.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectReportActivityTypes", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectReportActivityTypes", "btnOK_Click");
  
             }
 
@@ -685,7 +685,7 @@ namespace Garrario.HelpDesk.Reports {
             catch (System.Exception ex)
             {
                 // If loading fails, the error is shown and the lists may be left partly filled.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectReportActivityTypes", "SelectReportActivityTypes_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectReportActivityTypes", "SelectReportActivityTypes_Load");
 
             }
         }

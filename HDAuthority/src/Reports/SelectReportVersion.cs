@@ -594,7 +594,7 @@ namespace Garrario.HelpDesk.Reports
 			{				   
 				// Any failure is logged and shown. DialogResult keeps whatever value it had
 				// reached.
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"SelectReportVersion","btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"SelectReportVersion","btnOK_Click");
 			}					
 	} 
 

@@ -200,7 +200,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectTrackingField", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectTrackingField", "btnOK_Click");
 			}
 		}
 		#endregion

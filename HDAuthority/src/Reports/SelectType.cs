@@ -349,7 +349,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectType", "SelectType_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectType", "SelectType_Load");
 			}
 			base.OnLoad(e);
 		}
@@ -586,7 +586,7 @@ namespace Garrario.HelpDesk.Reports
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SelectType", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SelectType", "btnOK_Click");
 			}
 		}
 		#endregion 

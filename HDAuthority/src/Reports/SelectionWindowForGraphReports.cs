@@ -832,7 +832,7 @@ namespace Garrario.HelpDesk.Reports
             {
                 // Any exception, including a parse failure or a database error from
                 // GetRecordCount, is logged with a message, and the dialog stays open.
-                LorvaTro.LogErrorWithMsgBox(objEx.ToString(), "SelectionWindowForGraphReports", "btnOK_Click");
+                ErrorLogger.LogErrorWithMsgBox(objEx.ToString(), "SelectionWindowForGraphReports", "btnOK_Click");
             }//end catch
         }//end method btnOK_Click
 
@@ -902,7 +902,7 @@ namespace Garrario.HelpDesk.Reports
             }//end try
             catch (Exception objEx)
             {
-                LorvaTro.LogErrorWithMsgBox(objEx.ToString(), "SelectionWindowForGraphReports", "rdoTopX_CheckedChanged");
+                ErrorLogger.LogErrorWithMsgBox(objEx.ToString(), "SelectionWindowForGraphReports", "rdoTopX_CheckedChanged");
             }//end catch
         }
 
@@ -963,7 +963,7 @@ namespace Garrario.HelpDesk.Reports
             }//end try
             catch (Exception objEx)
             {
-                LorvaTro.LogErrorWithMsgBox(objEx.ToString(), "SelectionWindowForGraphReports", "SelectionWindowForGraphReports_Load");
+                ErrorLogger.LogErrorWithMsgBox(objEx.ToString(), "SelectionWindowForGraphReports", "SelectionWindowForGraphReports_Load");
             }//end catch
         }
     }//end class SelectionWindowForGraphReports

@@ -126,7 +126,7 @@ namespace Garrario.HelpDesk.Samples
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "ErrorHandlingSample", "btnLog_Click");
+				ErrorLogger.LogError(ex.ToString(), "ErrorHandlingSample", "btnLog_Click");
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace Garrario.HelpDesk.Samples
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "btnLogAndShow_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "btnLogAndShow_Click");
 			}
 		}
 	}

@@ -84,7 +84,7 @@ namespace Garrario.HelpDesk.Samples
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "TestQueryResults", "btnRun_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "TestQueryResults", "btnRun_Click");
 			}
 		}
 	}

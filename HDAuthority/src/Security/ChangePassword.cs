@@ -201,7 +201,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(), "ChangePassword", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "ChangePassword", "btnOK_Click");
 			}
 		}
 	}

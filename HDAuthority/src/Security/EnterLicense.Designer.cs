@@ -406,7 +406,7 @@ namespace Garrario.HelpDesk.Security {
 			}
 			catch(Exception Exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(Exp.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(Exp.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -421,7 +421,7 @@ namespace Garrario.HelpDesk.Security {
 			}
 			catch(Exception Exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(Exp.ToString(), "UpdateLicense", "UpdateLicense");
+				ErrorLogger.LogErrorWithMsgBox(Exp.ToString(), "UpdateLicense", "UpdateLicense");
 			}
 		}
         

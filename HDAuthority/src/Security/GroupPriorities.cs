@@ -134,7 +134,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "GroupPriorities", "GroupPriorities_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "GroupPriorities", "GroupPriorities_Load");
 			}
 		}
 
@@ -192,7 +192,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "GroupPriorities", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "GroupPriorities", "SaveForm");
 			}
 		}
 

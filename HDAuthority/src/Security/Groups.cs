@@ -91,7 +91,7 @@ namespace Garrario.HelpDesk.Security
 
             catch (Exception err)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -171,7 +171,7 @@ namespace Garrario.HelpDesk.Security
 
             catch (Exception err)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
             base.OnLoad(e);
         }
@@ -337,7 +337,7 @@ WHERE
 
             catch (Exception err)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(err.ToString(), "Groups", "Save");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(err.ToString(), "Groups", "Save");
                 return false;
             }
         }

@@ -1098,7 +1098,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		#endregion
@@ -1120,7 +1120,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1178,7 +1178,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1212,7 +1212,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1254,7 +1254,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1298,7 +1298,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1346,7 +1346,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1384,7 +1384,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -1429,7 +1429,7 @@ namespace Garrario.HelpDesk.Security
 			 }
 			 catch (Exception ex)
 			 {
-				 LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				 ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			 }
 		}
 		#endregion
@@ -1510,7 +1510,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 		#endregion
@@ -1602,7 +1602,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "GroupsAndPrivileges", "DeleteData");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "GroupsAndPrivileges", "DeleteData");
 			}
 		}
 		/// <summary>
@@ -1638,7 +1638,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 				return false;
 			}
 
@@ -1924,7 +1924,7 @@ namespace Garrario.HelpDesk.Security
 			}
 		    catch(Exception ex)
 		    {
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 		    }
 		}
 		private void btnEdit_Click(object sender, System.EventArgs e)
@@ -1970,7 +1970,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -2014,7 +2014,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception ex)
 			{
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "GroupsAndPrivileges", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "GroupsAndPrivileges", "ErrorHandling_Load");
 			}
 		  }
 
@@ -2048,7 +2048,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}
@@ -2589,7 +2589,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 

@@ -335,7 +335,7 @@ namespace Garrario.HelpDesk.Security
 					}
 					catch(Exception e)
 					{
-						LorvaTro.LogErrorWithMsgBox(e.ToString(), "Login", "InitalizeDatabase");
+						ErrorLogger.LogErrorWithMsgBox(e.ToString(), "Login", "InitalizeDatabase");
 						result = false;
 					}
 					finally
@@ -365,7 +365,7 @@ namespace Garrario.HelpDesk.Security
 
 				if(!blnConfigEditorFound)
 				{
-					LorvaTro.LogError("The Configuration Editor is not installed / There is a problem while loading the available connnection profiles. Please contact your System Administrator for assistance.", "Login", "BuildProfileList");
+					ErrorLogger.LogError("The Configuration Editor is not installed / There is a problem while loading the available connnection profiles. Please contact your System Administrator for assistance.", "Login", "BuildProfileList");
 					return;
 				}
 
@@ -469,7 +469,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogError(exc.ToString(), "Login", "BuildProfileList");
+				ErrorLogger.LogError(exc.ToString(), "Login", "BuildProfileList");
 				if( "" != System.Configuration.ConfigurationManager.AppSettings["DBProfileName"]) cboProfiles.Text = System.Configuration.ConfigurationManager.AppSettings["DBProfileName"];
 				cboProfiles.Enabled = false;
 			}
@@ -552,7 +552,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(), "Login", "CheckLogin");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "Login", "CheckLogin");
 			}
 		}
 
@@ -628,7 +628,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(), "Login", "GetUserDetails");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "Login", "GetUserDetails");
 				result = false;
 			}
 
@@ -740,7 +740,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception exc)
 			{
-				LorvaTro.LogErrorWithMsgBox(exc.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(exc.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 				return false;
 			}
 
@@ -886,7 +886,7 @@ namespace Garrario.HelpDesk.Security
                         if (!string.Equals(System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().Name, strCurrentDomain, StringComparison.CurrentCultureIgnoreCase) &&
                                 !string.Equals(System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().Name, strCurrentDomainWinNtName, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            LorvaTro.LogError("You have not logged into the Domain '" + strCurrentDomain + "'", "Login", "Login_Load");
+                            ErrorLogger.LogError("You have not logged into the Domain '" + strCurrentDomain + "'", "Login", "Login_Load");
                         }
                         else
                         {
@@ -1109,7 +1109,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception e)
 			{
-				LorvaTro.LogError(e.ToString(), "Login", "Get80ConfigValues()");
+				ErrorLogger.LogError(e.ToString(), "Login", "Get80ConfigValues()");
 			}
 		}
 	}

@@ -302,7 +302,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "UserList", "BuildList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "UserList", "BuildList");
 			}
 		}
 
@@ -386,7 +386,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "UserList", "btnDelete_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "UserList", "btnDelete_Click");
 			}
 		}
 

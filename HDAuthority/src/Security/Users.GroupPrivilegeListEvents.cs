@@ -94,7 +94,7 @@ namespace Garrario.HelpDesk.Security
 			{
 				// Only the group moves are wrapped; the privilege bulk handlers let exceptions
 				// propagate.
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 
@@ -121,7 +121,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
 			}
 		}
 

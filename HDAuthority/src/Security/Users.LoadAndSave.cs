@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using CommonUtils = Garrario.HelpDesk.Common.CommonUtils;
-using LorvaTro = Garrario.HelpDeskBus.ErrorHandling.LorvaTro;
+using ErrorLogger = Garrario.HelpDeskBus.ErrorHandling.ErrorLogger;
 using HDSecurity = Garrario.HelpDesk.Security;
 using HDCommon = Garrario.HelpDesk.Common;
 using HDOptions = Garrario.HelpDesk.BusCommon;
@@ -144,7 +144,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -340,7 +340,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}
@@ -526,7 +526,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 
 				return false;
 			}
@@ -601,7 +601,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}
@@ -654,7 +654,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 		}
 
@@ -706,7 +706,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}
@@ -757,7 +757,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}
@@ -813,7 +813,7 @@ namespace Garrario.HelpDesk.Security
 			}
 			catch(System.Exception SErr)
 			{
-				LorvaTro.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
+				ErrorLogger.LogErrorWithMsgBox(SErr.ToString(),"ErrorHandlingSample","ErrorHandling_Load");
 			}
 
 		}

@@ -125,7 +125,7 @@ namespace Garrario.HelpDesk.Security
       }
       catch (Exception ex)
       {
-        LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+        ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
       }
 
 
@@ -185,7 +185,7 @@ namespace Garrario.HelpDesk.Security
       }
       catch (Exception ex)
       {
-        LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+        ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
       }
     }
 
@@ -230,7 +230,7 @@ namespace Garrario.HelpDesk.Security
       }
       catch (Exception ex)
       {
-        LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+        ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
       }
     }
 
@@ -280,7 +280,7 @@ namespace Garrario.HelpDesk.Security
       }
       catch (Exception ex)
       {
-        LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+        ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
       }
     }
 
@@ -347,7 +347,7 @@ namespace Garrario.HelpDesk.Security
       }
       catch (Exception ex)
       {
-        LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+        ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
       }
     }
 
@@ -408,7 +408,7 @@ namespace Garrario.HelpDesk.Security
       }
       catch (Exception ex)
       {
-        LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+        ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
       }
     }
 

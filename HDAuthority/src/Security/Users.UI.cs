@@ -154,7 +154,7 @@ namespace Garrario.HelpDesk.Security
                 
             catch (System.Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
 
 
@@ -202,7 +202,7 @@ namespace Garrario.HelpDesk.Security
                 
             catch (System.Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
         }
 
@@ -501,7 +501,7 @@ namespace Garrario.HelpDesk.Security
             }
             catch (System.Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
 
         }
@@ -816,7 +816,7 @@ namespace Garrario.HelpDesk.Security
                 
             catch (System.Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
 
 
@@ -832,7 +832,7 @@ namespace Garrario.HelpDesk.Security
 
             catch (System.Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ErrorHandlingSample", "ErrorHandling_Load");
             }
 
          }

@@ -300,7 +300,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "frmAddExternalApplication_Load");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "frmAddExternalApplication_Load");
 			}
 		}
 		private void btnOk_Click(object sender, EventArgs e)
@@ -316,7 +316,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "btnOk_Click");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "btnOk_Click");
 			}
 		}
 		private void txtApplicationName_TextChanged(object sender, EventArgs e)
@@ -333,7 +333,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "txtApplicationName_TextChanged");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "txtApplicationName_TextChanged");
 			}
 		}
 		private void txtApplicationString_TextChanged(object sender, EventArgs e)
@@ -350,7 +350,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "txtApplicationString_TextChanged");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "txtApplicationString_TextChanged");
 			}
 		}
 		private void rdoEXE_CheckedChanged(object sender, EventArgs e)
@@ -367,7 +367,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "rdoEXE_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "rdoEXE_CheckedChanged");
 			}
 		}
 		private void rdoURL_CheckedChanged(object sender, EventArgs e)
@@ -384,7 +384,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "rdoURL_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "rdoURL_CheckedChanged");
 			}
 		}
 		private void chkInactive_CheckedChanged(object sender, EventArgs e)
@@ -401,7 +401,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "chkInactive_CheckedChanged");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "chkInactive_CheckedChanged");
 			}
 		}
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -417,7 +417,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "btnCancel_Click");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "btnCancel_Click");
 			}
 		}
 		private void objContextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -435,7 +435,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "objContextMenuStrip_ItemClicked");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "objContextMenuStrip_ItemClicked");
 			}
 		}
 		#region Utility methods
@@ -468,7 +468,7 @@ namespace Garrario.HelpDesk.Tools
 					strMessage = err.InnerException.Message;
 				else
 					strMessage = err.Message;
-				LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplication", "TrackFormChanges");
+				ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplication", "TrackFormChanges");
 			}
 		}
 		public override void SaveForm()

@@ -85,7 +85,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnAdd_Click");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnAdd_Click");
 			}
 		}
 
@@ -103,7 +103,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnEdit_Click");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnEdit_Click");
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnDelete_Click");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnDelete_Click");
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnClose_Click");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "btnClose_Click");
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "frmExternalApplications_Load");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "frmExternalApplications_Load");
 			}
 		}
 		
@@ -396,7 +396,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "FormatDataGrid");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "FormatDataGrid");
 			}
 		}
 
@@ -424,7 +424,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "grdExternalApplications_InitializeLayout");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "grdExternalApplications_InitializeLayout");
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "grdExternalApplications_AfterRowActivate");	
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "grdExternalApplications_AfterRowActivate");	
 			}
 		}
 
@@ -471,7 +471,7 @@ namespace Garrario.HelpDesk.Tools
                 else
                     strMessage = e1.Message;
                 
-                LorvaTro.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "grdExternalApplications_DoubleClickRow");
+                ErrorLogger.LogErrorWithMsgBox(strMessage, "ExternalApplicationList", "grdExternalApplications_DoubleClickRow");
 			}
 		}
         /// <summary>

@@ -634,8 +634,8 @@ namespace Garrario.HelpDesk.UserControls
 					{
 						// The full exception is logged, and the user sees only a message looked up
 						// from the label text.
-						LorvaTro.LogError(a.ToString(),Text,"SendIssueViaEmail");
-						LorvaTro.LogErrorWithMsgBox(parser.GetDBLabelText("USERCONTROLS.ARTICLEPREVIEW.MSG_OUTLOOK_ERROR"),Text,"SendIssueViaEmail");
+						ErrorLogger.LogError(a.ToString(),Text,"SendIssueViaEmail");
+						ErrorLogger.LogErrorWithMsgBox(parser.GetDBLabelText("USERCONTROLS.ARTICLEPREVIEW.MSG_OUTLOOK_ERROR"),Text,"SendIssueViaEmail");
 					}
 				}
 				else

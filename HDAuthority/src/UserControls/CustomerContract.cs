@@ -134,7 +134,7 @@ namespace Garrario.HelpDesk.UserControls
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "CustomerContract", "LoadContracts");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "CustomerContract", "LoadContracts");
 			}
 		}
 

@@ -204,7 +204,7 @@ namespace Garrario.HelpDesk.UserControls
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "CustomerProduct", "LoadProducts");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "CustomerProduct", "LoadProducts");
 			}
 		}
 

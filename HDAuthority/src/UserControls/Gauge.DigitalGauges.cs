@@ -31,7 +31,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadDigitalGauge()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadDigitalGauge()");
             }
         }
 
@@ -56,7 +56,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeHorizontalWithDigital()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeHorizontalWithDigital()");
             }
         }
     }

@@ -157,7 +157,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadData()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadData()");
             }
         }
 
@@ -317,7 +317,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadRadialGauge()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadRadialGauge()");
             }
         }
 
@@ -353,7 +353,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGauge()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGauge()");
             }
         }
 
@@ -379,7 +379,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeVerticalStack()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeVerticalStack()");
             }
         }
 
@@ -405,7 +405,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeVertical()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeVertical()");
             }
         }
 
@@ -431,7 +431,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeHorizontal()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearGaugeHorizontal()");
             }
         }
 
@@ -456,7 +456,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearVerticalThermometer()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Gauge", "LoadLinearVerticalThermometer()");
             }
 
         }

@@ -397,7 +397,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "LoadGraph");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "LoadGraph");
             }
         }
 
@@ -433,7 +433,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "ChartFormat");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "ChartFormat");
             }
         }
 
@@ -488,7 +488,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.Message, "Graph", "LoadTextFromResourceFiles");
+                ErrorLogger.LogErrorWithMsgBox(ex.Message, "Graph", "LoadTextFromResourceFiles");
             }
         }
 
@@ -585,7 +585,7 @@ namespace Garrario.HelpDesk.UserControls
             catch (Exception ex)
             {
                 // If an exception occurs, the partly built table is still returned and bound.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "SetDataColumnFor2D");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "SetDataColumnFor2D");
             }
 
             return dtParsedIssues;
@@ -610,7 +610,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "Graph_Load");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "Graph_Load");
             }
         }
 
@@ -632,7 +632,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "tbrXAxis_Scroll");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "tbrXAxis_Scroll");
             }
         }
 
@@ -652,7 +652,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "tbrYAxis_Scroll");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "tbrYAxis_Scroll");
             }
         }
 
@@ -672,7 +672,7 @@ namespace Garrario.HelpDesk.UserControls
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "tbrZAxis_Scroll");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "tbrZAxis_Scroll");
             }
         }
 
@@ -728,7 +728,7 @@ namespace Garrario.HelpDesk.UserControls
                 }
                 catch (Exception ex)
                 {
-                    LorvaTro.LogErrorWithMsgBox(ex.ToString(), "Graph", "ulcGraph_ChartDataClicked");
+                    ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "Graph", "ulcGraph_ChartDataClicked");
                 }
             }
         }

@@ -540,7 +540,7 @@ namespace Garrario.HelpDesk.UserControls
 			}
 			catch (Exception e)
 			{
-				LorvaTro.LogErrorWithMsgBox(e.ToString(), "IssueListControl", "RefreshList");
+				ErrorLogger.LogErrorWithMsgBox(e.ToString(), "IssueListControl", "RefreshList");
 			}
 			finally
 			{

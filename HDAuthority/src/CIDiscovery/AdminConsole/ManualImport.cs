@@ -472,7 +472,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                            throw;
                         } catch(Exception ex) {
                            this.BeginInvoke(this.updateRowStatusDelegate, row, AuditStatus.ReadFailed, ex.ToString());
-                           LorvaTro.LogError(ex.ToString(), "ManualImport", "ReadFiles");
+                           ErrorLogger.LogError(ex.ToString(), "ManualImport", "ReadFiles");
                         }
                      } catch(ThreadAbortException) {
                         //Intentional fall-through; we don't want to catch this one.
@@ -494,7 +494,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                   throw;
                } catch(Exception ex) {
                   this.BeginInvoke(this.updateRowStatusStringDelegate, row, "The database could not be reached, or the last audit date could not be determined.");
-                  LorvaTro.LogError(ex.ToString(), "ManualImport", "ReadFiles");
+                  ErrorLogger.LogError(ex.ToString(), "ManualImport", "ReadFiles");
                }
             } catch(ThreadAbortException) {
                this.BeginInvoke(this.updateRowStatusStringDelegate, row, "The operation was aborted");
@@ -504,7 +504,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                throw;
             } catch(Exception ex) {
                this.BeginInvoke(this.updateRowStatusStringDelegate, row, "The file name could not be interpreted.");
-               LorvaTro.LogError(ex.ToString(), "ManualImport", "ReadFiles");
+               ErrorLogger.LogError(ex.ToString(), "ManualImport", "ReadFiles");
             } finally {
                // Runs for every file, whatever the outcome. The bar then reaches its maximum only
                // when every queued file across all computers is done, and that is what re-enables
@@ -694,7 +694,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole {
                      throw;
                   } catch(Exception ex) {
                      filedata = "The file name could not be interpreted.";
-                     LorvaTro.LogError(ex.ToString(), "ManualImport", "ReadFiles");
+                     ErrorLogger.LogError(ex.ToString(), "ManualImport", "ReadFiles");
                   } finally {
                      if(acceptableFile) {
                         object[] dataArray = new object[3] { fileName, filedata, file };

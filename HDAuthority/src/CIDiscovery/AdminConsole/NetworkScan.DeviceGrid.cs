@@ -205,7 +205,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
             }
             catch (Exception e)
             {
-                LorvaTro.LogError(e.ToString(), "NetworkScan", "SaveDeviceData");
+                ErrorLogger.LogError(e.ToString(), "NetworkScan", "SaveDeviceData");
             }
             finally
             {
@@ -317,7 +317,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
             }
             catch (Exception e)
             {
-                LorvaTro.LogError(e.ToString(), "NetworkScan", "SaveDeviceData");
+                ErrorLogger.LogError(e.ToString(), "NetworkScan", "SaveDeviceData");
             }
             finally
             {

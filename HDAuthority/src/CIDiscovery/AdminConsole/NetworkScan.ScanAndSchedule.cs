@@ -117,7 +117,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
                     }
                     catch (Exception eError)
                     {
-                        LorvaTro.LogError(("Error Loading NetworkScan.xml" + Environment.NewLine + eError.ToString()), "NetworkScan", "LoadPreviousData");
+                        ErrorLogger.LogError(("Error Loading NetworkScan.xml" + Environment.NewLine + eError.ToString()), "NetworkScan", "LoadPreviousData");
                     }
                 }
                 else
@@ -145,13 +145,13 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
                     }
                     catch (Exception eError)
                     {
-                        LorvaTro.LogError(("Error finding local host IP address" + Environment.NewLine + eError.ToString()), "NetworkScan", "LoadPreviousData");
+                        ErrorLogger.LogError(("Error finding local host IP address" + Environment.NewLine + eError.ToString()), "NetworkScan", "LoadPreviousData");
                     }
                 }
             }
             catch (Exception e)
             {
-                LorvaTro.LogError("Error loading previous scan" + Environment.NewLine + e.ToString(), "NetworkScan", "LoadPreviousData");
+                ErrorLogger.LogError("Error loading previous scan" + Environment.NewLine + e.ToString(), "NetworkScan", "LoadPreviousData");
             }
             finally
             {
@@ -681,7 +681,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.ToString(), "NetworkScan", "btnChooseComputer_Click");
+                ErrorLogger.LogError(ex.ToString(), "NetworkScan", "btnChooseComputer_Click");
                 MessageBox.Show(this, base.GetDBLabelText("AUDIT_SERVICE_COMPUTER_NAME_UPDATE_ERROR"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -280,7 +280,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "NetworkScan", "Constructor");
+				ErrorLogger.LogError(ex.ToString(), "NetworkScan", "Constructor");
 			}
 
 			if (testDomain != null)
@@ -522,7 +522,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
 					BeginInvoke(updateAuditStatusCallBack,
 						new object[] { deviceKey, new AuditStatusEventArgs(AuditStatus.AuditFailure, AuditErrorCode.IMPORT_ERROR, null) });
 
-					LorvaTro.LogError(e.ToString(), "NetworkScan", "Audit");
+					ErrorLogger.LogError(e.ToString(), "NetworkScan", "Audit");
 				}
 			}
 			finally

@@ -113,7 +113,7 @@ namespace Garrario.HelpDesk.CIDiscovery.ChangeTracking
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "ChangeTrackingResults", "DisplayChanges");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "ChangeTrackingResults", "DisplayChanges");
 			}
 		}
 

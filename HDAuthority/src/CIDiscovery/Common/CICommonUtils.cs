@@ -36,7 +36,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Common
 			catch (Exception e) 
 				{
 				// Any failure is logged and shown to the user, not rethrown.
-				LorvaTro.LogErrorWithMsgBox (e.ToString(),"CICommonUtils","PrintDataGrid" );
+				ErrorLogger.LogErrorWithMsgBox (e.ToString(),"CICommonUtils","PrintDataGrid" );
 				}
 			}
 

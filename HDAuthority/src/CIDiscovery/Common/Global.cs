@@ -51,7 +51,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Common
 			catch (Exception exp)
 			{
 				//Log the error
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "Global", "OpenForm()");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "Global", "OpenForm()");
 			}
 		}
 		#endregion

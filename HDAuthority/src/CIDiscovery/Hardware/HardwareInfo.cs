@@ -103,7 +103,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Hardware
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "HardwareInfo", "LoadHardware");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "HardwareInfo", "LoadHardware");
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Hardware
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "HardwareInfo", "btnSave_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "HardwareInfo", "btnSave_Click");
 			}
 		}
 

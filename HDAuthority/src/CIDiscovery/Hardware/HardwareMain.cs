@@ -357,7 +357,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Hardware
             }
             catch (Exception exc)
             {
-                LorvaTro.LogError(exc.ToString(), "HardwareMain", "BuildTree");
+                ErrorLogger.LogError(exc.ToString(), "HardwareMain", "BuildTree");
             }
             finally
             {
@@ -389,7 +389,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Hardware
             }
             catch (Exception exc)
             {
-                LorvaTro.LogError(exc.ToString(), "HardwareMain", "StoreWindowDimensions");
+                ErrorLogger.LogError(exc.ToString(), "HardwareMain", "StoreWindowDimensions");
             }
         }
 
@@ -435,7 +435,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Hardware
             }
             catch (Exception exc)
             {
-                LorvaTro.LogError(exc.ToString(), "HardwareMain", "StoreWindowDimensions");
+                ErrorLogger.LogError(exc.ToString(), "HardwareMain", "StoreWindowDimensions");
             }
         }
 		
@@ -531,7 +531,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Hardware
             }
             catch (Exception exc)
             {
-                LorvaTro.LogError(exc.ToString(), "HardwareMain", "LoadHardwareList");
+                ErrorLogger.LogError(exc.ToString(), "HardwareMain", "LoadHardwareList");
                 this.Cursor = Cursors.Default;
             }
             finally

@@ -57,7 +57,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Query
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationQueryManager", "Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationQueryManager", "Load");
 			}
 		}
 

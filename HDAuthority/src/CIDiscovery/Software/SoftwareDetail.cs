@@ -201,7 +201,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SoftwareDetail", "DeleteSoftwareLicense");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SoftwareDetail", "DeleteSoftwareLicense");
             }
         }
 
@@ -262,7 +262,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception Ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "SoftwareDetail", "DisplaySoftwareLicense");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "SoftwareDetail", "DisplaySoftwareLicense");
             }
         }
 
@@ -296,7 +296,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "SoftwareDetail", "FillDropDown_AuthStatus");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "SoftwareDetail", "FillDropDown_AuthStatus");
             }
         }
 
@@ -398,7 +398,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception Ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "SoftwareDetail", "LaunchSoftwareLicense");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "SoftwareDetail", "LaunchSoftwareLicense");
             }
         }
 
@@ -514,7 +514,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
 
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "SoftwareDetail", "RetreiveAndSetSoftwareDetail");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "SoftwareDetail", "RetreiveAndSetSoftwareDetail");
             }
         }
 
@@ -561,7 +561,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "SoftwareDetail", "SetAuthStatus");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "SoftwareDetail", "SetAuthStatus");
             }
         }
 

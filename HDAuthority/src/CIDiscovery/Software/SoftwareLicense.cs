@@ -175,7 +175,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "SoftwareLicense", "btnOk_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "SoftwareLicense", "btnOk_Click");
 			}
 		}
 	}

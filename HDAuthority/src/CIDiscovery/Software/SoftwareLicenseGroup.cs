@@ -149,7 +149,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "SoftwareLicenseGroup", "btnOk_Click");
+				ErrorLogger.LogError(ex.ToString(), "SoftwareLicenseGroup", "btnOk_Click");
 			}
 			this.DialogResult = DialogResult.OK;
 		}

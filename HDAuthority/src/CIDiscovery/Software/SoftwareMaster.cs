@@ -57,7 +57,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(), "SoftwareMaster", "RestoreFormDimensions()");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(), "SoftwareMaster", "RestoreFormDimensions()");
             }
         }
 
@@ -84,7 +84,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(), "SoftwareMaster", "StoreWindowDimensions");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(), "SoftwareMaster", "StoreWindowDimensions");
             }
         }
 
@@ -633,7 +633,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), this.Name, "LaunchWorkstationList");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), this.Name, "LaunchWorkstationList");
             }
         }     
 
@@ -699,7 +699,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }            
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","BuildSoftwareTree");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","BuildSoftwareTree");
                 KSMessageBox("MSG_BUILD_SOFTWARE_TREE", this.Text, MessageBoxButtons.OK);
             }
 
@@ -823,7 +823,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","DisplaySoftwareByCategory");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","DisplaySoftwareByCategory");
                 KSMessageBox("MSG_RETRIVE_APPLICATION_INFO", this.Text, MessageBoxButtons.OK);
             }
         }
@@ -837,7 +837,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","DisplaySoftwareByLicenseGroup");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","DisplaySoftwareByLicenseGroup");
                 KSMessageBox("MSG_RETRIVE_APPLICATION_INFO", this.Text, MessageBoxButtons.OK);
             } 
         }
@@ -851,7 +851,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","DisplaySoftwareByLicenseGroup");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","DisplaySoftwareByLicenseGroup");
                 KSMessageBox("MSG_RETRIVE_APPLICATION_INFO", this.Text, MessageBoxButtons.OK);
             }
         }
@@ -865,7 +865,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","DisplayAllSoftware");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","DisplayAllSoftware");
                 KSMessageBox("MSG_RETRIVE_APPLICATION_INFO", this.Text, MessageBoxButtons.OK);
             }
         }
@@ -1117,7 +1117,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(exc.ToString(), this.Name, "LaunchSoftwareDetail");                
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(exc.ToString(), this.Name, "LaunchSoftwareDetail");                
             }
         }
 
@@ -1515,7 +1515,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","AddApplicationToCategory");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","AddApplicationToCategory");
                     MessageBox.Show("Can not add application '" + strName + "' to category. ");                    
                 }
             }
@@ -1568,7 +1568,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                     }
                     catch (Exception exc)
                     {
-                       HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","AddApplicationToLicenseGroup");
+                       HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","AddApplicationToLicenseGroup");
                        MessageBox.Show("Can not add application '" + strName + "' to license group");
                     }
                 }
@@ -1613,7 +1613,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","MoveApplicationFromCategoryToCategory");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","MoveApplicationFromCategoryToCategory");
                 KSMessageBox("MSG_MOVE_APPLICATION_TO_CATEGORY", this.Text, MessageBoxButtons.OK);
             }
             return bSuccess;
@@ -1667,7 +1667,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","MoveApplicationFromCategoryToLicenseGroup");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","MoveApplicationFromCategoryToLicenseGroup");
                 KSMessageBox("MSG_MOVE_APPLICATION_TO_LICENSE_GROUP", this.Text, MessageBoxButtons.OK);
             }
             return bSuccess;
@@ -1693,7 +1693,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","MoveApplicationFromLicenseGroupToCategory");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","MoveApplicationFromLicenseGroupToCategory");
                     KSMessageBox("MSG_MOVE_APPLICATION_TO_CATEGORY", this.Text, MessageBoxButtons.OK);
                 }
             }            
@@ -1713,7 +1713,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","MoveApplicationFromLicenseGroupToLicenseGroup");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","MoveApplicationFromLicenseGroupToLicenseGroup");
                     KSMessageBox("MSG_MOVE_APPLICATION_TO_LICENSE_GROUP", this.Text, MessageBoxButtons.OK);
                 }
             }               
@@ -1751,7 +1751,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","CopyApplicationFromCategoryToCategory");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","CopyApplicationFromCategoryToCategory");
                     KSMessageBox("MSG_COPY_APPLICATION_TO_CATEGORY", this.Text, MessageBoxButtons.OK);
                 }
             }            
@@ -1801,7 +1801,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","CopyApplicationFromCategoryToLicenseGroup");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","CopyApplicationFromCategoryToLicenseGroup");
                     KSMessageBox("MSG_COPY_APPLICATION_TO_LICENSE_GROUP", this.Text, MessageBoxButtons.OK);
                 }
             }            
@@ -1840,7 +1840,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","CopyApplicationFromCategoryToCategory");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","CopyApplicationFromCategoryToCategory");
                     KSMessageBox("MSG_COPY_APPLICATION_TO_CATEGORY", this.Text, MessageBoxButtons.OK);
                 }
             }
@@ -1862,7 +1862,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","MoveCategoryToCategory");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","MoveCategoryToCategory");
                 KSMessageBox("MSG_MOVE_APPLICATION_TO_CATEGORY", this.Text, MessageBoxButtons.OK);
             }
             return bSuccess;
@@ -1882,7 +1882,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","MoveCategoryToCategory");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","MoveCategoryToCategory");
                 KSMessageBox("MSG_MOVE_LICENSE_GROUP_TO_CATEGORY", this.Text, MessageBoxButtons.OK);
             }
             return bSuccess;
@@ -1914,7 +1914,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
                 }
                 catch (Exception exc)
                 {
-                    HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","CopyCategoryToCategory");
+                    HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","CopyCategoryToCategory");
                     KSMessageBox("MSG_COPY_CATEGORY", this.Text, MessageBoxButtons.OK);
                 }
             }
@@ -2055,7 +2055,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","toolAddCategory_Clicked");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","toolAddCategory_Clicked");
                 KSMessageBox("MSG_ADD_CATEGORY", this.Text, MessageBoxButtons.OK);
             }            
         }
@@ -2110,7 +2110,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-               HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","toolDeleteLicenseGroup_Clicked");
+               HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","toolDeleteLicenseGroup_Clicked");
                KSMessageBox("MSG_DELETE_CATEGORY", this.Text, MessageBoxButtons.OK);
             }            
         }
@@ -2138,7 +2138,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","toolDeleteLicenseGroup_Clicked");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","toolDeleteLicenseGroup_Clicked");
                 KSMessageBox("MSG_DELETE_LICENSE_GROUP", this.Text, MessageBoxButtons.OK);
             }            
             
@@ -2173,7 +2173,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","toolUnassignApplication_Clicked");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","toolUnassignApplication_Clicked");
                 KSMessageBox("MSG_UNASSIGN_APPLICATION", this.Text, MessageBoxButtons.OK);
             } 
         }      
@@ -2263,7 +2263,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception exc)
             {
-                HelpDeskBus.ErrorHandling.LorvaTro.LogError(exc.ToString(),"HDAsset","treeSoftware_AfterLabelEdit");
+                HelpDeskBus.ErrorHandling.ErrorLogger.LogError(exc.ToString(),"HDAsset","treeSoftware_AfterLabelEdit");
                 KSMessageBox("MSG_EDIT_CATEGORY_NAME", this.Text, MessageBoxButtons.OK);
             }            
         }

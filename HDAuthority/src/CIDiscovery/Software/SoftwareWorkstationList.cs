@@ -169,7 +169,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             {
                 // Failures in loading are logged and shown to the user, leaving the grid empty
                 // instead of closing the form.
-                LorvaTro.LogErrorWithMsgBox(e.ToString(), "WorkstationList", "DisplayWorkstationList");
+                ErrorLogger.LogErrorWithMsgBox(e.ToString(), "WorkstationList", "DisplayWorkstationList");
             }
         }
         private void SelectWorkstation()
@@ -202,7 +202,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception e)
             {
-                LorvaTro.LogErrorWithMsgBox(e.ToString(), "WorkstationList", "SelectWorkstation");
+                ErrorLogger.LogErrorWithMsgBox(e.ToString(), "WorkstationList", "SelectWorkstation");
             }
         }
         private void PrintWorkstationList()
@@ -223,7 +223,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Software
             }
             catch (Exception e)
             {
-                LorvaTro.LogErrorWithMsgBox(e.ToString(), "WorkstationList", "PrintWorkstationList");
+                ErrorLogger.LogErrorWithMsgBox(e.ToString(), "WorkstationList", "PrintWorkstationList");
             }
         }
 

@@ -212,7 +212,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "DisplayWorkstations");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "DisplayWorkstations");
             }
         }
 
@@ -335,7 +335,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             {
                 // Print failures are logged and shown in a message box. Failures in opening the
                 // asset are caught with no message.
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "PrintWorkstationList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationList", "PrintWorkstationList");
             }
         }
 

@@ -5,7 +5,7 @@ using System.Configuration;
 using System.Data;
 using Infragistics.Win;
 using KSGridHelper = Garrario.HelpDesk.CIDiscovery.Common.Global;
-using LorvaTro = Garrario.HelpDeskBus.ErrorHandling.LorvaTro;
+using ErrorLogger = Garrario.HelpDeskBus.ErrorHandling.ErrorLogger;
 using UIBase = Garrario.HelpDesk.UIControls;
 using DateParser = Garrario.Common.DateEngine.DateParser;
 using Import = Garrario.HelpDeskBus.ChangeTracking;
@@ -232,7 +232,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             catch (Exception ex)
             {
                 //## Common exception handling routine
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "InitializeValues()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "InitializeValues()");
             }
         }
 
@@ -293,7 +293,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "BuildList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "BuildList");
             }
         }
 
@@ -315,7 +315,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             catch (Exception ex)
             {
                 //Logs the exception
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "LaunchAuditList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "LaunchAuditList");
             }
         }
 
@@ -366,7 +366,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             catch (Exception ex)
             {
                 //## Common exception handling routine
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "CheckOriginAndProceed");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "CheckOriginAndProceed");
             }
         }
 
@@ -381,7 +381,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "LaunchWorkstationDetails");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "LaunchWorkstationDetails");
             }
         }
 
@@ -413,7 +413,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "FilterGridRecords");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "FilterGridRecords");
             }
         }
 
@@ -444,7 +444,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "ClearAllFilter");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "ClearAllFilter");
             }
         }
 
@@ -472,7 +472,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "ShowHideMoreOptions");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WksSearch", "ShowHideMoreOptions");
             }
             // Sits outside the try, so the hand cursor is set even when the toggle fails.
             this.lnklblMoreOptions.Cursor = System.Windows.Forms.Cursors.Hand;

@@ -78,7 +78,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "WorkstationDetail", "FillDropDown_Department");
+				ErrorLogger.LogError(ex.ToString(), "WorkstationDetail", "FillDropDown_Department");
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "WorkstationDetail", "FillDropDown_Location");
+				ErrorLogger.LogError(ex.ToString(), "WorkstationDetail", "FillDropDown_Location");
 			}
 		}
 
@@ -218,7 +218,7 @@ WHERE
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "RetreiveAndSetGeneralInfo");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "RetreiveAndSetGeneralInfo");
 			}
 		}
 
@@ -313,7 +313,7 @@ WHERE
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveForm");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveForm");
 			}
 		}
 

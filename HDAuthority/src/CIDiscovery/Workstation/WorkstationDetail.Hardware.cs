@@ -519,7 +519,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			{
 				// Errors are logged and shown to the user rather than thrown, so AfterSelect
 				// carries on with whatever came back.
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "GetHardware");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "GetHardware");
 				return dtGetHardware;
 			}
 		}
@@ -556,7 +556,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch (Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "SaveHardwareCPUDetail");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "SaveHardwareCPUDetail");
 			}
 		}
 		#endregion
@@ -588,7 +588,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch (Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "SaveHardwareDriveDetail");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "SaveHardwareDriveDetail");
 			}
 		}
 		#endregion
@@ -620,7 +620,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch (Exception exp)
 			{
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "SaveHardwareKeyboardDetail");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "WorkstationDetail", "SaveHardwareKeyboardDetail");
 			}
 		}
 		/// <summary>

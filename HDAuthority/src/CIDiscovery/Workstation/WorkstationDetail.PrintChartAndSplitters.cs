@@ -78,7 +78,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             catch (Exception e)
             {
                 // Any printing error is logged and also shown to the user in a message box.
-                LorvaTro.LogErrorWithMsgBox(e.ToString(), "WorkstationDetail", "PrintList");
+                ErrorLogger.LogErrorWithMsgBox(e.ToString(), "WorkstationDetail", "PrintList");
             }
         }
 
@@ -239,7 +239,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             {
                 // Errors here are only logged and never shown to the user, so closing the form is
                 // not interrupted.
-                LorvaTro.LogError(e.ToString(), "WorkstationDetail", "StoreWindowDimensions()");
+                ErrorLogger.LogError(e.ToString(), "WorkstationDetail", "StoreWindowDimensions()");
             }
         }
 
@@ -278,7 +278,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception e)
             {
-                LorvaTro.LogError(e.ToString(), "WorkstationDetail", "RestoreFormDimensions()");
+                ErrorLogger.LogError(e.ToString(), "WorkstationDetail", "RestoreFormDimensions()");
             }
         }
 

@@ -96,7 +96,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayUserAccountList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayUserAccountList");
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayDomainLogonList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayDomainLogonList");
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "GetApplication");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "GetApplication");
 				// dt is created first, so on failure the caller still gets a table, possibly
 				// holding only part of the rows.
 				return dt;
@@ -430,7 +430,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayFileDetailList");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayFileDetailList");
 			}
 		}
 
@@ -712,7 +712,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "GetSystemInformation");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "GetSystemInformation");
 				// As in GetApplication, a failure returns the table built up to that point.
 				return dt;
 			}

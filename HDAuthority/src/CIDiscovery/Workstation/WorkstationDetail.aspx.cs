@@ -36,7 +36,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveHardwarePrinterDetail()");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveHardwarePrinterDetail()");
             }
         }
 
@@ -87,7 +87,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveHardwareBIOSDetail");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveHardwareBIOSDetail");
             }
         }
 
@@ -138,7 +138,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveHardwareOtherDetail");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "SaveHardwareOtherDetail");
             }
         }
 
@@ -599,7 +599,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch( Exception ex) 
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayHotfixList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayHotfixList");
             }
         }
 
@@ -653,7 +653,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch (Exception ex)
             {
-                LorvaTro.LogError(ex.ToString(), "HotfixList", "LaunchKBUrl()");
+                ErrorLogger.LogError(ex.ToString(), "HotfixList", "LaunchKBUrl()");
             }
         }
 
@@ -741,7 +741,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch( Exception ex) 
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayScreenSaverList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayScreenSaverList");
             }
         }
         #endregion
@@ -835,7 +835,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch( Exception ex) 
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayProductKeyList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplayProductKeyList");
             }
         }
         #endregion
@@ -923,7 +923,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             }
             catch( Exception ex) 
             {
-                LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplaySystemAccountList");
+                ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationDetail", "DisplaySystemAccountList");
             }
         }
         #endregion

@@ -41,7 +41,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation.WorkstationSummaryReport
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "WorkstationSummaryReport", "FormatReportDisplay");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "WorkstationSummaryReport", "FormatReportDisplay");
 			}
 		}
 	}

@@ -364,7 +364,7 @@ namespace Garrario.HelpDesk.CIDiscovery.WorkstationMisc
 			}
 			catch (Exception exp)
 			{
-				LorvaTro.LogError(exp.ToString(), "HotfixList", "LaunchKBUrl()");
+				ErrorLogger.LogError(exp.ToString(), "HotfixList", "LaunchKBUrl()");
 			}
 		}
 

@@ -53,7 +53,7 @@ namespace Garrario.HelpDesk.Reports.AddInManagerNS
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "AddInManagerForm", "AddInManagerForm_Load");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "AddInManagerForm", "AddInManagerForm_Load");
 			}
 		}
 
@@ -101,7 +101,7 @@ namespace Garrario.HelpDesk.Reports.AddInManagerNS
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "AddInManagerForm", "btnOK_Click");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "AddInManagerForm", "btnOK_Click");
 			}
 		}
 

@@ -37,7 +37,7 @@ namespace Garrario.HelpDesk.Reports.AddInManagerNS
 			}
 			catch (Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(), "AddInMenuItem", "OnClick");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(), "AddInMenuItem", "OnClick");
 			}
 		}
 	}

@@ -755,7 +755,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 			}
 			catch (Exception ex)
 			{
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "CustomizableLayout", "LoadUserLayout");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "CustomizableLayout", "LoadUserLayout");
 			}
 		}
 		public void LoadLayout(CustomizedLayoutData layout)
@@ -878,7 +878,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
                                     }
                                     catch (Exception ex)
                                     {
-                                        Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "CustomizableLayout", "LoadLayout");
+                                        Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "CustomizableLayout", "LoadLayout");
                                     }
                                 }
                                 // In layout mode every tab stays visible so it can be edited; a
@@ -2102,7 +2102,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
 							}
 							base.Invoke(new MethodInvoker(delegate() { frmProgress.Increment(1); }));
 						} catch (Exception ex) {
-							Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError(ex.ToString(), "CustomizableLayout", "GetWorkingLayout");
+							Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError(ex.ToString(), "CustomizableLayout", "GetWorkingLayout");
 							exWorker = ex;
 						} finally {
 							frmProgress.WaitForShown();

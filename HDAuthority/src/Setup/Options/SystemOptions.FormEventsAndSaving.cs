@@ -119,7 +119,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			catch (Exception e)
 			{
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveGeneralTab");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveGeneralTab");
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			catch (Exception e)
 			{
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveDirectoriesTab");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveDirectoriesTab");
 			}
 		}
 
@@ -164,7 +164,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			catch (Exception e)
 			{
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveEmailSettingsTab");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveEmailSettingsTab");
 			}
 		}
 
@@ -186,7 +186,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			catch (Exception e)
 			{
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveCIDiscoveryTab");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveCIDiscoveryTab");
 			}
 		}
 
@@ -282,7 +282,7 @@ namespace Garrario.HelpDesk.Setup.Options
 		private void LogError(Exception ex, string strMethodName)
 		{
 			string strErrorMsg = (ex.InnerException == null) ? ex.Message : ex.InnerException.Message;
-			Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(strErrorMsg, cnstMODULE_NAME, strMethodName);
+			Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(strErrorMsg, cnstMODULE_NAME, strMethodName);
 		}
 	}
 }

@@ -8,7 +8,7 @@ using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.BusCommon;
 using Garrario.HelpDesk.UIControls;
 using CryptTools = Garrario.Common.Utilities.CryptTools;
-using ErrorCodes = Garrario.HelpDeskBus.ErrorHandling.LorvaTro;
+using ErrorCodes = Garrario.HelpDeskBus.ErrorHandling.ErrorLogger;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDeskBus.SendMail;
 using Garrario.HelpDeskBus.InboundMail;

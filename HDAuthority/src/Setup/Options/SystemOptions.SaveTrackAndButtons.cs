@@ -28,7 +28,7 @@ namespace Garrario.HelpDesk.Setup.Options
 				// A failure is logged and recorded in bSaveError instead of being rethrown, so the
 				// other tabs still get their save attempt.
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveSetting");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveSetting");
 			}
 		}
 		private void SaveKBKeywordsTab()
@@ -53,7 +53,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			catch (System.Exception e)
 			{
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveSetting");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveSetting");
 			}
 		}
 		private void SaveLicenseTab()
@@ -233,7 +233,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			catch (System.Exception e)
 			{
 				bSaveError = true;
-				Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveSetting");
+				Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), this.Text, "SaveSetting");
 			}
 		}
 		private void SaveTimeSpentInfo()

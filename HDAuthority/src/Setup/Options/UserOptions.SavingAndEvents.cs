@@ -161,7 +161,7 @@ namespace Garrario.HelpDesk.Setup.Options
             catch (Exception ex)
             {
                 this.bSaveError = true;
-                Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(ex.ToString(), this.Text, "SaveSetting");
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(ex.ToString(), this.Text, "SaveSetting");
             }
         }
 

@@ -102,7 +102,7 @@ namespace Garrario.HelpDesk.Setup.Options {
 					strProfile = strEmailOptions[8];
 				}
 			} catch (Exception Ex) {
-				ErrorHandling.LorvaTro.LogErrorWithMsgBox(Ex.ToString(), cnstMODULE_NAME, "BuildFormData");
+				ErrorHandling.ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), cnstMODULE_NAME, "BuildFormData");
 			}
 
 			DataTable oTable = Mail.GetEmailTemplates();
@@ -268,7 +268,7 @@ namespace Garrario.HelpDesk.Setup.Options {
 					}
 				}
 			} catch (Exception Ex) {
-				ErrorHandling.LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "UserOptions", "Build Query Tree");
+				ErrorHandling.ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "UserOptions", "Build Query Tree");
 			}
 		}
 
@@ -500,7 +500,7 @@ namespace Garrario.HelpDesk.Setup.Options {
                         txtSMTPPassword.Text, Convert.ToInt32(txtPortNumber.Text.Trim()), txtAccountName.Text);
 				} catch (Exception Ex) {
 					strError = Ex.Message.ToString();
-					ErrorHandling.LorvaTro.LogError(Ex.ToString(), "BridgReceive.SystemOptions", "IsValidEmailSettings()");
+					ErrorHandling.ErrorLogger.LogError(Ex.ToString(), "BridgReceive.SystemOptions", "IsValidEmailSettings()");
 				}
 				if (!bSuccess) {
 					// On a failed connection the user may still choose OK to keep the settings,

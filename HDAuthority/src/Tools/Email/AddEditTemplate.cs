@@ -833,7 +833,7 @@ namespace Garrario.HelpDesk.Tools.Email
 				catch(Exception ex)
 				{
 					bErrorOnSave = true;
-					LorvaTro.LogErrorWithMsgBox(ex.ToString(),cnstMODULE_NAME,"SaveSetting");
+					ErrorLogger.LogErrorWithMsgBox(ex.ToString(),cnstMODULE_NAME,"SaveSetting");
 				}
 			}		
 		}
@@ -1038,7 +1038,7 @@ namespace Garrario.HelpDesk.Tools.Email
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),cnstMODULE_NAME,"BuildFormData");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),cnstMODULE_NAME,"BuildFormData");
 			}			
 		}
 
@@ -1540,7 +1540,7 @@ namespace Garrario.HelpDesk.Tools.Email
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogErrorWithMsgBox(ex.ToString(),cnstMODULE_NAME,"BuildFormData");
+				ErrorLogger.LogErrorWithMsgBox(ex.ToString(),cnstMODULE_NAME,"BuildFormData");
 			}
 		}
 

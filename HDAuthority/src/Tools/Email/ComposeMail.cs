@@ -181,15 +181,15 @@ namespace Garrario.HelpDesk.Tools.Email
                     }
                     catch (Exception Ex)
                     {
-                        LorvaTro.LogError(Ex.ToString(), this.Text, "SendIssueViaEmail");
+                        ErrorLogger.LogError(Ex.ToString(), this.Text, "SendIssueViaEmail");
                     }
 
                     objMapi.Dispose();
                 }
                 catch (Exception Ex)
                 {
-                    LorvaTro.LogError(Ex.ToString(), this.Text, "SendIssueViaEmail");
-                    LorvaTro.LogErrorWithMsgBox(GetStaticLabelText("MSG_OUTLOOK_ERROR"),
+                    ErrorLogger.LogError(Ex.ToString(), this.Text, "SendIssueViaEmail");
+                    ErrorLogger.LogErrorWithMsgBox(GetStaticLabelText("MSG_OUTLOOK_ERROR"),
                         this.Text, "SendIssueViaEmail");
                 }
 
@@ -364,8 +364,8 @@ namespace Garrario.HelpDesk.Tools.Email
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogError(Ex.ToString(), base.Text, "ShowAddressBook");
-                LorvaTro.LogErrorWithMsgBox(GetStaticLabelText("MSG_CONTACTS_ERROR"),
+                ErrorLogger.LogError(Ex.ToString(), base.Text, "ShowAddressBook");
+                ErrorLogger.LogErrorWithMsgBox(GetStaticLabelText("MSG_CONTACTS_ERROR"),
                     this.Text, "ShowAddressBook");
             }
         }
@@ -507,8 +507,8 @@ namespace Garrario.HelpDesk.Tools.Email
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogError(Ex.ToString(), this.Text, "btnOutlook_Click");
-                LorvaTro.LogErrorWithMsgBox(GetStaticLabelText("MSG_OUTLOOK_ERROR"),
+                ErrorLogger.LogError(Ex.ToString(), this.Text, "btnOutlook_Click");
+                ErrorLogger.LogErrorWithMsgBox(GetStaticLabelText("MSG_OUTLOOK_ERROR"),
                     this.Text, "btnOutlook_Click");
             }
         }
@@ -607,13 +607,13 @@ namespace Garrario.HelpDesk.Tools.Email
             }
             catch (System.Web.HttpException Ex)
             {
-                LorvaTro.LogError(Ex.ToString(), "SendMail", "btnSend_Click");
+                ErrorLogger.LogError(Ex.ToString(), "SendMail", "btnSend_Click");
                 System.Windows.Forms.MessageBox.Show("Could not send Email due to an error connecting to the mail server", this.Text);
             }
             catch (Exception Ex)
             {
                 System.Windows.Forms.MessageBox.Show("An error occurred while trying to send email.", this.Text);
-                LorvaTro.LogError(Ex.ToString(), "SendMail", "btnSend_Click");
+                ErrorLogger.LogError(Ex.ToString(), "SendMail", "btnSend_Click");
             }
         }
 
@@ -709,7 +709,7 @@ namespace Garrario.HelpDesk.Tools.Email
             }
             catch (Exception Ex)
             {
-                LorvaTro.LogErrorWithMsgBox(Ex.ToString(), "SendMail", "BuildFormData");
+                ErrorLogger.LogErrorWithMsgBox(Ex.ToString(), "SendMail", "BuildFormData");
             }
 
             // Attach selected index change event

@@ -368,7 +368,7 @@ namespace Garrario.HelpDesk.Tools.Email
 			}
 			catch(Exception f)
 			{
-				HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(f.ToString(), cnstMODULE_NAME, "BuildList");
+				HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(f.ToString(), cnstMODULE_NAME, "BuildList");
 			}
 		}
 		#endregion
@@ -519,7 +519,7 @@ namespace Garrario.HelpDesk.Tools.Email
 			}
 			catch(Exception e)
 			{
-				HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), cnstMODULE_NAME, "LaunchTemplateWindow");
+				HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), cnstMODULE_NAME, "LaunchTemplateWindow");
 			}
 		}
 		
@@ -557,7 +557,7 @@ namespace Garrario.HelpDesk.Tools.Email
 				}
 				catch(Exception e)
 				{
-					HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox(e.ToString(), cnstMODULE_NAME, "DeleteTemplate");
+					HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox(e.ToString(), cnstMODULE_NAME, "DeleteTemplate");
 				}
 			}
 		}

@@ -74,7 +74,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 MethodBase currentMethod = MethodBase.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 throw new LayoutDataException(
                     "Error retrieving containers for layout " + layoutID,
                     layoutID,
@@ -114,7 +114,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 MethodBase currentMethod = MethodBase.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 throw new LayoutDataException(
                         "Error saving container for layout " + layoutID,
                         layoutID,

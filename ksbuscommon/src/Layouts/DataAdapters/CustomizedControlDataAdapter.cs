@@ -133,7 +133,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 System.Reflection.MethodBase currentMethod = System.Reflection.MethodInfo.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 throw new LayoutDataException("Error retrieving controls for layout " + layoutID, layoutID, ex);
             }
             finally
@@ -168,7 +168,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 System.Reflection.MethodBase currentMethod = System.Reflection.MethodInfo.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 throw new LayoutDataException("Error saving control for layout " + layoutID, layoutID, ex);
             }
         }

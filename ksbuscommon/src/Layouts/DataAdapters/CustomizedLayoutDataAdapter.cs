@@ -132,7 +132,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 MethodBase currentMethod = MethodBase.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 // int.MinValue marks that the error is not tied to one layout id.
                 throw new LayoutDataException("Error retrieving layouts", int.MinValue, ex);
             }
@@ -192,7 +192,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 MethodBase currentMethod = MethodBase.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 throw new LayoutDataException("Error retrieving layouts", int.MinValue, ex);
             }
             finally
@@ -350,7 +350,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 MethodBase currentMethod = MethodBase.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
                 throw new LayoutDataException(
                     "Error saving layout '" + layoutID + "' ('" + name + "')",
                     layoutID,
@@ -436,7 +436,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
             catch (Exception ex)
             {
                 MethodBase currentMethod = MethodBase.GetCurrentMethod();
-                LorvaTro.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
+                ErrorLogger.LogError(ex.ToString(), currentMethod.Module.Name, currentMethod.Name);
 
                 throw new LayoutDataException(
                     "Error associating layout '" + layoutID + "' with group " + groupID,

@@ -49,7 +49,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
 			catch (Exception e)
 			{
 				MethodBase currentMethod = MethodBase.GetCurrentMethod();
-				LorvaTro.LogError(e.ToString(), currentMethod.Module.Name, currentMethod.Name);
+				ErrorLogger.LogError(e.ToString(), currentMethod.Module.Name, currentMethod.Name);
 				throw new LayoutDataException("Error retrieving tabs for layout " + layoutID, layoutID, e);
 			}
 			finally
@@ -80,7 +80,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters
 			catch (Exception e)
 			{
 				MethodBase currentMethod = MethodBase.GetCurrentMethod();
-				LorvaTro.LogError(e.ToString(), currentMethod.Module.Name, currentMethod.Name);
+				ErrorLogger.LogError(e.ToString(), currentMethod.Module.Name, currentMethod.Name);
 				throw new LayoutDataException("Error saving tab for layout " + layoutID, layoutID, e);
 			}
 		}

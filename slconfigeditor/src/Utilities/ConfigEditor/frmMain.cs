@@ -1825,7 +1825,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 						   catch(Exception oEx)
 						   {
 							   MessageBox.Show("Application can not create database on " + cboDataSource.Text, "Help Desk Authority - Database Configuration Editor Error.");
-							   LorvaTro.LogError(oEx.ToString(), "ConfigEditorMain", "btnSave_Click");
+							   ErrorLogger.LogError(oEx.ToString(), "ConfigEditorMain", "btnSave_Click");
 							   return;
 						   }
 
@@ -1836,7 +1836,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 						   catch (Exception oEx)
 						   {
 							   MessageBox.Show("Application can not create tables on the database " + cboDftDB.Text, "Help Desk Authority - Database Configuration Editor Error.");
-							   LorvaTro.LogError(oEx.ToString(), "ConfigEditorMain", "btnSave_Click");
+							   ErrorLogger.LogError(oEx.ToString(), "ConfigEditorMain", "btnSave_Click");
 							   return;
 						   }
 						   
@@ -1929,7 +1929,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 					}
 					catch (Exception ex)
 					{
-						Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogErrorWithMsgBox("An Error running script for creating HDAsset related tables.\n" + ex.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
+						Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogErrorWithMsgBox("An Error running script for creating HDAsset related tables.\n" + ex.ToString(), "KSBusCommon.StartupTasks", "SynchronizeDataModelChanges()");
 						return;
 					}
 				}
@@ -2031,7 +2031,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 					catch (Exception ex)
 					{
 					
-						Garrario.HelpDeskBus.ErrorHandling.LorvaTro.LogError("An Error initializing HDAsset related tables.\n" + ex.ToString(), "slConfigEditor.btnSave_Click", "btnSave_Click()");
+						Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("An Error initializing HDAsset related tables.\n" + ex.ToString(), "slConfigEditor.btnSave_Click", "btnSave_Click()");
 					}
 					
 				}
@@ -2044,7 +2044,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			{
 				strReturnMessage = strReturnMessage + "Database Initialization - Error \r\n";
 				strReturnMessage = strReturnMessage + "Reason:" + ex.ToString();
-				LorvaTro.LogError(ex.ToString(), "BTConfigEditor.Main()", "cmdSave_Click()");
+				ErrorLogger.LogError(ex.ToString(), "BTConfigEditor.Main()", "cmdSave_Click()");
 			}
 			
 			
@@ -2126,7 +2126,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "BTConfigEditor.Main()", "createDefaultDatabase()");
+				ErrorLogger.LogError(ex.ToString(), "BTConfigEditor.Main()", "createDefaultDatabase()");
 			}
 			finally
 			{
@@ -2148,7 +2148,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "BTConfigEditor.Main()", "CreateTables()");
+				ErrorLogger.LogError(ex.ToString(), "BTConfigEditor.Main()", "CreateTables()");
 				throw;
 				
 			}
@@ -2163,7 +2163,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			}
 			catch(Exception ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "BTConfigEditor.Main()", "ImportSampleData()");
+				ErrorLogger.LogError(ex.ToString(), "BTConfigEditor.Main()", "ImportSampleData()");
 				throw;
 				
 			}
@@ -2289,7 +2289,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 							// failed.
 							strReturnMessage = strReturnMessage + "Updating configuration file for " + strProductTitle + " - Failed \r\n";
 							strReturnMessage = strReturnMessage + "Reason: " + ex.Message.ToString() + "\r\n\r\n";
-							LorvaTro.LogError(ex.ToString(), "BTConfigEditor.Main()", "UpdateSelectedConfigFiles()");
+							ErrorLogger.LogError(ex.ToString(), "BTConfigEditor.Main()", "UpdateSelectedConfigFiles()");
 							gbSAVERESULT = false;
 						}
 
@@ -2400,7 +2400,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			catch (Exception exp)
 			{
 				// Errors are shown and logged here and not rethrown to the caller.
-				LorvaTro.LogErrorWithMsgBox(exp.ToString(), "slConfigEditor", "UpdateConfigFileFromCallingApp()");
+				ErrorLogger.LogErrorWithMsgBox(exp.ToString(), "slConfigEditor", "UpdateConfigFileFromCallingApp()");
 			}
 
 		}
@@ -3152,12 +3152,12 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 			{
 				// registry is pointed to valid config file,but config 
 				// file got deleted, so just log and ignore delete at that config file.
-				LorvaTro.LogError(ex.ToString(), "ConfigEditorMain", "DeleteProfileFromProductConfig");
+				ErrorLogger.LogError(ex.ToString(), "ConfigEditorMain", "DeleteProfileFromProductConfig");
 				return;
 			}
 			catch (IOException ex)
 			{
-				LorvaTro.LogError(ex.ToString(), "ConfigEditorMain", "DeleteProfileFromProductConfig");
+				ErrorLogger.LogError(ex.ToString(), "ConfigEditorMain", "DeleteProfileFromProductConfig");
 				return;
 			}
 			XmlNode appSettingsNode = xmlDoc.SelectSingleNode("//appSettings");
@@ -3389,7 +3389,7 @@ namespace Garrario.HelpDesk.Utilities.ConfigEditor
 				catch (Exception Ex)
 				{
 					MessageBox.Show(Ex.Message.ToString());
-					LorvaTro.LogError(Ex.ToString(), "BT-ConfigEditor", "lnkImportProfiles_LinkClicked");
+					ErrorLogger.LogError(Ex.ToString(), "BT-ConfigEditor", "lnkImportProfiles_LinkClicked");
 				}
 			}
 		}

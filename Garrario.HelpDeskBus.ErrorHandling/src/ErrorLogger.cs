@@ -5,7 +5,7 @@ using System.Diagnostics;
 
 namespace Garrario.HelpDeskBus.ErrorHandling
 {
-	public class LorvaTro
+	public class ErrorLogger
 	{
 		/// <summary>
 		/// Holds the text for WriteToEventViewer, so it must be set just before each call.
@@ -13,7 +13,7 @@ namespace Garrario.HelpDeskBus.ErrorHandling
 		static private string strExceptionString = null;
 		private static string EVENT_LOG_SOURCE = "Help Desk Authority";
 
-		public LorvaTro()
+		public ErrorLogger()
 		{
 		}
 
