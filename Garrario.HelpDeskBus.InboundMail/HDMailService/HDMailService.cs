@@ -47,7 +47,7 @@ namespace Garrario.HelpDesk.HDMailService
                     }
                     else
                     {
-                        objJob = new CyvaRa(objServiceInfo);
+                        objJob = new KSPOP3Main(objServiceInfo);
                     }
                     objJob.Execute();
                 }

@@ -54,7 +54,7 @@ namespace HelpDesk.Tests.Mail
 			parms.SaveSystemParm("SP_SendMail_From", 1, "support@example.test");
 			parms.SaveSystemParm("SP_LeaveCopy", 1, leaveCopy);
 			ServiceInfo settings = new ServiceInfo();
-			IMailJob job = "IMAP" == protocol ? (IMailJob)new KSIMAPMain(settings) : new CyvaRa(settings);
+			IMailJob job = "IMAP" == protocol ? (IMailJob)new KSIMAPMain(settings) : new KSPOP3Main(settings);
 			job.Execute();
 		}
 

@@ -14,13 +14,13 @@ namespace Garrario.HelpDeskBus.InboundMail
 	/// Downloads new POP3 mail, saves allowed attachments and turns each message into a ticket, an
 	/// append or a queue entry.
 	/// </summary>
-	public class CyvaRa : EmailJobBase
+	public class KSPOP3Main : EmailJobBase
 	{
 		/// <summary>
-		/// Initializes a new instance of the <see cref="CyvaRa"/> class.
+		/// Initializes a new instance of the <see cref="KSPOP3Main"/> class.
 		/// </summary>
 		/// <param name="ServiceInfoInput">The service info input.</param>
-		public CyvaRa(ServiceInfo ServiceInfoInput) : base (ServiceInfoInput)
+		public KSPOP3Main(ServiceInfo ServiceInfoInput) : base (ServiceInfoInput)
 		{
 		}
 
