@@ -18,7 +18,7 @@ using Garrario.HelpDesk.Issues;
 using Garrario.HelpDesk.KBase;
 using Garrario.HelpDesk.UIControls;
 using Garrario.HelpDeskBus.ErrorHandling;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 using dtSearch.Engine;
 using Appearance = Infragistics.Win.Appearance;

@@ -175,7 +175,7 @@ namespace Garrario.HelpDesk.Issues
 			ActiveReport3 rptTicket;
 			if (rdoShortTicket.Checked)
 			{
-				Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket rptShort = new Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket();
+				Garrario.HelpDesk.IssueTicket.RptIssueTicket rptShort = new Garrario.HelpDesk.IssueTicket.RptIssueTicket();
 				rptShort.IssueID = intIssueID;
 				rptShort.LogoSrc = "";
 				rptTicket = rptShort;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 namespace Garrario.HelpDesk.KBase
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 namespace Garrario.HelpDesk.KBase
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 namespace Garrario.HelpDesk.KBase
 {

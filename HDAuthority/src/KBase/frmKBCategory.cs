@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 namespace Garrario.HelpDesk.KBase
 {

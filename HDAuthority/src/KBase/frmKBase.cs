@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using Garrario.Common.DateEngine;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 using Garrario.HelpDesk.UIControls;
 namespace Garrario.HelpDesk.KBase
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Garrario.HelpDesk.Common;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 
@@ -112,7 +112,7 @@ namespace Garrario.HelpDesk.KBase
             DataTable dtCategory = null;
             DataRow drCategory = null;
             long lngCategoryID = 0;
-            Garrario.HelpDeskBus.NorriNo.KnowledgeBase objKnowledgeBase = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+            Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objKnowledgeBase = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 
             if (strEntireArticleID != "")
             {
@@ -183,7 +183,7 @@ namespace Garrario.HelpDesk.KBase
             {
                 DataTable dtSubCategory = null;
                 DataRow drSubCategory = null;
-                Garrario.HelpDeskBus.NorriNo.KnowledgeBase objKnowledgeBase = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+                Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objKnowledgeBase = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 
                 if (strEntireArticleID != "")
                 {
@@ -243,7 +243,7 @@ namespace Garrario.HelpDesk.KBase
         {
             DataTable dtProduct = null;
             DataRow drProduct = null;
-            Garrario.HelpDeskBus.NorriNo.KnowledgeBase objKnowledgeBase = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+            Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objKnowledgeBase = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 
             dtProduct = objKnowledgeBase.GetAllProducts(true);
 
@@ -516,7 +516,7 @@ namespace Garrario.HelpDesk.KBase
         /// </summary>
         private void objKBCategory_Disposed(object sender, System.EventArgs e)
         {
-            Garrario.HelpDeskBus.NorriNo.KnowledgeBase objKnowledgeBase = default(Garrario.HelpDeskBus.NorriNo.KnowledgeBase);
+            Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objKnowledgeBase = default(Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase);
             long lngParentCategoryID = 0;
             long lngCategoryID = 0;
 
@@ -544,7 +544,7 @@ namespace Garrario.HelpDesk.KBase
                     PopulateCategoryCombo();
                     PopulateSubCategoryCombo();
                 
-                    objKnowledgeBase = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+                    objKnowledgeBase = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
                     objKnowledgeBase.GetArticle(this.strEntireArticleID);
 
                     // Otherwise the article's stored category is reselected. A nonzero parent
@@ -912,7 +912,7 @@ namespace Garrario.HelpDesk.KBase
         {
             string strPrefix = (string)cboArticlePrefix.Text;
             string strIDPrefix = strPrefix;
-            Garrario.HelpDeskBus.NorriNo.KnowledgeBase objArticle = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+            Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objArticle = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 
             objArticle.SaveNewKBPrefixLetterDontDelete(strPrefix);
             // Detached while the list is refilled so rebinding does not renumber or flag the form;
@@ -950,7 +950,7 @@ namespace Garrario.HelpDesk.KBase
             }
             else
             {
-                HelpDeskBus.NorriNo.KnowledgeBase objKBPrefix = new HelpDeskBus.NorriNo.KnowledgeBase();
+                HelpDeskBus.KnowledgeBase.KnowledgeBase objKBPrefix = new HelpDeskBus.KnowledgeBase.KnowledgeBase();
 
                 IDataReader objIDRd = objKBPrefix.GetArticlesByPrefix(cboArticlePrefix.Text);
 

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Garrario.HelpDesk.Common;
 using Garrario.HelpDesk.Security;
 using Garrario.HelpDesk.UIControls;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 namespace Garrario.HelpDesk.KBase
 {

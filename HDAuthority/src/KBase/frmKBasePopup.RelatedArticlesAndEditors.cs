@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Garrario.HelpDesk.UIControls;
 
 using Garrario.HelpDesk.UserControls;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 using Garrario.HelpDeskBus;
 
 

@@ -152,7 +152,7 @@ namespace Garrario.HelpDesk.KBase
 			this.InitializeComponent();
 			// Only the parameterless constructor caps what can be typed into the article prefix
 			// box, using the knowledge base's maximum prefix length.
-			this.cboArticlePrefix.MaxLength = Garrario.HelpDeskBus.NorriNo.KnowledgeBase.MaxKBPrefixLength;
+			this.cboArticlePrefix.MaxLength = Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase.MaxKBPrefixLength;
 		}
 
         public frmKBasePopup(System.Windows.Forms.Form objForm)

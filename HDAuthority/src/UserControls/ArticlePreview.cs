@@ -11,7 +11,7 @@ using Garrario.HelpDeskBus.ErrorHandling;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDeskBus.InboundMail;
 using Garrario.HelpDeskBus.SendMail;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 using Garrario.HelpDesk.KBase;
 using Garrario.HelpDesk.UIControls;
 

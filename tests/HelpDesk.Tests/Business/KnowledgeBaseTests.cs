@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 using Xunit;
 
 namespace HelpDesk.Tests.Business

@@ -114,11 +114,11 @@ namespace HelpDesk.Tests.Reports
 			Assert.Contains("|Tkt Tech|", texts);
 			Assert.Contains("Tkt rebooted the server", texts);
 
-			Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket lorvoNix = new Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket();
-			lorvoNix.IssueID = no;
-			lorvoNix.LogoSrc = "";
-			lorvoNix.Run();
-			texts = Texts(lorvoNix.Document);
+			Garrario.HelpDesk.IssueTicket.RptIssueTicket shortTicket = new Garrario.HelpDesk.IssueTicket.RptIssueTicket();
+			shortTicket.IssueID = no;
+			shortTicket.LogoSrc = "";
+			shortTicket.Run();
+			texts = Texts(shortTicket.Document);
 			Assert.Contains("|" + no + "|", texts);
 			Assert.Contains("Tkt server down", texts);
 			Assert.Contains("|Tkt Carol|", texts);

@@ -446,7 +446,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			if(lstKBPrefixLetter.SelectedItem != null)
 			{
 				ListItem item = (ListItem) lstKBPrefixLetter.Items[lstKBPrefixLetter.SelectedIndex];
-				Garrario.HelpDeskBus.NorriNo.KnowledgeBase kb = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+				Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase kb = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 
 				//We want to make sure that no article is using that prefix before we delete the prefix
 				IDataReader objArticleIds = kb.GetArticlesByPrefix(item.Text);

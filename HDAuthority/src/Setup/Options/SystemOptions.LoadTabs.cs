@@ -13,7 +13,7 @@ using Garrario.HelpDesk.Security;
 using Garrario.HelpDeskBus.SendMail;
 using Garrario.HelpDeskBus.InboundMail;
 using Garrario.HelpDeskBus.Audit;
-using Garrario.HelpDeskBus.NorriNo;
+using Garrario.HelpDeskBus.KnowledgeBase;
 
 namespace Garrario.HelpDesk.Setup.Options
 {

@@ -8,7 +8,7 @@ namespace Garrario.HelpDesk.Setup.Options
 		{
 			string[] astrList = null;
 			Garrario.HelpDesk.Common.ListItem liListItem = null;
-			Garrario.HelpDeskBus.NorriNo.KnowledgeBase objKnowledgeBase = null;
+			Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objKnowledgeBase = null;
 			try
 			{
 				// Prefixes are saved by their display Text in list order, and the list IDs are not
@@ -19,7 +19,7 @@ namespace Garrario.HelpDesk.Setup.Options
 					liListItem = (Garrario.HelpDesk.Common.ListItem) lstKBPrefixLetter.Items[i];
 					astrList[i] = liListItem.Text;
 				}
-				objKnowledgeBase = new Garrario.HelpDeskBus.NorriNo.KnowledgeBase();
+				objKnowledgeBase = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 				objKnowledgeBase.SaveKBPrefixLetters(astrList);
 				objSysParms.SaveSystemParm("KBInternal", 1, (chkKBInternal.Checked ? "1" : "0"));
 			}

@@ -243,7 +243,7 @@ namespace Garrario.HelpDesk.Setup.Options
             btnAuditInboxFolder.Tag = txtAuditInboxFolder;
             btnAuditInboxFolderAsUNC.Tag = txtAuditInboxFolder;
 			// Limits the prefix typed here to the longest prefix the knowledge base accepts.
-			txtKbasePrefix.MaxLength = Garrario.HelpDeskBus.NorriNo.KnowledgeBase.MaxKBPrefixLength;
+			txtKbasePrefix.MaxLength = Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase.MaxKBPrefixLength;
 			// Handlers are attached only after all flags are initialised, so no handler sees an
 			// unset state.
 			FormEvents();

@@ -10,7 +10,7 @@ using Garrario.HelpDeskBus.Issues;
 
 
 
-namespace Garrario.HelpDesk.LorvoNixTicket
+namespace Garrario.HelpDesk.IssueTicket
 {
 	/// <summary>
 	/// Printable ticket for a single issue.
@@ -163,7 +163,7 @@ namespace Garrario.HelpDesk.LorvoNixTicket
             // Each field below is bound by its index in its section's Controls collection, so
             // reordering or inserting controls in the layout file shifts every later index and
             // breaks these casts.
-            this.LoadLayout(this.GetType(), "Garrario.HelpDesk.LorvoNixTicket.RptIssueTicket.rpx");
+            this.LoadLayout(this.GetType(), "Garrario.HelpDesk.IssueTicket.RptIssueTicket.rpx");
 			this.ReportHeader = ((DataDynamics.ActiveReports.ReportHeader)(this.Sections["ReportHeader"]));
 			this.PageHeader = ((DataDynamics.ActiveReports.PageHeader)(this.Sections["PageHeader"]));
 			this.GroupHeader2 = ((DataDynamics.ActiveReports.GroupHeader)(this.Sections["GroupHeader2"]));

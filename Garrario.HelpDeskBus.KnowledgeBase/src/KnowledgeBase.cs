@@ -10,7 +10,7 @@ using Garrario.Common.NativeData;
 using Garrario.Common.DateEngine;
 using Garrario.HelpDeskBus.BusCommon;
 
-namespace Garrario.HelpDeskBus.NorriNo
+namespace Garrario.HelpDeskBus.KnowledgeBase
 {
     public class KnowledgeBase
     {
