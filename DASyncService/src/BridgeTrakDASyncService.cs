@@ -555,7 +555,7 @@ using Garrario.Common.NativeData;
             int intWDWO = System.Convert.ToInt32(DigWeekDayWOOccurs[1]);
             if (intWOOcurrs == 5)
             {
-                //If the intWOOGurrs equals 5 that menas that the user has selected the last ocurrance of the weekdday.
+                //If the intWOOcurrs equals 5 that menas that the user has selected the last ocurrance of the weekdday.
                 DateTime DTMonth1st = new DateTime(CurrentDateTime.Year, CurrentDateTime.Month, 1);
                 DateTime DTNextMonth1st = DTMonth1st.AddMonths(1);
                 // The last seven days of the month begin at next month's first minus 7 days. In a
