@@ -207,7 +207,7 @@ namespace Garrario.HelpDeskBus.Workstation
 			try
 			{
 				strSqlquery = "UPDATE AD_WKS SET AD_ASSET_ID = " +  lngAssetID + " WHERE AD_WKS_ID = " + lngWKSID + "";
-				lngRecordsAffected=(long)objDbClient.ExecuteSql (strSqlquery);
+				lngRecordsAffected=objDbClient.ExecuteSql (strSqlquery);
 			}
 			catch (Exception ex)
 			{
