@@ -261,7 +261,7 @@ namespace Garrario.Common.DateEngine
 
             if (leapBoo && objDateTime.Day != 29)
                 objDateTime = objDateTime.AddDays(1);
-            return objDateTime.Ticks / (int)(10000000);
+            return objDateTime.Ticks / 10000000;
         }
         public long GetNumberFromEndOfDate(string DateValue)
         {
@@ -290,7 +290,7 @@ namespace Garrario.Common.DateEngine
             formatProvider.MonthDayPattern = "M/d";
             DateTime datetimeValue = DateTime.Parse(newDateValue, formatProvider);
             // This is the next shifted midnight in seconds, minus one.
-            return datetimeValue.AddDays(1).Ticks / ((int)(10000000)) - 1;
+            return datetimeValue.AddDays(1).Ticks / 10000000 - 1;
         }
         public long GetNumberFromStartOfDate(string DateValue)
         {
@@ -319,7 +319,7 @@ namespace Garrario.Common.DateEngine
             formatProvider.MonthDayPattern = "M/d";
 
             DateTime datetimeValue = DateTime.Parse(newDateValue, formatProvider);
-            return datetimeValue.Ticks / (int)(10000000);
+            return datetimeValue.Ticks / 10000000;
         }
         /// <summary>
         /// Left-pads with zeros up to intDigits. Longer input is returned unchanged, never cut.
