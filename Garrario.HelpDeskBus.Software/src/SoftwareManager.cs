@@ -140,8 +140,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t[ACG_CATEGORY_ID]\t=\t" + CategoryID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
         //UPDATE - update parent ID on category
         public bool UpdateCategoryParent(int CategoryID, int ParentCategoryID)
@@ -195,8 +194,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t[LIG_GROUP_ID]\t=\t" + LicenseGroupID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
 
         //UPDATE - update group name on license
@@ -216,8 +214,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t[LIG_GROUP_ID]\t=\t" + LicenseGroupID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
 
         //UPDATE - update parent ID on license group
@@ -282,8 +279,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t\t\t\t\t\t\t)";
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
 
         public long AddApplicationToLicenseGroup(int LicenseGroupID, int ApplicationID)
@@ -302,9 +298,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t[APM_APP_ID]\t=\t" + ApplicationID.ToString();
 
-                long Cnt = this.objDbClient.ExecuteSql(SQLUpdate);
-
-                return Cnt;
+                return this.objDbClient.ExecuteSql(SQLUpdate);
 
         }
 
@@ -483,9 +477,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t[ACG_CATEGORY_ID]\t=\t" + CategoryID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
 
         /// <summary>
@@ -503,9 +495,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t[LIG_GROUP_ID]\t=\t" + LicenseGroupID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
 
         public bool DeleteSoftwareLicense(long AplicationID, long LicenseSeq)
@@ -734,9 +724,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\tAND\t[ACL_CATEGORY_ID]\t=\t" + CategoryID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
 
         }
 
@@ -760,9 +748,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\t[APM_APP_ID]\t=\t" + ApplicationID.ToString();
 
-            long Cnt = this.objDbClient.ExecuteSql(SQLStatement);
-
-            return Cnt;
+            return this.objDbClient.ExecuteSql(SQLStatement);
         }
 
         //remove duplicate rows based on [APM_APP_ID] column
@@ -841,9 +827,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t,[CI_APP_MSTR].[APM_PRODUCT_NAME]";
 
-            DataTable dtCategories = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtCategories;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //SELECT - All Symbol under [Software] tree root
@@ -865,9 +849,7 @@ namespace Garrario.HelpDeskBus.Software
             "\r\n" +
             "\t[ACG_PARENT_ID]\t=\t" + CategoryID.ToString();
 
-            DataTable dtCategories = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtCategories;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //sent check query to check if any workstation can receive all software
@@ -1024,9 +1006,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t,[CI_APP_MSTR].[APM_PRODUCT_NAME]";
 
-            DataTable dtCategories = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtCategories;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //SELECT - application under symbol tree
@@ -1225,9 +1205,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t,[CI_APP_MSTR].[APM_PRODUCT_NAME]";
 
-            DataTable dtApplications = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtApplications;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //SELECT - category info
@@ -1250,9 +1228,7 @@ namespace Garrario.HelpDeskBus.Software
             "\r\n" +
             "\t[ACG_CATEGORY_ID]\t=\t" + CategoryID.ToString();
 
-            DataTable dtCategoryInfo = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtCategoryInfo;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //SELECT - category path details
@@ -1362,9 +1338,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t,[CI_APP_MSTR].[APM_PRODUCT_NAME]";
 
-            DataTable dtApplications = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtApplications;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
 
@@ -1390,9 +1364,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t[LIG_GROUP_ID]\t=\t" + LiceneGroupID.ToString();
 
-            DataTable dtLicenseGroup = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtLicenseGroup;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //SELECT - license group
@@ -1416,9 +1388,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t[LIG_CATEGORY_ID]\t=\t" + CategoryID.ToString();
 
-            DataTable dtLicenseGroup = this.objDbClient.GetDataTable(SQLStatement);
-
-            return dtLicenseGroup;
+            return this.objDbClient.GetDataTable(SQLStatement);
         }
 
         //SELECT - license group path details
@@ -1750,9 +1720,7 @@ namespace Garrario.HelpDeskBus.Software
             SQLStatement.Append("\t,[CI_APP_MSTR].[APM_PRODUCT_NAME]");
 
             // The caller owns the returned reader and must close it.
-            IDataReader SearchResult = objclient.GetDataReader(SQLStatement.ToString());
-
-            return SearchResult;
+            return objclient.GetDataReader(SQLStatement.ToString());
         }
 
         public IDataReader SearchSoftwareLicense(long ApplicationId)
@@ -1798,9 +1766,7 @@ namespace Garrario.HelpDeskBus.Software
                 SQLStatement.Append(LicenseSeq);
             }
 
-            IDataReader Result = objclient.GetDataReader(SQLStatement.ToString());
-
-            return Result;
+            return objclient.GetDataReader(SQLStatement.ToString());
         }
 
         public IDataReader SearchSoftwareAuthStatus()
@@ -1822,9 +1788,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t[SWA_AUTH_DESC]";
 
-            IDataReader SearchResult = objclient.GetDataReader(SQLStatement);
-
-            return SearchResult;
+            return objclient.GetDataReader(SQLStatement);
         }
 
         public IDataReader SearchSoftwareDetail(long ApplicationID)
@@ -1854,9 +1818,7 @@ namespace Garrario.HelpDeskBus.Software
             "\t[APM_APP_ID]\t=\t" + ApplicationID.ToString();
 
 
-            IDataReader Result = objclient.GetDataReader(SQLStatement);
-
-            return Result;
+            return objclient.GetDataReader(SQLStatement);
         }
 
 
@@ -1885,9 +1847,7 @@ namespace Garrario.HelpDeskBus.Software
                     "\r\n" +
                     "\t[CI_APP_MSTR].[APM_PRODUCT_MANUF]";
 
-            IDataReader SearchResult = objclient.GetDataReader(SQLStatement);
-
-            return SearchResult;
+            return objclient.GetDataReader(SQLStatement);
         }
 
         //SELECT - search workstation information in replicate application tab...
@@ -1949,9 +1909,7 @@ namespace Garrario.HelpDeskBus.Software
             SQLStatement.Append("\r\n");
             SQLStatement.Append("\t[ASSETS].[AT_ASSET_DESC]");
 
-            IDataReader SearchResult = objclient.GetDataReader(SQLStatement.ToString());
-
-            return SearchResult;
+            return objclient.GetDataReader(SQLStatement.ToString());
         }
 
         public IDataReader SearchWorkstationBySoftwareID(long SoftwareID)
@@ -2008,9 +1966,7 @@ namespace Garrario.HelpDeskBus.Software
                 "\r\n" +
                 "\tAND\t[CI_WKS_APP_LINK].[WAL_APP_ID]\t=\t" + SoftwareID.ToString();
 
-            IDataReader Result = objclient.GetDataReader(SQLStatement);
-
-            return Result;
+            return objclient.GetDataReader(SQLStatement);
         }
         #endregion Public Functions...
 
