@@ -255,8 +255,7 @@ namespace Garrario.HelpDeskBus.MessageBoard
 					sqlStrArr[0] = "DELETE FROM MESSAGE_BOARD_MSGS WHERE MB_MESSAGE_ID='" + MessageId + "'";
 					sqlStrArr[1] = "DELETE FROM MESSAGE_BOARD_BRIDGETRAK WHERE MB_BT_MESSAGE_ID='" + MessageId + "'"; 
 					sqlStrArr[2] = "DELETE FROM MESSAGE_BOARD_BRIDGEACCESS WHERE MB_BA_MESSAGE_ID='" + MessageId + "'"; 
-					long rowsAffected = objDbClient.ExecuteSqlWithTransaction(sqlStrArr);
-					return rowsAffected;
+					return objDbClient.ExecuteSqlWithTransaction(sqlStrArr);
 				}//end try
 				catch(Exception exp)
 				{
