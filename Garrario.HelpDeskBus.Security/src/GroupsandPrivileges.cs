@@ -93,8 +93,7 @@ namespace Garrario.HelpDeskBus.Security
 			try
 			{
 				string strSql = "Select SG_GROUP_NAME, SG_GROUP_ID, SG_GROUP_PRIORITY FROM SEC_GROUPS ORDER BY SG_GROUP_PRIORITY";
-				DataTable dt = objBusCommon.GetDataTable(strSql);
-				return dt;
+				return objBusCommon.GetDataTable(strSql);
 			}
 			catch(Exception e)
 			{
