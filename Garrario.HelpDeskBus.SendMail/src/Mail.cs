@@ -136,8 +136,7 @@ namespace Garrario.HelpDeskBus.SendMail
 		public static IDataReader GetAvailableFields()
 		{
 			DbClient client = new DbClient();
-			IDataReader reader = client.GetDataReader("\r\nSELECT \r\n\tQF_DATA_COLUMN\r\n\t,QF_DATA_LABEL " + "\r\nFROM \r\n\tQUERY_FILTER" );
-			return reader;
+			return client.GetDataReader("\r\nSELECT \r\n\tQF_DATA_COLUMN\r\n\t,QF_DATA_LABEL " + "\r\nFROM \r\n\tQUERY_FILTER" );
 		}//			END GetAvailableFields
 
 		//
@@ -604,8 +603,7 @@ namespace Garrario.HelpDeskBus.SendMail
 		public static IDataReader GetSpecificAvailableFields(string FieldName)
 		{
 			DbClient client = new DbClient();
-			IDataReader reader = client.GetDataReader("SELECT QF_DATA_LABEL FROM QUERY_FILTER WHERE QF_DATA_COLUMN = '" + EscapeSql(FieldName) + "' AND QF_DATA_LABEL <> ''");
-			return reader;
+			return client.GetDataReader("SELECT QF_DATA_LABEL FROM QUERY_FILTER WHERE QF_DATA_COLUMN = '" + EscapeSql(FieldName) + "' AND QF_DATA_LABEL <> ''");
 		}//						GetSpecificAvailableFields
 		///<summary>
 		///	Get Email Settings For Server
