@@ -156,9 +156,7 @@ namespace Garrario.HelpDeskBus.Workstation
 
 		public string GetFieldType(string strFieldName)
 		{
-			string strFieldType = "string";
-
-			return strFieldType;
+			return "string";
 
 
 		}
@@ -234,10 +232,7 @@ namespace Garrario.HelpDeskBus.Workstation
 		private int Connect2CIDatabase(string strAppPath)
 		{
 
-			int iCount=0;
-
-
-			return iCount;
+			return 0;
 
 		}
 
