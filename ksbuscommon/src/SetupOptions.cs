@@ -32,8 +32,7 @@ namespace Garrario.HelpDesk.BusCommon
         public IDataReader GetQueryFilterFields()
         {
             string sql = "SELECT QF_DATA_COLUMN, QF_DATA_LABEL FROM QUERY_FILTER ";
-            IDataReader rdr = objDbClient.GetDataReader(sql);
-            return rdr;
+            return objDbClient.GetDataReader(sql);
         }
 
         public IDataReader GetSysActivityAvailFields()
@@ -41,22 +40,19 @@ namespace Garrario.HelpDesk.BusCommon
             // Fields not yet tracked for change activities; together with GetSysActivityFields
             // this splits QUERY_FILTER into two disjoint lists.
             string sql = "SELECT QF_DATA_COLUMN, QF_DATA_LABEL FROM QUERY_FILTER WHERE QF_DATA_COLUMN NOT IN (SELECT FCA_DATA_COLUMN FROM FIELD_CHANGE_ACTIVITIES) ";
-            IDataReader rdr = objDbClient.GetDataReader(sql);
-            return rdr;
+            return objDbClient.GetDataReader(sql);
         }
 
         public IDataReader GetSysActivityFields()
         {
             string sql = "SELECT QF_DATA_COLUMN, QF_DATA_LABEL FROM QUERY_FILTER,FIELD_CHANGE_ACTIVITIES WHERE QF_DATA_COLUMN=FCA_DATA_COLUMN ";
-            IDataReader rdr = objDbClient.GetDataReader(sql);
-            return rdr;
+            return objDbClient.GetDataReader(sql);
         }
 
         public DataTable GetRALNERELRuleFields()
         {
             string sql = "SELECT NK_KEYFIELD_TAG, NK_COLUMN FROM NOTIFICATION_KEYFIELDS";
-            DataTable dtExAppTable = objDbClient.GetDataTable(sql);
-            return dtExAppTable;
+            return objDbClient.GetDataTable(sql);
         }
 
         /// <summary>
@@ -87,15 +83,13 @@ namespace Garrario.HelpDesk.BusCommon
         public IDataReader GetKBKeywordsAvailFields()
         {
             string sql = "SELECT QF_DATA_COLUMN, QF_DATA_LABEL FROM QUERY_FILTER WHERE QF_DATA_COLUMN NOT IN (SELECT KBKYD_DATA_COLUMN FROM KB_KEYWORD_DEFAULTS) ";
-            IDataReader rdr = objDbClient.GetDataReader(sql);
-            return rdr;
+            return objDbClient.GetDataReader(sql);
         }
 
         public IDataReader GetKBKeywordsFields()
         {
             string sql = "SELECT QF_DATA_COLUMN, QF_DATA_LABEL FROM QUERY_FILTER,KB_KEYWORD_DEFAULTS WHERE QF_DATA_COLUMN=KBKYD_DATA_COLUMN ";
-            IDataReader rdr = objDbClient.GetDataReader(sql);
-            return rdr;
+            return objDbClient.GetDataReader(sql);
         }
 
         /// <summary>

@@ -154,9 +154,7 @@ namespace Garrario.HelpDesk.BusCommon
 				int idxEnd = strTemp.IndexOf("Persist",0);
 				strTemp = strTemp.Substring(idxStart + 7,idxEnd - (idxStart + 7));
 				strTemp = strTemp.Substring(0,strTemp.IndexOf(";",0));
-				string strDetails = strTemp;
-
-				return strDetails;
+				return strTemp;
 			}
 			catch (Exception)
 			{

@@ -228,8 +228,7 @@ namespace Garrario.HelpDeskBus.BusCommon
 		/// </summary>
 		public IDataReader GetReader(string strSql)
 		{
-			IDataReader drReader = objDbClient.GetDataReader(strSql);
-			return drReader;
+			return objDbClient.GetDataReader(strSql);
 		}
 
 		/// <summary>
@@ -237,8 +236,7 @@ namespace Garrario.HelpDeskBus.BusCommon
 		/// </summary>
 		public DataTable GetDataTable(string strSql)
 		{
-			DataTable dt = objDbClient.GetDataTable(strSql);
-			return dt;
+			return objDbClient.GetDataTable(strSql);
 		}
 
 		/// <summary>

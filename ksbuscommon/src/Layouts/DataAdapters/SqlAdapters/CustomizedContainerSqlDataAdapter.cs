@@ -68,8 +68,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters.SqlAdapters
 
             // The batch ends with SELECT @ContainerID, so the scalar result is the container id,
             // existing or new.
-            int containerID = System.Convert.ToInt32(result);
-            return containerID;
+            return System.Convert.ToInt32(result);
         }
 
         #endregion

@@ -65,9 +65,7 @@ namespace Garrario.HelpDesk.BusCommon.Layouts.DataAdapters.SqlAdapters
                                 + layoutID);
             // The scalar is either @@IDENTITY, which comes back as a decimal, or the literal ID;
             // Convert handles both.
-            int retVal = System.Convert.ToInt32(scalar);
-
-            return retVal;
+            return System.Convert.ToInt32(scalar);
         } // PersistLayout
     } // CustomizedLayoutSqlDataAdapter
 } // Garrario.HelpDesk.BusCommon.Layouts.DataAdapters.SqlAdapters namespace
