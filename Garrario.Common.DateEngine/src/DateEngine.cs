@@ -58,8 +58,7 @@ namespace Garrario.Common.DateEngine
             string newDateValue = objDateTime.ToString("M/d/yyyy");
             DateTimeFormatInfo formatProvider = new DateTimeFormatInfo();
             formatProvider.MonthDayPattern = "M/d";
-            long newNumber = DateTime.Parse(newDateValue, formatProvider).Ticks / DividerConstant;
-            return newNumber;
+            return DateTime.Parse(newDateValue, formatProvider).Ticks / DividerConstant;
 
         }
         public long GetNumberFromEndOfDate(string DateValue)
@@ -74,12 +73,10 @@ namespace Garrario.Common.DateEngine
             string newDateValue = objDateTime.ToString("M/d/yyyy");
             DateTimeFormatInfo formatProvider = new DateTimeFormatInfo();
             formatProvider.MonthDayPattern = "M/d";
-            long newNumber;
             DateTime datetimeValue = DateTime.Parse(newDateValue, formatProvider);
             // This is the next midnight in seconds, minus one, so it is the 23:59:59 of the
             // shifted day.
-            newNumber = datetimeValue.AddDays(1).Ticks / DividerConstant - 1;
-            return newNumber;
+            return datetimeValue.AddDays(1).Ticks / DividerConstant - 1;
 
         }
         public string GetDateFromNumber(long NumberValue)
