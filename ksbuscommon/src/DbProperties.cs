@@ -249,7 +249,7 @@ namespace Garrario.HelpDesk.BusCommon
             }
             catch(Exception ex)
             {
-                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("Error While Setting Allow Zero Length Property to 'True' " + FieldName + " On " + TableName + "..." + System.DateTime.Now.ToString()  + ":" + ex.ToString(),"DorneRio.StartupTasks","UpdateAllowZeroLengthProperty()" );
+                Garrario.HelpDeskBus.ErrorHandling.ErrorLogger.LogError("Error While Setting Allow Zero Length Property to 'True' " + FieldName + " On " + TableName + "..." + System.DateTime.Now.ToString()  + ":" + ex.ToString(),"KSBusCommon.StartupTasks","UpdateAllowZeroLengthProperty()" );
             }
         }
 
