@@ -551,7 +551,7 @@ namespace Garrario.HelpDeskBus.Contracts
 			// Done in decimal so the result is properly rounded, unlike the other usage types: 1
 			// of 3 days gives 33.33, rounded to 33. A total of zero days would throw here, since
 			// there is no guard.
-			this.intConsumedPercentage = (int)Math.Round (((decimal)((decimal)this.lngConsumedQuantity * (decimal)100) / (decimal)this.lngTotalQuantity), 0);
+			this.intConsumedPercentage = (int)Math.Round ((((decimal)this.lngConsumedQuantity * (decimal)100) / (decimal)this.lngTotalQuantity), 0);
 			
 
 		}
