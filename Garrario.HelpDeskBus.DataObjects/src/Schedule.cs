@@ -291,7 +291,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                                     }
                                 }
 
-                                if (nextMonthFirstOfMonthsDayAsInt < (int)currentDateDayOfWeekAsInt)
+                                if (nextMonthFirstOfMonthsDayAsInt < currentDateDayOfWeekAsInt)
                                 {
                                     weekOccurrence--;
                                 }
@@ -305,7 +305,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                                 }
 
                                 if (1 == yearToRun && (daysToNth > currentDateDayOfWeekAsInt ||
-                                    (daysToNth == (int)currentDateDayOfWeekAsInt && (this.startTime.TimeOfDay > FromDateTime.TimeOfDay))))
+                                    (daysToNth == currentDateDayOfWeekAsInt && (this.startTime.TimeOfDay > FromDateTime.TimeOfDay))))
                                 {
                                     yearToRun = FromDateTime.Year + 1;
                                     dayToUse = daysToNth + currentDateDayOfWeekAsInt;
