@@ -206,8 +206,7 @@ namespace Garrario.HelpDeskBus.DataObjects
                     List<DayOfWeek> weekDays = set.ConvertAll<DayOfWeek>(specifier =>
                         {
                             SpecifierValue day = (SpecifierValue)specifier;
-                            DayOfWeek dayOfWeek = ConvertToDayOfWeek(day);
-                            return dayOfWeek;
+                            return ConvertToDayOfWeek(day);
                         });
                     // set is kept sorted and the SpecifierValue to DayOfWeek mapping keeps that
                     // order, so weekDays is ascending. GetNextWeeklyRun depends on this and needs
