@@ -717,7 +717,7 @@ namespace Garrario.HelpDeskBus.Escalation
                                 // same company.
                                 if (dtNotUsers.Rows[iRow]["NU_CONTACT_OR_USER"].ToString() == "SALESREP_EMAIL" && trCompany.Rows.Count > 0)
                                 {
-                                    if (trCompany.Rows[0]["SALESREP_EMAIL"].ToString() != Convert.ToString(string.Empty))
+                                    if (trCompany.Rows[0]["SALESREP_EMAIL"].ToString() != string.Empty)
                                     {
                                         //No's Check First whether any email has already gone to this id for same issue number and same rule id
                                         string strCheckingSQL3 = "SELECT COUNT(NL_EMAIL_ID) FROM NOTIFICATION_LOG WHERE NL_RULEID = " + Convert.ToInt32(str[0]) + " AND NL_ISSUE_NO = " + Convert.ToInt32(Enumerator.Value) + " AND NL_EMAIL_ID='" + trCompany.Rows[0]["SALESREP_EMAIL"].ToString().Replace("'", "''") + "' ";
@@ -1053,7 +1053,7 @@ WHERE
                         objReader.Close();
 
                         DateTime dtCur = DateTime.Now;
-                        DateTime dtDate = Convert.ToDateTime(dtCheckingDateTime);
+                        DateTime dtDate = dtCheckingDateTime;
                         ts = dtCur.Subtract(dtDate);
                         string strDays = ts.Days.ToString();
                         // With no previous log row, now minus (now + 2 days) is a little under -2

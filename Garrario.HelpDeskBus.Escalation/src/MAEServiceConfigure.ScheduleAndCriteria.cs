@@ -82,7 +82,7 @@ namespace Garrario.HelpDeskBus.Escalation
 							DateTime dtLastRunNextRun = Convert.ToDateTime(objDateEngine.GetDateFromNumber(Convert.ToInt64(dtblSchedule.Rows[0]["NR_NEXT_RUN"].ToString() !=""? dtblSchedule.Rows[0]["NR_NEXT_RUN"].ToString():"0")));
 							DateTime dtLastRunScheduleTime = Convert.ToDateTime(objDateEngine.GetDateFromNumber(Convert.ToInt64(dtblSchedule.Rows[0]["NS_START_TIME"])));
 							DateTime dtNow = System.DateTime.Now;
-							TimeSpan tsDifference = dtNow.Subtract(Convert.ToDateTime(dtLastRun));
+							TimeSpan tsDifference = dtNow.Subtract(dtLastRun);
 							// The day list is scanned only when the stored next run falls on
 							// today. Otherwise intCount stays 0 and the stored next run is kept
 							// further down.
