@@ -54,7 +54,7 @@ namespace Garrario.HelpDeskBus.Escalation
                     fsFs = new FileStream(sIPath + "\\HDAutoEscalateManualRuleRun.txt", FileMode.OpenOrCreate, FileAccess.Write);
                 }
 
-                else if (intISService == 2)
+                else if (intISService == RULE_TYPE.ISSUE)
                 {
                     sIPath += "\\ErrorLog";
 

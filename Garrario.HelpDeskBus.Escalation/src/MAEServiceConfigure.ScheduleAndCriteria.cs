@@ -72,7 +72,7 @@ namespace Garrario.HelpDeskBus.Escalation
 				else if (dtblSchedule.Rows[0]["NS_SCHD_TYPE"].ToString()=="W")
 				{
 					string[] strDays;
-					if (objLogFile.intISService == 2) // escalation
+					if (objLogFile.intISService == RULE_TYPE.ISSUE) // escalation
 					{
 						if (dtblSchedule.Rows[0]["NS_WEEKS"].ToString()!="0")
 						{
