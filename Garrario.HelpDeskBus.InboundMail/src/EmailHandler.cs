@@ -1527,7 +1527,7 @@ namespace Garrario.HelpDeskBus.InboundMail
 					"\r\nDELETE FROM" +
 					"\r\n\t[EMAIL_CONTACTS]" +
 					"\r\nWHERE" +
-					"\r\n\t[EC_CONTACT_ID]\t=\t" + (int)ContactID;
+					"\r\n\t[EC_CONTACT_ID]\t=\t" + ContactID;
 				objBusCommon.ExecuteSql(Sql);
 			}
 		}
