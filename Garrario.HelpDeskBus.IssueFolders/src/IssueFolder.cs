@@ -80,7 +80,7 @@ namespace Garrario.HelpDeskBus.IssueFolders
 					"LEFT OUTER JOIN ISSUE_FOLDER_ISSUES ON ISSUE_FOLDERS.IFL_FOLDER_ID= ISSUE_FOLDER_ISSUES.IFI_FOLDER_ID " +
 					"WHERE IFL_USER_ID=" + UserId + " AND IFL_PARENT_ID="+ParentId + " GROUP BY IFL_FOLDER_ID, IFL_PARENT_ID,IFL_DESCRIPTION ORDER BY ISSUE_FOLDERS.IFL_FOLDER_ID";
 
-				dtblIssueFolders=(DataTable)objDbClient.GetDataTable(strSql);
+				dtblIssueFolders=objDbClient.GetDataTable(strSql);
 
 				return dtblIssueFolders;
 			}
