@@ -313,9 +313,7 @@ namespace Garrario.HelpDeskBus.IssueTables
                 string sSQL;
                 sSQL = "Select ICG_CATEGORY_ID, ICG_PARENT_ID, ICG_CATEGORY_NAME, ICG_INACTIVE, '' AS CATEGORY_INACTIVE FROM " + strTableName + " ORDER BY ICG_PARENT_ID, ICG_CATEGORY_NAME";
 
-                DataTable ct = objBusCommon.GetDataTable(sSQL);
-
-                return ct;
+                return objBusCommon.GetDataTable(sSQL);
             }
             catch (Exception ex)
             {
@@ -349,9 +347,7 @@ namespace Garrario.HelpDeskBus.IssueTables
                 string sSQL;
                 sSQL = "Select ICG_CATEGORY_ID, ICG_PARENT_ID, ICG_CATEGORY_NAME, ICG_INACTIVE FROM " + strTableName + " ORDER BY ICG_PARENT_ID, ICG_CATEGORY_ID";
 
-                DataTable objIDataReader = objBusCommon.GetDataTable(sSQL);
-
-                return objIDataReader;
+                return objBusCommon.GetDataTable(sSQL);
             }
             catch (Exception ex)
             {
