@@ -164,8 +164,7 @@ namespace Garrario.HelpDeskBus.Issues
                     "SELECT IT_TEMPLATE_ID,IT_PARENT_TEMPLATE_NO,IT_DEPENDENT_ON_PARENT, IT_GENERATE_ISSUE_ON_RECURRING_SCHEDULE, ICG_CATEGORY_NAME, IP_PRIORITY_NAME, ISTY_ISSUE_TYPE_NAME, US_FULL_NAME as IS_ASSIGNED_USER_ID_DISPLAY, IT_SUMMARY, '<a href=# onclick=javscript:CloneTemplate(' +  CAST(IT_TEMPLATE_ID AS varchar) +') ><Img src=../Graphics/Toolbar/new_issue.png border=0  class=\"png\" style=\"Width:16px;Height:16px;\"  ></a>'  AS IT_IMAGE FROM (((ISSUE_TEMPLATES LEFT JOIN ISSUE_CATEGORIES ON ISSUE_TEMPLATES.IT_CATEGORY = ISSUE_CATEGORIES.ICG_CATEGORY_ID) LEFT JOIN USERS ON ISSUE_TEMPLATES.IT_ASSIGNED_USER_ID = USERS.US_USER_ID) LEFT JOIN ISSUE_PRIORITIES ON ISSUE_TEMPLATES.IT_PRIORITY_ID = ISSUE_PRIORITIES.IP_PRIORITY_ID) LEFT JOIN ISSUE_TYPES ON ISSUE_TEMPLATES.IT_ISSUE_TYPE_ID = ISSUE_TYPES.ISTY_ISSUE_TYPE_ID";
                 }
 
-                IDataReader dr = objBusCommon.GetReader(strsql);
-                return dr;
+                return objBusCommon.GetReader(strsql);
             }
             catch (Exception e)
             {
@@ -1111,9 +1110,7 @@ namespace Garrario.HelpDeskBus.Issues
 
 				// Returns the highest existing template id, which is taken to be the row just
 				// inserted.
-				int intValue = objBusCommon.ExecuteScalar(strsql);
-
-				return intValue;
+				return objBusCommon.ExecuteScalar(strsql);
 
 			}
 			catch(Exception e)

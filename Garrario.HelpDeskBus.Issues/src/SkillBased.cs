@@ -37,8 +37,7 @@ namespace Garrario.HelpDeskBus.Issues
                                 "') AND USERS.US_INACTIVE=0";
 
                 // The caller owns the returned reader and must close it.
-                IDataReader rdReader = objBusCommon.GetReader(strSQL);
-				return rdReader;
+                return objBusCommon.GetReader(strSQL);
 			} 
 			catch(Exception e) 
 			{
