@@ -96,12 +96,10 @@ namespace Garrario.HelpDesk.Customers
 				objHashUtil = new HashUtil();
 			}
 
-			//	SR 21956 - Start..!
 			if (objForm != null)
 			{
 				strCallingForm = objForm.Name;
 			}
-			//	SR 21956 - End..!
 		}
 
 		#endregion
