@@ -587,7 +587,7 @@ namespace Garrario.HelpDesk.Companies {
 			tblLocation.Rows.Clear();
 			for (int intRowCounter = 0; intRowCounter < tblLocationDetails.Rows.Count; intRowCounter++){
 
-				dataRowSource = (DataRow)tblLocationDetails.Rows[intRowCounter];
+				dataRowSource = tblLocationDetails.Rows[intRowCounter];
                 bIsActive = Convert.ToBoolean(Convert.ToInt64(tblLocationDetails.Rows[intRowCounter]["LC_INACTIVE"]));
                 if (bIsActive) {
                     retIsInActive = true;

@@ -662,7 +662,7 @@ namespace Garrario.HelpDesk.Customers
 						strSummaryWithQuot = dr["IT_SUMMARY"].ToString().Replace("'", "`");
 					else
 						strSummaryWithQuot = dr["IT_SUMMARY"].ToString();
-					drIssue["IS_SUMMARY"] = Convert.ToString(strSummaryWithQuot);
+					drIssue["IS_SUMMARY"] = strSummaryWithQuot;
 					drIssue["IS_CUSTOMER_ID"] = dr["IT_CUSTOMER_ID"];
 					drIssue["IS_COMPANY_ID"] = dr["IT_COMPANY_ID"];
 					drIssue["IS_RECEIVED_DATETIME"] = objDate.GetNumberFromDate(DateTime.Now.ToString());

@@ -40,7 +40,7 @@ namespace Garrario.HelpDesk.Customers
             // Company, location and department come from the IDs kept by the pickers, not from
             // combo text. Zero is what lblClearCompany_Click sets when the customer has no
             // company.
-            drnew.CM_COMPANY_ID = Convert.ToInt64(lngCompanyID);
+            drnew.CM_COMPANY_ID = lngCompanyID;
             drnew.CM_LOCATION_ID = lngLocationID;
             drnew.CM_DEPARTMENT_ID = lngDeptID;
             drnew.CM_PRIMARY_PHONE = txtPrimaryPhone.Text;

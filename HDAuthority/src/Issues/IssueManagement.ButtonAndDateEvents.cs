@@ -788,7 +788,7 @@ namespace Garrario.HelpDesk.Issues
 						// in an Int32.
 						issueManagementWindowID = Convert.ToString(System.DateTime.Now.Hour) + Convert.ToString(System.DateTime.Now.Minute) + Convert.ToString(System.DateTime.Now.Second) + Convert.ToString(System.DateTime.Now.Millisecond);
 						objNewIssue.IssueManagementWindowID = Convert.ToInt32(issueManagementWindowID);
-                        objNewIssue.IssueID = Convert.ToInt32(intNewIssueID);
+                        objNewIssue.IssueID = intNewIssueID;
                         objNewIssue.Show();
                         this.Close();
                     }
@@ -852,7 +852,7 @@ namespace Garrario.HelpDesk.Issues
 						string issueManagementWindowID;
 						issueManagementWindowID = Convert.ToString(System.DateTime.Now.Hour) + Convert.ToString(System.DateTime.Now.Minute) + Convert.ToString(System.DateTime.Now.Second) + Convert.ToString(System.DateTime.Now.Millisecond);
 						objNewIssue.IssueManagementWindowID = Convert.ToInt32(issueManagementWindowID);
-                        objNewIssue.IssueID = Convert.ToInt32(intNewIssueID);
+                        objNewIssue.IssueID = intNewIssueID;
                         objNewIssue.Show();
                         this.Close();
                     }

@@ -471,7 +471,7 @@ namespace Garrario.HelpDesk.Issues
 
 				// If no row is found, drIssue keeps whatever it held before, so an issue loaded
 				// earlier can be shown again.
-				DataTable dtIssue = objIssue.GetIssueSchemaForSpecificIssueNo(Convert.ToInt32(IssueID));
+				DataTable dtIssue = objIssue.GetIssueSchemaForSpecificIssueNo(IssueID);
 				if (dtIssue != null)
 				{
 					if (dtIssue.Rows.Count > 0)

@@ -497,13 +497,13 @@ namespace Garrario.HelpDesk.Issues
             // image list must stay the stopped and running icons.
             if (pbxTimer.Tag.ToString() == "off")
             {
-                pbxTimer.Image = (Image)imglistImageList.Images[16];
+                pbxTimer.Image = imglistImageList.Images[16];
                 pbxTimer.Tag = "on";
                 timerTimeSpent.Start();
             }
             else
             {
-                pbxTimer.Image = (Image)imglistImageList.Images[15];
+                pbxTimer.Image = imglistImageList.Images[15];
                 pbxTimer.Tag = "off";
                 timerTimeSpent.Stop();
             }

@@ -381,7 +381,7 @@ namespace Garrario.HelpDesk.Issues
                         if (this.MdiParent.MdiChildren[Cnt].Name == "IssueTemplateList" && ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).MDIIssueTemplateWindowID == intIssueTemplateListWindowID)
                         {
 
-                            ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).ModifiedIssueTemplate = Convert.ToInt32(IssueTemplateID);
+                            ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).ModifiedIssueTemplate = IssueTemplateID;
                             ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).Refresh();
                             break;
 
@@ -399,15 +399,15 @@ namespace Garrario.HelpDesk.Issues
                             // above. An unsaved child still refreshes at the correct position.
                             if (IssueTemplateID != 0)
                             {
-                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = Convert.ToInt32(IssueTemplateID);
+                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = IssueTemplateID;
                             }
                             else if (ParentTemplate != 0)
                             {
-                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = Convert.ToInt32(ParentTemplate);
+                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = ParentTemplate;
                             }
                             else
                             {
-                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = Convert.ToInt32(InsertAboveTemplate);
+                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = InsertAboveTemplate;
                             }
                             ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).Refresh();
                             break;
@@ -424,7 +424,7 @@ namespace Garrario.HelpDesk.Issues
                         if (this.MdiParent.MdiChildren[Cnt].Name == "IssueTemplateList")
                         {
 
-                            ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).ModifiedIssueTemplate = Convert.ToInt32(IssueTemplateID);
+                            ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).ModifiedIssueTemplate = IssueTemplateID;
                             ((IssueTemplateList)this.MdiParent.MdiChildren[Cnt]).Refresh();
                             break;
 
@@ -440,15 +440,15 @@ namespace Garrario.HelpDesk.Issues
                         {
                             if (IssueTemplateID != 0)
                             {
-                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = Convert.ToInt32(IssueTemplateID);
+                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = IssueTemplateID;
                             }
                             else if (ParentTemplate != 0)
                             {
-                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = Convert.ToInt32(ParentTemplate);
+                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = ParentTemplate;
                             }
                             else
                             {
-                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = Convert.ToInt32(InsertAboveTemplate);
+                                ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).ModifiedTemplateID = InsertAboveTemplate;
                             }
 
                             ((RelatedTemplates)this.MdiParent.MdiChildren[Cnt]).Refresh();

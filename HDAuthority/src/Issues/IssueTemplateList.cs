@@ -1339,7 +1339,7 @@ namespace Garrario.HelpDesk.Issues
 								strTempSummary = drIssueTemplateDetail["IT_SUMMARY"].ToString();
 							}
 
-							drIssuesToAdd[intLoopCount]["IS_SUMMARY"] = Convert.ToString(strTempSummary);
+							drIssuesToAdd[intLoopCount]["IS_SUMMARY"] = strTempSummary;
 							drIssuesToAdd[intLoopCount]["IS_CUSTOMER_ID"] = drIssueTemplateDetail["IT_CUSTOMER_ID"];
 							drIssuesToAdd[intLoopCount]["IS_COMPANY_ID"] = drIssueTemplateDetail["IT_COMPANY_ID"];
 
@@ -1379,7 +1379,7 @@ namespace Garrario.HelpDesk.Issues
 							DataRow[] rows;
 							// The customer id is put directly into the filter text. A null
 							// customer id skips the lookup, so no customer row is found.
-							rows= (drIssueTemplateDetail["IT_CUSTOMER_ID"] == DBNull.Value) ? new DataRow[0] : (DataRow[])dtCustomers.Select("CM_CUSTOMER_ID = " + drIssueTemplateDetail["IT_CUSTOMER_ID"]);
+							rows= (drIssueTemplateDetail["IT_CUSTOMER_ID"] == DBNull.Value) ? new DataRow[0] : dtCustomers.Select("CM_CUSTOMER_ID = " + drIssueTemplateDetail["IT_CUSTOMER_ID"]);
 
 							if (rows.Length > 0) {
 

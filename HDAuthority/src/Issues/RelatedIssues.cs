@@ -465,7 +465,7 @@ namespace Garrario.HelpDesk.Issues
         {
             try
             {
-                System.Data.DataTable dt = objIssue.GetIssueSchemaForSpecificIssueNo(Convert.ToInt32(ModifiedIssue));
+                System.Data.DataTable dt = objIssue.GetIssueSchemaForSpecificIssueNo(ModifiedIssue);
                 System.Data.DataRow[] issueRow = new System.Data.DataRow[1];
 
                 if (dt.Rows.Count > 0)
@@ -522,11 +522,11 @@ namespace Garrario.HelpDesk.Issues
                 {
                     if (bFirstLevel)
                     {
-                        drMatching = dtOriginal.Rows.Find(Convert.ToInt32(SelectedIssueID));
+                        drMatching = dtOriginal.Rows.Find(SelectedIssueID);
                         bFirstLevel = false;
                     }
                     else
-                        drMatching = dtOriginal.Rows.Find(Convert.ToInt32(intParent));
+                        drMatching = dtOriginal.Rows.Find(intParent);
                     // The walk ends on a null parent or one that is not found. drMatching then
                     // points at the last row found, or is null if the last lookup missed.
                     if ((null != drMatching) && (drMatching["IS_PARENT_ISSUE_NO"] != System.DBNull.Value))
@@ -769,7 +769,7 @@ WHERE
             {
                 if (0 < grdRelatedIssues.Selected.Rows.Count)
                 {
-                    System.Data.DataTable dt = objIssue.GetIssueSchemaForSpecificIssueNo(Convert.ToInt32(ModifiedIssue));
+                    System.Data.DataTable dt = objIssue.GetIssueSchemaForSpecificIssueNo(ModifiedIssue);
 
                     if (0 < dt.Rows.Count)
                         bExists = true;

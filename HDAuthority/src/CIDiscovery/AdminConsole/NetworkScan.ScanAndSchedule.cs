@@ -524,7 +524,7 @@ namespace Garrario.HelpDesk.CIDiscovery.AdminConsole
                 }
             }
 
-            AddTargetsToSchedule((SortedList<int, AuditSchedule.IAuditTarget>)computerList, ScheduleTargetType.Computer);
+            AddTargetsToSchedule(computerList, ScheduleTargetType.Computer);
 		}
 
         private void btnAddScanToSchedule_Click(object sender, EventArgs e)

@@ -541,7 +541,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 				return;
 			}
 
-			UltraTreeNode utn = (UltraTreeNode)tvSystemInfo.SelectedNodes[0];
+			UltraTreeNode utn = tvSystemInfo.SelectedNodes[0];
 
 			// Show or hide software data.
 			if (utn.Level == 0)

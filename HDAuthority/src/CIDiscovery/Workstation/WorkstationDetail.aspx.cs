@@ -370,7 +370,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
             if (tvSoftware.SelectedNodes.Count == 0) return;
 
             // With several nodes selected, only the first one drives the panel.
-            UltraTreeNode objSelectedNode = (UltraTreeNode)tvSoftware.SelectedNodes[0];
+            UltraTreeNode objSelectedNode = tvSoftware.SelectedNodes[0];
             // Level 0 covers the MISCELLANEOUS INFO folder and every manufacturer folder. None of
             // these has detail of its own, so the prompt label is shown.
             if (objSelectedNode.Level == 0)
