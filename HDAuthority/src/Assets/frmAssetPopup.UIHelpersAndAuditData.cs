@@ -326,8 +326,7 @@ namespace Garrario.HelpDesk.Assets
 		/// </summary>
 		private int GetApplicationID(Infragistics.Win.UltraWinTree.UltraTreeNode node)
 		{
-			int applicationID = Convert.ToInt32(node.Tag);
-			return applicationID;
+			return Convert.ToInt32(node.Tag);
 		}
 
 		private DataTable GetApplications(System.Int64 ComputerID)
@@ -417,8 +416,7 @@ namespace Garrario.HelpDesk.Assets
 			{
 				// 11 is the length of "keyCategory", so "keyCategory42" yields 42.
 				int startIndex = node.Key.IndexOf("keyCategory") + 11;
-				int categoryID = Convert.ToInt32(node.Key.Substring(startIndex));
-				return categoryID;
+				return Convert.ToInt32(node.Key.Substring(startIndex));
 			}
 		}
 
@@ -557,8 +555,7 @@ namespace Garrario.HelpDesk.Assets
 		{
 			// 15 is the length of "keyLicenseGroup", so "keyLicenseGroup7" yields 7.
 			int startIndex = node.Key.IndexOf("keyLicenseGroup") + 15;
-			int licenseGroupID = Convert.ToInt32(node.Key.Substring(startIndex));
-			return licenseGroupID;
+			return Convert.ToInt32(node.Key.Substring(startIndex));
 		}
 
 		private DataTable GetSystemInformation(System.Int64 ComputerID)

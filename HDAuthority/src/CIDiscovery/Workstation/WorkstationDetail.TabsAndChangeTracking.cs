@@ -235,8 +235,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 		private DataTable GetApplication(long WorkstationID)
 		{
 			long AppID = 0;
-			DataTable t = this.GetApplication(WorkstationID, AppID);
-			return t;
+			return this.GetApplication(WorkstationID, AppID);
 		}
 
 		private DataTable GetApplication(long WorkstationID, long ApplicationID)
@@ -626,8 +625,7 @@ namespace Garrario.HelpDesk.CIDiscovery.Workstation
 		private DataTable GetSystemInformation(long WorkstationID)
 		{
 			long Seq = 0;
-			DataTable t = this.GetSystemInformation(WorkstationID, Seq);
-			return t;
+			return this.GetSystemInformation(WorkstationID, Seq);
 		}
 
 		private DataTable GetSystemInformation(long WorkstationID, long Seq)
