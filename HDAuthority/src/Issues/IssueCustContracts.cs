@@ -1832,17 +1832,17 @@ namespace Garrario.HelpDesk.Issues
 				chkWarranty.Checked = Convert.ToBoolean(drNewContractRow["CTR_IS_WARRANTY"]);
 				// Type codes are 1 issue-based, 2 duration-based and 3 service-based; SaveContract
 				// writes back the same codes.
-				if(Convert.ToInt64(drNewContractRow["CTR_CONTRACT_TYPE"]) == 1)
+				if(Convert.ToInt64(drNewContractRow["CTR_CONTRACT_TYPE"]) == (int)Constants.ContractTypeID.GLOBAL_SUPPORT_ISSUES)
 				{
 					//issue based contract
 					strContractType = ContractTypes.ISSUEBASED;
 				}
-				else if(Convert.ToInt64(drNewContractRow["CTR_CONTRACT_TYPE"]) == 2)
+				else if(Convert.ToInt64(drNewContractRow["CTR_CONTRACT_TYPE"]) == (int)Constants.ContractTypeID.GLOBAL_CONTRACT_DURATION)
 				{
 					//duration based contract
 					strContractType = ContractTypes.DURATIONBASED;
 				}
-				else if(Convert.ToInt64(drNewContractRow["CTR_CONTRACT_TYPE"]) == 3)
+				else if(Convert.ToInt64(drNewContractRow["CTR_CONTRACT_TYPE"]) == (int)Constants.ContractTypeID.GLOBAL_SERVICE_MINUTES)
 				{
 					//service based contract
 					strContractType = ContractTypes.SERVICEBASED;
@@ -1962,17 +1962,17 @@ namespace Garrario.HelpDesk.Issues
 			}
 			txtContractName.Text = drContracts["CTR_CONTRACT_DESC"].ToString();
 
-			if(Convert.ToInt64(drContracts["CTR_CONTRACT_TYPE"]) == 1)
+			if(Convert.ToInt64(drContracts["CTR_CONTRACT_TYPE"]) == (int)Constants.ContractTypeID.GLOBAL_SUPPORT_ISSUES)
 			{
 				//issue based contract
 				strContractType = ContractTypes.ISSUEBASED;
 			}
-			else if(Convert.ToInt64(drContracts["CTR_CONTRACT_TYPE"]) == 2)
+			else if(Convert.ToInt64(drContracts["CTR_CONTRACT_TYPE"]) == (int)Constants.ContractTypeID.GLOBAL_CONTRACT_DURATION)
 			{
                 //duration based contract
                 strContractType = ContractTypes.DURATIONBASED;
             }
-            else if(Convert.ToInt64(drContracts["CTR_CONTRACT_TYPE"]) == 3)
+            else if(Convert.ToInt64(drContracts["CTR_CONTRACT_TYPE"]) == (int)Constants.ContractTypeID.GLOBAL_SERVICE_MINUTES)
             {
                 //service based contract
                 strContractType = ContractTypes.SERVICEBASED;
@@ -2468,7 +2468,7 @@ namespace Garrario.HelpDesk.Issues
 				drContracts["CC_END_DATE"] = objDateParser.GetNumberFromDate(dtEndDate.Text);
 				drContracts["CC_SERVICE_MINUTES"] = 0;
 				drContracts["CC_CONTRACT_ISSUES"] = 0;
-                drContracts["CTR_CONTRACT_TYPE"] = 2;
+                drContracts["CTR_CONTRACT_TYPE"] = (int)Constants.ContractTypeID.GLOBAL_CONTRACT_DURATION;
                 strMessageCategory = GetDBLabelText("GLOBAL_CONTRACT_DURATION");
             }
             else if(strContractType == ContractTypes.SERVICEBASED)
@@ -2509,7 +2509,7 @@ namespace Garrario.HelpDesk.Issues
 				else
 					drContracts["CC_END_DATE"] = objDateParser.GetNumberFromDate(dtServiceEndDate.Text);
                 
-				drContracts["CTR_CONTRACT_TYPE"] = 3;
+				drContracts["CTR_CONTRACT_TYPE"] = (int)Constants.ContractTypeID.GLOBAL_SERVICE_MINUTES;
                 strMessageCategory = GetDBLabelText("GLOBAL_SERVICE_MINUTES");
             }
             else if(strContractType == ContractTypes.ISSUEBASED)
@@ -2528,7 +2528,7 @@ namespace Garrario.HelpDesk.Issues
 				else
 					drContracts["CC_END_DATE"] = objDateParser.GetNumberFromDate(dtIssueEndDate.Text);
 
-				drContracts["CTR_CONTRACT_TYPE"] = 1;
+				drContracts["CTR_CONTRACT_TYPE"] = (int)Constants.ContractTypeID.GLOBAL_SUPPORT_ISSUES;
                 strMessageCategory = GetDBLabelText("GLOBAL_SUPPORT_ISSUES");
             }
             

@@ -608,7 +608,7 @@ namespace Garrario.HelpDesk.Issues
                 // A reopen is any save of an issue that was closed when loaded and whose status is
                 // now something other than 2 (closed). The flag limits this to one activity until
                 // the issue is closed again.
-                if (blnIssueWasPreviouslyClosed && StatusID != 2)
+                if (blnIssueWasPreviouslyClosed && StatusID != (int)Constants.StatusType.Closed)
                 {
                     //Write only one issue reopened
                     if (!blnIssueReopenedActivityWritten)

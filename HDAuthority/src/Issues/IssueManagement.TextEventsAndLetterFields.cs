@@ -497,7 +497,7 @@ namespace Garrario.HelpDesk.Issues
             // image list must stay the stopped and running icons.
             if (pbxTimer.Tag.ToString() == "off")
             {
-                pbxTimer.Image = imglistImageList.Images[16];
+                pbxTimer.Image = imglistImageList.Images[(int)Images.Clock];
                 pbxTimer.Tag = "on";
                 timerTimeSpent.Start();
             }
