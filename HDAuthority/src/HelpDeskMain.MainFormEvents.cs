@@ -320,7 +320,7 @@ namespace Garrario.HelpDesk
 
 			objCompany = new Garrario.HelpDeskBus.Company.Company();
 			// The OIS polling timer is set up only when this parameter equals "1".
-			if (System.Convert.ToString("1") == objSysParms.GetSystemParm("CZ-Ophthalmic Imaging Systems (OIS)"))
+			if ("1" == objSysParms.GetSystemParm("CZ-Ophthalmic Imaging Systems (OIS)"))
 			{
 				if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["OISI_TIMER_FREQUENCY"]) &&
 						"0" != ConfigurationManager.AppSettings["OISI_TIMER_FREQUENCY"].ToString())

@@ -681,7 +681,7 @@ namespace Garrario.HelpDesk.IssueTables
 					//create sub-status window
 					frmWinIssueSubStatus.IssueSubStatusID = Convert.ToInt32(lstSubStatus.SelectedValue);
 					frmWinIssueSubStatus.IssueSubStatusListWindowID = intMDIIssueSubStatusListWindowID ;
-					frmWinIssueSubStatus.MainStatus = Convert.ToInt32(intStatus);
+					frmWinIssueSubStatus.MainStatus = intStatus;
 					string strWindowName = System.Convert.ToString(System.DateTime.Now.Hour) + System.Convert.ToString(System.DateTime.Now.Minute) + System.Convert.ToString(System.DateTime.Now.Second) + System.Convert.ToString(System.DateTime.Now.Millisecond);  
 					frmWinIssueSubStatus.IssueStatusWindowID = Convert.ToInt32(strWindowName);
 					frmWinIssueSubStatus.MdiParent = this.MdiParent;

@@ -910,7 +910,7 @@ namespace Garrario.HelpDesk.KBase
         /// </summary>
         private void SaveNewPrefix()
         {
-            string strPrefix = (string)cboArticlePrefix.Text;
+            string strPrefix = cboArticlePrefix.Text;
             string strIDPrefix = strPrefix;
             Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase objArticle = new Garrario.HelpDeskBus.KnowledgeBase.KnowledgeBase();
 

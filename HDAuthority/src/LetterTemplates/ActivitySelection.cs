@@ -25,7 +25,7 @@ namespace Garrario.HelpDesk.LetterTemplates
         /// and the last edit in any of them wins.
         /// </summary>
         public static long lngIssueNo;
-        private long lngUserID = (long) BusCommon.HelpDeskGlobal.LoginUserID;
+        private long lngUserID = BusCommon.HelpDeskGlobal.LoginUserID;
 
         #region Declarations
 
@@ -213,7 +213,7 @@ namespace Garrario.HelpDesk.LetterTemplates
             if (Field == Convert.ToString(CommonUtils.GenericFields.SYSTEM_DATE))
                 strValue = GetDateFormat(Convert.ToString(DateTime.Now), DateFormat);
             if (Field == Convert.ToString(CommonUtils.GenericFields.SYSTEM_TIME))
-                strValue = Convert.ToString(DateTime.Now.ToLongTimeString());
+                strValue = DateTime.Now.ToLongTimeString();
             if (Field == Convert.ToString(CommonUtils.GenericFields.CURRENT_USER_NAME))
                 strValue = oLetterTemplates.GetUserName(lngUserID);
 

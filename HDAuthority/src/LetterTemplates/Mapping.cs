@@ -136,28 +136,28 @@ namespace Garrario.HelpDesk.LetterTemplates
                     // keeps its previous value and list.
                     if (valTableFields.ValueListItems.Count > 0)
                     {
-                        grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
-                        grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].Value = "";
-                        grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].ValueList = LoadTableFields();
+                        grdMapping.DisplayLayout.Rows[grdMapping.ActiveRow.Index].Cells["Table Fields"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
+                        grdMapping.DisplayLayout.Rows[grdMapping.ActiveRow.Index].Cells["Table Fields"].Value = "";
+                        grdMapping.DisplayLayout.Rows[grdMapping.ActiveRow.Index].Cells["Table Fields"].ValueList = LoadTableFields();
                         grdMapping.DisplayLayout.Bands[0].Columns["Table Fields"].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
-                        grdMapping.DisplayLayout.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Value = "";
+                        grdMapping.DisplayLayout.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].Value = "";
                         // Changing the table invalidates any related field, so the related value
                         // and its list are both cleared.
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].ValueList = null;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].ValueList = null;
                     }
                     // Choosing the LOCATIONS table ticks Default Value and makes it editable. Any
                     // other table clears and locks it. Every row starts locked because of
                     // DisableDefaultValues.
-                    if (grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Tables"].Text == "LOCATIONS")
+                    if (grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Tables"].Text == "LOCATIONS")
                     {
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Value = true;
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Activation = Activation.AllowEdit;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Value = true;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Activation = Activation.AllowEdit;
                         grdMapping.DisplayLayout.Bands[0].Columns["Default Value"].CellClickAction = CellClickAction.Edit;
                     }
                     else
                     {
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Value = false;
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Activation = Activation.NoEdit;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Value = false;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Activation = Activation.NoEdit;
                     }
                 }
                 #endregion
@@ -167,31 +167,31 @@ namespace Garrario.HelpDesk.LetterTemplates
                     LoadReferenceFields();
                     if (valReferenceFields.ValueListItems.Count > 0)
                     {
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Value = "";
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].ValueList = LoadReferenceFields();
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].Value = "";
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].ValueList = LoadReferenceFields();
                         grdMapping.DisplayLayout.Bands[0].Columns["Related Fields"].ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                     }
                     else if (valReferenceFields.ValueListItems.Count == 0)
                     {
                         // With no reference fields the list is removed. ValidateFields then no
                         // longer requires a related field for this row.
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].ValueList = null;
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Related Fields"].Value = "";
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].ValueList = null;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Related Fields"].Value = "";
                     }
                     // An IS_LOCATION_ID field also enables Default Value. For other fields the box
                     // is cleared only when the table is not LOCATIONS, so a LOCATIONS row keeps
                     // the state its table choice gave it.
-                    if (grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Table Fields"].Text == "IS_LOCATION_ID")
+                    if (grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Table Fields"].Text == "IS_LOCATION_ID")
                     {
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Value = true;
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Activation = Activation.AllowEdit;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Value = true;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Activation = Activation.AllowEdit;
                         grdMapping.DisplayLayout.Bands[0].Columns["Default Value"].CellClickAction = CellClickAction.Edit;
                     }
-                    else if (grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Tables"].Text != "LOCATIONS")
+                    else if (grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Tables"].Text != "LOCATIONS")
                     {
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Value = false;
-                        grdMapping.Rows[Convert.ToInt32(grdMapping.ActiveRow.Index)].Cells["Default Value"].Activation = Activation.NoEdit;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Value = false;
+                        grdMapping.Rows[grdMapping.ActiveRow.Index].Cells["Default Value"].Activation = Activation.NoEdit;
                     }
                 }
                 #endregion

@@ -518,7 +518,7 @@ namespace Garrario.HelpDesk.Query
 
 						if(intExistingQueryID!=0)
 						{
-							SavedQuery.DeleteQuery(Convert.ToInt32(intExistingQueryID));
+							SavedQuery.DeleteQuery(intExistingQueryID);
 						}
 
 						savedQuery.UserId = iSaveQueryUserId;

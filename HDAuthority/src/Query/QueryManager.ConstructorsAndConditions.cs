@@ -60,7 +60,7 @@ namespace Garrario.HelpDesk.Query
         public void AddNewQueryToTreeview(string CategoryID, int QueryID, string QueryTitle)
         {
             this.holdCategoryId = Convert.ToInt32(CategoryID);
-            this.holdQueryId = Convert.ToInt32(QueryID);
+            this.holdQueryId = QueryID;
             string cat = "cat:" + CategoryID;
 
             // The public/private decision is made by exception: if the category key is absent from

@@ -759,7 +759,7 @@ namespace Garrario.HelpDesk.Query {
 							int iMapKey = Convert.ToInt32(sMapKey);
 
 							gsQueryTitle = holdQueryName;
-							holdQueryId = Convert.ToInt32(iMapKey);
+							holdQueryId = iMapKey;
 							holdCategoryId = Convert.ToInt32(sCatKey);
 
 							OpenQuery(iMapKey);

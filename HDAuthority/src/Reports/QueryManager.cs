@@ -158,7 +158,7 @@ namespace Garrario.HelpDesk.Reports
                     }
                 }
                 QueryCategory[] PrivateCategories;
-                PrivateCategories = QueryCategory.GetCategoriesForUserId(Convert.ToInt32(Login.gintUserID));
+                PrivateCategories = QueryCategory.GetCategoriesForUserId(Login.gintUserID);
                 PrivateRootNode = ultTreeQueries.Nodes.Add("PrivateRoot", "Private");
 
                 SavedQuery[] PrivateQueries;
@@ -169,7 +169,7 @@ namespace Garrario.HelpDesk.Reports
                     PrivateCatNode = PrivateRootNode.Nodes.Add("cat:" + objCategory.Id.ToString(), objCategory.Description);
                     PrivateCatNode.Nodes.Override.NodeAppearance.Image = QueryImageList.Images[1];
 
-                    PrivateQueries = SavedQuery.GetQueriesForCategory(Convert.ToInt32(Login.gintUserID), objCategory.Id.ToString());
+                    PrivateQueries = SavedQuery.GetQueriesForCategory(Login.gintUserID, objCategory.Id.ToString());
                     foreach (SavedQuery objQuery in PrivateQueries)
                     {
                         PrivateCatNode.Nodes.Add("node:" + objCategory.Id.ToString() + ":" + objQuery.QueryId.ToString(),

@@ -453,7 +453,7 @@ namespace Garrario.HelpDesk.Setup.Options
 
 				while (objArticleIds.Read()) 
 				{
-					string strArticleId = (string) objArticleIds["KBA_ARTICLE_ID"].ToString();
+					string strArticleId = objArticleIds["KBA_ARTICLE_ID"].ToString();
 					// Example: with prefix "HW", the article "HW123" has '1' after the prefix, so
 					// "HW" is in use. "HWX1" has 'X' after it and does not block the delete.
 					string strKBPrefix = strArticleId.Substring(0,item.Text.Length);
