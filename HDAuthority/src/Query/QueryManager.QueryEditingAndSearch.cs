@@ -514,8 +514,7 @@ namespace Garrario.HelpDesk.Query
 
 	    private DataRow[] SearchAdHocQuery(string strListIndex)
 		{
-			DataRow[] DataRowArray	= dtQuery.Select("ListIndex='" + strListIndex +  "'");
-			return DataRowArray;
+			return dtQuery.Select("ListIndex='" + strListIndex +  "'");
 		}
 
 		   private DataRow[] SearchAdHocQuery(string strFilterTag,string strFilterType,string strSQD_STRING_VALUE)

@@ -285,8 +285,7 @@ namespace Garrario.HelpDesk.Security
                 }
 
                 DataRow drGroup;
-                DataTable dtTable = dtGroup;
-                drGroup = dtTable.NewRow();
+                drGroup = dtGroup.NewRow();
 
                 String strTransType;
 

@@ -56,8 +56,7 @@ namespace Garrario.HelpDesk.Reports.AddInManagerNS
 				// On first run this writes an empty table with its schema and returns an empty
 				// array.
 				CreateXMLFile(startupPath);
-				AddIn[] returnData = new AddIn[0];
-				return returnData;
+				return new AddIn[0];
 			}
 		}
 

@@ -1197,8 +1197,7 @@ namespace Garrario.HelpDesk.Setup.Customization {
         protected virtual void LoadTextFromResourceFile() {
 			Garrario.HelpDeskBus.Issues.GenericDataRetrieval.SearchHandler GenericWithBlankSearch = delegate(string search) {
 				DataTable dtable = new DataTable();
-				DataTableReader dr = new DataTableReader(dtable);
-				return dr;
+				return new DataTableReader(dtable);
 			};
 
 			// The field text comes from the field's first control, so every field needs at least

@@ -315,8 +315,7 @@ namespace Garrario.HelpDesk.Setup.Options
 			try
 			{
 				Garrario.HelpDesk.Common.clsOpenDirectoryDialog objDirectoryDialog = new Garrario.HelpDesk.Common.clsOpenDirectoryDialog(strDescription);
-				string folder = objDirectoryDialog.GetFolder();
-				return folder;
+				return objDirectoryDialog.GetFolder();
 			}
 			catch (System.Exception)
 			{
@@ -445,8 +444,7 @@ namespace Garrario.HelpDesk.Setup.Options
 		}
 		private void btnBrowseAttachmentsDir_Click(object sender, System.EventArgs e)
 		{
-			string strDescription = "";
-			string strFilePath = SelectFolder(strDescription);
+			string strFilePath = SelectFolder("");
 			if (strFilePath != "")
 			{
 				txtAttachmentsDir.Text = strFilePath.Trim();
@@ -454,8 +452,7 @@ namespace Garrario.HelpDesk.Setup.Options
 		}
 		private void btnBrowseIndexDir_Click(object sender, System.EventArgs e)
 		{
-			string strDescription = "";
-			string strFilePath = SelectFolder(strDescription);
+			string strFilePath = SelectFolder("");
 			if (strFilePath != "")
 			{
 				txtIndexDir.Text = strFilePath.Trim();
@@ -463,8 +460,7 @@ namespace Garrario.HelpDesk.Setup.Options
 		}
 		private void btnBrowseReportsDir_Click(object sender, System.EventArgs e)
 		{
-			string strDescription = "";
-			string strFilePath = SelectFolder(strDescription);
+			string strFilePath = SelectFolder("");
 			if (strFilePath != "")
 			{
 				txtReportsDir.Text = strFilePath.Trim();
