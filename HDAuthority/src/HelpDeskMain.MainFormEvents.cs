@@ -667,7 +667,7 @@ namespace Garrario.HelpDesk
 		{
 			if (e.Tool.Key.ToString() == "menuIssueComboBox")
 			{
-                string value = (string)this.ulttoolmanBottom.Tools["menuIssueComboBox"].UnderlyingTool.AccessibilityObject.Value;
+                string value = this.ulttoolmanBottom.Tools["menuIssueComboBox"].UnderlyingTool.AccessibilityObject.Value;
                 LaunchCommonQuery();
                 // The combo is reset to its top item so that picking the same query again raises a
                 // value change.

@@ -521,12 +521,12 @@ namespace Garrario.HelpDesk
                     if (Convert.ToInt64(rowView["ISSUE_NO"]) > 0)
 					{
 					ulttreeIssueFolders.GetNodeByKey("kynode*" + ParentId).Nodes.Add(strNodeKeyInactive , rowView["IFL_DESCRIPTION"].ToString() + "(" + rowView["ISSUE_NO"].ToString() + ")");
-					((UltraTreeNode)ulttreeIssueFolders.GetNodeByKey("kynode*" + ParentId).Nodes[strNodeKeyInactive]).Tag = "Y";
+					ulttreeIssueFolders.GetNodeByKey("kynode*" + ParentId).Nodes[strNodeKeyInactive].Tag = "Y";
 				}
 				else
 				{
 					ulttreeIssueFolders.GetNodeByKey("kynode*" + ParentId).Nodes.Add(strNodeKeyInactive , rowView["IFL_DESCRIPTION"].ToString());
-					((UltraTreeNode)ulttreeIssueFolders.GetNodeByKey("kynode*" + ParentId).Nodes[strNodeKeyInactive]).Tag = "";
+					ulttreeIssueFolders.GetNodeByKey("kynode*" + ParentId).Nodes[strNodeKeyInactive].Tag = "";
 				}
             }
 				else
@@ -534,12 +534,12 @@ namespace Garrario.HelpDesk
                     if (Convert.ToInt64(rowView["ISSUE_NO"]) > 0)
 					{
 					ulttreeIssueFolders.GetNodeByKey("kynode#" + ParentId).Nodes.Add(strNodeKeyActive , rowView["IFL_DESCRIPTION"].ToString() + "(" + rowView["ISSUE_NO"].ToString() + ")");
-					((UltraTreeNode)ulttreeIssueFolders.GetNodeByKey("kynode#" + ParentId).Nodes[strNodeKeyActive]).Tag = "Y";
+					ulttreeIssueFolders.GetNodeByKey("kynode#" + ParentId).Nodes[strNodeKeyActive].Tag = "Y";
 				}
 				else
 				{
 					ulttreeIssueFolders.GetNodeByKey("kynode#" + ParentId).Nodes.Add(strNodeKeyActive , rowView["IFL_DESCRIPTION"].ToString());
-					((UltraTreeNode)ulttreeIssueFolders.GetNodeByKey("kynode#" + ParentId).Nodes[strNodeKeyActive]).Tag = "";
+					ulttreeIssueFolders.GetNodeByKey("kynode#" + ParentId).Nodes[strNodeKeyActive].Tag = "";
 				}
 
             }

@@ -28,7 +28,7 @@ namespace Garrario.HelpDesk
 		{
 			// Assumes a node is selected; the right-click handler selects the node under the
 			// cursor before showing this menu, so the list is not empty there.
-			UltraTreeNode selNode = (UltraTreeNode)ulttreeIssueFolders.SelectedNodes[0]; 
+			UltraTreeNode selNode = ulttreeIssueFolders.SelectedNodes[0]; 
 			SelectedNodeKey = selNode.Key;					
 			SelectedNodeText = selNode.Text;				
 			string user;
@@ -257,7 +257,7 @@ namespace Garrario.HelpDesk
 
 			if (e.NewSelections.Count > 0)
 			{
-				strkey = ((UltraTreeNode)e.NewSelections[0]).Key.ToLower().ToString();
+				strkey = e.NewSelections[0].Key.ToLower().ToString();
 				e.NewSelections[0].Selected = false;
 				// The node is deselected straight away, so the next click on the same node raises
 				// AfterSelect again and launches the module again.
@@ -422,7 +422,7 @@ namespace Garrario.HelpDesk
 						// Only a real folder clears the not-ready flag. This lets the following
 						// single left MouseUp open its issue list.
 						blnIssueFolderNotReady = false;
-                        strSelectedIssueFolderKey = ((UltraTreeNode)e.NewSelections[0]).Key.ToString();
+                        strSelectedIssueFolderKey = e.NewSelections[0].Key.ToString();
                         strSelectedIssueFolderText = e.NewSelections[0].Text;
 					}
 				}
@@ -582,7 +582,7 @@ namespace Garrario.HelpDesk
 				{
 					if ((strSelectedIssueFolderKey != "kynode#0") && (strSelectedIssueFolderKey != "kynode*0"))
 					{
-						UltraTreeNode selNode = (UltraTreeNode)ulttreeIssueFolders.SelectedNodes[0]; 
+						UltraTreeNode selNode = ulttreeIssueFolders.SelectedNodes[0]; 
 						SelectedNodeKey = selNode.Key;					
 						SelectedNodeText = selNode.Text;
 						ShowIssueList();

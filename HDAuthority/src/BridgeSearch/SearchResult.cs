@@ -878,22 +878,22 @@ namespace Garrario.HelpDesk.BridgeSearch
         {
             UltraTab ubTab = new UltraTab();
             // Issues Tab
-            ubTab = (UltraTab)tabctrlResults.Tabs["kyIssues"];
+            ubTab = tabctrlResults.Tabs["kyIssues"];
             ubTab.Visible = false;
             // Companies Tab
-            ubTab = (UltraTab)tabctrlResults.Tabs["kyCompanies"];
+            ubTab = tabctrlResults.Tabs["kyCompanies"];
             ubTab.Visible = false;
             // Customers Tab
-            ubTab = (UltraTab)tabctrlResults.Tabs["kyCustomers"];
+            ubTab = tabctrlResults.Tabs["kyCustomers"];
             ubTab.Visible = false;
             // Assets Tab
-            ubTab = (UltraTab)tabctrlResults.Tabs["kyAssets"];
+            ubTab = tabctrlResults.Tabs["kyAssets"];
             ubTab.Visible = false;
             // Misc Tab
-            ubTab = (UltraTab)tabctrlResults.Tabs["kyMisc"];
+            ubTab = tabctrlResults.Tabs["kyMisc"];
             ubTab.Visible = false;
             // Attachments Tab
-            ubTab = (UltraTab)tabctrlResults.Tabs["kyAttach"];
+            ubTab = tabctrlResults.Tabs["kyAttach"];
             ubTab.Visible = false;
         }
 

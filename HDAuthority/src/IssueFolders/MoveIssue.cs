@@ -480,7 +480,7 @@ namespace Garrario.HelpDesk.IssueFolders {
         private void ulttreeIssueFolders_AfterSelect(object sender, Infragistics.Win.UltraWinTree.SelectEventArgs e) {
             // Stores the key of each new selection. FormClosing writes it to the ini file.
             strNodeName = e.NewSelections[0].Text.Trim();
-            strSelectedNode = ((UltraTreeNode)e.NewSelections[0]).Key.ToString();
+            strSelectedNode = e.NewSelections[0].Key.ToString();
         }
 
         private void MoveIssue_FormClosing(object sender, FormClosingEventArgs e) {

@@ -296,25 +296,25 @@ namespace Garrario.HelpDesk.MessageBoard
 		private void FormEvents()
 		{
 			Closed += MessageList_Closed;
-			((Control)btnDelete).Enabled = false;
-			((Control)btnModify).Enabled = false;
-			((UltraGrid)grdMessages).BeforeRowsDeleted += grdMessages_BeforeRowsDeleted;
-			((Control)grdMessages).DoubleClick += grdMessages_DoubleClick;
-			((UltraGrid)grdMessages).AfterSelectChange += grdMessages_AfterSelectChange;
-			((Control)grdMessages).MouseUp += grdMessages_MouseUp;
-			((Control)btnAdd).EnabledChanged += Button_EnabledChanged;
-			((Control)btnModify).EnabledChanged += Button_EnabledChanged;
-			((Control)btnDelete).EnabledChanged += Button_EnabledChanged;
-			((Control)btnDefSeq).EnabledChanged += Button_EnabledChanged;
+			btnDelete.Enabled = false;
+			btnModify.Enabled = false;
+			grdMessages.BeforeRowsDeleted += grdMessages_BeforeRowsDeleted;
+			grdMessages.DoubleClick += grdMessages_DoubleClick;
+			grdMessages.AfterSelectChange += grdMessages_AfterSelectChange;
+			grdMessages.MouseUp += grdMessages_MouseUp;
+			btnAdd.EnabledChanged += Button_EnabledChanged;
+			btnModify.EnabledChanged += Button_EnabledChanged;
+			btnDelete.EnabledChanged += Button_EnabledChanged;
+			btnDefSeq.EnabledChanged += Button_EnabledChanged;
 		}
 
 		private void LoadTextFromResourceFiles()
 		{
-			((Control)btnAdd).Text = GetDBLabelText("BTN_ADD");
-			((Control)btnModify).Text = GetDBLabelText("BTN_EDIT");
-			((Control)btnDelete).Text = GetDBLabelText("BTN_DELETE");
-			((Control)btnCancel).Text = GetDBLabelText("BTN_CLOSE");
-			((Control)btnDefSeq).Text = GetDBLabelText("BTN_SETSEQUENCE");
+			btnAdd.Text = GetDBLabelText("BTN_ADD");
+			btnModify.Text = GetDBLabelText("BTN_EDIT");
+			btnDelete.Text = GetDBLabelText("BTN_DELETE");
+			btnCancel.Text = GetDBLabelText("BTN_CLOSE");
+			btnDefSeq.Text = GetDBLabelText("BTN_SETSEQUENCE");
 			Text = GetStaticLabelText("FORM_CAPTION");
 		}
 
@@ -323,7 +323,7 @@ namespace Garrario.HelpDesk.MessageBoard
 			try
 			{
 				dtgbMsg = new DataTable();
-				((Control)grdMessages).Refresh();
+				grdMessages.Refresh();
 				DataTable dataTable = new DataTable();
 				for (int i = 0; i < intTotalFields; i++)
 				{
@@ -361,16 +361,16 @@ namespace Garrario.HelpDesk.MessageBoard
 					value["MB_EXP_DATETIME"] = Convert.ToDateTime(dateParser.GetDateFromNumber(Convert.ToInt64(row["MB_EXP_DATETIME"])));
 					dataTable.Rows.Add(value);
 				}
-				((UltraGridBase)grdMessages).DataSource = dataTable;
+				grdMessages.DataSource = dataTable;
 				grdMessages.FormatDataGrid(arrTableInfo, gstrFormName);
 				// Reordering needs at least one message.
-				if (((UltraGridBase)grdMessages).Rows.Count > 0)
+				if (grdMessages.Rows.Count > 0)
 				{
-					((Control)btnDefSeq).Enabled = true;
+					btnDefSeq.Enabled = true;
 				}
 				else
 				{
-					((Control)btnDefSeq).Enabled = false;
+					btnDefSeq.Enabled = false;
 				}
 			}
 			catch (Exception exception)
@@ -385,10 +385,10 @@ namespace Garrario.HelpDesk.MessageBoard
 			{
 				for (int i = 0; i < intTotalFields; i++)
 				{
-					((UltraGridBase)grdMessages).DisplayLayout.Bands[0].Columns[arrTableInfo[i, 0]].Header.Caption = GetDBLabelText(arrTableInfo[i, 0]);
+					grdMessages.DisplayLayout.Bands[0].Columns[arrTableInfo[i, 0]].Header.Caption = GetDBLabelText(arrTableInfo[i, 0]);
 				}
-				((UltraGridBase)grdMessages).DisplayLayout.Bands[0].Columns[4].Format = "g";
-				((UltraGridBase)grdMessages).DisplayLayout.Bands[0].Columns[5].Format = "g";
+				grdMessages.DisplayLayout.Bands[0].Columns[4].Format = "g";
+				grdMessages.DisplayLayout.Bands[0].Columns[5].Format = "g";
 			}
 			catch (Exception exception)
 			{
@@ -414,12 +414,12 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			try
 			{
-				if (((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+				if (grdMessages.Selected.Rows.Count > 0)
 				{
 					// Cells[1] is MB_MESSAGE_ID because columns follow the order of arrTableInfo;
 					// reordering that array changes which cell is read here and in the other
 					// handlers.
-					MessageId = ((UltraGrid)grdMessages).Selected.Rows[0].Cells[1].Text;
+					MessageId = grdMessages.Selected.Rows[0].Cells[1].Text;
 				}
 				EditMessage();
 			}
@@ -440,11 +440,11 @@ namespace Garrario.HelpDesk.MessageBoard
 				addEditMessage.Show();
 				// The selection is cleared once the editor is open; the list is rebuilt when the
 				// editor is disposed.
-				if (((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+				if (grdMessages.Selected.Rows.Count > 0)
 				{
-					((UltraGrid)grdMessages).Selected.Rows.Clear();
-					((Control)btnModify).Enabled = false;
-					((Control)btnDelete).Enabled = false;
+					grdMessages.Selected.Rows.Clear();
+					btnModify.Enabled = false;
+					btnDelete.Enabled = false;
 				}
 			}
 			catch (Exception exception)
@@ -474,9 +474,9 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			try
 			{
-				if (((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+				if (grdMessages.Selected.Rows.Count > 0)
 				{
-					MessageId = ((UltraGrid)grdMessages).Selected.Rows[0].Cells[1].Text;
+					MessageId = grdMessages.Selected.Rows[0].Cells[1].Text;
 				}
 				DeleteMessage();
 			}
@@ -505,10 +505,10 @@ namespace Garrario.HelpDesk.MessageBoard
 					}
 					Garrario.HelpDeskBus.MessageBoard.MessageBoard messageBoard = new Garrario.HelpDeskBus.MessageBoard.MessageBoard(strConnectionString, strDbType);
 					// Deletes the first selected row only, even when several are selected.
-					messageBoard.DeleteMessage(((UltraGrid)grdMessages).Selected.Rows[0].Cells[1].Text);
+					messageBoard.DeleteMessage(grdMessages.Selected.Rows[0].Cells[1].Text);
 					BuildList();
-					((Control)btnModify).Enabled = false;
-					((Control)btnDelete).Enabled = false;
+					btnModify.Enabled = false;
+					btnDelete.Enabled = false;
 					if (@checked)
 					{
 						HelpDeskMain.stbtntoolMsgBoard.Checked = true;
@@ -525,11 +525,11 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			try
 			{
-				if (((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+				if (grdMessages.Selected.Rows.Count > 0)
 				{
-					((Control)btnModify).Enabled = true;
-					((Control)btnDelete).Enabled = true;
-					MessageId = ((UltraGrid)grdMessages).Selected.Rows[0].Cells[1].Text;
+					btnModify.Enabled = true;
+					btnDelete.Enabled = true;
+					MessageId = grdMessages.Selected.Rows[0].Cells[1].Text;
 				}
 			}
 			catch (Exception exception)
@@ -574,9 +574,9 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			try
 			{
-				if (((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+				if (grdMessages.Selected.Rows.Count > 0)
 				{
-					MessageId = ((UltraGrid)grdMessages).Selected.Rows[0].Cells[1].Text;
+					MessageId = grdMessages.Selected.Rows[0].Cells[1].Text;
 					// A double-click does not go through btnModify, so the edit permission is
 					// checked here again.
 					if (!CommonUtils.UserHasPermission("Message.Edit"))
@@ -599,23 +599,23 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			try
 			{
-				UIElement uIElement = ((UltraGridBase)grdMessages).DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
+				UIElement uIElement = grdMessages.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
 				if (uIElement != null && uIElement.SelectableItem != null)
 				{
 					// A click on a header, scrollbar or empty area clears the selection so Edit
 					// and Delete cannot act on a row that is not highlighted.
-					if (uIElement.SelectableItem.ToString() != "Infragistics.Win.UltraWinGrid.UltraGridRow" && ((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+					if (uIElement.SelectableItem.ToString() != "Infragistics.Win.UltraWinGrid.UltraGridRow" && grdMessages.Selected.Rows.Count > 0)
 					{
-						((UltraGrid)grdMessages).Selected.Rows.Clear();
-						((Control)btnModify).Enabled = false;
-						((Control)btnDelete).Enabled = false;
+						grdMessages.Selected.Rows.Clear();
+						btnModify.Enabled = false;
+						btnDelete.Enabled = false;
 					}
 				}
-				else if (((UltraGrid)grdMessages).Selected.Rows.Count > 0)
+				else if (grdMessages.Selected.Rows.Count > 0)
 				{
-					((UltraGrid)grdMessages).Selected.Rows.Clear();
-					((Control)btnModify).Enabled = false;
-					((Control)btnDelete).Enabled = false;
+					grdMessages.Selected.Rows.Clear();
+					btnModify.Enabled = false;
+					btnDelete.Enabled = false;
 				}
 			}
 			catch (Exception exception)
@@ -668,19 +668,19 @@ namespace Garrario.HelpDesk.MessageBoard
 		{
 			if (!CommonUtils.UserHasPermission("Message.Add"))
 			{
-				((Control)btnAdd).Enabled = false;
+				btnAdd.Enabled = false;
 			}
 			if (!CommonUtils.UserHasPermission("Message.Edit"))
 			{
-				((Control)btnModify).Enabled = false;
+				btnModify.Enabled = false;
 			}
 			if (!CommonUtils.UserHasPermission("Message.Edit"))
 			{
-				((Control)btnDefSeq).Enabled = false;
+				btnDefSeq.Enabled = false;
 			}
 			if (!CommonUtils.UserHasPermission("Message.Delete"))
 			{
-				((Control)btnDelete).Enabled = false;
+				btnDelete.Enabled = false;
 			}
 		}
 

@@ -298,7 +298,7 @@ namespace Garrario.HelpDesk.Query {
 			if (result == DialogResult.Yes) {
 				// The "cat:" prefix is stripped to get the category id used by
 				// QueryCategory.Delete and by the main window's node key.
-				string sCategoryId = ((KeyedSubObjectBase)tvQueries.SelectedNodes[0]).Key.Substring(4);
+				string sCategoryId = tvQueries.SelectedNodes[0].Key.Substring(4);
 
 				// When the store rejects the delete, both trees are left untouched so they stay in
 				// step with the data.
@@ -460,7 +460,7 @@ namespace Garrario.HelpDesk.Query {
                             // Substring(4) leaves the bare category id, e.g. "cat:17" gives "17".
                             // This runs only for level 1 nodes, which are the folders under the
                             // two roots.
-                            sNodeKey = ((KeyedSubObjectBase)e.TreeNode).Key.Substring(4);
+                            sNodeKey = e.TreeNode.Key.Substring(4);
                             if (!QueryCategory.Rename(iUserId, sNodeKey, e.TreeNode.Text.Trim()))
                             {
                                 KSMessageBox("MSG_LABEL_EDIT_ERROR", GetStaticLabelText("QUERY_LABEL_EDIT"));
@@ -486,7 +486,7 @@ namespace Garrario.HelpDesk.Query {
                             // "node:12:34" that gives "12:34" and then "34". sTempMapKey keeps
                             // "12:34" so the matching Explorer bar node can still be found by its
                             // full key.
-                            string sMapKey = ((KeyedSubObjectBase)e.TreeNode).Key.Substring(5);
+                            string sMapKey = e.TreeNode.Key.Substring(5);
                             string sTempMapKey = sMapKey;
                             int iPos = sMapKey.LastIndexOf(":");
 
@@ -565,7 +565,7 @@ namespace Garrario.HelpDesk.Query {
                         btnDeleteQuery.Enabled = false;
                         btnRenameQuery.Enabled = false;
 
-                        string sCategoryId = ((KeyedSubObjectBase)(UltraTreeNode)e.NewSelections.GetItem(0)).Key;
+                        string sCategoryId = ((UltraTreeNode)e.NewSelections.GetItem(0)).Key;
                         // Strip off the prefix code - Do this so that we can handle id in arrays as an array of Integers or StringArrays.
                         if (sCategoryId.StartsWith("cat:")) {
                             sCategoryId = sCategoryId.Substring(4);
@@ -585,7 +585,7 @@ namespace Garrario.HelpDesk.Query {
                         lnkRenameFolder.Enabled = false;
                         lnkDeleteFolder.Enabled = false;
                         // Prepare to run the query
-                        string sMapKey = ((KeyedSubObjectBase)(UltraTreeNode)e.NewSelections.GetItem(0)).Key;
+                        string sMapKey = ((UltraTreeNode)e.NewSelections.GetItem(0)).Key;
                         // Strip off the prefix code - Do this so that we can handle id in arrays as an array of Integers or StringArrays.
                         if (sMapKey.StartsWith("node:")) {
                             sMapKey = sMapKey.Substring(5);
@@ -595,7 +595,7 @@ namespace Garrario.HelpDesk.Query {
                             sMapKey = sMapKey.Substring(iPos + 1);
                         }
 
-                        string sCatKey = ((KeyedSubObjectBase)((UltraTreeNode)e.NewSelections.GetItem(0)).Parent).Key;
+                        string sCatKey = ((UltraTreeNode)e.NewSelections.GetItem(0)).Parent.Key;
                         // Strip off the prefix code - Do this so that we can handle id in arrays as an array of Integers or StringArrays.
                         if (sCatKey.StartsWith("cat:")) {
                             sCatKey = sCatKey.Substring(4);
@@ -710,7 +710,7 @@ namespace Garrario.HelpDesk.Query {
 						if (!CommonUtils.UserHasPermission("Query.Edit")) {
 							this.KSMessageBox("GLOBAL_NO_PRIV", this.Text, MessageBoxButtons.OK);
 						} else {
-							string sMapKey = ((KeyedSubObjectBase)PassedinNode).Key;
+							string sMapKey = PassedinNode.Key;
 							// Strip off the prefix code - Do this so that we can handle id in arrays as an array of Integers or StringArrays.
 							if (sMapKey.StartsWith("node:")) {
 								sMapKey = sMapKey.Substring(5);
@@ -720,7 +720,7 @@ namespace Garrario.HelpDesk.Query {
 								sMapKey = sMapKey.Substring(iPos + 1);
 							}
 
-							string sCatKey = ((KeyedSubObjectBase)PassedinNode.Parent).Key;
+							string sCatKey = PassedinNode.Parent.Key;
 							// Strip off the prefix code - Do this so that we can handle id in arrays as an array of Integers or StringArrays.
 							if (sCatKey.StartsWith("cat:")) {
 								sCatKey = sCatKey.Substring(4);
@@ -778,7 +778,7 @@ namespace Garrario.HelpDesk.Query {
 				if (tvQueries.GetNodeFromPoint(e.X, e.Y) != null) {
                     UltraTreeNode oPassedinNode = tvQueries.GetNodeFromPoint(e.X, e.Y);
 
-					string sPassedinNodeKey = ((KeyedSubObjectBase)oPassedinNode).Key.ToString();
+					string sPassedinNodeKey = oPassedinNode.Key.ToString();
 					oPassedinNode.Selected = true;
 
 					try {

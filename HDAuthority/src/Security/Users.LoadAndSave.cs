@@ -169,7 +169,7 @@ namespace Garrario.HelpDesk.Security
 				}
 				if (blnCPS)
 				{
-					Infragistics.Win.UltraWinTabControl.UltraTab ultraTab =((Infragistics.Win.UltraWinTabControl.UltraTabControlBase)(this.ultraTabUserControl)).Tabs["Weight"];
+					Infragistics.Win.UltraWinTabControl.UltraTab ultraTab =this.ultraTabUserControl.Tabs["Weight"];
 					ultraTab.Visible = true;
 				}
 				//=====adding check for cps

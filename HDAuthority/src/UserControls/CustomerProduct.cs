@@ -253,7 +253,7 @@ namespace Garrario.HelpDesk.UserControls
 			{
 				return;
 			}
-			DataRowView drvProduct = (DataRowView)((DataView)grdProducts.DataSource)[grdProducts.ActiveRow.Index];
+			DataRowView drvProduct = ((DataView)grdProducts.DataSource)[grdProducts.ActiveRow.Index];
 			drvProduct.Row.Delete();
 			tblProducts.AcceptChanges();
 			ShowProducts();

@@ -27,7 +27,7 @@ namespace Garrario.HelpDesk.Setup.Options
         private void tabcontrolOptions_SelectedTabChnged(object sender, SelectedTabChangedEventArgs e)
         {
 
-            TabEventArgs eArg = (TabEventArgs)e;
+            TabEventArgs eArg = e;
             string strTabName = eArg.Tab.Key.ToLower();
             switch (strTabName)
             {
