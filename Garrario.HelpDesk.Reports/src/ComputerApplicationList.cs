@@ -555,11 +555,11 @@ namespace Garrario.HelpDesk.Reports
 			// DB; a null dbType throws here.
 			if( this.dbType.ToLower() != "microsoft sql server" )
 			{
-				this.DataSource = new DataDynamics.ActiveReports.DataSources.OleDBDataSource( this.connectionString, this.Query, ( int )( 30 ) );
+				this.DataSource = new DataDynamics.ActiveReports.DataSources.OleDBDataSource( this.connectionString, this.Query, 30 );
 			}
 			else 
 			{
-				this.DataSource = new DataDynamics.ActiveReports.DataSources.SqlDBDataSource( this.connectionString, this.Query, ( int )( 30 ) );
+				this.DataSource = new DataDynamics.ActiveReports.DataSources.SqlDBDataSource( this.connectionString, this.Query, 30 );
 			}
 		}
 

@@ -930,7 +930,7 @@ namespace Garrario.HelpDesk.Reports {
             this.PageSettings.Margins.Left = .3F;
             this.PageSettings.Margins.Right = .3F;
             // 12-hour clock with AM/PM, e.g. "03/07/2024 02:05 PM".
-            txtDate.Text = ((DateTime)DateTime.Now).ToString("MM/dd/yyyy hh:mm tt");
+            txtDate.Text = DateTime.Now.ToString("MM/dd/yyyy hh:mm tt");
             txtMessage.Visible = false;
             string ConnectionString = System.Configuration.ConfigurationSettings.AppSettings["ConnectionString"];
             string DbType = System.Configuration.ConfigurationSettings.AppSettings["DbType"];

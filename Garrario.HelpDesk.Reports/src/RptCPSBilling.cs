@@ -158,7 +158,7 @@ namespace Garrario.HelpDesk.Reports
 						{
 							double dblTotalTime = 0;
 							dblTotalTime = ((double.Parse(dr["IAC_TIME_SPENT"].ToString())-dblTotal)/60)*double.Parse(dr["US_WEIGHT"].ToString());
-							dblTotalTime += (Convert.ToDouble(dblTotal/60)*double.Parse(dr["US_WEIGHT"].ToString())*1.5);
+							dblTotalTime += ((dblTotal/60)*double.Parse(dr["US_WEIGHT"].ToString())*1.5);
 							dr["TotalCost"] =dblTotalTime;
 						}
 					}

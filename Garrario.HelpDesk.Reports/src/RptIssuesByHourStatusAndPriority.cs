@@ -251,7 +251,7 @@ namespace Garrario.HelpDesk.Reports {
 
 				#region Display the values
 				for (int j = 0; j < dt.Rows.Count; j++) {
-					dr = (System.Data.DataRow)dt.Rows[j];
+					dr = dt.Rows[j];
 					// The first field is a numeric date value that is turned back into a date.
 					// Only its hour is kept, so issues from different days fall into the same hour
 					// row.
