@@ -159,7 +159,7 @@ namespace Garrario.HelpDesk.UIControls
         /// </summary>
         private void ArrangeColumns(string[,] TableInfoArray, string FormName)
         {
-            int iMyUpperBound = (int)TableInfoArray.GetUpperBound(0) + 1;
+            int iMyUpperBound = TableInfoArray.GetUpperBound(0) + 1;
             
             int ccount = 0;
             for (int iCol = 0; iCol < iMyUpperBound; iCol++) //Align all integer columns
