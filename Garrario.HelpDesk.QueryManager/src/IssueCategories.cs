@@ -43,8 +43,7 @@ namespace Garrario.HelpDesk.QueryManager
 		/// <summary>Returns an new instance of the Database Client</summary>
 		private static DbClient GetDbClient() 
 		{
-			DbClient dbClient = new DbClient();
-			return dbClient;
+			return new DbClient();
 		}
 
 		#region BEGIN - Load

@@ -63,8 +63,7 @@ namespace Garrario.HelpDesk.QueryManager
 
 		private static DbClient GetDbClient()
 		{
-			DbClient dbc = new DbClient();
-			return dbc;
+			return new DbClient();
 		}
 		
 

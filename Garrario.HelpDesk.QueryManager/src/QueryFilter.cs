@@ -14,8 +14,7 @@ namespace Garrario.HelpDesk.QueryManager
 		/// <summary>Returns an new instance of the Database Client</summary>
 		private DbClient GetDbClient() 
 		{
-			DbClient dbClient = new DbClient();
-			return dbClient;
+			return new DbClient();
 		}
 
 		

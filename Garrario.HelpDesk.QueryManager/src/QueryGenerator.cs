@@ -21,8 +21,7 @@ namespace Garrario.HelpDesk.QueryManager
 		private int _userId = -1;
 		private DbClient GetDbClient()
 		{
-			DbClient dbClient = new DbClient();
-			return dbClient;
+			return new DbClient();
 		}
 		#region BuildQueryString
 		public static string JoinMissingIssueTables(string currentTables, string whereClause)
@@ -1272,8 +1271,7 @@ namespace Garrario.HelpDesk.QueryManager
 		{
 			try
 			{
-				string strSql = "SELECT * FROM ISSUE_FOLDER_ISSUES WHERE IFI_FOLDER_ID=" + FolderId;
-				return GetDbClient().GetDataReader(strSql);
+				return GetDbClient().GetDataReader("SELECT * FROM ISSUE_FOLDER_ISSUES WHERE IFI_FOLDER_ID=" + FolderId);
 			}
 			catch(Exception ex)
 			{
