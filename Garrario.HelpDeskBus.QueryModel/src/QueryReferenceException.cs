@@ -72,8 +72,7 @@ namespace Garrario.HelpDeskBus.QueryModel
 			builder.Append(data.ID).Append(",").Append(Encode(data.Name))
 				.Append(",").Append(data.OwnerID);
 
-			string temp = Encode(builder.ToString());
-			return temp;
+			return Encode(builder.ToString());
 		}
 
 		private BasicQueryData ConvertToBasicQueryData(string escaped)
