@@ -1098,8 +1098,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 
         private IExpression GetWorkingQueryExpression()
         {
-            IExpression queryCondition = queryFilterEditor1.CreateQueryCondition();
-            return queryCondition;
+            return queryFilterEditor1.CreateQueryCondition();
         }
 
         private void QueryBuilder_Load(object sender, EventArgs e)

@@ -138,8 +138,7 @@ namespace Garrario.HelpDeskBus.QueryModel.UI
 
 		public override IOperationValue CreateOperationValue()
 		{
-			IOperationValue newValue = new WholeNumberOperationValue( editorValue );
-			return newValue;
+			return new WholeNumberOperationValue( editorValue );
 		}
 
 		public override void LoadOperationValue( IOperationValue value )
