@@ -281,8 +281,7 @@ namespace Garrario.HelpDesk.Reports
             min = Convert.ToInt32(lngSecs / 60);
             lngSecs = lngSecs - (min * 60);
             sec = Convert.ToInt32(lngSecs);
-            string strTime = days + " days " + hours + " hours " + min + " minutes ";
-            return strTime;
+            return days + " days " + hours + " hours " + min + " minutes ";
         }
 
 		#region ActiveReports Designer generated code
