@@ -7,7 +7,7 @@ namespace Garrario.HelpDeskBus.Escalation
 {
     public partial class MAEServiceConfigure
     {
-        #region FnysServiceconfigure
+        #region MAEServiceConfigure
 
         #region "Method To GetDetails from Notification users and Binding Email details into Hashtable with rule id as key "
         /// <summary>
