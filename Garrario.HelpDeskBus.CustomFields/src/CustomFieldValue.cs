@@ -199,9 +199,10 @@ WHERE
 
 				//---first, delete existing table records
 				string strSQL = "DELETE FROM " + strSourceTable;
-				// The delete runs before any insert and nothing wraps the steps together, so if an
-				// insert fails the table keeps only the rows written up to that point.
-				this.objDbClient.ExecuteSql(strSQL);
+				// The delete and the inserts run in one transaction, so if an insert fails the
+				// table keeps the values it held before.
+				string[] arrSql = new string[dsCustomFieldValue.CUSTOM_FIELD_VALUES.Rows.Count + 1];
+				arrSql[0] = strSQL;
 
 				//---add each row
 				for (int i=0; i<dsCustomFieldValue.CUSTOM_FIELD_VALUES.Rows.Count; i++)
@@ -225,8 +226,9 @@ INSERT INTO
 									," + drCustomField.CT_INACTIVE +
 	@"								)";
 
-					this.objDbClient.ExecuteSql(strSQL);
+					arrSql[i + 1] = strSQL;
 				}
+				this.objDbClient.ExecuteSqlWithTransaction(arrSql);
 			}
 			// The result is always 1, whether rows were written or the set was empty.
 			return 1;

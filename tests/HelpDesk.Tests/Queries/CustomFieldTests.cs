@@ -70,5 +70,25 @@ namespace HelpDesk.Tests.Queries
 			Assert.Empty(fields.GetAllCustomFields("ASSETS", false).Rows);
 			Assert.DoesNotContain(QueryTests.WorkstationContext().StockView.Columns, c => c.Name == "CF_BAY");
 		}
+
+		[Fact]
+		public void ValuesStayWhenSavingTheListFails()
+		{
+			CustomFieldValue values = new CustomFieldValue();
+			values.CreateCodeTable("ISSUES", "CF_SHIFT", 10);
+			CustomFieldDS saved = new CustomFieldDS();
+			saved.CUSTOM_FIELD_VALUES.Rows.Add(1L, "Early", 0L);
+			saved.CUSTOM_FIELD_VALUES.Rows.Add(2L, "Late", 0L);
+			values.UpdateAllCustomFieldValues("ISSUES", "CF_SHIFT", saved);
+
+			// The second value has no text, so its row fails after the first one.
+			CustomFieldDS failing = new CustomFieldDS();
+			failing.CUSTOM_FIELD_VALUES.Rows.Add(1L, "Night", 0L);
+			failing.CUSTOM_FIELD_VALUES.Rows.Add(2L, null, 0L);
+			Assert.ThrowsAny<Exception>(() => values.UpdateAllCustomFieldValues("ISSUES", "CF_SHIFT", failing));
+
+			DataTable stored = values.GetAllCustomFieldValues("CDTBL_ISSUES_CF_SHIFT", false);
+			Assert.Equal(new[] { "Early", "Late" }, new[] { stored.Rows[0]["CT_DATA"], stored.Rows[1]["CT_DATA"] });
+		}
 	}
 }
