@@ -22,7 +22,7 @@ namespace Garrario.HelpDeskBus.MessageBoard
 				{
 					mstrConnectionString = ConnectionString;
 					mstrDbType = DbType;
-					objDbClient = new DbClient();
+					objDbClient = new DbClient(mstrConnectionString, mstrDbType, System.Configuration.ConfigurationSettings.AppSettings["EncryptMode"]);
 				}//end try
 				catch(Exception exp)
 				{

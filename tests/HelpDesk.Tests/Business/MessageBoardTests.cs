@@ -3,6 +3,7 @@ using System.Data;
 using Garrario.Common.NativeData;
 using Garrario.HelpDeskBus.MarqueeControl;
 using Garrario.HelpDeskBus.MessageBoard;
+using HelpDesk.Tests.Database;
 using Xunit;
 
 namespace HelpDesk.Tests.Business
@@ -74,6 +75,18 @@ namespace HelpDesk.Tests.Business
 			Assert.Equal("", objBoard.GetMessageFromMessageId(strId));
 			Assert.Equal(0, objBoard.EditMessageDetails("Bus1 Withdrawn", "Back again.", "3", strId, strYesterday, strNextWeek));
 			Assert.Equal(0, objBoard.TitleExists("Bus1 Withdrawn", "3"));
+		}
+
+		[Fact]
+		public void TheBoardUsesTheDatabaseItIsGiven()
+		{
+			string strOther = DatabaseFixture.NewDatabase(Client.ConnectionString, "HDMessageBoardOther");
+			string strYesterday = DateTime.Now.AddDays(-1).ToString();
+			string strNextWeek = DateTime.Now.AddDays(7).ToString();
+			new MessageBoard(strOther, Client.Dbtype).AddMessage("Bus1 Elsewhere", "", DateTime.Now.ToString(), "1", strYesterday, strNextWeek);
+
+			Assert.Equal(1, new MessageBoard(strOther, Client.Dbtype).TitleExists("Bus1 Elsewhere", "1"));
+			Assert.Equal(0, Board().TitleExists("Bus1 Elsewhere", "1"));
 		}
 	}
 }
