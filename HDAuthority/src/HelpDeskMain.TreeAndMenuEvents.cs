@@ -82,10 +82,9 @@ namespace Garrario.HelpDesk
 					UltraTreeNode newNode = selNode.Nodes.Add(user,newText);
 					newNode.BringIntoView();
 					newNode.BeginEdit();
-					// Single quotes are doubled before the name goes to the data layer, the same
-					// escaping used in the label-edit handler. Edit mode has only just begun, so
-					// the default name is what gets saved; a rename the user types is saved later
-					// by AfterLabelEdit.
+					// Single quotes are doubled before the name goes to the data layer. Edit mode
+					// has only just begun, so the default name is what gets saved; a rename the
+					// user types is saved later by AfterLabelEdit.
 					FolderKey = objIssueFolder.AddIssueFolder(newNode.Text.Trim().Replace( "'" , "''" ),FolderId,LoginUserId);
 					// Example: prefix "kynode#" and new id 57 give "kynode#57", which the other
 					// handlers parse back to the folder id.
@@ -283,7 +282,6 @@ namespace Garrario.HelpDesk
 			if (e.TreeNode.Text.Trim() != "")
 			{
 				string text = e.TreeNode.Text.Trim();
-				text = text.Replace( "'" , "''" );
 				string key = e.TreeNode.Key.Trim();
 				// Text from "(" onward is cut off. This drops a suffix such as an item count from
 				// the displayed label, so only the name is checked and saved.

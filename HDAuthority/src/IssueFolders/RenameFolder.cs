@@ -144,7 +144,7 @@ namespace Garrario.HelpDesk.IssueFolders
 			{
 				lngCurrentFolderId = Convert.ToInt64(HelpDeskMain.SelectedNodeKey.Substring(HelpDeskMain.SelectedNodeKey.IndexOf("#",0) + 1));
 			}
-			if (issuefolder.IsFolderExists(this.ulttxtFolder.Text.Trim().Replace("'","''"),lngCurrentFolderId)==1)
+			if (issuefolder.IsFolderExists(this.ulttxtFolder.Text.Trim(),lngCurrentFolderId)==1)
 			{
 				MessageBox.Show("Folder name already exists", "Rename Folder",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				ulttxtFolder.Focus();
@@ -152,7 +152,6 @@ namespace Garrario.HelpDesk.IssueFolders
 				return;
 			}
 			FolderText = this.ulttxtFolder.Text.Trim();
-			FolderText = FolderText.Replace("'","''");
 			bolOkCheck = true;
 			this.Close();
 		}

@@ -5,6 +5,7 @@ using HelpDesk.Tests.Database;
 using HelpDesk.Tests.Issues;
 using Garrario.HelpDesk.Query;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 
@@ -222,6 +223,34 @@ namespace HelpDesk.Tests.IssueScreens
 
 			ClickNode("ulttreeIssueFolders", Desk.Field<UltraTree>(desk.Main, "ulttreeIssueFolders").GetNodeByKey("kynode#" + folder));
 			Assert.Equal(new[] { no }, Listed(desk.Window<IssueList>()));
+		}
+
+		[Fact]
+		public void IssueFolderRenamedFromItsMenuOrInPlaceKeepsAnApostrophe()
+		{
+			Garrario.Common.NativeData.DbClient db = Desk.Db;
+			long folder = new Garrario.HelpDeskBus.IssueFolders.IssueFolder(db.ConnectionString, db.Dbtype).AddIssueFolder("Fld Plans", 0, 1);
+			desk.Main.RebuildIssueFolderTreeview();
+			UltraTree tree = Desk.Field<UltraTree>(desk.Main, "ulttreeIssueFolders");
+			tree.GetNodeByKey("kynode#" + folder).Selected = true;
+
+			// The context menu's Rename Folder, the new name typed in its window.
+			Desk.When<Garrario.HelpDesk.IssueFolders.RenameFolder>(delegate(Garrario.HelpDesk.IssueFolders.RenameFolder rename)
+			{
+				Desk.Field<Control>(rename, "ulttxtFolder").Text = "Fld Bob's plans";
+				Desk.Click(rename, "ultbtnOk");
+			});
+			UltraToolbarsManager menu = Desk.Field<UltraToolbarsManager>(desk.Main, "ulttoolmanContextMenu");
+			Desk.Call(desk.Main, "ulttoolmanContextMenu_ToolClick", menu, new ToolClickEventArgs(menu.Tools["kypopbtnRenameFolder"]));
+			Assert.Equal("Fld Bob's plans", Scalar("SELECT IFL_DESCRIPTION FROM ISSUE_FOLDERS WHERE IFL_FOLDER_ID = @p0", folder));
+			Assert.Equal("Fld Bob's plans", tree.GetNodeByKey("kynode#" + folder).Text);
+
+			// The name edited on the node itself.
+			UltraTreeNode edited = tree.GetNodeByKey("kynode#" + folder);
+			Desk.Call(desk.Main, "ulttreeIssueFolders_BeforeLabelEdit", tree, new CancelableNodeEventArgs(edited));
+			edited.Text = "Fld Ann's plans";
+			Desk.Call(desk.Main, "ulttreeIssueFolders_AfterLabelEdit", tree, new NodeEventArgs(edited));
+			Assert.Equal("Fld Ann's plans", Scalar("SELECT IFL_DESCRIPTION FROM ISSUE_FOLDERS WHERE IFL_FOLDER_ID = @p0", folder));
 		}
 			[Fact]
 		public void NewIssueWindowIsRefusedUnderTheEvaluationLicence()
