@@ -323,10 +323,15 @@ namespace Garrario.HelpDesk.Samples
 
 		private void GetDateFromNumber()
 		{
-			// txtDateNumber must hold a whole number within long range, since long.Parse throws on
-			// empty or non-numeric text and nothing here catches it.
-			this.dteCalendar2.Text = objDateEngine.GetDateFromNumber(long.Parse(this.txtDateNumber.Text)).ToString();
-			this.txtDateValue.Text = objDateEngine.GetDateFromNumber(long.Parse(this.txtDateNumber.Text)).ToString();
+			// Empty or non-numeric text in txtDateNumber, or a number beyond long range, leaves
+			// both date boxes as they are.
+			long lngDateNumber;
+			if (!long.TryParse(this.txtDateNumber.Text, out lngDateNumber))
+			{
+				return;
+			}
+			this.dteCalendar2.Text = objDateEngine.GetDateFromNumber(lngDateNumber).ToString();
+			this.txtDateValue.Text = objDateEngine.GetDateFromNumber(lngDateNumber).ToString();
 		}
 		private void llbGetNumber_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{

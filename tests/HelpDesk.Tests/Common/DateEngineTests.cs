@@ -1,5 +1,8 @@
 using System;
+using System.Reflection;
+using System.Windows.Forms;
 using Garrario.Common.DateEngine;
+using Garrario.HelpDesk.Samples;
 using Xunit;
 
 namespace HelpDesk.Tests.Common
@@ -34,6 +37,21 @@ namespace HelpDesk.Tests.Common
 			Assert.Equal("2", parser.CalculateActionTime(2 * 1440 + 61, DatePart.Day));
 			Assert.Equal("1", parser.CalculateActionTime(2 * 1440 + 61, DatePart.Hour));
 			Assert.Equal("1", parser.CalculateActionTime(2 * 1440 + 61, DatePart.Minute));
+		}
+
+		[Fact]
+		public void SampleWindowLeavesTheDateAloneWhenTheNumberBoxIsEmpty()
+		{
+			// Needs an X display.
+			using (DateHandling window = new DateHandling())
+			{
+				window.Show();
+				Control value = (Control)typeof(DateHandling).GetField("txtDateValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+				value.Text = "unchanged";
+				LinkLabel link = (LinkLabel)typeof(DateHandling).GetField("llbSetDateValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+				typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+				Assert.Equal("unchanged", value.Text);
+			}
 		}
 	}
 }
