@@ -105,8 +105,10 @@ namespace Garrario.HelpDesk.Assets
                 iCnt = 1;
                 iTop = 60;
 
+                // The slots are read over a connection of their own: the memory reader still
+                // holds the manager's.
                 IDataReader ODataReader;
-                ODataReader = objWksManager.SearchDimmInfo(lngAssetID, "DIMM");
+                ODataReader = new Garrario.HelpDeskBus.Workstation.WorkstationManager().SearchDimmInfo(lngAssetID, "DIMM");
 
                 while (ODataReader.Read())
                 {
@@ -131,7 +133,9 @@ namespace Garrario.HelpDesk.Assets
                         iTop = iTop + 61;
                     }
                 }
+                ODataReader.Close();
             }
+            objRdr.Close();
         }
         private void LoadProductKeyList(long ComputerID)
         {

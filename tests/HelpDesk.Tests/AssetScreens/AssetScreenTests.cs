@@ -343,6 +343,34 @@ namespace HelpDesk.Tests.AssetScreens
 		}
 
 		[Fact]
+		public void AssetWindowOfAnAuditedComputerShowsItsMemorySlotsAndItsLists()
+		{
+			long assetID = ImportedComputer("AW-" + Guid.NewGuid().ToString("N").Substring(0, 8), new DateTime(2024, 8, 2, 9, 0, 0), delegate(XmlDocument audit)
+			{
+				XmlElement slot = audit.CreateElement("Device");
+				slot.SetAttribute("Class", "DIMM");
+				slot.SetAttribute("Instance", "DIMM0");
+				slot.SetAttribute("Capacity", "8192 MB");
+				audit.SelectSingleNode("Audit/Hardware").AppendChild(slot);
+			});
+			// The asset type of audited computers, which the first run seeds with the CI tables.
+			if (0 == Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(*) FROM QUERY_MODEL_TABLES")))
+			{
+				new Garrario.HelpDeskBus.InitData.InitDatabase().Initialize_CIDTables();
+			}
+			Garrario.HelpDesk.Assets.frmAssetPopup window = new Garrario.HelpDesk.Assets.frmAssetPopup();
+			window.AssetID = assetID;
+			window.MdiParent = main;
+			window.Show();
+
+			Assert.Empty(messages);
+			Assert.Equal("Capacity: 8192 MB", Member<Control>(window, "pnlRAM").Controls["lblCapacity1"].Text);
+			// The lists read after the memory are filled too.
+			Assert.NotNull(Member<KSDataGrid>(window, "dgScreenSavers").DataSource);
+			window.Close();
+		}
+
+		[Fact]
 		public void ChangeTrackingComparesTwoAuditsOfAComputer()
 		{
 			string computer = "CT-" + Guid.NewGuid().ToString("N").Substring(0, 8);
