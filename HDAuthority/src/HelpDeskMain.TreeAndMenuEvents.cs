@@ -82,9 +82,10 @@ namespace Garrario.HelpDesk
 					UltraTreeNode newNode = selNode.Nodes.Add(user,newText);
 					newNode.BringIntoView();
 					newNode.BeginEdit();
-					// Single quotes are doubled before the name goes to the data layer. Edit mode
-					// has only just begun, so the default name is what gets saved; a rename the
-					// user types is saved later by AfterLabelEdit.
+					// IssueFolder doubles single quotes itself; the default name holds none, so the
+					// doubling here changes nothing. Edit mode has only just begun, so the default
+					// name is what gets saved; a rename the user types is saved later by
+					// AfterLabelEdit.
 					FolderKey = objIssueFolder.AddIssueFolder(newNode.Text.Trim().Replace( "'" , "''" ),FolderId,LoginUserId);
 					// Example: prefix "kynode#" and new id 57 give "kynode#57", which the other
 					// handlers parse back to the folder id.
