@@ -255,9 +255,10 @@ namespace Garrario.HelpDesk.UIControls
                 {
                     String[] columns = myValue.Split(',');
 
-                    // A stored column count different from the grid's rejects all saved widths, so
-                    // a changed column set falls back to the defaults.
-                    if (columns.Length != intGridColumnCount) return "Error";
+                    // SaveControlMetrics stores every band column, which may be more than the
+                    // array lists. A stored count matching neither the band's nor the array's
+                    // rejects all saved widths, so a changed column set falls back to the defaults.
+                    if (columns.Length != myBand.Columns.Count && columns.Length != intGridColumnCount) return "Error";
 
                     for (int intColLoop = 0; intColLoop < columns.Length; intColLoop++)
                     {

@@ -137,5 +137,30 @@ namespace HelpDesk.Tests.UI
 				ini.IniDeleteSection(Section);
 			}
 		}
+
+		[Fact]
+		public void AGridRestoresTheWidthsSavedForAllItsColumns()
+		{
+			IniFile ini = new IniFile("WinSettings.ini");
+			ini.IniDeleteSection(Section);
+			try
+			{
+				// The table has a column more than the array lists; the saved entry holds all three.
+				System.Data.DataTable table = new System.Data.DataTable();
+				table.Columns.Add("ID", typeof(int));
+				table.Columns.Add("NAME", typeof(string));
+				table.Columns.Add("NOTE", typeof(string));
+				KSDataGrid grid = new KSDataGrid { Name = "grdTest", DataSource = table };
+				grid.DisplayLayout.Bands[0].Columns["NAME"].Width = 170;
+				grid.SaveControlMetrics(Section);
+
+				grid.FormatDataGrid(new string[,] { { "ID", "0", "System.Int32" }, { "NAME", "100", "System.String" } }, Section);
+				Assert.Equal(170, grid.DisplayLayout.Bands[0].Columns["NAME"].Width);
+			}
+			finally
+			{
+				ini.IniDeleteSection(Section);
+			}
+		}
 	}
 }
