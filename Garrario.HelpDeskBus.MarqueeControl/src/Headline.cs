@@ -217,16 +217,17 @@ namespace Garrario.HelpDeskBus.MarqueeControl
         }
 
         /// <summary>
-        /// Static, so every Headline instance shares this one timer; each constructor that reads
-        /// rows adds its own Tick handler, and StopMarquee on any instance disables it for all.
+        /// Each Headline has its own timer, so starting, stopping or making another instance
+        /// leaves this one's rotation as it is.
         /// </summary>
-        private static System.Windows.Forms.Timer objTimer=new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer objTimer=new System.Windows.Forms.Timer();
 
         protected override void Dispose(bool disposing)
         {
             if(disposing)
             {
                 objTimer.Tick -= new EventHandler(Timer1_Tick);
+                objTimer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using Garrario.Common.NativeData;
 using Garrario.HelpDeskBus.MarqueeControl;
 using Garrario.HelpDeskBus.MessageBoard;
@@ -87,6 +89,22 @@ namespace HelpDesk.Tests.Business
 
 			Assert.Equal(1, new MessageBoard(strOther, Client.Dbtype).TitleExists("Bus1 Elsewhere", "1"));
 			Assert.Equal(0, Board().TitleExists("Bus1 Elsewhere", "1"));
+		}
+
+		[Fact]
+		public void ANewHeadlineLeavesARunningOneRotating()
+		{
+			FieldInfo timer = typeof(Headline).GetField("objTimer", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+			using (Headline objRunning = new Headline { Interval = 5000 })
+			{
+				objRunning.arrNews.Add("Bus1 Running");
+				objRunning.StartMarquee();
+				using (Headline objNew = new Headline(Client.ConnectionString, Client.Dbtype))
+				{
+					Assert.True(((Timer)timer.GetValue(objRunning)).Enabled);
+					Assert.False(((Timer)timer.GetValue(objNew)).Enabled);
+				}
+			}
 		}
 	}
 }
