@@ -329,10 +329,8 @@ namespace Garrario.HelpDesk.QueryManager
 
 		public static bool Rename(int userId, string id, string newName)
 		{
-			// The same double escaping as in Save applies to the duplicate check here.
-			newName = newName.Replace("'", "''");
-
 			if ( CategoryExists(userId,newName) ) return false;
+			newName = newName.Replace("'", "''");
 
 			string sql = "UPDATE SAVED_QUERY_CATEGORY SET SQC_CAT_DSCR = '" + newName + "' " +     
 				" WHERE SQC_USER_ID = " + userId + " AND SQC_CAT_ID = " + SavedQuery.SqlNumber(id) + " ";

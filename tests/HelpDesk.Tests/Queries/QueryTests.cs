@@ -76,6 +76,7 @@ namespace HelpDesk.Tests.Queries
 			Assert.True(0 < QueryCategory.Save(5, "Bob's list"));
 			Assert.Equal(-1, QueryCategory.Save(5, "Bob's list"));
 			Assert.True(0 < QueryCategory.Save(6, "Bob's list"));
+			Assert.False(QueryCategory.Rename(5, QueryCategory.Save(5, "Ann's list").ToString(), "Bob's list"));
 		}
 
 		[Fact]
