@@ -29,7 +29,7 @@ namespace Garrario.HelpDeskBus.Reports
 
 		public Issues(string ConnectionString,string DbType)
 		{
-			objDbClient=new DbClient();
+			objDbClient=new DbClient(ConnectionString,DbType,System.Configuration.ConfigurationSettings.AppSettings["EncryptMode"].ToLower());
 			objDateParser=new DateParser();
 		}
 		#endregion

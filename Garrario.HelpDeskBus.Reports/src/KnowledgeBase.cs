@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Configuration;
 using System.Data.SqlTypes;
 using Garrario.Common.NativeData;
 using Garrario.Common.DateEngine;
@@ -21,7 +22,7 @@ namespace Garrario.HelpDeskBus.Reports
 		{
 			mstrConnectionString		=	ConnectionString;
 			mstrDbType					=	DbType;
-			objDbClient					=	new DbClient();
+			objDbClient					=	new DbClient(mstrConnectionString,mstrDbType,ConfigurationSettings.AppSettings["EncryptMode"].ToLower());
 		}
 		private static String SqlText(String Value)
 		{

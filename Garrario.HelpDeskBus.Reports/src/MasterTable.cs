@@ -25,7 +25,7 @@ namespace Garrario.HelpDeskBus.Reports
         {
             mstrConnectionString = ConnectionString;
             mstrDbType = DbType;
-            objDbClient = new Garrario.Common.NativeData.DbClient();
+            objDbClient = new Garrario.Common.NativeData.DbClient(mstrConnectionString, mstrDbType, System.Configuration.ConfigurationSettings.AppSettings["EncryptMode"].ToLower());
         }
         public DataTable GetDepartments(int Inactive)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Configuration;
 using Garrario.Common.NativeData;
 using System.Security.Cryptography;
 
@@ -19,9 +20,7 @@ namespace Garrario.HelpDeskBus.Reports
 		{
 			mstrConnectionString		=	ConnectionString;
 			mstrDbType					=	DbType;
-			// Uses DbClient's parameterless constructor, so the connection string and type kept in
-			// the fields are not passed on here.
-			objDbClient					=	new DbClient();
+			objDbClient					=	new DbClient(mstrConnectionString,mstrDbType,ConfigurationSettings.AppSettings["EncryptMode"].ToLower());
 		}
 		public DataTable GetProductInfo(int Inactive)
 		{

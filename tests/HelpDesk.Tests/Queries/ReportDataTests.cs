@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Garrario.Common.NativeData;
 using Garrario.HelpDeskBus.Reports;
+using HelpDesk.Tests.Database;
 using HelpDesk.Tests.Issues;
 using Xunit;
 
@@ -82,6 +83,19 @@ namespace HelpDesk.Tests.Queries
 			Assert.Empty(master.GetDepartments(0).Select("DP_DEPARTMENT_ID = 9202"));
 			Assert.Single(master.GetDepartments(1).Select("DP_DEPARTMENT_ID = 9202"));
 			Assert.Equal(2, master.GetDepartments(2).Select("DP_DEPARTMENT_ID >= 9201 AND DP_DEPARTMENT_ID <= 9202").Length);
+		}
+
+		[Fact]
+		public void ReportsUseTheDatabaseTheyAreGiven()
+		{
+			string other = DatabaseFixture.NewDatabase(Db.ConnectionString, "HDReportsOther");
+			foreach (string table in new[] { "PRODUCT_MASTER (PM_PRODUCT_ID, PM_PRODUCT_NAME", "DEPARTMENTS (DP_DEPARTMENT_ID, DP_DEPARTMENT_NAME", "KB_CATEGORIES (KBCG_CATEGORY_ID, KBCG_CATEGORY_NAME", "ISSUE_CATEGORIES (ICG_CATEGORY_ID, ICG_CATEGORY_NAME" })
+				new DbClient(other, Db.Dbtype).ExecuteSql("INSERT INTO " + table + ") VALUES (9241, 'Rpt elsewhere')");
+
+			Assert.Single(new Products(other, Db.Dbtype).GetProductInfo(2).Select("PM_PRODUCT_NAME = 'Rpt elsewhere'"));
+			Assert.Single(new KnowledgeBase(other, Db.Dbtype).GetParentCategories().Select("KBCG_CATEGORY_NAME = 'Rpt elsewhere'"));
+			Assert.Single(new Garrario.HelpDeskBus.Reports.Issues(other, Db.Dbtype).GetAllCategories().Select("ICG_CATEGORY_NAME = 'Rpt elsewhere'"));
+			Assert.Single(new MasterTable(other, Db.Dbtype).GetDepartments(2).Select("DP_DEPARTMENT_NAME = 'Rpt elsewhere'"));
 		}
 
 		[Fact]
