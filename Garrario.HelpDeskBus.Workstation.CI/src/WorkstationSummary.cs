@@ -40,7 +40,7 @@ namespace Garrario.HelpDeskBus.Workstation
 			this.boolShowDiskUtilImage = false;
 			this.boolRecordsFound = false;
 			this.lngWorkstationId = WorkstationId;
-			strDiskUtilImagePath = "";
+			this.strDiskUtilImagePath = strDiskUtilImagePath;
 		}
 
 		/// <summary>
@@ -415,6 +415,9 @@ namespace Garrario.HelpDeskBus.Workstation
 			else
 			{
 				this.boolShowDiskUtilImage = true;
+				// The chart is saved to the image path given to the constructor; with no path none is saved.
+				if (!string.IsNullOrEmpty(this.strDiskUtilImagePath))
+					b.Save(this.strDiskUtilImagePath, ImageFormat.Png);
                 HTMLNoLogicalDrive.Append(HTMLSummary.ToString());
 			}
             return HTMLNoLogicalDrive.ToString();

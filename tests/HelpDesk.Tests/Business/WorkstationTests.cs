@@ -106,6 +106,19 @@ namespace HelpDesk.Tests.Business
 		}
 
 		[Fact]
+		public void WorkstationSummarySavesTheDiskChart()
+		{
+			long lngAssetID = CIData.AddWorkstation("BUS1-CHART", "BUS1");
+			BusDb.Exec("INSERT INTO CI_WKS_HDW_USAGE (WHU_WKS_ID, WHU_HDW_ID, WHU_AUDIT_DATE, WHU_HDW_INSTANCE, WHU_SIZE_MB, WHU_FILES_MB, WHU_OVH_MB, WHU_RECYCLE_MB, WHU_FREE_MB) VALUES ("
+				+ lngAssetID + ", 0, " + CIData.AuditDate + ", 'C:', 1000, 700, 10, 40, 250)");
+			string strImage = Path.Combine(Path.GetTempPath(), "bus1-disk-" + Guid.NewGuid().ToString("N") + ".png");
+			WorkstationSummary objSummary = new WorkstationSummary(lngAssetID, strImage);
+			objSummary.GetWKSSummaryReport();
+			Assert.True(objSummary.bShowDiskUtilImage && File.Exists(strImage));
+			File.Delete(strImage);
+		}
+
+		[Fact]
 		public void WorkstationSearchFindsTheLatestAuditOfAMatchingWorkstation()
 		{
 			DbClient objClient = new DbClient();
