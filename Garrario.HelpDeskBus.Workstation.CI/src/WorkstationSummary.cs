@@ -449,9 +449,8 @@ namespace Garrario.HelpDeskBus.Workstation
 			while (drWorkstation.Read()) 
 			{
 				this.strWorkstationName = drWorkstation["WAD_COMPUTER_NAME"].ToString(); 
-				// Holds the current time in DateParser number form, not the audit date read from
-				// the row.
-				this.strWorkstationLastAuditDate = DateHelper.GetNumberFromDate(DateTime.Now.ToString()).ToString(); 
+				// Holds the recorded last audit date (AT_LAST_AUDIT) in DateParser number form.
+				this.strWorkstationLastAuditDate = drWorkstation["AT_LAST_AUDIT"].ToString(); 
 				// AT_LAST_AUDIT and WAD_OS_LAST_BOOT are stored as numbers that DateParser
 				// converts to dates. long.Parse throws when either column is empty.
 				HTMLAuditInfo.Append(GenerateRows("Last Audit Date", DateHelper.GetDateFromNumber(long.Parse(drWorkstation["AT_LAST_AUDIT"].ToString())) ,

@@ -106,7 +106,7 @@ namespace HelpDesk.Tests.Business
 		}
 
 		[Fact]
-		public void WorkstationSummarySavesTheDiskChart()
+		public void WorkstationSummarySavesTheDiskChartAndGivesTheAuditDate()
 		{
 			long lngAssetID = CIData.AddWorkstation("BUS1-CHART", "BUS1");
 			BusDb.Exec("INSERT INTO CI_WKS_HDW_USAGE (WHU_WKS_ID, WHU_HDW_ID, WHU_AUDIT_DATE, WHU_HDW_INSTANCE, WHU_SIZE_MB, WHU_FILES_MB, WHU_OVH_MB, WHU_RECYCLE_MB, WHU_FREE_MB) VALUES ("
@@ -115,6 +115,7 @@ namespace HelpDesk.Tests.Business
 			WorkstationSummary objSummary = new WorkstationSummary(lngAssetID, strImage);
 			objSummary.GetWKSSummaryReport();
 			Assert.True(objSummary.bShowDiskUtilImage && File.Exists(strImage));
+			Assert.Equal(CIData.AuditDate.ToString(), objSummary.WorkstationLastAuditDate);
 			File.Delete(strImage);
 		}
 
