@@ -81,31 +81,40 @@ namespace Garrario.HelpDeskBus.Workstation
 			// Each call appends to strRptOutPut, so calling this twice on one instance repeats the
 			// report. The hardware, software and drive sections are added only when the general
 			// query returned at least one row. Each reader is closed before the next search reuses
-			// the variable.
+			// the variable, and the last one opened is closed also when no row matches or a value
+			// fails to parse.
 			IDataReader	drWorkstation		= null;
 			WorkstationManager wksManager	= new WorkstationManager();
-			drWorkstation = wksManager.SearchWorkstation(lngWorkstationId,"","","","");
-			strRptOutPut += getGenInfo(drWorkstation);
-			if (this.boolRecordsFound == true)
+			try
 			{
-				drWorkstation.Close();
+				drWorkstation = wksManager.SearchWorkstation(lngWorkstationId,"","","","");
+				strRptOutPut += getGenInfo(drWorkstation);
+				if (this.boolRecordsFound == true)
+				{
+					drWorkstation.Close();
 
-				//	get hardware information
-				drWorkstation = wksManager.SearchHardware(lngWorkstationId,0);
-				strRptOutPut += getHardWareInfo(drWorkstation);
-				drWorkstation.Close();
+					//	get hardware information
+					drWorkstation = wksManager.SearchHardware(lngWorkstationId,0);
+					strRptOutPut += getHardWareInfo(drWorkstation);
+					drWorkstation.Close();
 
-				//	get software information
-				drWorkstation = wksManager.SearchFileDetail(lngWorkstationId,"");
-				strRptOutPut += getSoftWareInfo(drWorkstation);
-				drWorkstation.Close();
+					//	get software information
+					drWorkstation = wksManager.SearchFileDetail(lngWorkstationId,"");
+					strRptOutPut += getSoftWareInfo(drWorkstation);
+					drWorkstation.Close();
 
-				//	Work with FDisk information
-				drWorkstation = wksManager.SearchDiskDriveMemory(lngWorkstationId,"");
-				strRptOutPut += getFixedDriveDetails(drWorkstation);
-				drWorkstation.Close();
+					//	Work with FDisk information
+					drWorkstation = wksManager.SearchDiskDriveMemory(lngWorkstationId,"");
+					strRptOutPut += getFixedDriveDetails(drWorkstation);
+					drWorkstation.Close();
 
 
+				}
+			}
+			finally
+			{
+				if (drWorkstation != null)
+					drWorkstation.Close();
 			}
 			return this.strRptOutPut;
 		}
