@@ -63,6 +63,8 @@ sealed class Translator : TSqlFragmentVisitor
 			var e = edits.GetValueOrDefault(i)?.Where(x => !x.Busy && x.Last <= b).OrderByDescending(x => x.Last).ThenByDescending(x => x.Order).FirstOrDefault();
 			if (e == null)
 			{
+				// SQL Server ends a number before a letter ("=1AND"), SQLite does not
+				if (sb.Length > 0 && char.IsDigit(sb[^1]) && char.IsLetter(tokens[i].Text.FirstOrDefault())) sb.Append(' ');
 				sb.Append(tokens[i++].Text);
 				continue;
 			}
