@@ -269,8 +269,6 @@ namespace Garrario.HelpDeskBus.Escalation
                                         }        
                                     }
 
-                                    htFieldChangeActionDt2.Clear();
-
                                     if (field=="IS_STATUS")
                                         strOutPutFieldValue = fieldDetails[0];
                                     else if(field=="IS_SUBSTATUS_ID")
@@ -381,6 +379,8 @@ namespace Garrario.HelpDeskBus.Escalation
                         htIssueNotify.Add(aryResult[0]+"#"+id_num.Key.ToString()+"#"+aryResult[5]+"#"+aryResult[6],id_num.Key.ToString());
                     }
                 }
+
+                htFieldChangeActionDt2.Clear();
          
                 //Perform Field Updates if any
                 if (arInstruction.Count>0)

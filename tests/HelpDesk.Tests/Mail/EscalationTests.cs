@@ -112,6 +112,19 @@ namespace HelpDesk.Tests.Mail
 		}
 
 		[Fact]
+		public void FieldChangeOnTwoIssuesRecordsEachIssuesPreviousValue()
+		{
+			int first = IssueTests.NewIssue("Fax line dead", "Open");
+			int second = IssueTests.NewIssue("Fax line dead again", "Open");
+			int rule = NewRule("Dead fax lines", "fax line dead", "telecom@example.test");
+			new DbClient().ExecuteSql("INSERT INTO NOTIFICATION_KEYFIELD_ACTION (NKA_RULE_ID, NKA_KEYFIELD, NKA_ACTFIELD_VALUE) VALUES (@p0, 'IS_STATUS', 'Pending')", rule);
+
+			RunService();
+
+			Assert.Equal(2, Count("SELECT COUNT(*) FROM ISSUE_ACTIVITIES WHERE IAC_ISSUE_NO IN (" + first + "," + second + ") AND IAC_ISSUE_ACTIVITY_TEXT LIKE '%changed: Open --> Pending%'"));
+		}
+
+		[Fact]
 		public void RuleThatMatchesNothingSendsNothing()
 		{
 			int rule = NewRule("Melting servers", "server melted", "director@example.test");
