@@ -224,10 +224,12 @@ namespace Garrario.HelpDeskBus.DataObjects
                         bool nextYear = true;
                         foreach (int month in set)
                         {
-                            // Here occurrence is a day of the month. A month qualifies if it is
-                            // later this year, or if it is this month and the day, or the same day
-                            // with a later start time-of-day, is still ahead.
-                            if (month > FromDateTime.Month || (month == FromDateTime.Month && this.occurrence > FromDateTime.Day) || (month == FromDateTime.Month && this.occurrence == FromDateTime.Day && this.startTime.TimeOfDay > FromDateTime.TimeOfDay))
+                            // Here occurrence is a day of the month, or the month's last day when
+                            // the month is shorter. A month qualifies if it is later this year, or
+                            // if it is this month and the day, or the same day with a later start
+                            // time-of-day, is still ahead.
+                            int day = Math.Min(this.occurrence, DateTime.DaysInMonth(FromDateTime.Year, month));
+                            if (month > FromDateTime.Month || (month == FromDateTime.Month && day > FromDateTime.Day) || (month == FromDateTime.Month && day == FromDateTime.Day && this.startTime.TimeOfDay > FromDateTime.TimeOfDay))
                             {
                                 monthToUse = month;
                                 nextYear = false;
@@ -240,11 +242,11 @@ namespace Garrario.HelpDeskBus.DataObjects
                         {
                             yearToRun += 1;
                         }
-                        // The DateTime constructor throws if occurrence is not a valid day in the
-                        // chosen month, for example day 31 in April. With set {3, 9}, day 15 and a
-                        // date of June 20, the next run is September 15 this year. On October 1 it
-                        // would be March 15 next year.
-                        DateTime nextRunDateTime = new DateTime(yearToRun, monthToUse, this.occurrence, startTime.Hour, startTime.Minute, startTime.Second, startTime.Millisecond);
+                        // A day past the chosen month's end runs on its last day, for example day
+                        // 31 in April runs on April 30. With set {3, 9}, day 15 and a date of
+                        // June 20, the next run is September 15 this year. On October 1 it would
+                        // be March 15 next year.
+                        DateTime nextRunDateTime = new DateTime(yearToRun, monthToUse, Math.Min(this.occurrence, DateTime.DaysInMonth(yearToRun, monthToUse)), startTime.Hour, startTime.Minute, startTime.Second, startTime.Millisecond);
                         runIn = nextRunDateTime.Subtract(FromDateTime);
                     }
                     else

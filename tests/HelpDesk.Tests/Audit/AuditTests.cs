@@ -222,6 +222,16 @@ namespace HelpDesk.Tests.Audit
 		}
 
 		[Fact]
+		public void MonthlyScheduleOnDay31RunsOnTheLastDayOfAShorterMonth()
+		{
+			Schedule schedule = new Schedule("Month end audit", Schedule.ScheduleType.Monthly, 31, new int[] { 4, 5 }, 0, new DateTime(2024, 1, 1, 9, 0, 0), false);
+			DateTime april10 = new DateTime(2024, 4, 10, 10, 0, 0), april30 = new DateTime(2024, 4, 30, 10, 0, 0);
+
+			Assert.Equal(new DateTime(2024, 4, 30, 9, 0, 0), april10.Add(schedule.GetNextRun(april10)));
+			Assert.Equal(new DateTime(2024, 5, 31, 9, 0, 0), april30.Add(schedule.GetNextRun(april30)));
+		}
+
+		[Fact]
 		public void AuditOfAComputerThatDoesNotAnswerFailsWithItsReason()
 		{
 			AuditManager audit = new AuditManager();
