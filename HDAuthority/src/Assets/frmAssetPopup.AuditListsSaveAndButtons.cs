@@ -589,7 +589,7 @@ namespace Garrario.HelpDesk.Assets
                 dtLeaseTab.Columns.Add("AT_LEASE_START_DATE", typeof(long));
                 dtLeaseTab.Columns.Add("AT_LEASE_END_DATE", typeof(long));
                 dtLeaseTab.Columns.Add("AT_PRICE", typeof(long));
-                dtLeaseTab.Columns.Add("AT_PAYMENT_AMOUNT", typeof(long));
+                dtLeaseTab.Columns.Add("AT_PAYMENT_AMOUNT", typeof(double));
                 dtLeaseTab.Columns.Add("AT_PAYMENT_FREQUENCY", typeof(string));
 
                 DataRow drLeaseTab = dtLeaseTab.NewRow();
