@@ -698,8 +698,8 @@ namespace Garrario.HelpDesk.Assets
                 {
                     ListItem objData = new ListItem();
                     // The location is added as the only item so the combo shows the customer's
-                    // default location without loading the full list.
-                    objData.ItemID = "0";
+                    // default location without loading the full list; selecting it sets its id.
+                    objData.ItemID = lngLocationIDTemp.ToString();
                     objData.Text = dr3["LC_LOCATION_NAME"].ToString();
                     objData.Value = dr3["LC_LOCATION_NAME"].ToString();
                     cboLocation.Items.Add(objData);

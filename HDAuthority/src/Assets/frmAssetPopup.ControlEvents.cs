@@ -476,6 +476,7 @@ namespace Garrario.HelpDesk.Assets
 				this.txtCompanyName.Text = "";
 				cboLocation.Items.Clear();
 				cboLocation.Enabled = false;
+				lngLocationID = 0;
 			}
 			catch(Exception ex)
 			{

@@ -371,6 +371,37 @@ namespace HelpDesk.Tests.AssetScreens
 		}
 
 		[Fact]
+		public void AssetWindowSavesTheChosenCustomersLocationAndALeasePaymentWithCents()
+		{
+			string name = "LS-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			// An audited computer, whose window has the Lease tab; its type is seeded with the CI tables.
+			long assetID = AuditedBefore(name, "");
+			if (0 == Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(*) FROM QUERY_MODEL_TABLES")))
+			{
+				new Garrario.HelpDeskBus.InitData.InitDatabase().Initialize_CIDTables();
+			}
+			long location = Garrario.HelpDesk.BusCommon.HelpDeskCommon.GetNewID("LC_LOCATION_ID", "LOCATIONS", db);
+			db.ExecuteSql("INSERT INTO LOCATIONS (LC_LOCATION_ID, LC_COMPANY_ID, LC_LOCATION_NAME) VALUES (@p0, 0, @p1)", location, name);
+			long customer = Garrario.HelpDesk.BusCommon.HelpDeskCommon.GetNewID("CM_CUSTOMER_ID", "CUSTOMERS", db);
+			db.ExecuteSql("INSERT INTO CUSTOMERS (CM_CUSTOMER_ID, CM_FULL_NAME, CM_COMPANY_ID, CM_LOCATION_ID, CM_INACTIVE) VALUES (@p0, @p1, 0, @p2, 0)", customer, name, location);
+			Garrario.HelpDesk.Assets.frmAssetPopup window = new Garrario.HelpDesk.Assets.frmAssetPopup();
+			window.AssetID = assetID;
+			window.MdiParent = main;
+			window.Show();
+
+			// The customer as the Customer link sets it once picked.
+			Member<ComboBox>(window, "cboAssignTo").SelectedIndex = 1;
+			window.GetType().GetField("lngCustomerID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(window, customer);
+			Call(window, "SetLocationComboToCustomerDefaultLocation", customer);
+			Member<Control>(window, "txtLeasePaymentAmount").Text = "12.50";
+			Click(window, "btnOk");
+
+			Assert.Empty(messages);
+			Assert.Equal(location.ToString(), db.ExecuteScalar("SELECT AT_LOCATION_ID FROM ASSETS WHERE AT_ASSET_ID = @p0", assetID).ToString());
+			Assert.Equal(12.5, Convert.ToDouble(db.ExecuteScalar("SELECT AT_PAYMENT_AMOUNT FROM ASSETS WHERE AT_ASSET_ID = @p0", assetID)));
+		}
+
+		[Fact]
 		public void ChangeTrackingComparesTwoAuditsOfAComputer()
 		{
 			string computer = "CT-" + Guid.NewGuid().ToString("N").Substring(0, 8);
