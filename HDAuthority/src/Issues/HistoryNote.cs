@@ -775,11 +775,14 @@ namespace Garrario.HelpDesk.Issues
                     }
                 }
                 
-                // The base save runs before SaveHistory, and the form closes even if SaveHistory
-                // logs an error.
+                // The base save runs before SaveHistory. The form closes only when SaveHistory
+                // saved the note; after the error it shows, the form stays open with the note.
                 base.SaveForm();
                 SaveHistory();
-                CancelForm();
+                if (gbIsSaveComplete)
+                {
+                    CancelForm();
+                }
             
             }
             catch(Exception oError)

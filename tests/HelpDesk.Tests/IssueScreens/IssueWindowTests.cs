@@ -145,6 +145,31 @@ namespace HelpDesk.Tests.IssueScreens
 		}
 
 		[Fact]
+		public void HistoryNoteThatFailsToSaveStaysOpenWithItsText()
+		{
+			int no = IssueTests.NewIssue("Nte fan noisy", "Open");
+			IssueManagement issue = Open(no);
+			bool open = false;
+			Desk.When<HistoryNote>(delegate(HistoryNote note)
+			{
+				// Another note takes the sequence this one was given, so its insert fails.
+				Desk.Db.ExecuteSql("INSERT INTO ISSUE_ACTIVITIES (IAC_ISSUE_NO, IAC_ISSUE_ACTIVITY_SEQ) VALUES (@p0, @p1)", no, note.HistoryInfo["IAC_ISSUE_ACTIVITY_SEQ"]);
+				Desk.Field<Control>(note, "txaNote").Text = "Nte fan cleaned";
+				// Clicked once this answer is over, so that the error's message box is answered.
+				note.BeginInvoke((MethodInvoker)delegate
+				{
+					Desk.Click(note, "btnOK");
+					open = note.Visible && "Nte fan cleaned" == Desk.Field<Control>(note, "txaNote").Text;
+					if (open)
+						Desk.Click(note, "btnCancel");
+				});
+			});
+			Desk.Click(issue, "btnAddNote");
+			Assert.True(open, string.Join(" | ", Desk.Messages));
+			Assert.NotEmpty(Desk.Messages);
+		}
+
+		[Fact]
 		public void IssueOfACustomerShowsTheCustomersDepartmentAndLocation()
 		{
 			int no = IssueTests.NewIssue("Cst docking station", "Open");
